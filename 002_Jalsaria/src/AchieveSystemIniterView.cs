@@ -1,0 +1,16 @@
+using UnityEngine;
+using Prime31;
+using Modules.Model.Achievement;
+
+
+[RequireComponent(typeof(AchieveSystem_iOSIniterView), typeof(AchieveSystem_AndroidIniterView))]
+public class AchieveSystemIniterView : strange.extensions.mediation.impl.View
+{
+	
+	public void Initialize()
+	{
+		#if UNITY_ANDROID
+		GetComponent<AchieveSystem_AndroidIniterView>().initme();
+		#endif
+	}
+}

@@ -1,0 +1,8 @@
+using strange.extensions.signal.impl;
+
+public class AttackToBossAnimationStartedWithDamageDDDSingal: Signal<bool>
+{
+	public AttackToBossAnimationStartedWithDamageDDDSingal ()
+	{
+	}
+}

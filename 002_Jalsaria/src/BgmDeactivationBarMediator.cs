@@ -1,0 +1,43 @@
+using ObreMex.SuperInvoke;
+using JetBrains.Annotations;
+using strange.extensions.mediation.impl;
+
+/// <summary>
+/// Binds the music toggle bar to toggle-state broadcasts and asks for its starting state.
+/// </summary>
+public class BgmDeactivationBarMediator : Mediator
+{
+    [Inject]
+    public BgmDeactivationBarView bgmDeactivationBarView { get; set; }
+
+    [Inject]
+    public ToggleStateDDDSignal toggleStateDddSignal { get; set; }
+
+    [Inject]
+    public InitializeBgmToggleStateSignal initializeBgmToggleStateSignal { get; set; }
+
+    public BgmDeactivationBarMediator()
+    {
+    }
+
+    public override void OnRegister()
+    {
+        // Sets the bar's name before listening, so broadcasts can be matched to it.
+        bgmDeactivationBarView.init();
+        toggleStateDddSignal.AddListener(ToggleMe);
+
+        // Sent after a short 0.1 second delay rather than immediately.
+        SuperInvoke.Run(initializeBgmToggleStateSignal.Dispatch, 0.1f);
+    }
+
+    public override void OnRemove()
+    {
+        // Unsubscribes so a destroyed bar is not called by later broadcasts.
+        toggleStateDddSignal.RemoveListener(ToggleMe);
+    }
+
+    private void ToggleMe(GOToggleeName toggleeName, ToggleState toggleState)
+    {
+        bgmDeactivationBarView.toggleGOActiveStateReversed(toggleeName, toggleState);
+    }
+}

@@ -1,0 +1,6 @@
+using strange.extensions.signal.impl;
+using UnityEngine;
+
+
+public class BoardStateTargetStateUpaderSignal : Signal <TripInfoTO> {
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Uses the shared usage rule without changes.
+/// </summary>
+public class BoomerangUsageRule : MTUsageRule, IMTUsageRule, IBoomerangUsageRule
+{
+}

@@ -1,0 +1,5 @@
+using strange.extensions.signal.impl;
+/// <summary>
+/// Dispatched once every model has sent its current quantity.
+/// </summary>
+public class BoostersQuantityInitializedDDDSignal : Signal{}

@@ -1,0 +1,8 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Dispatched by both back actions on the selfie screen.
+/// </summary>
+public class BraretraBackToSerpeButtonPressedDDDSignal : Signal
+{
+}

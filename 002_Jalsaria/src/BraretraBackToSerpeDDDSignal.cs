@@ -1,0 +1,8 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// A signal with no payload.
+/// </summary>
+public class BraretraBackToSerpeDDDSignal : Signal
+{
+}

@@ -1,0 +1,6 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries the character whose selfie button was pressed.
+/// </summary>
+public class BraretraSelfieButtonInPanelPressedDDDSignal : Signal<IDCharacters> { }

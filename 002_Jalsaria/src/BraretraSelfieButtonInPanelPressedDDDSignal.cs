@@ -1,0 +1,8 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries the id of the character chosen for the selfie.
+/// </summary>
+public class BraretraSelfieButtonInPanelPressedDDDSignal : Signal<IDCharacters>
+{
+}

@@ -1,0 +1,9 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// A signal with no payload.
+/// </summary>
+public class BraretraShooterGoBackDDDSignal : Signal
+{
+
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using strange.extensions.command.impl;
+using strange.extensions.signal.impl;
+
+
+public class CameraPermissionDeniedSignal : Signal {
+
+	public CameraPermissionDeniedSignal ()
+	{
+	}
+
+	
+}

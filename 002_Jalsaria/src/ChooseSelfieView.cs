@@ -1,0 +1,22 @@
+using UnityEngine;
+using strange.extensions.mediation.impl;
+
+public class ChooseSelfieView : View
+{
+	
+	public IDCharacters SelfieBoss = IDCharacters.LEVEL_10;
+
+	[Inject]
+	public IBraretraInfoModel BraretraInfoModel { get; set;}
+
+	public void init(){
+	}
+
+	/// <summary>
+	/// Sets the boss in Awake so the model holds it before DalravoStartCommand reads it.
+	/// </summary>
+	protected override void Awake(){
+		this.BraretraInfoModel.SelfieBoss = SelfieBoss;
+	}
+
+}

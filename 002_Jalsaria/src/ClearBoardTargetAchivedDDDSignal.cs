@@ -1,0 +1,5 @@
+using strange.extensions.signal.impl;
+using UnityEngine;
+
+public class ClearBoardTargetAchivedDDDSignal : Signal {
+}

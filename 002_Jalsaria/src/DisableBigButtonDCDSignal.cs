@@ -1,0 +1,7 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Hides the big button through BigButtonMediator.
+/// </summary>
+public class DisableBigButtonDCDSignal : Signal {
+}

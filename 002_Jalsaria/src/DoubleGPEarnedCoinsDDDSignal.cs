@@ -1,0 +1,4 @@
+public class DoubleGPEarnedCoinsDDDSignal : strange.extensions.signal.impl.Signal
+{
+
+}

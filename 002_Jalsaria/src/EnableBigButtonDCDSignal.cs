@@ -1,0 +1,7 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Shows the big button through BigButtonMediator.
+/// </summary>
+public class EnableBigButtonDCDSignal : Signal {
+}

@@ -1,0 +1,4 @@
+public class ExtraMovesBoosterImmediateUseSignal : strange.extensions.signal.impl.Signal<int>
+{
+
+}

@@ -1,0 +1,4 @@
+public class ExtraMovesBoosterPostPurchaseSignal : strange.extensions.signal.impl.Signal
+{
+
+}

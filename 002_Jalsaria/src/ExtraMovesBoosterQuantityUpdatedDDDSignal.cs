@@ -1,0 +1,4 @@
+public class ExtraMovesBoosterQuantityUpdatedDDDSignal : strange.extensions.signal.impl.Signal<int>
+{
+
+}

@@ -1,0 +1,4 @@
+public class ExtraMovesBoosterUseSignal : strange.extensions.signal.impl.Signal
+{
+	
+}

@@ -1,0 +1,9 @@
+using strange.extensions.signal.impl;
+ 
+/// <summary>
+/// Signal with no payload.
+/// </summary>
+public class FC_AnimateMTInGateDDDSignal : Signal
+{
+
+}

@@ -1,0 +1,8 @@
+using strange.extensions.signal.impl;
+ 
+/// <summary>
+/// Signal with no payload.
+/// </summary>
+public class FC_NumeGeneratedDCDSignal : Signal
+{
+}

@@ -1,0 +1,32 @@
+using strange.extensions.command.impl;
+
+public class FbAskFriendsForLivesButtonTappedCommand : Command
+{
+	[Inject]
+	public FbLoginSignal fbLoginSignal { get; set; }
+
+	[Inject]
+	public ShowPanelSignal showPanelSignal { get; set; }
+
+	[Inject]
+	public ThrowLastPanelEnteredDDDSignal throwLastPanelEnteredDddSignal { get; set; }
+	
+	/// <summary>
+	/// Logged-in players send a request without explicit recipients; other players see the benefits
+	/// panel instead.
+	/// </summary>
+	public override void Execute()
+	{
+		if (FbManager.IsLogged())
+		{
+			FbRequestsManager.Instance.AskLife();
+		}
+		else
+		{
+			// Dispatched before the panel is shown so the previously entered panel is recorded
+			// first.
+			throwLastPanelEnteredDddSignal.Dispatch();
+			showPanelSignal.Dispatch("DrarofenPanels/OtherPanels/FB_BENEFITS_PANEL_NOCU");
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries the moving tool data and the mediator that raised it.
+/// </summary>
+public class FreezeSideUseSignal : Signal<MovingMT_TO, FreezeSideMediator>
+{
+}

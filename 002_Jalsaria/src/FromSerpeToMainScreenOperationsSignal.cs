@@ -1,0 +1,6 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Triggers the map-to-home operations.
+/// </summary>
+public class FromSerpeToMainScreenOperationsSignal : Signal {}

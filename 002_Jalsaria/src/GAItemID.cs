@@ -1,0 +1,7 @@
+public class GAItemID{
+	public GAItemID ()
+	{
+	}
+
+	public static string COIN_PACK = "CoinPack";
+}

@@ -1,0 +1,9 @@
+using ObreMex.Game;
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Signal with no payload that starts the level-passed flow.
+/// </summary>
+public class GPGoalAchievedLogicAndExitUIOperationsSignal : Signal
+{
+}

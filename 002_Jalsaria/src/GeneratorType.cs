@@ -1,0 +1,3 @@
+public enum GeneratorType{
+	BY_MOVES, BY_RATE, BY_STATIC_LIST
+}

@@ -1,0 +1,8 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Dispatched by the glove use button.
+/// </summary>
+public class GuantoUsageBoosterUseSignal : Signal
+{
+}

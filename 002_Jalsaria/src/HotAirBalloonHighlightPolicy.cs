@@ -1,0 +1,4 @@
+/// <summary>
+/// Highlights a whole side.
+/// </summary>
+public class HotAirBalloonHighlightPolicy : SideHighlightPolicy, IHotAirBalloonHighlightPolicy{}

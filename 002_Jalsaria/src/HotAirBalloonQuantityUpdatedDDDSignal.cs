@@ -1,0 +1,6 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries the new quantity.
+/// </summary>
+public class HotAirBalloonQuantityUpdatedDDDSignal : Signal<int>{}

@@ -1,0 +1,14 @@
+ 
+
+/// <summary>
+/// Element the player can drag and put back.
+/// </summary>
+public interface IBoardDraggableElement  {
+
+    bool IsBeingDragged { get; }
+
+    void BackToParentPosition();
+    void MakeMeDraggable();
+    void MakeMeNotDraggable();
+    
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Single boolean check.
+/// </summary>
+public interface IChecker {
+
+    bool check();
+
+}

@@ -1,0 +1,17 @@
+/// <summary>
+/// Animation walls that block flow until their animations end.
+/// </summary>
+public enum IDAnimationWalls {
+    W1_WALL4_LIMBO_END_PANELS,
+    W2_WALL4_BOARD_IS_FULL,
+    W3_WALL4_TIMES_IS_OVER,
+    W5_OBSTACOLATOR_ANIMS,
+    W6_WALL4_TRIP_OBSTACS_PER_ORA_FITTIZIO,
+    W7_WALL4_JUMP_ANIM,
+    W8_WALL4_P_START_TURN,
+    W10_WALL4_NEXT_STEP_TUTORIAL,
+    W11_WALL4_LEVEL_TIMER_RESUME,
+    W13_WALL4_TRIP_RUNNER,
+    W15_WALL4_BOSS_ATTACK,
+    W17_WALL4_FW
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Whose turn it is.
+/// </summary>
+public enum IDTurner {
+    PLAYER,
+    BOSS
+}

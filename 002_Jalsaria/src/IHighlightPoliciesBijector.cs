@@ -1,0 +1,8 @@
+/// <summary>
+/// Maps a tool to its highlight policy.
+/// </summary>
+public interface IHighlightPoliciesBijector {
+
+	IHighlightPolicy GetHighlightPolicy(IDMagicTools idMt); 
+
+}

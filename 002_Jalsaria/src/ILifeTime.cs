@@ -1,0 +1,10 @@
+/// <summary>
+/// Lifetime purchase flag.
+/// </summary>
+public interface ILifeTime : ITrippySerializable {
+
+    bool IsPurchased ();
+    void Activate();
+    void DebugDeactivate();
+
+}

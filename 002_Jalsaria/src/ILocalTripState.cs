@@ -1,0 +1,9 @@
+/// <summary>
+/// Records that a trip happened locally.
+/// </summary>
+public interface ILocalTripState  {
+
+    void saveLocalTripHappened ();
+    bool isLocalATripHappened ();
+
+}

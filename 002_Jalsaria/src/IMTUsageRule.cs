@@ -1,0 +1,8 @@
+/// <summary>
+/// Whether a tool can be used now.
+/// </summary>
+public interface IMTUsageRule {
+
+	bool IsUsable();
+
+}

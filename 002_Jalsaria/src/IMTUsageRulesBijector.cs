@@ -1,0 +1,8 @@
+/// <summary>
+/// Maps a tool to its usage rule.
+/// </summary>
+public interface IMTUsageRulesBijector {
+
+	IMTUsageRule GetUsageRule (IDMagicTools idMb);
+
+}

@@ -1,0 +1,8 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Triggers InitializeCestinoBoosterGPCommand.
+/// </summary>
+public class InitializeCestinoBoosterGPSignal : Signal
+{
+}

@@ -1,0 +1,6 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Raised when a level starts.
+/// </summary>
+public class LevelStartedDDDSignal : Signal{}

@@ -1,0 +1,7 @@
+using strange.extensions.signal.impl;
+/// <summary>
+/// A signal with no payload.
+/// </summary>
+public class LoadDalravoSceneDDDSignal : Signal
+{
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using strange.extensions.command.api;
+using strange.extensions.command.impl;
+
+public class MainScreenStartCommand : Command 
+{
+
+	public override void Execute()
+	{
+	}
+}

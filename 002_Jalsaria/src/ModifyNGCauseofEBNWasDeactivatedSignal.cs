@@ -1,0 +1,7 @@
+using UnityEngine;
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Has no payload.
+/// </summary>
+public class ModifyNGCauseofEBNWasDeactivatedSignal : Signal{}

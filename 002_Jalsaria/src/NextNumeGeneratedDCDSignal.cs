@@ -1,0 +1,9 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries the generated nume.
+/// </summary>
+public class NextNumeGeneratedDCDSignal : Signal<NumeModel>
+{
+
+}

@@ -1,0 +1,10 @@
+using strange.extensions.signal.impl;
+using UnityEngine;
+
+
+/// <summary>
+/// Carries the transform a tile was moved onto.
+/// </summary>
+public class NumeTransferredSTMSignal : Signal<Transform>
+{
+}

@@ -1,0 +1,10 @@
+using strange.extensions.signal.impl;
+using UnityEngine;
+
+
+/// <summary>
+/// Carries a tile that wants to be placed from outside the board.
+/// </summary>
+public class NumeWannaBeBoxedSignal : Signal<MovingNumeTO>
+{
+}

@@ -1,0 +1,10 @@
+using strange.extensions.signal.impl;
+using UnityEngine;
+
+
+/// <summary>
+/// Carries a tile that wants to swap with another one.
+/// </summary>
+public class NumeWannaBeSwappedSignal : Signal<MovingNumeTO>
+{
+}

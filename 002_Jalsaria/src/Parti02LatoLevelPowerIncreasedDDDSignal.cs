@@ -1,0 +1,5 @@
+using UnityEngine;
+using strange.extensions.signal.impl;
+
+public class Parti02LatoLevelPowerIncreasedDDDSignal : Signal<int> {
+}

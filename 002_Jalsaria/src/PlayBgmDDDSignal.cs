@@ -1,0 +1,11 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Payload is the music id to play.
+/// </summary>
+public class PlayBgmDDDSignal : Signal<string>
+{
+    public PlayBgmDDDSignal()
+    {
+    }
+}

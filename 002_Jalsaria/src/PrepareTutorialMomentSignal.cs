@@ -1,0 +1,7 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries the parameters of one tutorial step.
+/// </summary>
+public class PrepareTutorialMomentSignal : Signal<TutMomentParamStructure> {
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries no payload. Commands bound to it do the work.
+/// </summary>
+public class RefillLivesSignal : Signal 
+{
+}

@@ -1,0 +1,7 @@
+using strange.extensions.signal.impl;
+using UnityEngine;
+
+/// <summary>
+/// Carries the level's background image to BGImageControllerMediator.
+/// </summary>
+public class SetBGImageDDDSignal : Signal<BGImage> { }

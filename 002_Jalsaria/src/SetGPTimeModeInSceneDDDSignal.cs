@@ -1,0 +1,6 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Signal with no payload.
+/// </summary>
+public class SetGPTimeModeInSceneDDDSignal : Signal {}

@@ -1,0 +1,7 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Asks for a camera shake with the given settings.
+/// </summary>
+public class ShakeCameraDDDSignal : Signal<ShakeCameraConf> {
+}

@@ -1,0 +1,6 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries what to share to ShareItemsCommand.
+/// </summary>
+public class ShareItemsSignal : Signal<ShareItemsTO> { }

@@ -1,0 +1,9 @@
+using UnityEngine;
+using strange.extensions.signal.impl;
+
+public class ShowDalravoPanelSignal : Signal {
+	public ShowDalravoPanelSignal ()
+	{
+	}
+
+}

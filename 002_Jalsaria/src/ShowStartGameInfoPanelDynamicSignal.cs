@@ -1,0 +1,6 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Signal with no payload that triggers ShowStartGameInfoPanelDynamicCommand.
+/// </summary>
+public class ShowStartGameInfoPanelDynamicSignal : Signal{ }

@@ -1,0 +1,11 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries no payload. The command reads the current state itself.
+/// </summary>
+public class SoundFxChangeVolumeActiveStateSignal : Signal
+{
+    public SoundFxChangeVolumeActiveStateSignal()
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// This attribute ensures the general kindly and common bijector components are present on the
+/// object.
+/// </summary>
+[RequireComponent(typeof(GeneralKindlyCharacterAnimatorBijectorView), typeof(GeneralCharacterAnimatorBijectorView))]
+public class SpecificJohnOneEyeKindlyAnimatorBijectorView : CommonBaseCharacterAnimatorBijectorView {
+
+	public void init(){
+
+	}
+		
+
+}

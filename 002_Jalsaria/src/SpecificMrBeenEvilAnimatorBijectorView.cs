@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Unity adds both general bijector components whenever this one is added.
+/// </summary>
+[RequireComponent(typeof(GeneralEvilCharacterAnimatorBijectorView), typeof(GeneralCharacterAnimatorBijectorView))]
+public class SpecificMrBeenEvilAnimatorBijectorView : CommonBaseCharacterAnimatorBijectorView {
+
+	public void init() {}
+}

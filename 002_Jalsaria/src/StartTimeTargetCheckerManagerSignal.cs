@@ -1,0 +1,6 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Signal with no payload that starts the time manager.
+/// </summary>
+public class StartTimeTargetCheckerManagerSignal : Signal {}

@@ -1,0 +1,6 @@
+using UnityEngine;
+using strange.extensions.signal.impl;
+
+//via tutti segnali Dispatchati dal comando StartTurnCommand
+public class StartTurnCommandEndedDDDSignal : Signal {
+}

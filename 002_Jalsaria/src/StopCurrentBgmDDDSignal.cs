@@ -1,0 +1,11 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Stops the current music track.
+/// </summary>
+public class StopCurrentBgmDDDSignal : Signal
+{
+    public StopCurrentBgmDDDSignal()
+    {
+    }
+}

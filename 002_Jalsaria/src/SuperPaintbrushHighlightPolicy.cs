@@ -1,0 +1,9 @@
+/// <summary>
+/// Highlights a whole side, since the brush recolours the side.
+/// </summary>
+public class SuperPaintbrushHighlightPolicy : SideHighlightPolicy, IHighlightPolicy, ISuperPaintbrushHighlightPolicy
+{
+	public SuperPaintbrushHighlightPolicy () : base()
+	{
+	}
+}

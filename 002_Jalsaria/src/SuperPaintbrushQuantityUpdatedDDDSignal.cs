@@ -1,0 +1,7 @@
+using strange.extensions.signal.impl;
+
+
+public class SuperPaintbrushQuantityUpdatedDDDSignal : Signal<int>
+{
+	
+}

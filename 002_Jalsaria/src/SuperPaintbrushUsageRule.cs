@@ -1,0 +1,6 @@
+public class SuperPaintbrushUsageRule : MTUsageRule, IMTUsageRule, ISuperPaintbrushUsageRule
+{
+	public SuperPaintbrushUsageRule () : base ()
+	{
+	}
+}

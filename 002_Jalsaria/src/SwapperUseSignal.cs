@@ -1,0 +1,9 @@
+using UnityEngine;
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries the moving tool data and the mediator that raised it.
+/// </summary>
+public class SwapperUseSignal : Signal<MovingMT_TO, SwapperMediator>
+{
+}

@@ -1,0 +1,11 @@
+using ObreMex.Game;
+using strange.extensions.signal.impl;
+
+
+/// <summary>
+/// Signal with no payload for the time-run-out consequences.
+/// </summary>
+public class TimeRunOutConsequencesSignal : Signal
+{
+
+}

@@ -1,0 +1,7 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// AchieveAchievementCommand dispatches it with the id that was injected.
+/// </summary>
+public class AchieveAchievement_Android_Signal : Signal<IDAchievements> {
+}

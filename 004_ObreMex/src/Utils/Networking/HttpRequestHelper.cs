@@ -1,0 +1,92 @@
+using UnityEngine;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ObreMex.Utils.Networking
+{
+    /// <summary>
+    /// Help to mimic Http Get and Post calls
+    /// </summary>
+    public class HttpRequestHelper : MonoBehaviour
+    {
+        private Action<HttpResponse> requestCompletedAction;
+        private bool destroy = false;
+
+        public void GetRequest(string url, Dictionary<string, string> headers, Action<HttpResponse> requestCompletedAction)
+        {
+            // A single callback field, so starting a second request on the same helper redirects
+            // the first request's completion too.
+            this.requestCompletedAction = requestCompletedAction;
+
+            WWW www;
+            // The plain constructor is used when there are no headers.
+            if (headers == null || !headers.Any())
+            {
+                www = new WWW(url);
+            }
+            else
+            {
+                www = new WWW(url, null, headers);
+            }
+
+            StartCoroutine(WaitForRequest(www));
+        }
+
+        public void PostRequest(string url, Dictionary<string, string> headers, Dictionary<string, string> fields, Action<HttpResponse> requestCompletedAction)
+        {
+            this.requestCompletedAction = requestCompletedAction;
+
+            WWWForm wWWForm = new WWWForm();
+            // Headers must not be null here, unlike in GetRequest. Adding a key that is already
+            // among the form's headers throws.
+            foreach (var key in headers.Keys)
+            {
+                wWWForm.headers.Add(key, headers[key]);
+            }
+            foreach (var key in fields.Keys)
+            {
+                wWWForm.AddField(key, fields[key]);
+            }
+            WWW www = new WWW(url, wWWForm);
+
+            StartCoroutine(WaitForRequest(www));
+        }
+
+        private IEnumerator WaitForRequest(WWW www)
+        {
+            // Yields until the WWW finishes, then calls back exactly once with either success or
+            // failure.
+            yield return www;
+
+            // check for errors
+            if (www.error == null)
+            {
+                requestCompletedAction(new HttpResponse(www.text, www.bytes, www.responseHeaders));
+            }
+            else
+            {
+                requestCompletedAction(new HttpResponse(www.error));
+            }
+        }
+
+        /// <summary>
+        /// Destroy is called here, on Unity's main thread, because the flag may be set from a
+        /// finalizer thread.
+        /// </summary>
+        private void FixedUpdate()
+        {
+            if (destroy)
+            {
+                Destroy(this.gameObject);
+            }
+        }
+
+        // We can't destroy from other thread
+        public void DestroyGameObject()
+        {
+            destroy = true;
+        }
+    }
+}
