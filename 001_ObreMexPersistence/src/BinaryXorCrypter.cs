@@ -1,4 +1,5 @@
 using System.Text;
+using ObreMex.Utils.Storage;
 
 namespace ObreMex.Persistence
 {

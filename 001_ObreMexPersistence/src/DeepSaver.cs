@@ -7,6 +7,9 @@ namespace ObreMex.Persistence
     {
         private const int MAX_NAME_LENGHT = 50;
 
+        /// <summary>Region used by the calls that name no region.</summary>
+        private const string DEFAULT_REGION = "defaultregion";
+
         private static readonly object LockObject = new object();
 
         public static event Action<RegionCorruptedErrorEventArgs> RegionCorrupted = g => { };
@@ -143,6 +146,10 @@ namespace ObreMex.Persistence
                 return success;
             }
         }
+
+        public static bool Save<T>(T valueToSave, string key) => Save<T>(valueToSave, key, DEFAULT_REGION);
+
+        public static bool Load<T>(out T loadedData, string key) => Load(out loadedData, key, DEFAULT_REGION);
 
 
         public static bool DeleteRegionValues(string region)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Prime31;
-using Modules.Model.Achievement;
 
 
 [RequireComponent(typeof(AchieveSystem_iOSIniterView), typeof(AchieveSystem_AndroidIniterView))]

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Prime31;
-using Modules.Model.Achievement;
 
 public class AchieveSystem_AndroidIniterView : strange.extensions.mediation.impl.View
 {

@@ -55,14 +55,14 @@ public class BalloonView : View{
     {
         Dictionary<IDBoxes, Rettangolo> tmpThrowAreasTable = new Dictionary<IDBoxes, Rettangolo>();
 
-        tmpThrowAreasTable.Add(IDBoxes.BOX_1, new Rettangolo(THROW_POINT_BOX_1_A, THROW_POINT_BOX_1_B));
-        tmpThrowAreasTable.Add(IDBoxes.BOX_3, new Rettangolo(THROW_POINT_BOX_3_A, THROW_POINT_BOX_3_B));
-        tmpThrowAreasTable.Add(IDBoxes.BOX_4, new Rettangolo(THROW_POINT_BOX_4_A, THROW_POINT_BOX_4_B));
-        tmpThrowAreasTable.Add(IDBoxes.BOX_5, new Rettangolo(THROW_POINT_BOX_5_A, THROW_POINT_BOX_5_B));
-        tmpThrowAreasTable.Add(IDBoxes.BOX_6, new Rettangolo(THROW_POINT_BOX_6_A, THROW_POINT_BOX_6_B));
-        tmpThrowAreasTable.Add(IDBoxes.BOX_7, new Rettangolo(THROW_POINT_BOX_7_A, THROW_POINT_BOX_7_B));
-        tmpThrowAreasTable.Add(IDBoxes.BOX_8, new Rettangolo(THROW_POINT_BOX_8_A, THROW_POINT_BOX_8_B));
-        tmpThrowAreasTable.Add(IDBoxes.BOX_9, new Rettangolo(THROW_POINT_BOX_9_A, THROW_POINT_BOX_9_B));
+        tmpThrowAreasTable.Add(IDBoxes.BOX1, new Rettangolo(THROW_POINT_BOX_1_A, THROW_POINT_BOX_1_B));
+        tmpThrowAreasTable.Add(IDBoxes.BOX3, new Rettangolo(THROW_POINT_BOX_3_A, THROW_POINT_BOX_3_B));
+        tmpThrowAreasTable.Add(IDBoxes.BOX4, new Rettangolo(THROW_POINT_BOX_4_A, THROW_POINT_BOX_4_B));
+        tmpThrowAreasTable.Add(IDBoxes.BOX5, new Rettangolo(THROW_POINT_BOX_5_A, THROW_POINT_BOX_5_B));
+        tmpThrowAreasTable.Add(IDBoxes.BOX6, new Rettangolo(THROW_POINT_BOX_6_A, THROW_POINT_BOX_6_B));
+        tmpThrowAreasTable.Add(IDBoxes.BOX7, new Rettangolo(THROW_POINT_BOX_7_A, THROW_POINT_BOX_7_B));
+        tmpThrowAreasTable.Add(IDBoxes.BOX8, new Rettangolo(THROW_POINT_BOX_8_A, THROW_POINT_BOX_8_B));
+        tmpThrowAreasTable.Add(IDBoxes.BOX9, new Rettangolo(THROW_POINT_BOX_9_A, THROW_POINT_BOX_9_B));
 
         throwAreasTable = tmpThrowAreasTable;
 	}
@@ -89,10 +89,10 @@ public class BalloonView : View{
 
     void calculateThrowEndPositions()
     {
-        if(myBox == IDBoxes.BOX_2 ){
+        if(myBox == IDBoxes.BOX2 ){
             // Upper bound is exclusive for ints, so a is 1 or 2 with even odds.
             int a = Random.Range(1, 3);
-            Rettangolo rettToHit = a == 1 ? throwAreasTable[IDBoxes.BOX_1] : throwAreasTable[IDBoxes.BOX_3];
+            Rettangolo rettToHit = a == 1 ? throwAreasTable[IDBoxes.BOX1] : throwAreasTable[IDBoxes.BOX3];
             numeThrowEndPoint  = ResolutionUtilsStatic.toScreenPointPosition(rettToHit.getInternalRandomPoint());
         }else{
             // Any box id other than BOX_2 missing from the table throws here.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using strange.extensions.mediation.impl;
-using ObreMex.addons;
 
 /// <summary>
 /// Booster button: it shows the quantity digits, or a plus sign at zero, and drives the button's

@@ -1,3 +1,4 @@
+using GamePushing;
 using UnityEngine;
 
 using strange.extensions.context.api;

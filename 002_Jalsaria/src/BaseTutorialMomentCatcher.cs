@@ -1,3 +1,4 @@
+using Scripts.Tutorial.Models.Structures;
 using UnityEngine;
 using strange.extensions.mediation.impl;
 using strange.extensions.signal.impl;

@@ -1,4 +1,3 @@
-using reorg_documentation;
 using strange.extensions.command.impl;
 using ObreMex.SuperInvoke;
 

@@ -52,10 +52,10 @@ public class BoardStateTargetView : TargetInGpView
     }
 
     /// <summary>
-    /// GameColors.NULL keeps whatever colour the two halves already have in the prefab.
+    /// GameColors.NO_COLOR keeps whatever colour the two halves already have in the prefab.
     /// </summary>
     private void SetMultiplierColor(GameObject multiplierGo, GameColors color){
-        if( color != GameColors.NULL ){
+        if( color != GameColors.NO_COLOR ){
             multiplierGo.transform.GetChild(HALF_SX_MULTI_FICO_ORDER).GetComponent<tk2dSprite>().color
                 = ColorBijector.getRGBColorFromGameColor(color);
             multiplierGo.transform.GetChild(HALF_DX_MULTI_FICO_ORDER).GetComponent<tk2dSprite>().color

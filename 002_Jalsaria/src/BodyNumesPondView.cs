@@ -81,7 +81,7 @@ public class BodyNumesPondView : View, IPondCtrl{
     private Transform GetBodyFromColor(GameColors color){
         Transform body;
         switch(color){
-            case GameColors.BLU:
+            case GameColors.BLUE:
                 body = BluBody;
                 break;
             case GameColors.GREEN:
@@ -100,7 +100,7 @@ public class BodyNumesPondView : View, IPondCtrl{
                 body = YellowBody;
                 break;
             default:
-                // GameColors.NULL or any colour without a body throws here.
+                // GameColors.NO_COLOR or any colour without a body throws here.
                 throw new Exception("Invalid NumeBody request");
         }
         return body;

@@ -1,4 +1,3 @@
-using DeepSaver;
 
 /// <summary>
 /// Stored boomerang stock; starts with 3 and is saved under its storage key.

@@ -138,12 +138,12 @@ public class BoomerangView : View {
         switch (mySide) {
             case IDSides.UP:
                 switch (myBox) {
-                    case IDBoxes.UP_1:
+                    case IDBoxes.BOX1:
                         offsetStartPosition = offsetBoomerangInNumeRightHand;
                         offsetRotation = new Vector3(0, 0, -5);
                         numeBounceLoadingRotation = new Vector3(0, 0, -10);
                         break;
-                    case IDBoxes.UP_2:
+                    case IDBoxes.BOX2:
                         var index = Random.Range(1, 3);
                         switch (index) {
                             case 1:
@@ -159,7 +159,7 @@ public class BoomerangView : View {
                         }
 
                         break;
-                    case IDBoxes.UP_3:
+                    case IDBoxes.BOX3:
                         offsetStartPosition = offsetBoomerangInNumeLeftHand;
                         offsetRotation = new Vector3(0, 0, 5);
                         numeBounceLoadingRotation = new Vector3(0, 0, 10);

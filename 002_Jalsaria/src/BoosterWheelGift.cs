@@ -1,4 +1,3 @@
-using ObreMex.Booster;
 
 /// <summary>
 /// Gift that adds quantityGood to a booster. Subclasses must set boosterModel, or GrantGift fails.

@@ -5,23 +5,23 @@ public class BossBijector {
   public static string GetBossNameById(IDCharacters charact) {
     string result = string.Empty;
     switch (charact) {
-      case IDCharacters.DEVY_MAN: {
+      case IDCharacters.MR_BEEN_EVIL: {
         result = "Devy Man";
         break;
       }
-      case IDCharacters.JOHN_ONEYE: {
+      case IDCharacters.JOHN_ONE_EYE_EVIL: {
         result = "John One Eye";
         break;
       }
-      case IDCharacters.VAMPY_MAN: {
+      case IDCharacters.VAMPY_MAN_EVIL: {
         result = "Vampy Man";
         break;
       }
-      case IDCharacters.MOONIE_MAN: {
+      case IDCharacters.MOONIEMAN_EVIL: {
         result = "Moonie Man";
         break;
       }
-      case IDCharacters.JUSTY_MAN: {
+      case IDCharacters.JUSTY_MAN_EVIL: {
         result = "Justy Man";
         break;
       }
@@ -59,23 +59,23 @@ public class BossBijector {
 
     switch (levelNumber) {
       case 10:
-      idBoss = IDCharacters.DEVY_MAN;
+      idBoss = IDCharacters.MR_BEEN_EVIL;
       break;
 
       case 25:
-      idBoss = IDCharacters.MOONIE_MAN;
+      idBoss = IDCharacters.MOONIEMAN_EVIL;
       break;
 
       case 40:
-      idBoss = IDCharacters.VAMPY_MAN;
+      idBoss = IDCharacters.VAMPY_MAN_EVIL;
       break;
 
       case 60:
-      idBoss = IDCharacters.JOHN_ONEYE;
+      idBoss = IDCharacters.JOHN_ONE_EYE_EVIL;
       break;
 
       case 80:
-      idBoss = IDCharacters.JUSTY_MAN;
+      idBoss = IDCharacters.JUSTY_MAN_EVIL;
       break;
 
       default:

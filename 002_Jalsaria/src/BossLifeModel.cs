@@ -3,7 +3,7 @@ public class BossLifeModel : IBossLifeModel
     float initialBossLife = 0;
 	float currentBossLife = 0;
     int bossNumberArmor = 0;
-    GameColors[] bossColorArmor = new GameColors[] { GameColors.NONE };
+    GameColors[] bossColorArmor = new GameColors[] { GameColors.NO_COLOR };
 
 	public BossLifeModel()
 	{

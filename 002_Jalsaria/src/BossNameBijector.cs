@@ -11,19 +11,19 @@ public class BossNameBijector
 
 		switch (charact) 
 		{
-		case IDCharacters.TERRA:
+		case IDCharacters.MR_BEEN_EVIL:
 			bossName = "Devy Man";
 			break;
 
-		case IDCharacters.SPAZIO:
+		case IDCharacters.JOHN_ONE_EYE_EVIL:
 			bossName = "John One Eye";
 			break;
 
-		case IDCharacters.FANTASMA:
+		case IDCharacters.VAMPY_MAN_EVIL:
 			bossName = "Vampy Man";
 			break;
 
-		case IDCharacters.LUNA:
+		case IDCharacters.MOONIEMAN_EVIL:
 			bossName = "Moonie Man";
 			break;
 		}//chiudo switch.

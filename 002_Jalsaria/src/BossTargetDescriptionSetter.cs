@@ -37,19 +37,19 @@ public class BossTargetDescriptionSetter : MonoBehaviour {
 	/// </summary>
 	public void SetOnlyFace(IDCharacters bossId){
 		switch (bossId) {
-		case IDCharacters.MrBeen:
+		case IDCharacters.MR_BEEN_EVIL:
 			PutFace (MrBeenFace);
 			break;
-		case IDCharacters.MoonieMan:
+		case IDCharacters.MOONIEMAN_EVIL:
 			PutFace (MoonieManFace);
 			break;
-		case IDCharacters.VampyMan:
+		case IDCharacters.VAMPY_MAN_EVIL:
 			PutFace (VampyManFace);
 			break;
-		case IDCharacters.JohnOneEye:
+		case IDCharacters.JOHN_ONE_EYE_EVIL:
 			PutFace (JohnOneEyeFace);
 			break;
-		case IDCharacters.JustyMan:
+		case IDCharacters.JUSTY_MAN_EVIL:
 			PutFace (JustyManFace);
 			break;
 		}
@@ -76,19 +76,19 @@ public class BossTargetDescriptionSetter : MonoBehaviour {
 	/// </summary>
 	private void SetAppropriateDescriptionBraretra(IDCharacters bossId){
 		switch (bossId) {
-		case IDCharacters.MrBeen:
+		case IDCharacters.MR_BEEN_EVIL:
 			DescriptionText.text = ScriptLocalization.Get ("Panels/BraretraPanel/LockedSelfie/Defeat2Unlock_01");
 			break;
-		case IDCharacters.MoonieMan:
+		case IDCharacters.MOONIEMAN_EVIL:
 			DescriptionText.text = ScriptLocalization.Get ("Panels/BraretraPanel/LockedSelfie/Defeat2Unlock_02");
 			break;
-		case IDCharacters.VampyMan:
+		case IDCharacters.VAMPY_MAN_EVIL:
 			DescriptionText.text = ScriptLocalization.Get ("Panels/BraretraPanel/LockedSelfie/Defeat2Unlock_03");
 			break;
-		case IDCharacters.JohnOneEye:
+		case IDCharacters.JOHN_ONE_EYE_EVIL:
 			DescriptionText.text = ScriptLocalization.Get ("Panels/BraretraPanel/LockedSelfie/Defeat2Unlock_04");
 			break;
-		case IDCharacters.JustyMan:
+		case IDCharacters.JUSTY_MAN_EVIL:
 			DescriptionText.text = ScriptLocalization.Get ("Panels/BraretraPanel/LockedSelfie/Defeat2Unlock_05");
 			break;
 		}

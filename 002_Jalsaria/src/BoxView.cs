@@ -68,7 +68,7 @@ public class BoxView : strange.extensions.mediation.impl.View
 	
 	public void returnToInitialShadow()
 	{
-		boxShadows.setShadowImageFromGameColor(GameColors.NONE,currentShadow,ciuffoFreezedSprite);		
+		boxShadows.setShadowImageFromGameColor(GameColors.NO_COLOR,currentShadow,ciuffoFreezedSprite);		
 	}
 	
 	public void shadowMe(GameColors color)
@@ -91,7 +91,7 @@ public class BoxView : strange.extensions.mediation.impl.View
 			}
 			else
 			{
-				boxShadows.setFreezeImageFromGameColor(GameColors.NONE,thisFreezeBoxShadow, ciuffoFreezedSprite,out ciuffoAppeared);	
+				boxShadows.setFreezeImageFromGameColor(GameColors.NO_COLOR,thisFreezeBoxShadow, ciuffoFreezedSprite,out ciuffoAppeared);	
 			}					
 			
 			Waller.AnimationStarted(IDAnimations.A3_1_FREEZE_ANIM);

@@ -3,4 +3,4 @@ using strange.extensions.signal.impl;
 /// <summary>
 /// Sent with no payload when the back-to-map button is pressed.
 /// </summary>
-public class BraretraBackToSerpeButtonPressedDDDSignal : Signal { }
+public partial class BraretraBackToSerpeButtonPressedDDDSignal : Signal { }

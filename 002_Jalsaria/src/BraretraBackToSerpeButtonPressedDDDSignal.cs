@@ -3,6 +3,6 @@ using strange.extensions.signal.impl;
 /// <summary>
 /// Dispatched by both back actions on the selfie screen.
 /// </summary>
-public class BraretraBackToSerpeButtonPressedDDDSignal : Signal
+public partial class BraretraBackToSerpeButtonPressedDDDSignal : Signal
 {
 }

@@ -11,19 +11,19 @@ public static class BraretraBijector {
 		string resPath;
 		switch (idCharacter)
 		{
-		    case IDCharacters.BeenBoss:
+		    case IDCharacters.MR_BEEN_EVIL:
 				resPath = "Dalravo/J1_MrBeenSelfieGO";
 				break;
-			case IDCharacters.MoonieManBoss:
+			case IDCharacters.MOONIEMAN_EVIL:
 				resPath = "Dalravo/J2_MoonieManSelfieGO";
 				break;
-			case IDCharacters.VampyManBoss:
+			case IDCharacters.VAMPY_MAN_EVIL:
 				resPath = "Dalravo/J3_VampyManSelfieGO";
 				break;
-			case IDCharacters.JohnOneEyeBoss:
+			case IDCharacters.JOHN_ONE_EYE_EVIL:
 				resPath = "Dalravo/J4_JohnOneEyeSelfieGO";
 				break;
-			case IDCharacters.JustyManBoss:
+			case IDCharacters.JUSTY_MAN_EVIL:
 				resPath = "Dalravo/J5_JustyManSelfieGO";
 				break;
 			default:
@@ -48,19 +48,19 @@ public static class BraretraBijector {
 		
 		switch(bossID)
 		{
-		case IDCharacters.BeenBoss:
+		case IDCharacters.MR_BEEN_EVIL:
 			levelNumber = 10;
 			break;
-		case IDCharacters.MoonieManBoss:
+		case IDCharacters.MOONIEMAN_EVIL:
 			levelNumber = 25;
 			break;
-		case IDCharacters.VampyManBoss:
+		case IDCharacters.VAMPY_MAN_EVIL:
 			levelNumber = 40;
 			break;
-		case IDCharacters.JohnOneEyeBoss:
+		case IDCharacters.JOHN_ONE_EYE_EVIL:
 			levelNumber = 60;
 			break;
-		case IDCharacters.JustyManBoss:
+		case IDCharacters.JUSTY_MAN_EVIL:
 			levelNumber = 80;
 			break;
 		default:

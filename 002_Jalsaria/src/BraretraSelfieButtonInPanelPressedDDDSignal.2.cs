@@ -3,4 +3,4 @@ using strange.extensions.signal.impl;
 /// <summary>
 /// Carries the character whose selfie button was pressed.
 /// </summary>
-public class BraretraSelfieButtonInPanelPressedDDDSignal : Signal<IDCharacters> { }
+public partial class BraretraSelfieButtonInPanelPressedDDDSignal : Signal<IDCharacters> { }

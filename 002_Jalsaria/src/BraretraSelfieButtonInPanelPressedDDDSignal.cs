@@ -3,6 +3,6 @@ using strange.extensions.signal.impl;
 /// <summary>
 /// Carries the id of the character chosen for the selfie.
 /// </summary>
-public class BraretraSelfieButtonInPanelPressedDDDSignal : Signal<IDCharacters>
+public partial class BraretraSelfieButtonInPanelPressedDDDSignal : Signal<IDCharacters>
 {
 }

@@ -19,19 +19,19 @@ public static class BraretraStorageKeysBijector {
 
 		string character_name;
 		switch (character) {
-		    case IDCharacters.BeenBoss:
+		    case IDCharacters.MR_BEEN_EVIL:
 				character_name = "MrBeen";
 				break;
-			case IDCharacters.MoonieManBoss:
+			case IDCharacters.MOONIEMAN_EVIL:
 				character_name = "MoonieMan";
 				break;
-			case IDCharacters.VampyManBoss:
+			case IDCharacters.VAMPY_MAN_EVIL:
 				character_name = "VampyMan";
 				break;
-			case IDCharacters.JohnOneEyeBoss:
+			case IDCharacters.JOHN_ONE_EYE_EVIL:
 				character_name = "JohnOnEye";
 				break;
-			case IDCharacters.JustyManBoss:
+			case IDCharacters.JUSTY_MAN_EVIL:
 				character_name = "JustyMan";
 				break;
 			default:

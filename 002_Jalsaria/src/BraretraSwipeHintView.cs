@@ -61,7 +61,7 @@ public class BraretraSwipeHintView : View {
 
 		// Saved before anything is shown, so the hint never appears again even if it is
 		// interrupted.
-		DeepSaver.Save (true, "braretraSwipeHint2", "jovaregion");
+		DeepSaver.Save<bool> (true, "braretraSwipeHint2", "jovaregion");
 
 		showing = true;
 

@@ -1,4 +1,3 @@
-using ObreMex.Common.MVC.Model;
 using UnityEngine;
 using strange.extensions.context.api;
 using strange.extensions.injector.api;

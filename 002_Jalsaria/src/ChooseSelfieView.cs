@@ -4,7 +4,7 @@ using strange.extensions.mediation.impl;
 public class ChooseSelfieView : View
 {
 	
-	public IDCharacters SelfieBoss = IDCharacters.LEVEL_10;
+	public IDCharacters SelfieBoss = IDCharacters.MR_BEEN_EVIL;
 
 	[Inject]
 	public IBraretraInfoModel BraretraInfoModel { get; set;}

@@ -57,7 +57,7 @@ public class CollectTargetDescriptionSetter : MonoBehaviour {
 			animationId = 49;
 			break;
 
-		case GameColors.PINK:
+		case GameColors.VIOLET:
 			animationId = 46;
 			break;
 

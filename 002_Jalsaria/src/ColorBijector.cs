@@ -28,7 +28,7 @@ public class ColorBijector {
 		Color gameColorAsColor = new Color ();
 
 		switch (gColor) {
-		case GameColors.WHITE:
+		case GameColors.NO_COLOR:
 			gameColorAsColor = (Color)WHITE_32;
 			break;
 		case GameColors.RED:
@@ -177,13 +177,13 @@ public class ColorBijector {
 
 		switch (idChar)
 		{
-		case IDCharacters.GREEN_KINDLY_TIMES:
-		case IDCharacters.BLUE_KINDLY_TIMES:
-		case IDCharacters.VIOLET_KINDLY_TIMES:
-		case IDCharacters.ORANGE_KINDLY_TIMES:
+		case IDCharacters.MR_BEEN_KINDLY:
+		case IDCharacters.MOONIEMAN_KINDLY:
+		case IDCharacters.VAMPY_MAN_KINDLY:
+		case IDCharacters.JOHN_ONE_EYE_KINDLY:
 			// 153/255 ≈ 0.6, 216/255 ≈ 0.847, 234/255 ≈ 0.918.
 			return new Color (1.0f*153.0f/255, 216.0f/255, 234.0f/255, 1);
-		case IDCharacters.YELLOW_KINDLY_TIMES:
+		case IDCharacters.JUSTY_MAN_KINDLY:
 			return new Color (198.0f /255, 198.0f/255, 198.0f/255,1);
 		default:
 			return new Color (0.5f, 0.5f, 0.5f,1);

@@ -26,7 +26,7 @@ public class ColorTripCheckerCommand : Command{
 		// Reads index 0 first, so an empty side would throw here.
 		pivotColor = numesInSide[i-1].Color;
 		// A Null pivot means an empty box, which must not count as a uniform colour.
-		if(pivotColor == GameColors.Null)retBool=false;
+		if(pivotColor == GameColors.NO_COLOR)retBool=false;
 
 		for(; retBool && i<numesInSide.Length; i++ ){
 			if( pivotColor != numesInSide[i].Color ){

@@ -1,6 +1,4 @@
-using Boomlagoon.JSON;
 using ObreMex.Persistence;
-using ObreMex.Utils.Trace;
 using UnityEngine;
 
 /// <summary>

@@ -56,7 +56,7 @@ public class CurrentLevelTrackInfoModel : ICurrentLevelTrackInfoModel
 		MaxMultiplierReached = new MultiplierInfoTO[3];
 		for(int i = 0 ; i < MaxMultiplierReached.Length ; i++)
 		{
-			MaxMultiplierReached[i] = new MultiplierInfoTO(i, GameColors.BIANCO, 1);
+			MaxMultiplierReached[i] = new MultiplierInfoTO(i, GameColors.NO_COLOR, 1);
 		}
 	}
 

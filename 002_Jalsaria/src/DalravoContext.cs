@@ -5,11 +5,7 @@ using strange.extensions.context.impl;
 using strange.extensions.dispatcher.api;
 using UnityEngine;
 using UnityEngine.UI;
-using TorroTro;
-using TorroTro.Services;
 using strange.extensions.command.api;
-using fit_animation_commons;
-using TorroTro.Persistence;
 
 public class DalravoContext : UberContext
 {

@@ -190,12 +190,12 @@ public class DevLevCustomSettingsScript : MonoBehaviour, ILevelSettingsScript
 	{
 		// Sets up six starting boxes frozen with a value of 3: three Green 1 and three Purple 2.
 		thisLevelSettings.SetBoardInitalState(new BoxContent[]{
-			BoxContent.FreezedNume(IDBoxes.Box01, new NumeModel(GameColors.Green, 1), 3),
-			BoxContent.FreezedNume(IDBoxes.Box02, new NumeModel(GameColors.Green, 1), 3),
-			BoxContent.FreezedNume(IDBoxes.Box03, new NumeModel(GameColors.Green, 1), 3),
-			BoxContent.FreezedNume(IDBoxes.Box04, new NumeModel(GameColors.Purple, 2), 3),
-			BoxContent.FreezedNume(IDBoxes.Box05, new NumeModel(GameColors.Purple, 2), 3),
-			BoxContent.FreezedNume(IDBoxes.Box06, new NumeModel(GameColors.Purple, 2), 3)
+			BoxContent.FreezedNume(IDBoxes.BOX1, new NumeModel(GameColors.Green, 1), 3),
+			BoxContent.FreezedNume(IDBoxes.BOX2, new NumeModel(GameColors.Green, 1), 3),
+			BoxContent.FreezedNume(IDBoxes.BOX3, new NumeModel(GameColors.Green, 1), 3),
+			BoxContent.FreezedNume(IDBoxes.BOX4, new NumeModel(GameColors.Purple, 2), 3),
+			BoxContent.FreezedNume(IDBoxes.BOX5, new NumeModel(GameColors.Purple, 2), 3),
+			BoxContent.FreezedNume(IDBoxes.BOX6, new NumeModel(GameColors.Purple, 2), 3)
 		});
 		
 		thisLevelSettings.SetGPElemetsGenerator().SetGeneratorByList_AndThenMoves(new GeneratorByMovesMetaParams(4, 4, 4, 4),
@@ -208,14 +208,14 @@ public class DevLevCustomSettingsScript : MonoBehaviour, ILevelSettingsScript
 	{
 		// Fills boxes 01 to 08 with pieces numbered 1 to 8, with colours changing from box to box.
 		thisLevelSettings.SetBoardInitalState (new[]{
-			BoxContent.OnlyNume (IDBoxes.Box01, new NumeModel(GameColors.Green, 1)),
-			BoxContent.OnlyNume (IDBoxes.Box02, new NumeModel(GameColors.Blue, 2)),
-			BoxContent.OnlyNume (IDBoxes.Box03, new NumeModel(GameColors.Rose, 3)),
-			BoxContent.OnlyNume (IDBoxes.Box04, new NumeModel(GameColors.Green, 4)),
-			BoxContent.OnlyNume (IDBoxes.Box05, new NumeModel(GameColors.Blue, 5)),
-			BoxContent.OnlyNume (IDBoxes.Box06, new NumeModel(GameColors.Rose, 6)),
-			BoxContent.OnlyNume (IDBoxes.Box07, new NumeModel(GameColors.Blue, 7)),
-			BoxContent.OnlyNume (IDBoxes.Box08, new NumeModel(GameColors.Green, 8))
+			BoxContent.OnlyNume (IDBoxes.BOX1, new NumeModel(GameColors.Green, 1)),
+			BoxContent.OnlyNume (IDBoxes.BOX2, new NumeModel(GameColors.Blue, 2)),
+			BoxContent.OnlyNume (IDBoxes.BOX3, new NumeModel(GameColors.Rose, 3)),
+			BoxContent.OnlyNume (IDBoxes.BOX4, new NumeModel(GameColors.Green, 4)),
+			BoxContent.OnlyNume (IDBoxes.BOX5, new NumeModel(GameColors.Blue, 5)),
+			BoxContent.OnlyNume (IDBoxes.BOX6, new NumeModel(GameColors.Rose, 6)),
+			BoxContent.OnlyNume (IDBoxes.BOX7, new NumeModel(GameColors.Blue, 7)),
+			BoxContent.OnlyNume (IDBoxes.BOX8, new NumeModel(GameColors.Green, 8))
 		});
 		
 		thisLevelSettings.SetGPElemetsGenerator().SetGeneratorByList_AndThenMoves(new GeneratorByMovesMetaParams(4, 4, 4, 4),

@@ -1,7 +1,5 @@
 using UnityEngine;
 using strange.extensions.command.impl;
-using DeepSaver.Interface;
-using DeepSaver.Attributes;
 
 /// <summary>
 /// Rerolls the tile waiting at the gate. With no tile at the gate, the dice just returns to its
@@ -113,7 +111,7 @@ public class DiceGateUsageCommand : Command
 		DicePowerParam dicePowerParam = new DicePowerParam();
 		dicePowerParam.NewNumeModel = newNume;
 		// SIDE_UNDEFINED makes the view choose its jump direction at random, as for side 0.
-		dicePowerParam.idSideOfUse = IDSides.SIDE_UNDEFINED;
+		dicePowerParam.idSideOfUse = IDSides.NO_SIDE;
     
 		PlaySoundFxDddSignal.Dispatch("DiceUse");
 		diceMediator.useThePower(dicePowerParam);

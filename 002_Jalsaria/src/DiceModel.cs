@@ -1,4 +1,3 @@
-using DeepSaver.Attributes;
 using strange.extensions.injector.api;
 
 /// <summary>

@@ -94,8 +94,8 @@ public class DiceView : View
 	{
 		switch (mySide)
 		{
-			case IDSides.SIDE_UNDEFINED:
-			case IDSides.SIDE_0:
+			case IDSides.NO_SIDE:
+			case IDSides.UP:
 				// Random.Range with ints excludes the upper bound, so this is 1 or 2.
 				int offsetCaseToUse = UnityEngine.Random.Range(1, 3);
 
@@ -116,12 +116,12 @@ public class DiceView : View
 				}
 				break;
 
-			case IDSides.SIDE_1:
+			case IDSides.LEFT:
 				offsetStartPositionToUse = offsetStartPositionLeft;
 				waypointsToUse = new Vector3[waypointsJumpFromRightToLeft.Length];
 				Array.Copy(waypointsJumpFromRightToLeft, waypointsToUse, waypointsJumpFromRightToLeft.Length);
 				break;
-			case IDSides.SIDE_2:
+			case IDSides.RIGHT:
 				offsetStartPositionToUse = offsetStartPositionRight;
 				waypointsToUse = new Vector3[waypointsJumpFromLeftToRight.Length];
 				Array.Copy(waypointsJumpFromLeftToRight, waypointsToUse, waypointsJumpFromLeftToRight.Length);

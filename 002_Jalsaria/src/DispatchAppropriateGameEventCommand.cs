@@ -1,5 +1,3 @@
-using ObreMex.Game;
-using ObreMex.Game.LevelManager.GreenPower;
 using strange.extensions.command.impl;
 using System;
 using UnityEngine;

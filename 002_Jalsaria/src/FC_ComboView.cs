@@ -1,4 +1,3 @@
-using DoubleTap;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,4 @@
 using System;
-using DoubleTap;
 using ObreMex.SuperInvoke;
 using strange.extensions.command.impl;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DG.Tweening;
-using DoubleTap;
 using ObreMex.SuperInvoke;
 using ObreMex.Utils.Lerping;
 using strange.extensions.mediation.impl;

@@ -1,13 +1,6 @@
 using UnityEngine;
 using strange.extensions.mediation.impl;
-using BoardManipulationExtensionMethods;
 using DG.Tweening;
-using GameBoard.Game_Config;
-using GameBoard.Game_Plays2.Components_And_Game_Plays.Game_Components.Block_And_Frames;
-using GameBoard.Game_Plays2.Components_And_Game_Plays.Game_Components.Masks;
-using Scripts.Board_Mechanics.Input;
-using GAFMiniJSON;
-using BoardManipulationExtensionMethods;
 
 /// <summary>
 /// Finds a free board box in the direction a piece was quickly thrown and tweens the piece into it.

@@ -1,4 +1,5 @@
 using UnityEngine;
+using HedgehogTeam.EasyTouch;
 
 /// <summary>
 /// Touch state for one finger, extending BaseFinger with tap count, phase, current gesture and the

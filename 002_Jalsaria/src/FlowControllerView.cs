@@ -150,7 +150,7 @@ public class FlowControllerView : View {
         // With no lives left, a retry returns to the map as a defeat on the current level instead
         // of reloading.
         if (livesModel.areLivesEmpty()) {
-            fromGPLevelToSerpe(new LevelPlayedProgressInfoTO(isVictory: false, levelNumber: currentLevelInfoModel.LevelNumber));
+            fromGPLevelToSerpe(new LevelPlayedProgressInfoTO(playerPassedTheLevel: false, levelPlayedNumber: currentLevelInfoModel.LevelNumber));
         }
         else {
             retrySameLevelSignal.Dispatch();

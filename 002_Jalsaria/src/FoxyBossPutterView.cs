@@ -19,19 +19,19 @@ public class FoxyBossPutterView : View
     {
         switch (IdChar)
         {
-            case IDCharacters.CHAR_1:
+            case IDCharacters.MR_BEEN_EVIL:
                 InstantiateFoxyBoss("GP_Resos/Characters/MR_BEEN_EVIL");
                 break;
-            case IDCharacters.CHAR_3:
+            case IDCharacters.MOONIEMAN_EVIL:
                 InstantiateFoxyBoss("GP_Resos/Characters/MOONIEMAN_EVIL");
                 break;
-            case IDCharacters.CHAR_5:
+            case IDCharacters.VAMPY_MAN_EVIL:
                 InstantiateFoxyBoss("GP_Resos/Characters/VAMPY_MAN_EVIL");
                 break;
-            case IDCharacters.CHAR_7:
+            case IDCharacters.JOHN_ONE_EYE_EVIL:
                 InstantiateFoxyBoss("GP_Resos/Characters/JOHN_ONE_EYE_EVIL");
                 break;
-            case IDCharacters.CHAR_9:
+            case IDCharacters.JUSTY_MAN_EVIL:
                 InstantiateFoxyBoss("GP_Resos/Characters/JUSTY_MAN_EVIL");
                 break;
             default:

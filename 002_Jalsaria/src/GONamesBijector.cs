@@ -92,11 +92,11 @@ public class GONamesBijector {
 
     switch (sideGOName) {
       case "Side1":
-        return IDSides.Side1;
+        return IDSides.UP;
       case "Side2":
-        return IDSides.Side2;
+        return IDSides.LEFT;
       case "Side3":
-        return IDSides.Side3;
+        return IDSides.RIGHT;
     }
     
     throw new Exception("Invalid sideGO name: " + sideGOName);
@@ -174,7 +174,7 @@ public class GONamesBijector {
         result = "NUME_GIALLO";
         break;
 
-      case GameColors.PURPLE:
+      case GameColors.VIOLET:
         result = "NUME_VIOLA";
         break;
 

@@ -3,7 +3,6 @@ using strange.extensions.command.impl;
 using ObreMex.SuperInvoke;
 using GamePushing;
 using ObreMex;
-using reorg_documentation;
 
 /// <summary>
 /// Victory sequence: win word, fireworks, then logic. Retained until the fireworks end.

@@ -1,7 +1,4 @@
-using ObreMex.Game;
-using ObreMex.Game.Grid;
-using ObreMex.Game.LevelManager;
-using ObreMex.Game.LevelManager.GreenPower;
+using GamePushing;
 using strange.extensions.command.impl;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.Events.Signals.Powerups;
 
 /// <summary>
 /// Board queries shared by powerups and side checks. A box counts as playable only when it is not

@@ -1,4 +1,3 @@
-using DeepSaver;
 using strange.extensions.mediation.impl;
 using UnityEngine;
 

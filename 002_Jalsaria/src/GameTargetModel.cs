@@ -1,5 +1,3 @@
-using ObreMex.Game;
-using ObreMex.Game.GameEvents.GreenPower;
 using strange.extensions.signal.impl;
 
 public class GameTargetModel : IGameTargetModel

@@ -1,20 +1,3 @@
-using ObreMex.Game;
-using ObreMex.Game.GameEvents;
-using ObreMex.Game.GameEvents.GreenPower;
-using ObreMex.Game.GameEvents.GreenPower.Boss;
-using ObreMex.Game.GameEvents.GreenPower.Collect;
-using ObreMex.Game.GameEvents.GreenPower.TripAtLeastThisNumber;
-using ObreMex.Game.GameEvents.GreenPower.TripExactlyOneOfTheseNumbers;
-using ObreMex.Game.GameEvents.GreenPowerTargets;
-using ObreMex.Game.GameEvents.GreenPowerTargets.BoardState;
-using ObreMex.Game.GameEvents.GreenPowerTargets.ByTheseMoves;
-using ObreMex.Game.GameEvents.GreenPowerTargets.ClearBoard;
-using ObreMex.Game.GameEvents.GreenPowerTargets.Multipliers;
-using ObreMex.Game.GameEvents.GreenPowerTargets.Score;
-using ObreMex.Game.GameEvents.GreenPowerTargets.TimeLeft;
-using ObreMex.Game.GameEvents.GreenPowerTargets.UseAllBoard;
-using ObreMex.Game.GameEvents.GreenPowerTargets.UseAllTime;
-using ObreMex.Game.LevelManager.GreenPower;
 using strange.extensions.signal.impl;
 using System.Collections.Generic;
 using UnityEngine;
@@ -218,7 +201,7 @@ public class GameTargets : IGameTargetsSetters, IGameTargets, IGameTargetsGetter
     }
 
     // -- 4 -----
-    public IGameTargetsSetters SetTarget_TripAtLeastThisNumber(int targetNumber, GameColors color = GameColors.COLOR_NEUTRAL)
+    public IGameTargetsSetters SetTarget_TripAtLeastThisNumber(int targetNumber, GameColors color = GameColors.NO_COLOR)
     {
         this.gameplayTarget = GameplayTarget.TARGET_TRIP;
         this.thirdTypeTargetSetted.Add(ThirdTypeTarget.TRIP_AT_LEAST_THIS_NUMBER);

@@ -11,7 +11,7 @@ public class GeneralNumeInCageAnimatorBijectorView : View
     [Inject]
     public CharacterAnimatorTriggerSignal characterAnimatorTriggerSignal {get;set;}
 
-    private IDCharacters id = IDCharacters.TheNume;
+    private IDCharacters id = IDCharacters.CAGE;
 
     /// <summary>
     /// Seconds between the free trigger and reporting A19 as ended. It can be set in the inspector.

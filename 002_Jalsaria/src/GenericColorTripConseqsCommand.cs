@@ -29,7 +29,7 @@ public class GenericColorTripConseqsCommand : Command
 	
 	private void multiplierOperations(){
 		// A side with no multiplier colour takes the trip colour and gains one factor step.
-		if(multiplierColor == GameColors.Null){
+		if(multiplierColor == GameColors.NO_COLOR){
 			matrixMultiplier.setMultiplierColor (tripInfoTO.TrisSide, tripInfoTO.TrisColor);
 			matrixMultiplier.increseMultiplierFactor (tripInfoTO.TrisSide);
 		}else if(tripInfoTO.TrisColor == multiplierColor){

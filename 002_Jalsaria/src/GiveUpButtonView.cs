@@ -1,5 +1,3 @@
-using ObreMex.Game;
-using ObreMex.Game.UI.Buttons;
 using strange.extensions.mediation.impl;
 
 /// <summary>

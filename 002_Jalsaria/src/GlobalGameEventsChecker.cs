@@ -1,5 +1,3 @@
-using ObreMex.Game;
-using ObreMex.Game.LevelManager.PerRoom.TouchMaster;
 using strange.extensions.context.api;
 using strange.extensions.mediation.impl;
 using UnityEngine;

@@ -1,5 +1,3 @@
-using Obsanex.Model;
-
 /// <summary>
 /// Glove holds at most one piece; a new model starts empty.
 /// </summary>

@@ -1,4 +1,3 @@
-using Scripts.Blocks.DDD.Signals.Board;
 using strange.extensions.mediation.impl;
 using UnityEngine;
 

@@ -151,7 +151,7 @@ public class HotAirBalloonView : View
 		Vector3 pathB = usageBoxesInSide[index].transform.position;
 		switch (mySideOfUsage)
 		{
-		case IDSides.Right:
+		case IDSides.RIGHT:
 		{
 			// The 25.5 upward shift and the side offsets place the balloon above the row; Up and
 			// Left also shift sideways by 2 units.
@@ -160,14 +160,14 @@ public class HotAirBalloonView : View
 			pathB = ResolutionUtilsStatic.toScreenPercentagePosition(pathB + new Vector3(0f, 25.5f)) + endOffsetSide1;
 			break;
 		}
-		case IDSides.Up:
+		case IDSides.UP:
 		{
 			pathA = ResolutionUtilsStatic.toScreenPercentagePosition(pathA + new Vector3(2f, 25.5f)) + startOffsetSide2;
 			pathB = ResolutionUtilsStatic.toScreenPercentagePosition(pathB + new Vector3(2f, 25.5f)) + endOffsetSide2;
 			rettangoloToUse = RETTANGOLO_EXIT_FROM_SCENE_RIGHT;
 			break;
 		}
-		case IDSides.Left:
+		case IDSides.LEFT:
 		{
 			pathA = ResolutionUtilsStatic.toScreenPercentagePosition(pathA + new Vector3(-2f, 25.5f)) + startOffsetSide3;
 			pathB = ResolutionUtilsStatic.toScreenPercentagePosition(pathB + new Vector3(-2f, 25.5f)) + endOffsetSide3;
@@ -183,7 +183,7 @@ public class HotAirBalloonView : View
 		{
 			this.startPosition = ResolutionUtilsStatic.toScreenPointPosition(pathA);
 			this.arrivingPositionOfOnNumeTrajectory = ResolutionUtilsStatic.toScreenPointPosition(pathB);
-			if (mySideOfUsage == IDSides.Right)
+			if (mySideOfUsage == IDSides.RIGHT)
 			{
 				this.rettangoloToUse = RETTANGOLO_EXIT_FROM_SCENE_RIGHT;
 			}
@@ -192,7 +192,7 @@ public class HotAirBalloonView : View
 		{
 			this.startPosition = ResolutionUtilsStatic.toScreenPointPosition(pathB);
 			this.arrivingPositionOfOnNumeTrajectory = ResolutionUtilsStatic.toScreenPointPosition(pathA);
-			if (mySideOfUsage == IDSides.Right)
+			if (mySideOfUsage == IDSides.RIGHT)
 			{
 				this.rettangoloToUse = RETTANGOLO_EXIT_FROM_SCENE_LEFT;
 				Array.Reverse(allBoxesInThatSide);
@@ -201,17 +201,17 @@ public class HotAirBalloonView : View
 		};
 		// Up always goes first-to-last and Left last-to-first; only Right picks a direction from
 		// the hit box.
-		if (mySideOfUsage == IDSides.Up)
+		if (mySideOfUsage == IDSides.UP)
 		{
 			action();
 			return;
 		}
-		if (mySideOfUsage == IDSides.Left)
+		if (mySideOfUsage == IDSides.LEFT)
 		{
 			action2();
 			return;
 		}
-		if (mySideOfUsage == IDSides.Right)
+		if (mySideOfUsage == IDSides.RIGHT)
 		{
 			// Hitting the first box starts there, hitting the last starts at the end, a middle box
 			// picks randomly.
@@ -236,11 +236,11 @@ public class HotAirBalloonView : View
 		Vector3[] exitTrajectory = new Vector3[0];
 		switch (side)
 		{
-		case IDSides.Right:
+		case IDSides.RIGHT:
 			exitTrajectory = PathCreator.WavePathRegular(screenStartPoint, ResolutionUtilsStatic.toScreenPointPosition(rettangoloToUse.getInternalRandomPoint()), 4, OscillationType.Horizontal, 2f);
 			break;
-		case IDSides.Up:
-		case IDSides.Left:
+		case IDSides.UP:
+		case IDSides.LEFT:
 			exitTrajectory = PathCreator.WavePathRegular(screenStartPoint, ResolutionUtilsStatic.toScreenPointPosition(rettangoloToUse.getInternalRandomPoint()), 4, OscillationType.Vertical, 1f);
 			break;
 		}
@@ -279,7 +279,7 @@ public class HotAirBalloonView : View
 		ISuperInvokeSequence superInvokeSequence = SuperInvoke.CreateSequence();
 		int num = 0;
 		// Up and Left wait 0.15 s before the first piece is lifted.
-		if (mySideOfUsage == IDSides.Up || mySideOfUsage == IDSides.Left)
+		if (mySideOfUsage == IDSides.UP || mySideOfUsage == IDSides.LEFT)
 		{
 			superInvokeSequence.AddDelay(0.15f);
 		}

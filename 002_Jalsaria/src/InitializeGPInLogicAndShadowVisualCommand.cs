@@ -241,7 +241,7 @@ public class InitializeGPInLogicAndShadowVisualCommand : Command
 	{
 		if (!TrippyGlobalVar.isDevLev)
 		{
-			trackProgressionLevelSignal.Dispatch(LevelPlayedResult.STARTED, currentLevelInfoModel.LevelNumber, new GPLevelDynamicInfo());
+			trackProgressionLevelSignal.Dispatch(LevelPlayedResult.BEGIN, currentLevelInfoModel.LevelNumber, new GPLevelDynamicInfo());
 		}
 	}
 }

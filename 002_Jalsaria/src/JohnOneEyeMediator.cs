@@ -26,8 +26,8 @@ public class JohnOneEyeMediator : Mediator {
 	/// </summary>
 	private bool AmITheOne (IDCharacters IDCharacter)
 	{
-		if (IDCharacter == IDCharacters.JohnOneEyeEvilCharacter ||
-			IDCharacter == IDCharacters.JohnOneEyeKindlyCharacter) {
+		if (IDCharacter == IDCharacters.JOHN_ONE_EYE_EVIL ||
+			IDCharacter == IDCharacters.JOHN_ONE_EYE_KINDLY) {
 			return true;
 		}
 			

@@ -23,8 +23,8 @@ public class JustyManMediator : Mediator {
 
 	private bool AmITheOne (IDCharacters IDCharacter)
 	{
-		if (IDCharacter == IDCharacters.JustyManEvilCharacter ||
-			IDCharacter == IDCharacters.JustyManKindlyCharacter) {
+		if (IDCharacter == IDCharacters.JUSTY_MAN_EVIL ||
+			IDCharacter == IDCharacters.JUSTY_MAN_KINDLY) {
 			return true;
 		}
 	

@@ -68,7 +68,7 @@ public class LevelFailedDCDCommand : Command
 	private void TrackLevelFailed()
 	{
 		// The result comes from the current game event, not from the injected levelPlayedResult.
-		LevelPlayedResult levelPlayedResult = this.currentLevelInfoModel.CurrentGameEvent;
+		LevelPlayedResult levelPlayedResult = (LevelPlayedResult)this.currentLevelInfoModel.CurrentGameEvent;
 
 		trackProgressionLevelSignal.Dispatch (levelPlayedResult, currentLevelInfoModel.LevelNumber, 
 			new GPLevelDynamicInfo(starsState.GetNumberOfAchivedStars(), scoreCounter.getCurrentScore()));

@@ -1,3 +1,4 @@
+using GamePushing;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

@@ -1,6 +1,6 @@
 using strange.extensions.signal.impl;
 
-using GameConstants;
+using static GameConstants;
 using strange.extensions.mediation.impl;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using seldabex;
 
 /// <summary>
 /// Inspector data for a level's goals; each GOAL_ flag shows its own fields in the editor through
@@ -121,7 +120,7 @@ public class LevelSettingsGPGoalEditorSetter : MonoBehaviour
 	[EasyEditor.Inspector(group = "DEPRECATI")]
 	public bool GOAL_TripAtLeastThisNumber;
 	[EasyEditor.Visibility(id = "GOAL_TripAtLeastThisNumber", value = true)]
-	public GameColors numeColorAtLeastToTrip = GameColors.BIANCO;
+	public GameColors numeColorAtLeastToTrip = GameColors.NO_COLOR;
 	[EasyEditor.Visibility(id = "GOAL_TripAtLeastThisNumber", value = true)]
 	public int numeNumberAtLeastToTrip = 0;
 	

@@ -2,7 +2,6 @@ using DG.Tweening;
 using ObreMex.SuperInvoke;
 using System.Collections.Generic;
 using I2.Loc;
-using RTLService.UnityRTLSpecialCharacter;
 using UnityEngine;
 using UnityEngine.UI;
 

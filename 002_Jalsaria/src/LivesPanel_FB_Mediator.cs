@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using strange.extensions.mediation.impl;
-using BezierSolution;
 
 /// <summary>
 /// Connects the lives panel view to the lives signals. Listeners are added on register and on

@@ -1,11 +1,9 @@
 using I2.Loc;
 using ObreMex.SuperInvoke;
-using RTLService.UnityRTLSpecialCharacter;
 using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using SpineExtension;
 
 /// <summary>
 /// Variant of the lives panel setter that also holds an ask-lives button; its size methods differ

@@ -1,3 +1,4 @@
+using GamePushing;
 using UnityEngine;
 using strange.extensions.mediation.impl;
 using DG.Tweening;

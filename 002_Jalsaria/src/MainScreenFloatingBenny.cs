@@ -2,7 +2,6 @@ using UnityEngine;
 using strange.extensions.mediation.impl;
 using ObreMex.SuperInvoke;
 using DG.Tweening;
-using ObreMex.UnityExtensions;
 
 /// <summary>
 /// Benny blinks when tapped: the eyelid closes over 0.1s, stays shut for 0.13s, then opens over

@@ -2,7 +2,6 @@ using UnityEngine;
 using strange.extensions.mediation.impl;
 using ObreMex.SuperInvoke;
 using DG.Tweening;
-using ObreMex.UnityExtensions;
 
 /// <summary>
 /// Samantha blinks in three phases: the lid goes from -0.3 to -1 while the lash line shrinks from

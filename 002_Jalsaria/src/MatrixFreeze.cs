@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Events.Signals.FreezePowerup;
-using Assets.Scripts.Events.Signals.Powerups;
 
 /// <summary>
 /// Freeze state for each box. Every change to the state is announced through injected signals, so

@@ -142,7 +142,7 @@ public class MatrixMultiplier : MatrixBase, IMatrixMultiplier
 	public void resetMultiplierColor (int side){
 		
 		for (int pM = 0; pM < this.boxesPerSide; pM++) {
-				this.matrixMultiplier [side, pM].MColor = GameColors.NONE;
+				this.matrixMultiplier [side, pM].MColor = GameColors.NO_COLOR;
 		}
 	}
 

@@ -48,7 +48,7 @@ public class MatrixNumes : MatrixBase, IMatrixNumes
         for (int column = 0; column < boxesPerSide; column++)
         {
             var currentNume = matrixNume[side, column];
-            if (currentNume.Color != GameColors.BLANK)
+            if (currentNume.Color != GameColors.NO_COLOR)
             {
                 allNumes.Add(currentNume);
             }
@@ -84,7 +84,7 @@ public class MatrixNumes : MatrixBase, IMatrixNumes
         var nume = matrixNume[row, column];
         // Needs both a non-BLANK colour and a Number other than -1. countNumesInMatrix checks only
         // the colour, so the two can disagree.
-        return nume.Color != GameColors.BLANK && nume.Number != -1;
+        return nume.Color != GameColors.NO_COLOR && nume.Number != -1;
     }
 
     public int countNumesInMatrix()
@@ -94,7 +94,7 @@ public class MatrixNumes : MatrixBase, IMatrixNumes
         {
             for (int column = 0; column < this.boxesPerSide; column++)
             {
-                if (this.matrixNume[side, column].Color != GameColors.BLANK)
+                if (this.matrixNume[side, column].Color != GameColors.NO_COLOR)
                 {
                     result++;
                 }

@@ -51,7 +51,7 @@ public class MatrixNumesSimulation : MatrixBase, IMatrixNumesSimulation
 		List<NumeModel> notEmptyNumeModes = new List<NumeModel> ();
 		for (int i = 0; i < boxesPerSide; i++) {
 			// A cell counts as empty when its colour is NotYetAssigned.
-			if (matrixNume [side, i].Color != GameColors.NotYetAssigned) {
+			if (matrixNume [side, i].Color != GameColors.NO_COLOR) {
 				notEmptyNumeModes.Add(matrixNume [side, i]);
 			}
 		}
@@ -89,7 +89,7 @@ public class MatrixNumesSimulation : MatrixBase, IMatrixNumesSimulation
 	{
 		NumeModel nume = matrixNume [row, column];
 		// Needs both a colour and a number other than -1; countNumesInMatrix checks colour only.
-		return (nume.Color != GameColors.NotYetAssigned && nume.Number != -1);
+		return (nume.Color != GameColors.NO_COLOR && nume.Number != -1);
 	}
 
 	//Returns the number of numbers in the matrix.
@@ -98,7 +98,7 @@ public class MatrixNumesSimulation : MatrixBase, IMatrixNumesSimulation
 		int result = 0;
 		for (int i = 0; i < sides; i++) {
 			for (int j = 0; j < boxesPerSide; j++) {
-				if (matrixNume [i,j].Color != GameColors.NotYetAssigned) {
+				if (matrixNume [i,j].Color != GameColors.NO_COLOR) {
 					result++;
 				}
 			}

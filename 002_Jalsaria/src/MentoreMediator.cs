@@ -25,7 +25,7 @@ public class MentoreMediator : Mediator
 	/// </summary>
 	private bool AmITheOne(IDCharacters IDCharacter)
 	{
-		if (IDCharacter == IDCharacters.MentoreCharacter) {
+		if (IDCharacter == IDCharacters.MENTORE) {
 			return true;
 		}
 			

@@ -10,7 +10,7 @@ public class ModifyNGAfterCNTAnimationCommand : Command
 
     public override void Execute()
     {
-        INastroNumber realNastro = this.cntModel.getRealNastro();
+        INastro realNastro = this.cntModel.getRealNastro();
         // The pivot goes back to the first number before the sequence is handed to the generator.
         realNastro.resetPivot();
         this.numbaGenerator.setNastro(realNastro);

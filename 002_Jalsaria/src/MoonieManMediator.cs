@@ -27,8 +27,8 @@ public class MoonieManMediator : Mediator {
 	/// </summary>
 	private bool AmITheOne (IDCharacters IDCharacter)
 	{
-		if (IDCharacter == IDCharacters.MoonieManEvilCharacter ||
-			IDCharacter == IDCharacters.MoonieManKindlyCharacter) {
+		if (IDCharacter == IDCharacters.MOONIEMAN_EVIL ||
+			IDCharacter == IDCharacters.MOONIEMAN_KINDLY) {
 			return true;
 		}
 			

@@ -1,5 +1,4 @@
 using strange.extensions.command.impl;
-using reorg_documentation;
 
 public class MovesRunOutConsequencesCommand : Command
 {

@@ -12,7 +12,7 @@ public class MultiplierDebug : View
 
     public bool ActivateRuntimeDebug;
     public IDSides SideTodebug;
-    public GameColors Color = GameColors.Blue;
+    public GameColors Color = GameColors.BLUE;
 
     /// <summary>
     /// Sides, Colors and Factors are parallel arrays indexed by i. Colors and Factors must be at

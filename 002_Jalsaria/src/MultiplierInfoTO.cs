@@ -12,7 +12,7 @@ public class MultiplierInfoTO : IComparable<MultiplierInfoTO>
 
 	public MultiplierInfoTO(){
 		this.side = -1;
-		this.mColor = GameColors.NONE;
+		this.mColor = GameColors.NO_COLOR;
 		this.factor = 1;
 	}
 

@@ -12,7 +12,7 @@ public class MultiplierModel : IGameElement
 
 	public MultiplierModel(){
 		this.factor = 1;
-		this.mColor = GameColors.NONE;
+		this.mColor = GameColors.NO_COLOR;
 	}
 
 	public MultiplierModel(int factor, GameColors color){

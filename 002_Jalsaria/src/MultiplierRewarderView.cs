@@ -1,7 +1,7 @@
 using UnityEngine;
 using strange.extensions.mediation.impl;
 using System.Collections.Generic;
-using ObreMex;
+using SuperInvoke = ObreMex.SuperInvoke;
 
 /// <summary>
 /// Records sides whose multiplier hit ten during a round of trips, then grants coins for them once

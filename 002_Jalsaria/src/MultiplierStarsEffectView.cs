@@ -1,6 +1,6 @@
 using UnityEngine;
 using strange.extensions.mediation.impl;
-using ObreMex;
+using SuperInvoke = ObreMex.SuperInvoke;
 
 /// <summary>
 /// sideMultiplier is set per instance in the scene and must match the side index sent by the

@@ -27,13 +27,13 @@ public class MultiplierStateTargetView : TargetInGpView {
 		if (sideMatrix != IDSides.NO_SIDE) {
 			// Only down, right and left add a suffix; any other side adds nothing.
 			switch(sideMatrix) {
-			case IDSides.DOWN_SIDE :
+			case IDSides.UP :
 				targetText.text = targetText.text + "D";
 				break;
-			case IDSides.RIGHT_SIDE :
+			case IDSides.RIGHT :
 				targetText.text = targetText.text + "R";
 				break;
-			case IDSides.LEFT_SIDE :
+			case IDSides.LEFT :
 				targetText.text = targetText.text + "L";
 				break;
 			}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using HedgehogTeam.EasyTouch;
 
 using System;
 

@@ -28,7 +28,7 @@ public class NumeInCageMediator : Mediator
 
     private bool AmITheOne(IDCharacters IDCharacter) 
     {
-        if(IDCharacter == IDCharacters.TheNume)
+        if(IDCharacter == IDCharacters.CAGE)
             return true;
         else
             return false;

@@ -10,7 +10,7 @@ public class NumeModel:IGameElement
 
 	public NumeModel()
 	{
-		this.color = GameColors.NONE;
+		this.color = GameColors.NO_COLOR;
 		this.number = -1;
 	}
 	

@@ -54,7 +54,7 @@ public class ParseLevelSettingsCommand : Command
 
 	private void SetReachAtLeastOneStarScore()
 	{
-		int targetForOneStar = LevelSettingsDataBanker.GetScoreForStar(IdStars.ONE, currenLevel);
+		int targetForOneStar = LevelSettingsDataBanker.GetScoreForStar(IdStars.Star1, currenLevel);
 		levelSettings.SetGPGoal().SetTarget_ReachScore(targetForOneStar);
 	}
 

@@ -14,6 +14,6 @@ public class PlayerGaveUpCommand : Command
 	public override void Execute ()
 	{
         CurrentLevelInfoModel.CurrentGameEvent = GameEventsFlags.PLAYER_SURREND;
-		levelFailedDcdSignal.Dispatch (LevelPlayedResult.GAVEUP);
+		levelFailedDcdSignal.Dispatch (LevelPlayedResult.GAVE_UP);
 	}
 }

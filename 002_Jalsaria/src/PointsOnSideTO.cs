@@ -12,7 +12,7 @@ public class PointsOnSideTO {
 	public PointsOnSideTO() {
 		trisSide = -1;
 		// The Color returned here is implicitly converted to Color32.
-		trisColor = ColorBijector.getRGBColorFromGameColor(GameColors.WHITE);	
+		trisColor = ColorBijector.getRGBColorFromGameColor(GameColors.NO_COLOR);	
 		trisPoints = -1;
 	}
 

@@ -1,3 +1,4 @@
+using Scripts.Tutorial.Models.Structures;
 using strange.extensions.command.impl;
 using ObreMex.SuperInvoke;
 

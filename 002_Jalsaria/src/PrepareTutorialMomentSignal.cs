@@ -1,3 +1,4 @@
+using Scripts.Tutorial.Models.Structures;
 using strange.extensions.signal.impl;
 
 /// <summary>

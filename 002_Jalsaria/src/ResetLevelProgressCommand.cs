@@ -1,7 +1,7 @@
 using strange.extensions.signal.impl;
 
 using strange.extensions.command.impl;
-using GameConstants;
+using static GameConstants;
 
 public class ResetLevelProgressCommand : Command
 {

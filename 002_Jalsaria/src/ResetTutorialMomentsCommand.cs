@@ -1,10 +1,3 @@
-using Scripts.Blocks.DDD.Signals.Board;
-using Scripts.DDD.Signals.Tutorial;
-using Scripts.Restart.Views.DDD.Signal;
-using Scripts.Tutorial.DDD.Signals.HighlightArrow;
-using Scripts.Tutorial.DDD.Signals.Limitations;
-using Scripts.Tutorial.DDD.Signals.Mano;
-using Scripts.Tutorial.DDD.Signals.ManageGameplayElements;
 using Scripts.Tutorial.Models.Structures;
 using strange.extensions.command.impl;
 

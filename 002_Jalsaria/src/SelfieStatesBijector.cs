@@ -11,21 +11,21 @@ public class SelfieStatesBijector {
 		ISelfieStatesInitializer initializer = null;
 
 		switch (bossID) {
-			case IDCharacters.MRBEEN:
+			case IDCharacters.MR_BEEN_EVIL:
 				initializer = new MrBeenSelfieStatesInitializer();
 				break;
-			case IDCharacters.MOONIEMAN:
+			case IDCharacters.MOONIEMAN_EVIL:
 				initializer = new MoonieManSelfieStatesInitializer();
 				break;
-			case IDCharacters.VAMPYMAN:
+			case IDCharacters.VAMPY_MAN_EVIL:
 				initializer = new VampyManSelfieStatesInitializer();
 				break;
-			case IDCharacters.SCARYJOHN:
+			case IDCharacters.JOHN_ONE_EYE_EVIL:
 				// SCARYJOHN maps to the JohnOneEye initializer. The enum name and the class name
 				// differ.
 				initializer = new JohnOneEyeSelfieStatesInitializer();
 				break;
-			case IDCharacters.JUSTYMAN:
+			case IDCharacters.JUSTY_MAN_EVIL:
 				initializer = new JustyManSelfieStatesInitializer();
 				break;
 			default:

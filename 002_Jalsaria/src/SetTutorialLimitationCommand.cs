@@ -1,4 +1,3 @@
-using Scripts.Tutorial.DDD.Signals.ManageGameplayElements;
 using strange.extensions.command.impl;
 using System.Collections.Generic;
 using System.Linq;

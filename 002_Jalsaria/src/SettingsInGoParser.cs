@@ -421,7 +421,7 @@ public class SettingsInGoParser: ILevelSettingsParser, ISettingsInGoParser
 			{
 				GameColors.YELLOW,
 				GameColors.RED,
-				GameColors.PURPLE,
+				GameColors.VIOLET,
 			};
 		}
 		

@@ -45,19 +45,19 @@ public class ShareBraretraSelfieCommand : Command {
 	{
 		string result = string.Empty;
 		switch (bossDefeated) {
-		    case IDCharacters.BeenBoss:
+		    case IDCharacters.MR_BEEN_EVIL:
 				result = I2.Loc.ScriptLocalization.Get("Dalravo/BraretraSharing1");
 				break;
-			case IDCharacters.MoonieManBoss:
+			case IDCharacters.MOONIEMAN_EVIL:
 				result = I2.Loc.ScriptLocalization.Get("Dalravo/BraretraSharing2");
 				break;
-			case IDCharacters.VampyManBoss:
+			case IDCharacters.VAMPY_MAN_EVIL:
 				result = I2.Loc.ScriptLocalization.Get("Dalravo/BraretraSharing3");
 				break;
-			case IDCharacters.JohnOneEyeBoss:
+			case IDCharacters.JOHN_ONE_EYE_EVIL:
 				result = I2.Loc.ScriptLocalization.Get("Dalravo/BraretraSharing4");
 				break;
-			case IDCharacters.JustyManBoss:
+			case IDCharacters.JUSTY_MAN_EVIL:
 				result = I2.Loc.ScriptLocalization.Get("Dalravo/BraretraSharing5");
 				break;
 			default:

@@ -1,7 +1,6 @@
 using strange.extensions.mediation.impl;
 using UnityEngine;
 using System.Collections;
-using AssemblyCSharp;
 using ObreMex.SuperInvoke;
 using System.Collections.Generic;
 using ObreMex.Utils.Random;

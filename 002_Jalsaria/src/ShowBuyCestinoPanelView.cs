@@ -1,3 +1,4 @@
+using GamePushing;
 using ObreMex.SuperInvoke;
 using strange.extensions.mediation.impl;
 using UnityEngine;

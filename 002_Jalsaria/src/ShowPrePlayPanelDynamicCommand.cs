@@ -1,7 +1,6 @@
 using UnityEngine;
 using strange.extensions.command.impl;
 using System;
-using pumpkin.swiping;
 using I2.Loc;
 
 /// <summary>

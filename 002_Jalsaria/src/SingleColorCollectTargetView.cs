@@ -82,7 +82,7 @@ public class SingleColorCollectTargetView : TargetInGpView {
             case GameColors.RED:
                 faceFico = 49;
                 break;
-            case GameColors.PURPLE:
+            case GameColors.VIOLET:
                 faceFico = 46;
                 break;
             case GameColors.YELLOW:

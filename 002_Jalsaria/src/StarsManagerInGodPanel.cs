@@ -38,17 +38,17 @@ public class StarsManagerInGodPanel : MonoBehaviour
 
 		switch (idSt) 
 		{
-			case IdStars.Stella1:
+			case IdStars.Star1:
 				starsToAchieve = 1;
 				starsGo [STELLA_2_FICO_ORDER].gameObject.SetActive (false);
 				starsGo [STELLA_3_FICO_ORDER].gameObject.SetActive (false);
 				break;
-			case IdStars.Stella2:
+			case IdStars.Star2:
 				starsToAchieve = 2;
 				starsGo [STELLA_2_FICO_ORDER].gameObject.SetActive (true);
 				starsGo [STELLA_3_FICO_ORDER].gameObject.SetActive (false);
 				break;
-			case IdStars.Stella3:
+			case IdStars.Star3:
 				starsToAchieve = 3;
 				starsGo [STELLA_2_FICO_ORDER].gameObject.SetActive (true);
 				starsGo [STELLA_3_FICO_ORDER].gameObject.SetActive (true);

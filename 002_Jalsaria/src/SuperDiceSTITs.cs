@@ -1,4 +1,3 @@
-using LevelImagesNS;
 using strange.extensions.injector.api;
 using UnityEngine.Events;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Numerals.PowersAndQuests;
 using strange.extensions.injector.api;
 
 public class SuperDiceUseCommand : CommonMTUseCommand<SuperDiceMediator, ISuperDiceModel> {

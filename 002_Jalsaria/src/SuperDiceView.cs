@@ -104,15 +104,15 @@ public class SuperDiceView : View{
         Vector3 pathB = boxGOsInSideToHit[lastIndex].transform.position;
 
         switch(mySideOfUsage){
-            case IDSides.SIDE_1:
+            case IDSides.UP:
                 pathA = ResolutionUtilsStatic.toScreenPercentagePosition(pathA) + startOffsetSide1;
                 pathB = ResolutionUtilsStatic.toScreenPercentagePosition(pathB) + endOffsetSide1;
                 break;
-            case IDSides.SIDE_2:
+            case IDSides.LEFT:
                 pathA = ResolutionUtilsStatic.toScreenPercentagePosition(pathA) + startOffsetSide2;
                 pathB = ResolutionUtilsStatic.toScreenPercentagePosition(pathB) + endOffsetSide2;
                 break;
-            case IDSides.SIDE_3:
+            case IDSides.RIGHT:
                 pathA = ResolutionUtilsStatic.toScreenPercentagePosition(pathA) + startOffsetSide3;
                 pathB = ResolutionUtilsStatic.toScreenPercentagePosition(pathB) + endOffsetSide3;
                 break;
@@ -124,13 +124,13 @@ public class SuperDiceView : View{
             pathStart = ResolutionUtilsStatic.toScreenPointPosition(pathA);
             pathEnd = ResolutionUtilsStatic.toScreenPointPosition(pathB);
             switch(mySideOfUsage){
-                case IDSides.SIDE_1:
+                case IDSides.UP:
                     rotationDegreePerFrame = -ROTATION_DEGREE_PER_FRAME;
                     break;
-                case IDSides.SIDE_2:
+                case IDSides.LEFT:
                     rotationDegreePerFrame = ROTATION_DEGREE_PER_FRAME;
                     break;
-                case IDSides.SIDE_3:
+                case IDSides.RIGHT:
                     rotationDegreePerFrame = ROTATION_DEGREE_PER_FRAME;
                     break;
             }
@@ -139,13 +139,13 @@ public class SuperDiceView : View{
             pathStart = ResolutionUtilsStatic.toScreenPointPosition(pathB);
             pathEnd = ResolutionUtilsStatic.toScreenPointPosition(pathA);
             switch(mySideOfUsage){
-                case IDSides.SIDE_1:
+                case IDSides.UP:
                     rotationDegreePerFrame = ROTATION_DEGREE_PER_FRAME;
                     break;
-                case IDSides.SIDE_2:
+                case IDSides.LEFT:
                     rotationDegreePerFrame = -ROTATION_DEGREE_PER_FRAME;
                     break;
-                case IDSides.SIDE_3:
+                case IDSides.RIGHT:
                     rotationDegreePerFrame = -ROTATION_DEGREE_PER_FRAME;
                     break;
             }

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Boosters;
 using DG.Tweening;
 using ObreMex.SuperInvoke;
 using ObreMex.Utils.Random;
-using LevelImagesNS;
 using strange.extensions.mediation.impl;
 using UnityEngine;
 
@@ -135,7 +133,7 @@ public class SuperPaintBrushView : View {
 
 		switch (mySideOfUsage)
 		{
-			case IDSides.TOP:
+			case IDSides.UP:
 				pathA = pathA.toScreenPercentagePosition() + _startPointSide1;
 				pathB = pathB.toScreenPercentagePosition() + _endPointSide1;
 				
@@ -172,7 +170,7 @@ public class SuperPaintBrushView : View {
 			// Have to add these offsets because of the number of frames that the MT has to finish spawning
 			switch (mySideOfUsage)
 			{
-				case IDSides.TOP: _startPosition -= _startOffsetSide1; break;
+				case IDSides.UP: _startPosition -= _startOffsetSide1; break;
 				case IDSides.LEFT: _startPosition += _startOffsetFromLeftToRightSide2; break;
 				case IDSides.RIGHT: _startPosition += _startOffsetFromLeftToRightSide3; break;
 			}
@@ -194,7 +192,7 @@ public class SuperPaintBrushView : View {
 			// Have to add these offsets because of the number of frames that the MT has to finish spawning
 			switch (mySideOfUsage)
 			{
-				case IDSides.TOP: _startPosition += _startOffsetSide1; break;
+				case IDSides.UP: _startPosition += _startOffsetSide1; break;
 				case IDSides.LEFT: _startPosition += _startOffsetFromRightToLeftSide2; break;
 				case IDSides.RIGHT: _startPosition += _startOffsetFromRightToLeftSide3; break;
 			}
@@ -204,7 +202,7 @@ public class SuperPaintBrushView : View {
 			_endPosition = pathA.toScreenPointPosition();
 			_startRotation = pathRotationGoingLeft;
 
-			if (mySideOfUsage == IDSides.TOP || mySideOfUsage == IDSides.LEFT)
+			if (mySideOfUsage == IDSides.UP || mySideOfUsage == IDSides.LEFT)
 			{
 				Array.Reverse(_allBoxesInThatSide);
 				_numeToChange.Reverse();
@@ -222,22 +220,22 @@ public class SuperPaintBrushView : View {
 		// the previous use.
 		switch (normalizedShotUsage)
 		{
-			case IDBoxes.THREE:
-			case IDBoxes.SIX:
-			case IDBoxes.NINE:
+			case IDBoxes.BOX3:
+			case IDBoxes.BOX6:
+			case IDBoxes.BOX9:
 				tempActionGoingRight();
 				break;
 			
-			case IDBoxes.TWO:
-			case IDBoxes.FIVE:
-			case IDBoxes.EIGHT:
+			case IDBoxes.BOX2:
+			case IDBoxes.BOX5:
+			case IDBoxes.BOX8:
 				// A hit in the middle box sweeps either way at random.
 				RandomUtil.ChooseInvoke(tempActionGoingLeft, tempActionGoingRight);
 				break;
 			
-			case IDBoxes.ONE:
-			case IDBoxes.FOUR:
-			case IDBoxes.SEVEN:
+			case IDBoxes.BOX1:
+			case IDBoxes.BOX4:
+			case IDBoxes.BOX7:
 				tempActionGoingLeft();
 				break;
 		}

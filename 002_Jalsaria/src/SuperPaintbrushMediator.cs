@@ -1,4 +1,3 @@
-using Boosters;
 using strange.extensions.mediation.impl;
 using UnityEngine.Events;
 using strange.extensions.injector.api;

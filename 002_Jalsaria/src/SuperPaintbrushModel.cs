@@ -1,5 +1,4 @@
 using strange.extensions.injector.api;
-using DeepSaver.Attributes;
 using UnityEngine.Advertisements;
 
 /// <summary>

@@ -8,7 +8,7 @@ using strange.extensions.injector.api;
 public class SuperPaintbrushUseCommand : CommonMTUseCommand<SuperPaintbrushMediator, ISuperPaintbrushModel> 
 {
 	private List<IDBoxes> idBoxesOfUse = new List<IDBoxes>();
-	private GameColors newColorOfSide = GameColors.COLOR_UNDEFINED;
+	private GameColors newColorOfSide = GameColors.NO_COLOR;
 
 	[Inject]
 	public ISuperPaintbrushMatrixUpdater superPaintbrushMatrixUpdater

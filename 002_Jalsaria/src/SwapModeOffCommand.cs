@@ -43,7 +43,7 @@ public class SwapModeOffCommand : Command {
 
         // The pulse is turned off; the box passed is only a placeholder when switching off.
         swapToggleNumeOnBoardPulseSignal.Dispatch(
-            IDBoxes.UP_1,
+            IDBoxes.BOX1,
             false
         );
 

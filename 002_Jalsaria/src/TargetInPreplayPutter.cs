@@ -1,5 +1,4 @@
 using UnityEngine;
-using DeepSaver;
 
 /// <summary>
 /// Shows the level goal before play starts, replacing the previous goal display.

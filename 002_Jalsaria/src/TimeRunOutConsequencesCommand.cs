@@ -1,6 +1,3 @@
-using ObreMex.Game;
-using ObreMex.Game.PersistentLevelSelectorMenu;
-using ObreMex.Game.UI;
 using strange.extensions.command.impl;
 using UnityEngine;
 

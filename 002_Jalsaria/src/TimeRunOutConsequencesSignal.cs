@@ -1,4 +1,3 @@
-using ObreMex.Game;
 using strange.extensions.signal.impl;
 
 

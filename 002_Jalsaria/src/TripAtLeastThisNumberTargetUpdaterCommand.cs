@@ -36,6 +36,6 @@ public class TripAtLeastThisNumberTargetUpdaterCommand : Command {
 	}
 
 	private bool IsRightColor(GameColors targetColor){
-		return trisInfoOrlatoTO.TrisColor == targetColor || targetColor == GameColors.ANY;
+		return trisInfoOrlatoTO.TrisColor == targetColor || targetColor == GameColors.NO_COLOR;
 	}
 }

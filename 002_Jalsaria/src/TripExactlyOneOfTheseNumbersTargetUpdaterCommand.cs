@@ -57,6 +57,6 @@ public class TripExactlyOneOfTheseNumbersTargetUpdaterCommand : Command {
 	}
 
 	private bool IsRightColor(GameColors color){
-		return trisInfoOrlatoTO.TrisColor == color || color == GameColors.ANY;
+		return trisInfoOrlatoTO.TrisColor == color || color == GameColors.NO_COLOR;
 	}
 }

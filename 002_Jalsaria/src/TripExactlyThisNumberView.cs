@@ -57,7 +57,7 @@ public class TripExactlyThisNumberView : TargetInGpView {
                 numeBody.SetSprite((int)SpritesIndexes.NumeDimaGreen);
                 break;
 
-            case GameColors.PINK:
+            case GameColors.ORANGE:
                 numeBody.SetSprite((int)SpritesIndexes.NumeDimaPink);
                 break;
 

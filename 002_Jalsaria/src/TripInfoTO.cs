@@ -14,7 +14,7 @@ public class TripInfoTO {
 	private MultiplierModel multiplierStateBeforeTris,multiplierStateAfterTris;
 
 	public TripInfoTO() {
-		trisColor = GameColors.WHITE;
+		trisColor = GameColors.NO_COLOR;
 		// -1 for number and side together with NoTris marks an empty record.
 		trisNumber = -1;
 		trisSide = -1;

@@ -14,6 +14,7 @@ using System.Diagnostics;
 public class TrippyFbFriendsDataSyncherView : View
 {
     private const float RetryFrequency = 3f;
+    private static readonly Jalsaria.Utility.Logger Logger = new Jalsaria.Utility.Logger(LoggersID.SYNC_FB_FRIEND_PROGRESS);
     private const int MaxFetchRetry = 3;
 
     private int fetchRetryCount = 0;

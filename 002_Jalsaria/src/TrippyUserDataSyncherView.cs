@@ -15,6 +15,7 @@ using UnityEngine;
 public class TrippyUserDataSyncherView : View
 {
     private const float RetryFrequency = 3f;
+    private static readonly Jalsaria.Utility.Logger Logger = new Jalsaria.Utility.Logger(LoggersID.SYNC_USER_DATA);
     private const int MaxFetchRetry = 3;
     private const int MaxPushRetry = 3;
 

@@ -1,3 +1,4 @@
+using Scripts.Tutorial.Models.Structures;
 using UnityEngine;
 using UnityEngine.UI;
 using EasyEditor;
@@ -88,7 +89,7 @@ public class TutEditorMomentView : MonoBehaviour {
 
 	private bool isVignettaActive()
 	{
-		return idVignetta != IDVignetta.DISABLED;
+		return idVignetta != IDVignetta.NONE;
 	}
 
 	/// <summary>

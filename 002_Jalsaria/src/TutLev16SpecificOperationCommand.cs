@@ -1,4 +1,3 @@
-using Scripts.Boosters.Models;
 using strange.extensions.command.impl;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Scripts.Entities.BlockEntity.DDD.Signals;
 using strange.extensions.mediation.impl;
 using strange.extensions.signal.impl;
 using UnityEngine;

@@ -161,7 +161,7 @@ public class VideoNotificationManagerView : strange.extensions.mediation.impl.Vi
                     {
                         // Every id in quantityZeroList is also a key of inSceneBoosterTable, since
                         // both are removed together.
-                        IDBoosterInGp target = RandomUtil.Choose(quantityZeroList);
+                        IDBoosterInGp target = RandomUtil.Choose<IDBoosterInGp>(quantityZeroList);
                         inSceneBoosterTable[target].Show();
                         currentBoosterWithNotification = target;
                         thereAreOneActiveNotification = true;

@@ -1,4 +1,3 @@
-using furbyMerge.managers;
 using strange.extensions.mediation.impl;
 using strange.extensions.signal.impl;
 using UnityEngine;

@@ -1,5 +1,3 @@
-using furbyMerge.managers;
-using furbyMerge.model;
 using strange.extensions.mediation.impl;
 using strange.extensions.signal.impl;
 using DG.Tweening;

@@ -1,9 +1,6 @@
 using System;
 using strange.extensions.mediation.impl;
 using strange.extensions.signal.impl;
-using furbyMerge.model;
-using furby;
-using furbyMerge.audio;
 using DG.Tweening;
 using UnityEngine;
 using ObreMex.SuperInvoke;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using strange.extensions.context.api;
-using ObreMex.Trippy;
 
 /// <summary>
 /// Coin balance; all behaviour comes from VirtualCurrency, configured in PostConstructor.

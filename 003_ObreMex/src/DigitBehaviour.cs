@@ -1,4 +1,3 @@
-using ObreMex.Jacob2d;
 using UnityEngine;
 using UnityEngine.Serialization;
 

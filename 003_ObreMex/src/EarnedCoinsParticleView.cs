@@ -1,4 +1,3 @@
-using DeepSaver;
 using UnityEngine;
 
 public class EarnedCoinsParticleView : strange.extensions.mediation.impl.View
@@ -43,12 +42,4 @@ public class EarnedCoinsParticleView : strange.extensions.mediation.impl.View
         int separatorIndex = name.IndexOf(NAME_SEPARATOR);               
         animZoneString = name.Substring(separatorIndex + 1);
     }
-}
-
-public enum EarnedCoinsAnimZone
-{
-    levelscreen,
-    shopscreen,
-    unasigned,
-    postlevelpanel
 }

@@ -32,6 +32,12 @@ public class GameConstants
 	public const int GREATES_LEV_FOR_ACHIEVEMENTS = 35;
 
 	/// <summary>
+	/// Seconds between a level being shown and its gameplay starting: the 0.5 s the other ways
+	/// into a level wait too, past the 0.2 s fade-out.
+	/// </summary>
+	public const float WAITIME_BTW_LEVELVISUALIZATION_AND_FUNCTIONALSTART = 0.5f;
+
+	/// <summary>
 	/// Mutable, unlike the rest. -1 is below every valid index.
 	/// </summary>
 	public static int lastIndexWordShowed = -1;
@@ -88,7 +94,13 @@ public class GameConstants
 	}
 
 	public enum LevelProgressState {
-		BLOCKED, PASSED, CURRENT_TO_PLAY
+		BLOCKED, PASSED, CURRENT_TO_PLAY,
+
+		// The names the callers use, each for the state it means.
+		BLOCCATO = BLOCKED, Block = BLOCKED, Locked = BLOCKED, GREYED = BLOCKED, ALREADY_PLAYED_LS = BLOCKED,
+		PASSATO = PASSED, FINISHEDSTATE = PASSED, FormerCTP = PASSED, ALREADY_PLAYED = PASSED, PLAYED_NEVER_PASSED = PASSED,
+		CTP = CURRENT_TO_PLAY, Pln_Playable = CURRENT_TO_PLAY, PLAYABLESTATE = CURRENT_TO_PLAY, PASSED_AND_CTP = CURRENT_TO_PLAY,
+		NEVER_PLAYED = CURRENT_TO_PLAY, NewLevelNeverPlayed = CURRENT_TO_PLAY, HAVENT_PLAYED = CURRENT_TO_PLAY
 	}
 
 	public static class Lives {

@@ -2,7 +2,6 @@ using strange.extensions.mediation.impl;
 
 using UnityEngine;
 
-using IapStoreManagerZalvazo;
 
 
 /// <summary>

@@ -27,19 +27,19 @@ public class LoggersCreatorMView : MonoBehaviour
     /// </summary>
     public void Awake()
     {
-        Logga.CreateLogger(Loggers.FIREWORKS_LOGGER, "FIREWORKS_LOGGER: ", FIREWORKS_LOGGER_BOOL);
-        Logga.CreateLogger(Loggers.TOM_LOGGER, "TOM LOGGER: ", TOM_LOGGER_BOOL);
-        Logga.CreateLogger(Loggers.COLLECT_FLOW_LOGGER, "COLLECT_FLOW_LOGGER: ", COLLECT_FLOW_LOGGER_BOOL);
-        Logga.CreateLogger(Loggers.LEVEL_END_OPERATION, "LEVEL_END_OPERATION: ", LEVEL_END_OPERATION_BOOL);
-        Logga.CreateLogger(Loggers.SETTING_GENERATORS, "SETTING_GENERATORS: ", SETTING_GENERATORS_BOOL);
-        Logga.CreateLogger(Loggers.MAGIC_BALLS_GENERATOR, "MAGIC_BALLS_GENERATOR: ", MAGIC_BALLS_GENERATOR_BOOL);
-        Logga.CreateLogger(Loggers.IAP_LOGGER, "IAP_LOGGER: ", IAP_LOGGER_BOOL);
-        Logga.CreateLogger(Loggers.LEVEL_PROGRESS_MODEL, "LEVEL_PROG: ", LEVEL_PROGRESS_MODEL_BOOL);
-        Logga.CreateLogger(Loggers.WALLER_LOG, "WALLER_LOG: ", WALLER_BOOL);
-        Logga.CreateLogger(Loggers.MULTIPLIER_REWARDER, "MULTIPLIER_REWARDER: ", MULTIPLIER_REWARDER_BOOL);
-        Logga.CreateLogger(Loggers.FLOW_LOGGER, "FLOW: ", FLOW_LOGGER_BOOL);
-        Logga.CreateLogger(Loggers.FACEBOOK, "FB: ", FACEBOOK);
-        Logga.CreateLogger(Loggers.SYNC, "SYNC: ", SYNC_USER_DATA);
-        Logga.CreateLogger(Loggers.SYNC_FB, "FB_FRIENDS ", SYNC_FB_FRIEND_PROGRESS);
+        Logga.CreateLogger(LoggersID.FIREWORKS_LOGGER, "FIREWORKS_LOGGER: ", FIREWORKS_LOGGER_BOOL);
+        Logga.CreateLogger(LoggersID.TOM_LOGGER, "TOM LOGGER: ", TOM_LOGGER_BOOL);
+        Logga.CreateLogger(LoggersID.COLLECT_FLOW_LOGGER, "COLLECT_FLOW_LOGGER: ", COLLECT_FLOW_LOGGER_BOOL);
+        Logga.CreateLogger(LoggersID.LEVEL_END_OPERATION_LOGGER, "LEVEL_END_OPERATION: ", LEVEL_END_OPERATION_BOOL);
+        Logga.CreateLogger(LoggersID.SETTING_GENERATORS, "SETTING_GENERATORS: ", SETTING_GENERATORS_BOOL);
+        Logga.CreateLogger(LoggersID.MAGIC_BALLS_GENERATOR, "MAGIC_BALLS_GENERATOR: ", MAGIC_BALLS_GENERATOR_BOOL);
+        Logga.CreateLogger(LoggersID.IAP_LOGGER, "IAP_LOGGER: ", IAP_LOGGER_BOOL);
+        Logga.CreateLogger(LoggersID.LEVEL_PROGRESS_MODEL, "LEVEL_PROG: ", LEVEL_PROGRESS_MODEL_BOOL);
+        Logga.CreateLogger(LoggersID.WALLER_LOG, "WALLER_LOG: ", WALLER_BOOL);
+        Logga.CreateLogger(LoggersID.MULTIPLIER_REWARDER, "MULTIPLIER_REWARDER: ", MULTIPLIER_REWARDER_BOOL);
+        Logga.CreateLogger(LoggersID.FLOW_LOGGER, "FLOW: ", FLOW_LOGGER_BOOL);
+        Logga.CreateLogger(LoggersID.FACEBOOK, "FB: ", FACEBOOK);
+        Logga.CreateLogger(LoggersID.SYNC_USER_DATA, "SYNC: ", SYNC_USER_DATA);
+        Logga.CreateLogger(LoggersID.SYNC_FB_FRIEND_PROGRESS, "FB_FRIENDS ", SYNC_FB_FRIEND_PROGRESS);
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Jalsaria.ServerManagement;
 using UnityEngine;
 
 namespace Jalsaria.Utility

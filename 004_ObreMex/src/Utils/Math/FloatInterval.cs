@@ -36,7 +36,7 @@ namespace ObreMex.Utils.Math
         public override float GetRandomPoint()
         {
             // Float Range includes both ends. For [1, 2] it can return both 1 and 2.
-            return Random.Range(this.inf, this.sup);
+            return UnityEngine.Random.Range(this.inf, this.sup);
         }
     }
 }

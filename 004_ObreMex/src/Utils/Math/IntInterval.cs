@@ -36,7 +36,7 @@ namespace ObreMex.Utils.Math
         {
             // Int Range excludes the upper bound, so the +1 makes sup reachable. For [1, 3] it
             // returns 1, 2 or 3. A sup of int.MaxValue overflows.
-            return Random.Range(this.inf, this.sup + 1);
+            return UnityEngine.Random.Range(this.inf, this.sup + 1);
         }
     }
 }

@@ -53,8 +53,8 @@ namespace ObreMex.Utils.TouchScreen
                 
                 // The sign is kept apart from the magnitude, so a mirrored axis stays mirrored
                 // while its size is clamped to the range minScale to maxScale.
-                float scaleX = Mathf.Sign(transform.localScale.x) * Mathf.Clamp(Math.Abs(transform.localScale.x) + scaleDelta, minScale, maxScale);
-                float scaleY = Mathf.Sign(transform.localScale.y) * Mathf.Clamp(Math.Abs(transform.localScale.y) + scaleDelta, minScale, maxScale);
+                float scaleX = Mathf.Sign(transform.localScale.x) * Mathf.Clamp(System.Math.Abs(transform.localScale.x) + scaleDelta, minScale, maxScale);
+                float scaleY = Mathf.Sign(transform.localScale.y) * Mathf.Clamp(System.Math.Abs(transform.localScale.y) + scaleDelta, minScale, maxScale);
                 // The z scale is reset to 0 by this two-component constructor.
                 transform.localScale = new Vector3(scaleX, scaleY);
 

@@ -1,0 +1,5 @@
+/// <summary>
+/// Wheel gift: one balloon.
+/// </summary>
+public interface IBalloonWheelGift : IWheelGift {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// How many boomerang magic tools the player owns.
+/// </summary>
+public interface IBoomerangModel : IBoosterModel {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// A shop item that gives several goods together.
+/// </summary>
+public interface IBundleSTIT : ISTIT {
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A button: onTap runs when it is tapped.
+/// </summary>
+public interface IButton {
+
+	void onTap();
+}

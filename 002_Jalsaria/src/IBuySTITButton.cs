@@ -1,0 +1,7 @@
+/// <summary>
+/// A button that buys one shop item.
+/// </summary>
+public interface IBuySTITButton {
+
+	IPurchasable getSTIT();
+}

@@ -1,0 +1,15 @@
+public interface ICNTModel {
+	void activateIt();
+	void deactivateIt();
+	bool isModelActivated();
+	INastro getRealNastro();
+	INastro getFakeNastro();
+	INastro getCurrentNGNastro();
+	void setRealNastro(INastro realNastro);
+	void setFakeNastro(INastro fakeNastro);
+	void saveCurrentNGNastro(INastro currentNGNastro);
+	void IncreaseCNTJumpVar();
+	int GetCNTJumpVar();
+	void IncrementTripHappenedInSingleMove();
+	int GetTripsHappenedInSingleMove();
+}

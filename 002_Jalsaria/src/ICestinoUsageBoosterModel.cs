@@ -1,0 +1,5 @@
+/// <summary>
+/// How many uses of the bin (cestino) booster the player owns.
+/// </summary>
+public interface ICestinoUsageBoosterModel : IBoosterModel {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Wheel gift: one bin booster use.
+/// </summary>
+public interface ICestinoUsageWheelGift : IWheelGift {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: uses of the bin (cestino) booster.
+/// </summary>
+public interface ICestinoUsate1BoosterStit : ISingleUseSTIT {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// How many claw magic tools the player owns.
+/// </summary>
+public interface IClawModel : IBoosterModel {
+}

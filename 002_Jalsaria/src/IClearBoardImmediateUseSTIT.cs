@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: clears the board at once.
+/// </summary>
+public interface IClearBoardImmediateUseSTIT : ISTIT {
+}

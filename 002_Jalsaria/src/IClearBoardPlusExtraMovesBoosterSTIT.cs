@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: clears the board and gives extra moves.
+/// </summary>
+public interface IClearBoardPlusExtraMovesBoosterSTIT : ISTIT {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: clears the board and gives extra time.
+/// </summary>
+public interface IClearBoardPlusExtraTimeBoosterSTIT : ISTIT {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// How many dice magic tools the player owns.
+/// </summary>
+public interface IDiceModel : IBoosterModel {
+}

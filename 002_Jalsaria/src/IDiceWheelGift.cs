@@ -1,0 +1,5 @@
+/// <summary>
+/// Wheel gift: one dice.
+/// </summary>
+public interface IDiceWheelGift : IWheelGift {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// How many extra moves boosters the player owns.
+/// </summary>
+public interface IExtraMovesBoosterModel : IBoosterModel {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: extra moves.
+/// </summary>
+public interface IExtraMovesBoosterSTIT : ISTIT {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: extra time.
+/// </summary>
+public interface IExtraTimeBoosterSTIT : ISTIT {
+}

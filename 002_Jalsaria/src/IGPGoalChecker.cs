@@ -1,0 +1,3 @@
+public interface IGPGoalChecker {
+	bool check();
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: uses of the glove (guanto) booster.
+/// </summary>
+public interface IGuantoUsage3BoosterSTIT : ISingleUseSTIT {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// How many uses of the glove (guanto) booster the player owns.
+/// </summary>
+public interface IGuantoUsageBoosterModel : IBoosterModel {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Wheel gift: one glove booster use.
+/// </summary>
+public interface IGuantoUsageWheelGift : IWheelGift {
+}

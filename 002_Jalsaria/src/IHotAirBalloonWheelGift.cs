@@ -1,0 +1,5 @@
+/// <summary>
+/// Wheel gift: one hot air balloon.
+/// </summary>
+public interface IHotAirBalloonWheelGift : IWheelGift {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: pack 3 of the HotAirBaloon magic tool.
+/// </summary>
+public interface IHotAirBaloonSTIT_3 : ISingleUseSTIT {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// A shop item bought once for good.
+/// </summary>
+public interface ILifeTimeSTIT : ISTIT {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: the first magic tools bundle.
+/// </summary>
+public interface IMagicToolss01BundleSTIT : IBundleSTIT {
+}

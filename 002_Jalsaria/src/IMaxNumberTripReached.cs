@@ -1,0 +1,4 @@
+public interface IMaxNumberTripReached {
+	void SetTripNumber(int tripNumber);
+	int GetMaxTripNumber();
+}

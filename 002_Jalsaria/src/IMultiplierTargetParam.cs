@@ -1,0 +1,4 @@
+public interface IMultiplierTargetParam : IMultiplierParameter {
+	void SetAsAchieved();
+	bool IsAchieved();
+}

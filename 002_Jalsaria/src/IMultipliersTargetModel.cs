@@ -1,0 +1,5 @@
+public interface IMultipliersTargetModel : IGameTargetModel {
+	void SetMultipliersTargetStateParameters(IMultiplierTargetParam[] multipliersTargetParameters);
+	IMultiplierTargetParam[] GetMultipliersTargetParameters();
+	void AchieveSottoTarget(IMultiplierTargetParam sottoTarget);
+}

@@ -1,0 +1,6 @@
+public interface INumberTripTargetParam {
+	int GetNumberToTrip();
+	GameColors GetColorToTrip();
+	void SetAsAchieved();
+	bool isAchieved();
+}

@@ -1,0 +1,4 @@
+public interface IOrderInLayerChanger {
+	void SetOrderInLayer(int orderInLayer);
+	void SetDefaultOrderInLayer();
+}

@@ -1,0 +1,4 @@
+public interface IOrlatorModel {
+	TripInfoTO orlaBeforeTripConsequences(TripInfoTO tripInfoTO);
+	TripInfoTO orlaAfterTripConsequences(TripInfoTO tripInfoTOBefore);
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// How many paintbrush magic tools the player owns.
+/// </summary>
+public interface IPaintbrushModel : IBoosterModel {
+}

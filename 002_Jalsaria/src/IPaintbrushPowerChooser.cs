@@ -1,0 +1,5 @@
+public interface IPaintbrushPowerChooser {
+	GameColors GetColorForSimulation(NumeModel[] numesInSide, GameColors colorToHit);
+	GameColors GetColor(GameColors colorToHit, int sideNumber);
+	GameColors GetColorForGate(NumeModel numeToBeChanged);
+}

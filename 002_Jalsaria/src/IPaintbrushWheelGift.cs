@@ -1,0 +1,5 @@
+/// <summary>
+/// Wheel gift: one paintbrush.
+/// </summary>
+public interface IPaintbrushWheelGift : IWheelGift {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: the Parti01Lato upgrade, one level per purchase.
+/// </summary>
+public interface IParti01LatoUpgradeSTIT : IUpgradesSTIT {
+}

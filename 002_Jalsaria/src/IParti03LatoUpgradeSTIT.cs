@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: the Parti03Lato upgrade, one level per purchase.
+/// </summary>
+public interface IParti03LatoUpgradeSTIT : IUpgradesSTIT {
+}

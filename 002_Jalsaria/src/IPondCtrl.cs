@@ -1,0 +1,3 @@
+public interface IPondCtrl {
+	void InitializeDinamically(ILevelSettings levelSettings);
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: refills the lives.
+/// </summary>
+public interface IRefillLivesBoosterSTIT : ISingleUseSTIT {
+}

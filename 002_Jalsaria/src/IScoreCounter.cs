@@ -1,0 +1,5 @@
+public interface IScoreCounter {
+	void increaseScore(int pointsToAdd);
+	int getCurrentScore();
+	void decreaseScore(int pointsToSubtract);
+}

@@ -1,0 +1,5 @@
+public interface IScoreTargetModel {
+	void SetTargetScore(int minimumScoreToAchiveTarget);
+	int GetTargetScore();
+	bool IsAchieved();
+}

@@ -1,0 +1,4 @@
+public interface IShowAtLeastThisNumberTargetModel : IGameTargetModel {
+	void SetNumberToReach(int numberToReach);
+	int GetNumberToReach();
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Sound effects on/off model.
+/// </summary>
+public interface ISoundFxModel : ISoundsModel {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// How many super dice magic tools the player owns.
+/// </summary>
+public interface ISuperDiceModel : IBoosterModel {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Wheel gift: one super dice.
+/// </summary>
+public interface ISuperDiceWheelGift : IWheelGift {
+}

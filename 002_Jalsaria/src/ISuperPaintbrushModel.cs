@@ -1,0 +1,5 @@
+/// <summary>
+/// How many super paintbrush magic tools the player owns.
+/// </summary>
+public interface ISuperPaintbrushModel : IBoosterModel {
+}

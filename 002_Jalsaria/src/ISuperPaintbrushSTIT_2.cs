@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: pack 2 of the SuperPaintbrush magic tool.
+/// </summary>
+public interface ISuperPaintbrushSTIT_2 : ISingleUseSTIT {
+}

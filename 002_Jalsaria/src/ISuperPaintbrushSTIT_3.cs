@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: pack 3 of the SuperPaintbrush magic tool.
+/// </summary>
+public interface ISuperPaintbrushSTIT_3 : ISingleUseSTIT {
+}

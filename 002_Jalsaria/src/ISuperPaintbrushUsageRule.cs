@@ -1,0 +1,1 @@
+public interface ISuperPaintbrushUsageRule : IMTUsageRule {}

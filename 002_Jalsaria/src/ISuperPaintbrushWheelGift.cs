@@ -1,0 +1,5 @@
+/// <summary>
+/// Wheel gift: one super paintbrush.
+/// </summary>
+public interface ISuperPaintbrushWheelGift : IWheelGift {
+}

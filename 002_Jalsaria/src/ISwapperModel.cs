@@ -1,0 +1,5 @@
+/// <summary>
+/// How many swapper magic tools the player owns.
+/// </summary>
+public interface ISwapperModel : IBoosterModel {
+}

@@ -1,0 +1,4 @@
+public interface ITargetInGpView {
+	void TargetReached();
+	void EnterInScene();
+}

@@ -1,0 +1,2 @@
+public interface ITimeRunOutGameEventChecker : IChecker {
+}

@@ -1,0 +1,4 @@
+public interface ITripAtLeastThisNumberTargetModel : IGameTargetModel {
+	void initializeNumberToTrip(INumberTripTargetParam param);
+	INumberTripTargetParam GetNumberTripParams();
+}

@@ -1,0 +1,2 @@
+public interface ITripExactlyOneOfTheseNumbersTargetChecker : ITargetChecker {
+}

@@ -1,0 +1,5 @@
+public interface ITripExactlyOneOfTheseNumbersTargetModel : IGameTargetModel {
+	void InitializeNumberTripTargetParams(INumberTripTargetParam[] numberTripTargetParams);
+	INumberTripTargetParam[] GetNumberTripTargetParams();
+	void AchieveSottoTarget(INumberTripTargetParam sottoTarget);
+}

@@ -1,0 +1,4 @@
+public interface ITripOstacolatorBag {
+	void initializeOstacolators();
+	bool isSideOstacoled(int side);
+}

@@ -1,0 +1,4 @@
+public interface ITurnerChooser {
+	IDTurner getTurner();
+	void setTurner(IDTurner idTurner);
+}

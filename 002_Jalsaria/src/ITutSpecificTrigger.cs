@@ -1,0 +1,5 @@
+using strange.extensions.signal.impl;
+
+public interface ITutSpecificTrigger {
+	Signal getSignalTrigger();
+}

@@ -1,0 +1,2 @@
+public interface IUseAllTimeTargetChecker : ITargetChecker {
+}

@@ -1,0 +1,6 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries the bar fill from 0 to 1.
+/// </summary>
+public class NumberEnergyBarUpdatedDDDSignal : Signal<float> {}

@@ -1,0 +1,6 @@
+/// <summary>
+/// How the level draws its numbers.
+/// </summary>
+public enum NumberGenerationMode {
+	DEFAULT
+}

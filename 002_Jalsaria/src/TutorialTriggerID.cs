@@ -1,0 +1,11 @@
+/// <summary>
+/// What starts a tutorial moment.
+/// </summary>
+public enum TutorialTriggerID {
+	GAMESTART,
+	MOVES,
+	BIGTAP,
+	TRIP,
+	BY_TIME,
+	SPECIFICTRIGGER
+}

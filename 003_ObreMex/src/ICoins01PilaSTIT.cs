@@ -1,0 +1,5 @@
+/// <summary>
+/// Shop item: a pack of coins bought with diamonds.
+/// </summary>
+public interface ICoins01PilaSTIT : ISingleUseSTIT {
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The player's coins.
+/// </summary>
+public interface ICoinsModel : IVirtualCurrency, ITrippySerializable
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The player's diamonds.
+/// </summary>
+public interface IDiamondsModel : IVirtualCurrency, ITrippySerializable
+{
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// The Flurry analytics backend.
+/// </summary>
+public interface IFlurryTracking : ITrackingProvider {
+}

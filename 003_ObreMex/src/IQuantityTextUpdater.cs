@@ -1,0 +1,7 @@
+/// <summary>
+/// Shows a quantity.
+/// </summary>
+public interface IQuantityTextUpdater {
+
+    void UpdateVisualQuantity(int value);
+}

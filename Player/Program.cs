@@ -1,0 +1,1 @@
+class PlayerProgram { static void Main() {} }

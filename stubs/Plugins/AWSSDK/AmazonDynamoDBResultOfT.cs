@@ -1,0 +1,19 @@
+// Stand-in for AWS SDK for Unity (DynamoDB): the outcome of a call that returns a value (e.g. a load).
+using System;
+
+namespace Amazon.DynamoDBv2
+{
+	public class AmazonDynamoDBResult<T>
+	{
+		public T Result { get; private set; }
+		public Exception Exception { get; private set; }
+		public object State { get; private set; }
+
+		public AmazonDynamoDBResult(T result, Exception exception, object state)
+		{
+			Result = result;
+			Exception = exception;
+			State = state;
+		}
+	}
+}

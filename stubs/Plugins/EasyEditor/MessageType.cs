@@ -1,0 +1,8 @@
+// Stand-in for EasyEditor: MessageType, the kind of an inspector message.
+namespace EasyEditor
+{
+	public enum MessageType
+	{
+		Error
+	}
+}

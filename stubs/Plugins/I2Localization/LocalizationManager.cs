@@ -1,0 +1,89 @@
+// Stand-in for I2 Localization (the manager): a small in-memory term source. It starts with the
+// languages the game switches on and no terms; terms are registered with AddTerm. A term with no
+// translation in the current language comes back null.
+using System.Collections.Generic;
+
+namespace I2.Loc
+{
+	public static class LocalizationManager
+	{
+		/// <summary>language -> (term -> translation)</summary>
+		private static readonly Dictionary<string, Dictionary<string, string>> terms = new Dictionary<string, Dictionary<string, string>>
+		{
+			{ "English", new Dictionary<string, string>() },
+			{ "Italian", new Dictionary<string, string>() },
+			{ "French", new Dictionary<string, string>() },
+			{ "German", new Dictionary<string, string>() },
+			{ "Spanish", new Dictionary<string, string>() },
+		};
+
+		private static string currentLanguage = "English";
+
+		public static List<ILocalizationParamsManager> ParamManagers = new List<ILocalizationParamsManager>();
+
+		public static string CurrentLanguage
+		{
+			get { return currentLanguage; }
+			set
+			{
+				currentLanguage = value;
+				LocalizeAll(true);
+			}
+		}
+
+		/// <summary>Registers the translation of a term in a language (the language is added if new).</summary>
+		public static void AddTerm(string language, string term, string translation)
+		{
+			Dictionary<string, string> languageTerms;
+			if (!terms.TryGetValue(language, out languageTerms))
+			{
+				languageTerms = new Dictionary<string, string>();
+				terms.Add(language, languageTerms);
+			}
+			languageTerms[term] = translation;
+		}
+
+		/// <summary>
+		/// With AllowDiscartingRegion, "English (Canada)" also matches "English" and the other way round.
+		/// Initialize is kept for the caller's signature: the source is always ready.
+		/// </summary>
+		public static bool HasLanguage(string Language, bool AllowDiscartingRegion, bool Initialize)
+		{
+			if (Language == null)
+				return false;
+			if (terms.ContainsKey(Language))
+				return true;
+			if (AllowDiscartingRegion)
+			{
+				string baseName = LanguageWithoutRegion(Language);
+				foreach (string known in terms.Keys)
+				{
+					if (LanguageWithoutRegion(known) == baseName)
+						return true;
+				}
+			}
+			return false;
+		}
+
+		private static string LanguageWithoutRegion(string language)
+		{
+			int index = language.IndexOf('(');
+			return index < 0 ? language.Trim() : language.Substring(0, index).Trim();
+		}
+
+		/// <summary>The translation in the current language, or null when there is none.</summary>
+		public static string GetTermTranslation(string Term, bool FixForRTL, int maxLineLengthForRTL)
+		{
+			Dictionary<string, string> languageTerms;
+			string translation;
+			if (Term != null && currentLanguage != null && terms.TryGetValue(currentLanguage, out languageTerms) && languageTerms.TryGetValue(Term, out translation))
+				return translation;
+			return null;
+		}
+
+		/// <summary>Relocalizes the localized components on screen; the stand-in has none, so nothing changes.</summary>
+		public static void LocalizeAll(bool Force)
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+// Replacement of StrangeIoC: a context, owned by its ContextView.
+namespace strange.extensions.context.api
+{
+	public interface IContext
+	{
+		void Launch();
+		void AddView(object view);
+		void OnRemove();
+	}
+}

@@ -1,0 +1,7 @@
+// Replacement of StrangeIoC: a promise (no member is called); declared for the namespace the game imports.
+namespace strange.extensions.promise.impl
+{
+	public class Promise
+	{
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for the Unity engine: TouchPhase, the stage of a touch.
+namespace UnityEngine
+{
+	public enum TouchPhase
+	{
+		Began,
+		Moved,
+		Stationary,
+		Ended,
+		Canceled
+	}
+}

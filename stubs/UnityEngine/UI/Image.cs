@@ -1,0 +1,16 @@
+// Stand-in for the Unity engine: UI Image, holds its sprite and fill amount.
+namespace UnityEngine.UI
+{
+	public class Image : MaskableGraphic
+	{
+		float fill = 1f;
+
+		public Sprite sprite { get; set; }
+
+		public float fillAmount
+		{
+			get { return fill; }
+			set { fill = Mathf.Clamp01(value); }
+		}
+	}
+}
