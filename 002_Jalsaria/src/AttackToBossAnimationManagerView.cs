@@ -193,7 +193,7 @@ public class AttackToBossAnimationManagerView : BaseCollectionLikeAnimationView{
 		var sequence = SuperInvoke.CreateSequence();
 		Vector2 endPosition = GetRandomOffsetAroundBossPosition();
 		GameColors numeColor = attackInfo.NumeColor;
-		Vector3[] path = PathCreator.WavePathRegular(spawnPosition, endPosition,1, OscillationType.LeftRight,20, false);
+		Vector3[] path = PathCreator.WavePathRegular(spawnPosition, endPosition,1, OscillationType.COSTANT,20, false);
 		
 		DamageInfo damageInfo = new DamageInfo()
 		{

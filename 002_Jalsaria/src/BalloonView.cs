@@ -117,7 +117,7 @@ public class BalloonView : View{
 			.AddMethod(() => {numeToErase.transform.DOLocalRotate( new Vector3(0,0,-6.8f) , 0.3f, RotateMode.Fast );}, 0)
 			.AddMethod(() => {numeToErase.transform.SetParent(transform);}, 0.1f)
 			.AddMethod(() => {
-				Vector3[] path = PathCreator.WavePathRegular((Vector2)transform.position, numeThrowEndPoint, 4, OscillationType.SIN, 8f, true);
+				Vector3[] path = PathCreator.WavePathRegular((Vector2)transform.position, numeThrowEndPoint, 4, OscillationType.COSTANT, 8f, true);
 				transform.DOPath (path, ANIMATION_DURATION, PathType.CatmullRom, PathMode.TopDown2D, 10).SetEase(TRAJECTORY_ANIM_EASE);
 			}, 0)
 			.AddMethod(destroyNume, ANIMATION_DURATION + 0.1f)

@@ -45,7 +45,7 @@ public class BaseAddElemsView : View {
         if (quantity == 0) {
             numberGOT = PutPlusGo();
         } else {
-            numberGOT = numberGOsCreator.CreateAndPutNumber(quantity, boosterQuantityPH.transform, "Quantity Layer", NumberGOsCreator.DigitColor.BLUE);
+            numberGOT = numberGOsCreator.CreateAndPutNumber(quantity, boosterQuantityPH.transform, "Quantity Layer", NumberGOsCreator.DigitColor.Blue);
         }
 
         theQuantity = quantity;

@@ -52,13 +52,13 @@ public class BossCageView : View
 	
 	private void SetElementBehindBarsInScene(CageElement cageElement){
 		switch(cageElement){
-		case CageElement.Green3NumeInGabbia:
+		case CageElement.GREEN_NUME:
 			InstantiateCageElement(GreenNumeInCage);
 			break;
-		case CageElement.Blue3NumeInGabbia:
+		case CageElement.BLU_NUME:
 			InstantiateCageElement(BlueNumeInCage);
 			break;
-		case CageElement.Orange3NumeInGabbia:
+		case CageElement.ORANGE_NUME:
 			InstantiateCageElement(OrangeNumeInCage);
 			break;
 		case CageElement.CestinoDellaSpazzaGalattica:

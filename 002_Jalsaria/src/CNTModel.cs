@@ -81,6 +81,10 @@ public class CNTModel : ICNTModel {
 	public int GetCNTJumpVar () {
 		return this.currentJumpVar;
 	}
+
+	public int getFinalNumberForCNTAnimation () {
+		return this.realNastro.getMaxNumberInSequence ();
+	}
 	#endregion
 	#region IAnyTripModel implementation
 

@@ -105,7 +105,7 @@ public class CNTNumberChangerView : strange.extensions.mediation.impl.View
 	/// </summary>
     public void startTheNumberEffect()
     {
-        this.cntNumeNumberChangerManager.activateEffectOnChangeNumberOnCNT();
+        this.cntNumeNumberChangerManager.PlayEffectForCNT();
     }
 
 	/// <summary>
@@ -113,7 +113,7 @@ public class CNTNumberChangerView : strange.extensions.mediation.impl.View
 	/// </summary>
     public void stopTheNumberEffect()
     {
-        this.cntNumeNumberChangerManager.deactivateEffectOnChangeNumberOnCNT();
+        this.cntNumeNumberChangerManager.StopEffect4CNT();
     }
     #endregion
 }

@@ -58,6 +58,9 @@ public class CNTNumeAnimationCommand : Command
 	//Questo è il tempo che ci metto per andare dall'animazione precedente a quella attuale
 	float timeBetweenAnimation;
 
+	// Kept so that a failed level can take this callback off the wall.
+	Action onWallOpened;
+
 
 	
 
@@ -82,7 +85,7 @@ public class CNTNumeAnimationCommand : Command
         // Listening only while waiting for the wall, so a failed level can drop the pending
         // animation.
         levelFailedDcdSignal.AddListener(OnLevelFailed);
-        Waller.SummonWall(IDAnimationWalls.W7_WALL4_CNT, () => {
+        Waller.WaitForWall(IDAnimationWalls.W7_WALL4_JUMP_ANIM, onWallOpened = () => {
             // Once the wall opens the failure listener is removed, so from here only
             // thisAnimationEnded releases the command.
             levelFailedDcdSignal.RemoveListener(OnLevelFailed);
@@ -153,7 +156,7 @@ public class CNTNumeAnimationCommand : Command
     private void OnLevelFailed(LevelPlayedResult failCause)
     {
         levelFailedDcdSignal.RemoveListener(OnLevelFailed);
-        Waller.NullifyWall(IDAnimationWalls.W7_WALL4_CNT);
+        Waller.KillWallCall(IDAnimationWalls.W7_WALL4_JUMP_ANIM, onWallOpened);
         Release();
     }
 

@@ -114,7 +114,7 @@ public class ClearBoardPowerView : strange.extensions.mediation.impl.View
 
                 // Moves each nume 120 units directly away from the board centre; z is scaled by 0,
                 // so depth is untouched.
-                Vector3 diff = GPElementGOsFinder.GetGPElement(GameplayElement.Center).transform.position
+                Vector3 diff = GPElementGOsFinder.GetGPElement(GameplayElement.BOARD).transform.position
                                 - numeView.transform.position;
                 diff.Normalize();
                 diff.Scale(new Vector3(120f, 120f));

@@ -136,7 +136,7 @@ public class CommonMTBehavior : View, IBoardDraggableElement
 		// The parent at spawn time is the home that BackToParentPosition returns to for non-glove
 		// tools.
 		parentPH = transform.parent.transform;
-		mtOrigin = MoveOrigin.table;
+		mtOrigin = MoveOrigin.FromGate;
 		isBossPower = false;
 
 		useMTTrigger = Animator.StringToHash("Use");

@@ -10,6 +10,8 @@ public class CrossCStuffBootRoot : ContextView
 {
     void Awake()
     {
+        // Every DeepSaver region and key exists before the first context loads or saves through them.
+        GetComponent<DeepSaverInitializer>().Initialize();
         context = new CrossCStuffContext(this);
 
         // Keeps this object and the context it owns alive across scene loads.

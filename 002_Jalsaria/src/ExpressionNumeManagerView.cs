@@ -54,7 +54,7 @@ public class ExpressionNumeManagerView : strange.extensions.mediation.impl.View
 	{
 		switch(faceExpression)
 		{
-			case UnityTrippyConsts.NumesExpression.daFace.Annoiato:
+			case UnityTrippyConsts.NumesExpression.daFace.ANNOIATO:
 			faceAnimator.SetTrigger("Annoiato");
 			break;
 			
@@ -62,23 +62,23 @@ public class ExpressionNumeManagerView : strange.extensions.mediation.impl.View
 			faceAnimator.SetTrigger("Arrabbiato");
 			break;
 			
-			case UnityTrippyConsts.NumesExpression.daFace.Assonnato:
+			case UnityTrippyConsts.NumesExpression.daFace.ASSONNATO:
 			faceAnimator.SetTrigger("Assonnato");
 			break;
 			
-			case UnityTrippyConsts.NumesExpression.daFace.Felice:
+			case UnityTrippyConsts.NumesExpression.daFace.FELICE:
 			faceAnimator.SetTrigger("Felice");
 			break;
 			
-			case UnityTrippyConsts.NumesExpression.daFace.Impaurito:
+			case UnityTrippyConsts.NumesExpression.daFace.IMPAURITO:
 			faceAnimator.SetTrigger("Impaurito");
 			break;
 			
-			case UnityTrippyConsts.NumesExpression.daFace.Sorpreso:
+			case UnityTrippyConsts.NumesExpression.daFace.SORPRESO:
 			faceAnimator.SetTrigger("Sorpreso");
 			break;
 			
-			case UnityTrippyConsts.NumesExpression.daFace.Triste:
+			case UnityTrippyConsts.NumesExpression.daFace.TRISTE:
 			faceAnimator.SetTrigger("Triste");
 			break;
 			

@@ -86,7 +86,7 @@ private int numberOfNumesInBoard;
  private void PrepareNumeOnBoardFwAnimation(){
       // Random order, with 0.05 to 0.2 s between shots; e.g. 4 boxes add 0.2 to 0.8 s to the
       // total.
-      Shufflator.Shuffle(numesInBoardToFw);
+      RandomUtil.Shuffle(numesInBoardToFw);
       foreach (IDBoxes boxToAnimate in numesInBoardToFw){
            float timeToAddBetweenFws =   UnityEngine.Random.Range(MIN_TIME_BETWEEN_SINGLE_NUME_FIREWORK, MAX_TIME_BETWEEN_SINGLE_NUME_FIREWORK);
            // Local copy so each lambda dispatches its own box and not the loop's last value.

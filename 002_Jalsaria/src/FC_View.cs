@@ -115,7 +115,7 @@ public class FC_View : View
         randomEndPoint = generateRandomEndPoint();
 
         // Three sinusoid waves, 2 units displacement, 3.5 radius start circle, 1s travel.
-        shootComboNume(comboContainer.transform, parentToSpawn.position, randomEndPoint, 3, OscillationType.SimpleSinusoid, 2f, 3.5f, 1f);
+        shootComboNume(comboContainer.transform, parentToSpawn.position, randomEndPoint, 3, OscillationType.COSTANT, 2f, 3.5f, 1f);
         
         SuperInvoke.Run(() => { despawnContainer(comboContainer.transform); }, 4.5f);
     }

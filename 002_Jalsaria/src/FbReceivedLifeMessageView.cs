@@ -84,7 +84,7 @@ public class FbReceivedLifeMessageView : FbMessageView
 
         var livesGo = GameObject.Find("LIVES_HEART_NOCU");
         var thePath = PathCreator.WavePathRegular(heartGO.transform.position, livesGo.transform.position, 1,
-            OscillationType.Sin, COLLECT_LIFE_PATH_X_OFFSET, false);
+            OscillationType.COSTANT, COLLECT_LIFE_PATH_X_OFFSET, false);
 
         heartGO.DOPath(thePath, COLLECT_LIFE_DURATION, PathType.Linear, PathMode.Full3D);
 

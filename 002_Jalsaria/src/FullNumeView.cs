@@ -152,7 +152,7 @@ public class FullNumeView : View, ITouchableElement, IBoardDraggableElement {
         MakeMeDraggable();
 
         numeBehaviorState = NumeMovingStates.EndOnField;
-        numeOrigin = MoveOrigin.NotGuanto;
+        numeOrigin = MoveOrigin.FromGate;
 
         // Pieces spawned under a Box start not draggable. This needs a non-null parent.
         if (transform.parent.tag == "Box")

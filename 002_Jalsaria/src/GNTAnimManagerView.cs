@@ -32,7 +32,7 @@ public class GNTAnimManagerView : View
 
     public void init()
     {
-        gateGO = GPElementGOsFinder.GetGPElement(GameplayElement.VIEW);
+        gateGO = GPElementGOsFinder.GetGPElement(GameplayElement.GATE);
     }
 
     public void settingUpAllStuffs()

@@ -101,11 +101,11 @@ public class GPElementGOsFinder : MonoBehaviour {
         {
             case GameplayElement.Gate:
                 return gate;
-            case GameplayElement.Guanto:
+            case GameplayElement.GUANTO:
                 return guanto;
-            case GameplayElement.Cestino:
+            case GameplayElement.CESTINO:
                 return cestino;
-            case GameplayElement.UI_INF:
+            case GameplayElement.UI_INF_GP:
                 return uiInfGPGO;
                 
             case GameplayElement.MultiplierX3_PH:            

@@ -216,7 +216,7 @@ public class GameTargets : IGameTargetsSetters, IGameTargets, IGameTargetsGetter
     public IGameTargetsSetters SetTarget_TripExactlyOneOfTheseNumbers(params INumberTripTargetParam[] numberTripTargetParams)
     {
         this.gameplayTarget = GameplayTarget.TARGET_TRIP;
-        this.thirdTypeTargetSetted.Add(ThirdTypeTarget.TRIP_EXACTLY_ONE_OF_THESE_NUMBERS);
+        this.thirdTypeTargetSetted.Add(ThirdTypeTarget.TRIP_EXACTLY_THIS_NUMBER);
 
         this.tripExactlyOneOfTheseNumbersTargetModel.InitializeNumberTripTargetParams(numberTripTargetParams);
         this.currentTargetCheckersActive.Add(this.tripExactlyOneOfTheseNumbersTargetChecker);
@@ -254,7 +254,7 @@ public class GameTargets : IGameTargetsSetters, IGameTargets, IGameTargetsGetter
     public IGameTargetsSetters SetTarget_MatcheTheseMultiplier(params IMultiplierTargetParam[] multiplierTargetParameters)
     {
         this.gameplayTarget = GameplayTarget.TARGET_TRIP;
-        this.thirdTypeTargetSetted.Add(ThirdTypeTarget.MATCH_MULTIPLIERS);
+        this.thirdTypeTargetSetted.Add(ThirdTypeTarget.MULTIPLIER_STATE);
 
         multipliersTargetCheckerModel.SetMultipliersTargetStateParameters(multiplierTargetParameters);
         currentTargetCheckersActive.Add(multipliersTargetChecker);
@@ -266,7 +266,7 @@ public class GameTargets : IGameTargetsSetters, IGameTargets, IGameTargetsGetter
     public IGameTargetsSetters SetTarget_MatchThisBoardState(params IBoardStateParameter[] boardStateParameters)
     {
         this.gameplayTarget = GameplayTarget.TARGET_TRIP;
-        this.thirdTypeTargetSetted.Add(ThirdTypeTarget.MATCH_BOARD_STATE);
+        this.thirdTypeTargetSetted.Add(ThirdTypeTarget.BOARD_STATE);
 
         boardStateTargetModel.SetBoardStateTargetParameters(boardStateParameters);
         currentTargetCheckersActive.Add(boardStateTargetChecker);
@@ -292,7 +292,7 @@ public class GameTargets : IGameTargetsSetters, IGameTargets, IGameTargetsGetter
     public IGameTargetsSetters SetTarget_ShowAtLeastThisNumber(int numberToReach)
     {
         this.gameplayTarget = GameplayTarget.TARGET_TRIP;
-        this.thirdTypeTargetSetted.Add(ThirdTypeTarget.SHOW_AT_LEAST_THIS_NUMBER);
+        this.thirdTypeTargetSetted.Add(ThirdTypeTarget.REACH_AT_LEAST_THIS_NUMBER);
         
         this.ShowAtLeastThisNumberTargetModel.SetNumberToReach(numberToReach);
         this.currentTargetCheckersActive.Add(this.ShowAtLeastThisNumberTargetChecker);

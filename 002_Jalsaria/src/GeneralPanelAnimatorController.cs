@@ -67,11 +67,11 @@ public class GeneralPanelAnimatorController : View{
 	public void exitFromScene(AnimatorTriggers.PanelDirections exitTrigger){
 		// Any direction not listed sets no trigger but is still reported as exiting.
 		switch (exitTrigger) {
-		case AnimatorTriggers.PanelDirections.GO_TO_OFFSCREEN_BELOW_AND_DESTROY:
+		case AnimatorTriggers.PanelDirections.TOP:
 			panelAnimator.SetTrigger ("ExitFromScene");
 			break;
 
-		case AnimatorTriggers.PanelDirections.GO_TO_OFFSCREEN_BELOW_AND_BACK_INSTANTLY:
+		case AnimatorTriggers.PanelDirections.BOTTOM:
 			panelAnimator.SetTrigger ("ExitFromSceneGoingDown");
 			break;
 		}

@@ -56,7 +56,7 @@ public class HighlightOnOffGPElementCommand : Command {
 					break;
 				case GameplayElement.MULTIPLIER2:
 				case GameplayElement.MULTIPLIER3:
-				case GameplayElement.MULTIPLIER4:
+				case GameplayElement.MULTIPLIER1:
 					highlightAMultiplier(gpElem, onOff);
 					break;
                 case GameplayElement.GATE:

@@ -22,7 +22,7 @@ public class HighlitableElementsUtil
                 position = new Vector3(position.x, position.y - 20);
                 break;
             case HighlitableElement.Gate:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.GATE_L).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.GATE).transform.position;
                 position = new Vector3(position.x - 10, position.y);
                 break;
             case HighlitableElement.Booster1:
@@ -40,15 +40,15 @@ public class HighlitableElementsUtil
                 position = new Vector3(position.x, position.y + 10);
                 break;
             case HighlitableElement.Multi1:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.MULTIPLIER_1).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.MULTIPLIER1).transform.position;
                 position = new Vector3(position.x, position.y + 5);
                 break;
             case HighlitableElement.Multi2:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.MULTIPLIER_2).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.MULTIPLIER2).transform.position;
                 position = new Vector3(position.x + 5, position.y + 10);
                 break;
             case HighlitableElement.Multi3:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.MULTIPLIER_3).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.MULTIPLIER3).transform.position;
                 position = new Vector3(position.x - 5, position.y + 10);
                 break;
             // Any element not handled above is resolved as a box.
@@ -71,39 +71,39 @@ public class HighlitableElementsUtil
         switch(element)
         {
             case HighlitableElement.Box1:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX_1).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX1).transform.position;
                 position = new Vector3(position.x, position.y - 12.5f);
                 break;
             case HighlitableElement.Box2:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX_2).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX2).transform.position;
                 position = new Vector3(position.x, position.y - 12.5f);
                 break;
             case HighlitableElement.Box3:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX_3).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX3).transform.position;
                 position = new Vector3(position.x, position.y - 12.5f);
                 break;
             case HighlitableElement.Box4:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX_4).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX4).transform.position;
                 position = new Vector3(position.x + 7, position.y + 5);
                 break;
             case HighlitableElement.Box5:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX_5).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX5).transform.position;
                 position = new Vector3(position.x + 7, position.y + 5);
                 break;
             case HighlitableElement.Box6:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX_6).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX6).transform.position;
                 position = new Vector3(position.x + 7, position.y + 5);
                 break;
             case HighlitableElement.Box7:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX_7).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX7).transform.position;
                 position = new Vector3(position.x - 7, position.y + 5);
                 break;
             case HighlitableElement.Box8:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX_8).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX8).transform.position;
                 position = new Vector3(position.x - 7, position.y + 5);
                 break;
             case HighlitableElement.Box9:
-                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX_9).transform.position;
+                position = GPElementGOsFinder.GetGPElement(GameplayElement.BOX9).transform.position;
                 position = new Vector3(position.x - 7, position.y + 5);
                 break;
             default:

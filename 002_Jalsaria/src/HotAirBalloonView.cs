@@ -237,11 +237,11 @@ public class HotAirBalloonView : View
 		switch (side)
 		{
 		case IDSides.RIGHT:
-			exitTrajectory = PathCreator.WavePathRegular(screenStartPoint, ResolutionUtilsStatic.toScreenPointPosition(rettangoloToUse.getInternalRandomPoint()), 4, OscillationType.Horizontal, 2f);
+			exitTrajectory = PathCreator.WavePathRegular(screenStartPoint, ResolutionUtilsStatic.toScreenPointPosition(rettangoloToUse.getInternalRandomPoint()), 4, OscillationType.COSTANT, 2f, false);
 			break;
 		case IDSides.UP:
 		case IDSides.LEFT:
-			exitTrajectory = PathCreator.WavePathRegular(screenStartPoint, ResolutionUtilsStatic.toScreenPointPosition(rettangoloToUse.getInternalRandomPoint()), 4, OscillationType.Vertical, 1f);
+			exitTrajectory = PathCreator.WavePathRegular(screenStartPoint, ResolutionUtilsStatic.toScreenPointPosition(rettangoloToUse.getInternalRandomPoint()), 4, OscillationType.COSTANT, 1f, false);
 			break;
 		}
 		exitPath = new Vector3[exitTrajectory.Length];

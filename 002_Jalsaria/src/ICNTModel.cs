@@ -12,4 +12,8 @@ public interface ICNTModel {
 	int GetCNTJumpVar();
 	void IncrementTripHappenedInSingleMove();
 	int GetTripsHappenedInSingleMove();
+	/// <summary>
+	/// The number the gate nume climbs to in the CNT animation: the greatest number of the real tape.
+	/// </summary>
+	int getFinalNumberForCNTAnimation();
 }

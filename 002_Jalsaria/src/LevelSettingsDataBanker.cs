@@ -353,7 +353,7 @@ public static class LevelSettingsDataBanker
             IsReachAtLeastThisNumberActive(levelNumber) ||
             IsCollectNumesTargetActive(levelNumber))
         {
-            gameplayTarget = GameplayTarget.DESING_LEVEL;
+            gameplayTarget = GameplayTarget.THIRD_TYPE_TARGET;
         }
 
         return gameplayTarget;
@@ -374,22 +374,22 @@ public static class LevelSettingsDataBanker
 
         if (IsTripAtLeastThisNumberActive(levelNumber))
         {
-            thirdTargetActive.Add(ThirdTypeTarget.TRIP_AT_LEAST);
+            thirdTargetActive.Add(ThirdTypeTarget.TRIP_AT_LEAST_THIS_NUMBER);
         }
 
         if (IsTripExactlyThisNumberActive(levelNumber))
         {
-            thirdTargetActive.Add(ThirdTypeTarget.TRIP_EXACTLY);
+            thirdTargetActive.Add(ThirdTypeTarget.TRIP_EXACTLY_THIS_NUMBER);
         }
 
         if (IsMatchMultiplierTargetActive(levelNumber))
         {
-            thirdTargetActive.Add(ThirdTypeTarget.MATCH_MULTIPLIER);
+            thirdTargetActive.Add(ThirdTypeTarget.MULTIPLIER_STATE);
         }
 
         if (IsMatchThisBoardStateActive(levelNumber))
         {
-            thirdTargetActive.Add(ThirdTypeTarget.MATCH_PATTERN);
+            thirdTargetActive.Add(ThirdTypeTarget.BOARD_STATE);
         }
 
         if (IsClearBoardTargetActive(levelNumber))
@@ -399,7 +399,7 @@ public static class LevelSettingsDataBanker
 
         if (IsReachAtLeastThisNumberActive(levelNumber))
         {
-            thirdTargetActive.Add(ThirdTypeTarget.REACH_NUMBER);
+            thirdTargetActive.Add(ThirdTypeTarget.REACH_AT_LEAST_THIS_NUMBER);
         }
 
         if (IsCollectNumesTargetActive(levelNumber))

@@ -63,16 +63,16 @@ public class LevelWorldBij{
 				image = BGImage.BG_MAP_ACQUARIUM;
 				break;
             case IDWorlds.WORLD2:
-				image = BGImage.BG_MAP_AQUARIUMBIS;
+				image = BGImage.MINIMONDO_02;
 				break;
             case IDWorlds.WORLD3:
-				image = BGImage.BG_MAP_WILDWEST;	
+				image = BGImage.MINIMONDO_03;	
 				break;
             case IDWorlds.WORLD4:
-				image = BGImage.BG_MAP_DINO;
+				image = BGImage.MINIMONDO_04;
 				break;
             case IDWorlds.WORLD5:
-				image = BGImage.BG_MAP_DINO2;
+				image = BGImage.MINIMONDO_05;
 				break;
 		}
 		

@@ -24,7 +24,7 @@ public class MTCollidedWithGuantoCommand : Command {
     public override void Execute() {
         // A tile that came from the glove container, or a glove that cannot be used now, is sent
         // back to its parent instead.
-        if (movingMtTo.MoveOrigin != MoveOrigin.GUANTO_CONTAINER && guantoModel.guantoCanBeUsed()) {
+        if (movingMtTo.MoveOrigin != MoveOrigin.FromGuanto && guantoModel.guantoCanBeUsed()) {
             actuallyGuantalaLogicAndVisually();
         }
         else {

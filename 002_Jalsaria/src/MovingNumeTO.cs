@@ -17,7 +17,7 @@ public class MovingNumeTO
         startingGO = null;
         arrivingGO = null;
         numeTransferredGO = null;
-        moveOrigin = MoveOrigin.FROM_SHOP;
+        moveOrigin = MoveOrigin.FromShop;
         NumeMovingState = NumeMovingStates.MOVING_FROM_SHOP;
         StartingFullNumeMediator = null;
     }

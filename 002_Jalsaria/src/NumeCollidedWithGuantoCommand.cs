@@ -29,7 +29,7 @@ public class NumeCollidedWithGuantoCommand : Command
 	{
 		// A piece that already came from the addition elements cannot be stored again, and a full
 		// glove refuses any piece.
-		if(movingNumeTO.MoveOrigin != MoveOrigin.ADDITION_ELEMENT && guantoModel.guantoCanBeUsed())
+		if(movingNumeTO.MoveOrigin != MoveOrigin.FromGuanto && guantoModel.guantoCanBeUsed())
 		{
 			numeMovedFromBoardToAddElemsSignal.Dispatch(movingNumeTO);
 			actuallyGuantaloLogicAndVisual ();

@@ -77,18 +77,18 @@ public class NumeHubberCommand : Command
     {
         switch (numeMovingState)
         {
-            case NumeMovingStates.BOXABLE:
+            case NumeMovingStates.TO_BE_BOXED:
                 numeWannaBeBoxedSignal.Dispatch(movingNumeTO);
                 break;
 
-            case NumeMovingStates.MOVABLE:
+            case NumeMovingStates.TO_BE_MOVED:
                 // MoveOrigin is overwritten from the game state here, replacing the value the
                 // mediator collected from the view.
                 movingNumeTO.MoveOrigin = gameState.GetMoveOrigin();
                 numeWannaBeMovedSignal.Dispatch(movingNumeTO);
                 break;
 
-            case NumeMovingStates.SWAPABLE:
+            case NumeMovingStates.TO_BE_SWAPPED:
                 movingNumeTO.MoveOrigin = gameState.GetMoveOrigin();
                 numeWannaBeSwapedSignal.Dispatch(movingNumeTO);
                 break;

@@ -75,7 +75,7 @@ public class PowersContainerView : View
     private void StartLerpTo(Transform destinationBox)
     {
         Sequence mySequence = DOTween.Sequence();
-        mySequence.Append(transform.DOPath(PathCreator.WavePathRegular(transform.position, AdjustLerpEndPos(destinationBox.position), 1, OscillationType.CounterClockWise), 0.5f, PathType.CatmullRom));
+        mySequence.Append(transform.DOPath(PathCreator.WavePathRegular(transform.position, AdjustLerpEndPos(destinationBox.position), 1, OscillationType.COSTANT, 0f, false), 0.5f, PathType.CatmullRom));
         // The rotation back to zero runs alongside the 0.5 s path, and the landing is handled when
         // the rotation ends.
         mySequence.Insert(0, transform.DOLocalRotate(new Vector3(0f, 0f, 0f), 0.5f).OnComplete(OnLerpingEnded));

@@ -107,7 +107,7 @@ public class SettingsInGoParser: ILevelSettingsParser, ISettingsInGoParser
 	/// </summary>
 	public int GetMoves(int levelNumber)
 	{
-		if (GetGameplayMode(levelNumber) != GameplayMode.Moves)
+		if (GetGameplayMode(levelNumber) != GameplayMode.MOVES)
 		{
 			ThrowException("Invalid Parse Request: la modalità di gameplay è diversa da Moves per il level " + levelNumber);
 		}

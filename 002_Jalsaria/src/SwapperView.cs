@@ -45,7 +45,7 @@ public class SwapperView : View
 		// numeDragElement now refers to the nume's drag element, not the swapper's, so the
 		// listeners below and their removal both target the nume.
 		numeDragElement = numesToBeSwapped.GetComponent<DragElement>();
-		this.numesToBeSwapped.numeBehaviorState = NumeMovingStates.DRAGGED_MAGIC_TOOL;
+		this.numesToBeSwapped.numeBehaviorState = NumeMovingStates.TO_BE_SWAPPED;
 		this.numesToBeSwapped.MakeMeDraggable();
 		this.transform.SetParent(numesToBeSwapped.transform);
 		// The swapper sits 7.5 units above the nume it is attached to.

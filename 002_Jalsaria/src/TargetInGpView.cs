@@ -8,6 +8,11 @@ using DG.Tweening;
 /// </summary>
 public class TargetInGpView : View,ITargetInGpView {
 
+    /// <summary>
+    /// Seconds the check mark takes to grow to full size when a goal is reached.
+    /// </summary>
+    protected const float ANIM_COMPLETED_DURATION = 0.3f;
+
     [Inject]
     public PlaySoundFxDDDSignal PlaySoundFxDddSignal {
         get;

@@ -45,10 +45,10 @@ public class ThirdTargetTypeInGpView : strange.extensions.mediation.impl.View {
         List<ThirdTypeTarget> thirdTargetsActive = LevelSettingsDataBanker.GetThirdTargetsActive(levelNumber);
         foreach( ThirdTypeTarget type in thirdTargetsActive ){
             switch( type ){
-                case ThirdTypeTarget.BOARD_STATE_TARGET:
+                case ThirdTypeTarget.BOARD_STATE:
                     SetBoardStateGO(levelNumber);
                     break;
-                case ThirdTypeTarget.MULTIPLIER_STATE_TARGET:
+                case ThirdTypeTarget.MULTIPLIER_STATE:
                     SetMultiplierStateGO(levelNumber);
                     break;
                 case ThirdTypeTarget.TRIP_AT_LEAST_THIS_NUMBER:
@@ -63,7 +63,7 @@ public class ThirdTargetTypeInGpView : strange.extensions.mediation.impl.View {
                 case ThirdTypeTarget.REACH_AT_LEAST_THIS_NUMBER:
                     SetReachAtLeastThisNumberGO(levelNumber);
                     break;
-                case ThirdTypeTarget.COLLECT_COLOR:
+                case ThirdTypeTarget.COLLECT:
                     SetCollectTargetGO(levelNumber);
                     break;
             }

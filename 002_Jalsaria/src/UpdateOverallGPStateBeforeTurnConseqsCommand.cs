@@ -32,13 +32,13 @@ public class UpdateOverallGPStateBeforeTurnConseqsCommand : Command
     {
         switch (this.goOnWithTheGameTO.MoveOrigin)
         {
-            case MoveOrigin.GATE_OVER_BOARD:
+            case MoveOrigin.FromGate:
                 this.gateModel.svoutaGate();
 
                 Waller.AnimationStarted(
                          IDAnimations.A7_COMPARIZIONE_NUME_IN_GATE_ANTIANIM);
                 break;
-            case MoveOrigin.GUANTO7:
+            case MoveOrigin.FromGuanto:
                 this.anElementFromGuantoWasUsedSignal.Dispatch();
                 // A move from the guanto does not cost the player a move.
                 this.goOnWithTheGameTO.DecreaseMovesForPInThisTurn = false;

@@ -29,7 +29,7 @@ public static class WallsInfoBijector
 
 
 		{
-			IDAnimationWalls.W_0, 
+			IDAnimationWalls.W1_WALL4_LIMBO_END_PANELS, 
 			new List<IDAnimations> { // You(User) alla pressure of a GameItem.
 				IDAnimations.MT1_PAINTBRUSH_USE,
 				IDAnimations.MT2_DICE_USE,
@@ -53,33 +53,33 @@ public static class WallsInfoBijector
 			} 
 		},
 		{
-			IDAnimationWalls.W_3, 
+			IDAnimationWalls.W5_OBSTACOLATOR_ANIMS, 
 			new List<IDAnimations> { // A character should be speaking after a number was transformed by a boss swapper or a machete effect.
 				IDAnimations.A3_2_UNFREEZE_ANIM
 			} 
 		},
 		{
-			IDAnimationWalls.W_4, 
+			IDAnimationWalls.W6_WALL4_TRIP_OBSTACS_PER_ORA_FITTIZIO, 
 			new List<IDAnimations> { // The tissue anim for boss swapper and machete effect should wait for the animation that make appear the 'fitizia' numeber (comparize nume in gate).
 				IDAnimations.A8_FITTIZIA_PER_TRIP_OBSTACS
 			} 
 		},
 		{
-			IDAnimationWalls.W_5,
+			IDAnimationWalls.W7_WALL4_JUMP_ANIM,
 			new List<IDAnimations> { 
 				IDAnimations.A3_2_UNFREEZE_ANIM,
 				IDAnimations.A7_COMPARIZIONE_NUME_IN_GATE_ANTIANIM,
 			} 
 		},
 		{
-			IDAnimationWalls.W_6, 
+			IDAnimationWalls.W8_WALL4_P_START_TURN, 
 			new List<IDAnimations> { // Anim after That a character arrive on the gate and start to kindly speak
 				IDAnimations.A18_CHAR_ENTER_IN_SCENE
 			} 
 		},
 
 		{
-			IDAnimationWalls.W_7,
+			IDAnimationWalls.W10_WALL4_NEXT_STEP_TUTORIAL,
 			new List<IDAnimations> { 
 				IDAnimations.A1_CNT_CHANGE_NUMER_ANIM,
 				IDAnimations.A22_JUMPINO_NUMBER_TRIP,
@@ -89,14 +89,14 @@ public static class WallsInfoBijector
 		},
 
 		{
-			IDAnimationWalls.W_8, // Wall8 starting conditions
+			IDAnimationWalls.W11_WALL4_LEVEL_TIMER_RESUME, // Wall8 starting conditions
 			new List<IDAnimations> { 
 				IDAnimations.A5_2_CLEAR_BOARD_EXPLOSION_ANIM
 			} 
 		},
 
 		{
-			IDAnimationWalls.W_9, // Wall9 starting conditions
+			IDAnimationWalls.W13_WALL4_TRIP_RUNNER, // Wall9 starting conditions
 			new List<IDAnimations> { 
 				IDAnimations.MT1_PAINTBRUSH_USE,
 				IDAnimations.MT2_DICE_USE,
@@ -110,7 +110,7 @@ public static class WallsInfoBijector
 		},
 
 		{
-			IDAnimationWalls.W_10, // Da qui in poi attendi anime utilizzatore di prima
+			IDAnimationWalls.W15_WALL4_BOSS_ATTACK, // Da qui in poi attendi anime utilizzatore di prima
 			new List<IDAnimations> { 
 				IDAnimations.A1_CNT_CHANGE_NUMER_ANIM,
 				IDAnimations.A22_JUMPINO_NUMBER_TRIP,
@@ -129,7 +129,7 @@ public static class WallsInfoBijector
 			} 
 		},
 		{
-			IDAnimationWalls.W_11, 
+			IDAnimationWalls.W17_WALL4_FW, 
 			new List<IDAnimations> { 
 				IDAnimations.A30_YOU_WIN_WORD,
 				IDAnimations.A40_NUMES_HAPPY_VICTORY

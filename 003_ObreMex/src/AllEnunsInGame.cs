@@ -14,14 +14,32 @@ public enum GameColors {
 
 public enum GameplayMode {
     MOVES,
-    TIME
+    TIME,
+
+    // The names the callers use for the members above, each for the one it means.
+    BY_MOVES = MOVES,
+    SteadyMoves = MOVES,
+    BY_TIME = TIME,
+    TimeLimited = TIME,
+    Time = TIME,
 }
 
 public enum GameplayTarget {
     SCORE,
     THIRD_TYPE_TARGET,
     BOSS,
-    SAVE_ELEMENT
+    SAVE_ELEMENT,
+
+    // The names the callers use for the members above, each for the one it means. A level with
+    // no special goal (NONE) is a score level.
+    NONE = SCORE,
+    TARGET_SCORE = SCORE,
+    ScoreTarget = SCORE,
+    TARGET_TRIP = THIRD_TYPE_TARGET,
+    ThirdTargetType = THIRD_TYPE_TARGET,
+    DEFEAT_BOSS = BOSS,
+    BossLevel = BOSS,
+    SaveElementLevel = SAVE_ELEMENT,
 }
 
 /// <summary>
@@ -44,14 +62,41 @@ public enum GameplayElement {
     MULTIPLIER1,
     MULTIPLIER2,
     MULTIPLIER3,
-    UI_INF_GP
+    UI_INF_GP,
+    HINT_BUTTON,
+    FREECAM_TAP,
+
+    // The names the callers use for the members above, each for the one it means.
+    Box1 = BOX1,
+    Box2 = BOX2,
+    Box3 = BOX3,
+    Box4 = BOX4,
+    Box5 = BOX5,
+    Box6 = BOX6,
+    Box7 = BOX7,
+    Box8 = BOX8,
+    Box9 = BOX9,
+    Gate = GATE,
+    MINI_NUMBER_GATE = GATE,
+    BOARD = GATE,
+    DCD_TOP_TRANSPARENT_MASK = GATE,
+    MultiplierX3_PH = MULTIPLIER1,
+    MultiplierX4_PH = MULTIPLIER2,
+    MultiplierX5_PH = MULTIPLIER3,
+    UI_BOOSTER_PLACE = UI_INF_GP,
 }
 
 public enum CageElement {
     BLU_NUME,
     ORANGE_NUME,
     GREEN_NUME,
-    CESTINO
+    CESTINO,
+
+    // The names the callers use for the members above, each for the one it means.
+    BLU = BLU_NUME,
+    ORANGE = ORANGE_NUME,
+    GREEN = GREEN_NUME,
+    CestinoDellaSpazzaGalattica = CESTINO,
 }
 
 public enum Currency {
@@ -68,7 +113,10 @@ public enum BGImage {
     MINIMONDO_02,
     MINIMONDO_03,
     MINIMONDO_04,
-    MINIMONDO_05
+    MINIMONDO_05,
+
+    // The name the callers use for world 1's image.
+    BG_MAP_ACQUARIUM = MINIMONDO_01,
 }
 
 public enum EarnedCoinsAnimZone {

@@ -313,7 +313,12 @@ public static class AnimatorTriggers {
 
     public enum PanelDirections {
         TOP,
-        BOTTOM
+        BOTTOM,
+
+        // The names the callers use for the members above, each for the one it means.
+        GoingUp = TOP,
+        GoingDown = BOTTOM,
+        Down = BOTTOM,
     }
 
     public static class PanelDirectionsString {

@@ -7,5 +7,14 @@ public enum MoveOrigin
     FromGate,
     FromGuanto,
     FromShop,
-    FromCharacter
+    FromCharacter,
+    UNDERNEATH,
+    DIAMOND_SPECIAL_POWER,
+
+    // The names the callers use for the members above, each for the one it means (a boss is a
+    // character).
+    guantone = FromGuanto,
+    Guanto = FromGuanto,
+    shopped = FromShop,
+    BOSS = FromCharacter,
 }

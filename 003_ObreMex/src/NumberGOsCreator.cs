@@ -10,7 +10,13 @@ public class NumberGOsCreator : MonoBehaviour
 
     public enum DigitColor
     {
-        Blue, White
+        Blue, White,
+        // Colours the callers ask for; this creator holds digit sets for Blue and White only.
+        Red, yellow, GoldenDigit, TRANSPARENT, COLORED,
+
+        // The names the callers use for the colours above, each for the one it means.
+        WHITE = White,
+        RED = Red,
     }
 
     public Transform OneDigitNumberStruct;

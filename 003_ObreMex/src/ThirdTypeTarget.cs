@@ -10,5 +10,9 @@ public enum ThirdTypeTarget
     BOARD_STATE,
     CLEAR_BOARD,
     REACH_AT_LEAST_THIS_NUMBER,
-    COLLECT
+    COLLECT,
+
+    // The names the callers use for the members above, each for the one it means.
+    COLLECT_NUMBERS = COLLECT,
+    COLLECT_TARGET = COLLECT,
 }

@@ -389,6 +389,16 @@ public class UnityTrippyConsts {
 			ANNOIATO = 4,
 			ASSONNATO = 5,
 			FELICE = 6,
+
+			// The names the callers use for the faces above, each for the one it means.
+			sadFace = TRISTE,
+			angryFace = ARRABBIATO,
+			Arrabbiato = ARRABBIATO,
+			frightenedFace = IMPAURITO,
+			surprisedFace = SORPRESO,
+			bored = ANNOIATO,
+			sleepFace = ASSONNATO,
+			smileFace = FELICE,
 		}
 
 	}

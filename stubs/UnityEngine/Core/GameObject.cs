@@ -24,6 +24,7 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return (Transform)components[0]; } }
+		public GameObject gameObject { get { return this; } }
 
 		public string tag { get; set; } = "Untagged";
 

@@ -3,5 +3,7 @@ namespace UnityEngine
 {
 	public sealed class DistanceJoint2D : AnchoredJoint2D
 	{
+		public float distance { get; set; }
+		public bool maxDistanceOnly { get; set; }
 	}
 }

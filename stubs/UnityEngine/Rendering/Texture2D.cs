@@ -39,7 +39,7 @@ namespace UnityEngine
 
 		public void SetPixels(Color[] colors, int miplevel)
 		{
-			if (colors == null || colors.Length != pixels.Length)
+			if (colors == null || colors.Length < pixels.Length)
 				throw new ArgumentException("Array size must be at least width*height");
 			Array.Copy(colors, pixels, pixels.Length);
 		}

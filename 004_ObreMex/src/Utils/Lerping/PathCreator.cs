@@ -161,6 +161,9 @@ namespace ObreMex.Utils.Lerping
 
 	public enum OscillationType
 	{
-		COSTANT, LOG, QUADRATIC, CUBIC, RANDOM
+		COSTANT, LOG, QUADRATIC, CUBIC, RANDOM,
+
+		// The name the callers use for the constant wave, whose first swing keeps its side.
+		FASE_INIZIALE_CONCORDE = COSTANT,
 	}
 }

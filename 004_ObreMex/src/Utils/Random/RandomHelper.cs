@@ -16,7 +16,7 @@ namespace ObreMex.Utils.Random
         /// <typeparam name="T">Type of list elements</typeparam>
         /// <param name="elements">List of elements</param>
         /// <returns>Selected element</returns>
-        public static T Choose<T>(IList<T> elements)
+        public static T Choose<T>(this IList<T> elements)
         {
             // An empty list would make Range(0, 0) return 0 and the indexer throw, so the
             // emptiness is reported here with a clearer message.
