@@ -1,4 +1,4 @@
-// Replacement of StrangeIoC: a context's injector: its own bindings, then the cross-context ones; property injection then [PostConstruct].
+// Replacement of StrangeIoC: a context's injector: its own bindings, then the cross-context ones; property injection then [PostConstruct]; what it makes is injected from the context that asks.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,7 +50,7 @@ namespace strange.extensions.injector.impl
 			InjectionBinding binding = GetBinding(type);
 			if (binding == null)
 				throw new InjectionException("StrangeIoC: no binding for type " + type.FullName);
-			return binding.GetInstance();
+			return binding.GetInstance(this);
 		}
 
 		public void Inject(object target)
@@ -71,7 +71,7 @@ namespace strange.extensions.injector.impl
 					InjectionBinding binding = GetBinding(p.PropertyType);
 					if (binding == null)
 						throw new InjectionException("StrangeIoC: no binding for type " + p.PropertyType.FullName + ", injected into " + type.FullName + "." + p.Name);
-					v = binding.GetInstance();
+					v = binding.GetInstance(this);
 				}
 				p.SetValue(target, v);
 			}

@@ -46,15 +46,15 @@ namespace strange.extensions.injector.impl
 			return this;
 		}
 
-		/// <summary>The singleton or value, else a new instance of the concrete type, injected by the binder that made the binding.</summary>
-		internal object GetInstance()
+		/// <summary>The singleton or value, else a new instance of the concrete type, injected by the context that asks for it.</summary>
+		internal object GetInstance(InjectionBinder injector)
 		{
 			if (value != null) return value;
 			if (concrete.IsAbstract || concrete.IsInterface)
 				throw new InjectionException("StrangeIoC: " + key.FullName + " is bound to " + concrete.FullName + ", which cannot be instantiated");
 			object o = Activator.CreateInstance(concrete, true);
 			if (isSingleton) value = o;
-			owner.Inject(o);
+			injector.Inject(o);
 			return o;
 		}
 	}
