@@ -25,12 +25,35 @@ public static class GameWorld
 	public static void Boot(bool keepData = false, int frames = 30)
 	{
 		PlayerLoop.Reset();
-		// DeepSaver keeps its regions for the life of the process, as the app does: a new boot registers them again.
-		((IDictionary)typeof(DeepSaver).GetField("StoringCache", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+		ForgetLastRun();
 		if (!keepData && Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
 		EntryScene.Register();
 		SceneManager.LoadScene(EntryScene.NAME);
 		PlayerLoop.Run(frames);
+	}
+
+	// A boot is a new run of the app: what the game keeps in statics for the life of the process starts again as at launch.
+	static void ForgetLastRun()
+	{
+		const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static;
+		((IDictionary)typeof(DeepSaver).GetField("StoringCache", flags).GetValue(null)).Clear();
+		object parser = typeof(LevelSettingsDataBanker).GetField("parser", flags).GetValue(null);
+		parser.GetType().GetField("currentLevelLoaded", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(parser, -1);
+		IDictionary animations = (IDictionary)typeof(Waller).GetField("animationStateTable", flags).GetValue(null);
+		foreach (object animation in new ArrayList(animations.Keys)) animations[animation] = false;
+		((IDictionary)typeof(Waller).GetField("erectedThinWallTable", flags).GetValue(null)).Clear();
+		((IDictionary)typeof(Waller).GetField("erectedWallTable", flags).GetValue(null)).Clear();
+		foreach (string found in new[] { "semprePresentiGOsInitialed", "cestinoInitialized", "guantoInitialized" })
+			typeof(GPElementGOsFinder).GetField(found, flags).SetValue(null, false);
+		typeof(ObreMex.EasyCor.EasyCor).GetField("isManagerInScene", flags).SetValue(null, false);
+		typeof(PreplayPanelView).GetField("InScene", flags).SetValue(null, false);
+		typeof(FbConnectionPanelView).GetField("IsInScene", flags).SetValue(null, false);
+		typeof(FbLoginCommand).GetField("isLoginPanelInScene", flags).SetValue(null, false);
+		typeof(FbManager).GetProperty("LoggedUser").SetValue(null, null);
+		typeof(FbManager).GetField("_isLogged", flags).SetValue(null, false);
+		typeof(FbManager).GetField("UserDataFetchComplete", flags).SetValue(null, (Action)(() => { }));
+		typeof(TrippyUserDataSyncherView).GetProperty("SyncState").SetValue(null, SyncDataState.Idle);
+		UnityEngine.Random.InitState(1);
 	}
 
 	/// <summary>The context owned by the root object of that name (the shared context by default).</summary>

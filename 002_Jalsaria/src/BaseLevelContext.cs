@@ -599,6 +599,8 @@ public class BaseLevelContext : AlphaContext {
         injectionBinder.Bind<GPGoalAchievedConsequencesDCDSignal>().ToSingleton ();
         commandBinder.Bind<GPGoalAchievedConsequencesDCDSignal>().To <GPGoalAchievedEsultoAndFireworksCommand>();
         commandBinder.Bind<GPGoalAchievedLogicAndExitUIOperationsSignal>().To <GPGoalAchievedLogicAndExitUIOperationsCommand>();
+        commandBinder.Bind<UpdateAchievementsAfterLevelPassedSignal>().To<UpdateAchievementsAfterLevelPassedCommand>();
+        commandBinder.Bind<StoreProgressesBecauseLevelPassedSignal>().To<StoreProgressesBecauseLevelPassedCommand>();
 
         commandBinder.Bind <PlayerGaveUpSignal>().To <PlayerGaveUpCommand> ();
 
@@ -887,6 +889,7 @@ public class BaseLevelContext : AlphaContext {
         injectionBinder.Bind <StartGameInfoPanelExitFromSceneDDDSignal>().ToSingleton();
 
         injectionBinder.Bind<GPWasDestroyedDDDSignal>().ToSingleton ();
+        commandBinder.Bind<IncreasePlayedGamesSignal>().To<IncreasePlayedGamesCommand>();
     }
 
     void GP_SceneManagerBindings () {
@@ -920,6 +923,7 @@ public class BaseLevelContext : AlphaContext {
         mediationBinder.Bind<MTShopCTRLPutterView>().To <MTShopCTRLPutterMediator>();
         mediationBinder.Bind<BaseShopMTCTRLView>().To <BaseMTShopCTRLMediator>();
 
+        commandBinder.Bind<SetMTShopInLogicSignal>().To<SetMTShopInLogicCommand>();
         commandBinder.Bind<DispatchBoostersQuantitySignal>().To<DispatchBoostersQuantityCommand>();
         injectionBinder.Bind<BoostersQuantityInitializedDDDSignal>().ToSingleton();
     }
@@ -1018,6 +1022,7 @@ public class BaseLevelContext : AlphaContext {
 
     void ServiceBindings () {
         commandBinder.Bind<ToggleTouch4GPElementsSignal>().To<ToggleTouch4GPElementsCommand>();
+        commandBinder.Bind<ToggleTouchMasterSignal>().To<ToggleTouchMasterCommand>();
         commandBinder.Bind <ToggleTouch4SingleGPElementSignal> ().To <ToggleTouch4SingleGPElementCommand> ();
         commandBinder.Bind<ToggleDrag4DraggableInsideElementSignal>().To<ToggleDrag4DraggableInsideElementCommand>();
     }

@@ -93,8 +93,13 @@ public class CrossCStuffContext : UberContext
 		injectionBinder.Bind<STITPurchasedDDDSignal>().ToSingleton().CrossContext();
 		injectionBinder.Bind<GiftSTITDDDSignal>().ToSingleton().CrossContext();
 		injectionBinder.Bind<STITGiftedDDDSignal>().ToSingleton().CrossContext();
+		injectionBinder.Bind<PurchaseSTITWithRewardedVideoSignal>().ToSingleton().CrossContext();
+		commandBinder.Bind<PurchaseSTITWithRewardedVideoSignal>().To<PurchaseSTITWithRewardedVideoCommand>();
 		injectionBinder.Bind<ICoinsModel>().To<CoinsModel>().ToSingleton().CrossContext();
 		injectionBinder.Bind<CoinsQuantityUpdatedDDDSignal>().ToSingleton().CrossContext();
+		injectionBinder.Bind<CoinsDepositSignal>().ToSingleton().CrossContext();
+		commandBinder.Bind<CoinsDepositSignal>().To<CoinsDepositCommand>();
+		commandBinder.Bind<CoinsWithdrawSignal>().To<CoinsWithdrawCommand>();
 		// commandBinder bindings belong only to this context. A NotEnoughCoinsSignal dispatched
 		// here runs the command, but the signal is not shared across contexts like the
 		// injection-bound signals.
@@ -110,6 +115,8 @@ public class CrossCStuffContext : UberContext
 		injectionBinder.Bind<ICoins06PiscinaSTIT>().To<Coins06PiscinaSTIT>().CrossContext();
 		injectionBinder.Bind<IDiamondsModel>().To<DiamondsModel>().ToSingleton().CrossContext();
 		injectionBinder.Bind<DiamondsQuantityUpdatedDDDSignal>().ToSingleton().CrossContext();
+		injectionBinder.Bind<DiamondsWithdrawSignal>().ToSingleton().CrossContext();
+		commandBinder.Bind<DiamondsWithdrawSignal>().To<DiamondsWithdrawCommand>();
 		commandBinder.Bind<NotEnoughDiamondsSignal>().To<NotEnoughDiamondsCommand>();
 		// Both initializers run in parallel on one InitializeStateOfAllBoostersSignal. Neither one
 		// may rely on the other having finished, because the order they complete in is not fixed.
@@ -271,6 +278,11 @@ public class CrossCStuffContext : UberContext
 		injectionBinder.Bind<RequestDataFromStoreDDDSignal>().ToSingleton().CrossContext();
 		injectionBinder.Bind<AnswerFromStoreReceivedDDDSignal>().ToSingleton().CrossContext();
 		injectionBinder.Bind<IIAPPSTITBijector>().To<IAPPSTITBijector>().ToSingleton().CrossContext();
+		injectionBinder.Bind<PurchaseIAPPSignal>().ToSingleton().CrossContext();
+		commandBinder.Bind<PurchaseIAPPSignal>().To<PurchaseIAPPCommand>();
+		injectionBinder.Bind<IAPPPurchaseSucceededDDDSignal>().ToSingleton().CrossContext();
+		injectionBinder.Bind<IAPPPurchaseFailedDDDSignal>().ToSingleton().CrossContext();
+		injectionBinder.Bind<DiamondsDepositSignal>().ToSingleton().CrossContext();
 		commandBinder.Bind<DiamondsDepositSignal>().To<DiamondsDepositCommand>();
 	}
 
@@ -300,6 +312,10 @@ public class CrossCStuffContext : UberContext
 		injectionBinder.Bind<PlayBgmDDDSignal>().ToSingleton().CrossContext();
 		injectionBinder.Bind<StopCurrentBgmDDDSignal>().ToSingleton().CrossContext();
 		injectionBinder.Bind<ResumeCurrentBgmDDDSignal>().ToSingleton().CrossContext();
+		injectionBinder.Bind<BgmChangeVolumeActiveStateSignal>().ToSingleton().CrossContext();
+		commandBinder.Bind<BgmChangeVolumeActiveStateSignal>().To<BgmChangeVolumeActiveStateCommand>();
+		injectionBinder.Bind<SoundFxChangeVolumeActiveStateSignal>().ToSingleton().CrossContext();
+		commandBinder.Bind<SoundFxChangeVolumeActiveStateSignal>().To<SoundFxChangeVolumeActiveStateCommand>();
 		// The manager views get their mediators only when they register with this context. The
 		// sound models and signals above are shared across contexts.
 		mediationBinder.Bind<BgmManagerView>().To<BgmManagerMediator>();
@@ -341,6 +357,7 @@ public class CrossCStuffContext : UberContext
 		injectionBinder.Bind<MessageCenterUpdatedDDDSignal>().ToSingleton().CrossContext();
 		commandBinder.Bind<AddSingleMessageSignal>().To<AddSingleMessageCommand>();
 		commandBinder.Bind<AddMessagesSignal>().To<AddMessagesCommand>();
+		injectionBinder.Bind<RemoveSingleMessageSignal>().ToSingleton().CrossContext();
 		commandBinder.Bind<RemoveSingleMessageSignal>().To<RemoveSingleMessageCommand>();
 		commandBinder.Bind<RemoveMessagesSignal>().To<RemoveMessagesCommand>();
 	}
@@ -353,6 +370,12 @@ public class CrossCStuffContext : UberContext
 		injectionBinder.Bind<FbLoginSuccessfullDDDSignal>().ToSingleton().CrossContext();
 		injectionBinder.Bind<FbLoginFailedDDDSignal>().ToSingleton().CrossContext();
 		injectionBinder.Bind<FbLogoutCompletedDDDSignal>().ToSingleton().CrossContext();
+		injectionBinder.Bind<FbLoginSignal>().ToSingleton().CrossContext();
+		commandBinder.Bind<FbLoginSignal>().To<FbLoginCommand>();
+		injectionBinder.Bind<FbLogoutSingnal>().ToSingleton().CrossContext();
+		commandBinder.Bind<FbLogoutSingnal>().To<FbLogoutCommand>();
+		injectionBinder.Bind<FbAskLivesSignal>().ToSingleton().CrossContext();
+		commandBinder.Bind<FbAskLivesSignal>().To<FbAskLivesCommand>();
 	}
 
 	private void TrippyWheelBindings()

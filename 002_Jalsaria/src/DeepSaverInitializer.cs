@@ -139,32 +139,32 @@ public class DeepSaverInitializer : MonoBehaviour {
 
         // Each achievement identifier has two flags, "_Achieved" and "_ToastShowed", so the unlock
         // and its toast are tracked separately. Suffixes must match the readers' literals.
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQAg_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQAg_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQAw_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQAw_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQBA_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQBA_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQBQ_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQBQ_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQBg_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQBg_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQBw_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQBw_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQCA_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQCA_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQCQ_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQCQ_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQCg_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQCg_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQCw_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQCw_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQDA_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQDA_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQDQ_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQDQ_ToastShowed", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQDg_Achieved", "AchievementSystem_Region");
-        DeepSaver.AddKey<bool>("CgkIkLCrkNsDEAIQDg_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_VIB_DEFEATER + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_VIB_DEFEATER + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_UNLOCK_CESTINO + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_UNLOCK_CESTINO + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_UNLOCK_GUANTO + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_UNLOCK_GUANTO + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_RESCUE1_BLUENY + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_RESCUE1_BLUENY + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_RESCUE2_FURY + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_RESCUE2_FURY + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_RESCUE3_MELONY + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_RESCUE3_MELONY + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_TAKE_SELFIE + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_TAKE_SELFIE + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_ALL_MULT_10 + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_ALL_MULT_10 + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_SUPER_JUMP + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_SUPER_JUMP + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_MEGA_JUMP + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_MEGA_JUMP + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_EXTREME_JUMP + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_EXTREME_JUMP + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_DOUBLE_TRIPPASTIC + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_DOUBLE_TRIPPASTIC + "_ToastShowed", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_TRIPLE_TRIPPASTIC + "_Achieved", "AchievementSystem_Region");
+        DeepSaver.AddKey<bool>(AchievementsBijector.IDSTORE_TRIPLE_TRIPPASTIC + "_ToastShowed", "AchievementSystem_Region");
 
     }
 }

@@ -26,7 +26,7 @@ public class FbAskFriendsForLivesButtonTappedCommand : Command
 			// Dispatched before the panel is shown so the previously entered panel is recorded
 			// first.
 			throwLastPanelEnteredDddSignal.Dispatch();
-			showPanelSignal.Dispatch("DrarofenPanels/OtherPanels/FB_BENEFITS_PANEL_NOCU");
+			showPanelSignal.Dispatch("UnatantumPanels/OtherPanels/FB_BENEFITS_PANEL_NOCU");
 		}
 	}
 }

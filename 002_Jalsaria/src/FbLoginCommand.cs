@@ -35,7 +35,7 @@ public class FbLoginCommand : Command
 		// The static IsInScene check prevents opening a second connection panel.
 		if (!FbConnectionPanelView.IsInScene)
 		{
-			showPanelSignal.Dispatch("DrarofenPanels/OtherPanels/FB_CONNECTION_PANEL_NOCU");
+			showPanelSignal.Dispatch("UnatantumPanels/OtherPanels/FB_CONNECTION_PANEL_NOCU");
 		}
 
 		fbLoginStartedDddSignal.Dispatch();

@@ -135,6 +135,7 @@ public class LivesModel : ITrippySerializable, ILivesModel
 			
 			if(areLivesEmpty())
 			{
+				LivesAreEmptyDcdSignal.Dispatch();
 			}
 		}
 	}

@@ -69,6 +69,8 @@ public class SerpeContext : AlphaContext
 
 		commandBinder.Bind<ShowPrePlayPanelDynamicSignal> ().To<ShowPrePlayPanelDynamicCommand> ();
 
+		commandBinder.Bind<ShowLivesPanelDynamicSignal> ().To<ShowLivesPanelDynamicCommand> ();
+
 		commandBinder.Bind<ShowAskForReviewPanelSignal> ().To<ShowAskForReviewPanelCommand> ();
 	}
 
@@ -121,6 +123,8 @@ public class SerpeContext : AlphaContext
 	private void FacebookBindings()
 	{
 		mediationBinder.Bind<FriendScoreFooterView>().To<FriendScoreFooterMediator>();
+
+		mediationBinder.Bind<FbConnectionPanelView>().To<FbConnectionPanelMediator>();
 
 		commandBinder.Bind<ShowFriendsScoreFooterSignal>().To<ShowFriendsScoreFooterCommand>();
 

@@ -93,6 +93,9 @@ public class UIContext : UberContext
 
 			commandBinder.Bind<ShowFriendsScoreFooterSignal>().To<ShowFriendsScoreFooterCommand>();
 
+			injectionBinder.Bind<ShowTargetInfoPanelDynamicSignal>().CrossContext().ToSingleton();
+			commandBinder.Bind<ShowTargetInfoPanelDynamicSignal>().To<ShowTargetInfoPanelDynamicCommand>();
+
 			injectionBinder.Bind<UpdateBraretraSelfiePanelDDDSignal>().CrossContext().ToSingleton();
 
 			//for visual adjustments
@@ -145,6 +148,7 @@ public class UIContext : UberContext
 		{
 			mediationBinder.Bind<EventSystemView>().To<EventSystemMediator>();
 			mediationBinder.Bind<EasyTouchForTrippyView>().To<EasyTouchForTrippyMediator>();
+			injectionBinder.Bind<ToggleTouch4PFastSignal>().CrossContext().ToSingleton();
 			commandBinder.Bind<ToggleTouch4PFastSignal>().To<ToggleTouch4PFastCommand>();
 			injectionBinder.Bind<ReloadEasyTouchGODDDSignal>().CrossContext().ToSingleton ();
 

@@ -22,6 +22,7 @@ public class IAPPInitializerMediator : Mediator
         //view to mediator comunications: globbal signal normally
         requestDataFromStoreDDDSignal.AddListener(requestExtDataFromStore); 
 
+        iappInitializerView.Initialize();
     }
 
     public override void OnRemove()

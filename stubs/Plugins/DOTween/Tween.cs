@@ -85,7 +85,7 @@ namespace DG.Tweening
 			{
 				isComplete = true;
 				if (onComplete != null) onComplete();
-				if (sequenceParent == null && isActive) Kill();
+				if (sequenceParent == null && isActive) KillTween(false);
 			}
 		}
 
@@ -103,7 +103,8 @@ namespace DG.Tweening
 		}
 
 		// Stops the tween for good where it is; with complete, it is first sent to its end (OnComplete called).
-		public void Kill(bool complete = false)
+		// Callers use the Kill extension (TweenExtensions), which also takes a tween never made.
+		internal void KillTween(bool complete)
 		{
 			if (!isActive) return;
 			if (complete) Complete();

@@ -12,5 +12,11 @@ namespace UnityEngine.SceneManagement
 		public string name { get; }
 
 		public int buildIndex { get; }
+
+		// The scene's root objects (those kept by DontDestroyOnLoad too: the stand-in has one scene).
+		public GameObject[] GetRootGameObjects()
+		{
+			return System.Array.FindAll(Lifecycle.LiveGameObjects(), go => go.InScene && go.transform.parent == null);
+		}
 	}
 }

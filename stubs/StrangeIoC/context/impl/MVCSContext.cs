@@ -40,6 +40,9 @@ namespace strange.extensions.context.impl
 			mediationBinder = new MediationBinder(injectionBinder);
 			mapBindings();
 			injectionBinder.Inject(view);
+			// As Strange's postBindings: the views already under the context view are mediated before the launch.
+			foreach (View child in view.GetComponentsInChildren<View>())
+				if (!child.registeredWithContext) child.RegisterWithContext(false);
 			if ((flags & ContextStartupFlags.MANUAL_LAUNCH) == 0) Launch();
 		}
 

@@ -32,7 +32,7 @@ namespace strange.extensions.mediation.impl
 			mediators.Clear();
 		}
 
-		void RegisterWithContext(bool finalTry)
+		internal void RegisterWithContext(bool finalTry)
 		{
 			IContext context = null;
 			for (Transform t = transform; t != null && context == null; t = t.parent)

@@ -1,0 +1,51 @@
+using strange.extensions.context.impl;
+using UnityEngine;
+using Xunit;
+
+// Job 6: bosses (life from the level settings, trips attack the boss, armour, death).
+public class BossTests
+{
+	static MVCSContext StartBossLevel(int levelNumber, int life, int numberArmor, params GameColors[] colorArmor)
+	{
+		GameWorld.Boot();
+		GameObject settings = LevelT2.Settings(levelNumber, GameplayMode.MOVES, 10, 100000);
+		LevelSettingsGPGoalEditorSetter goal = settings.GetComponent<LevelSettingsGPGoalEditorSetter>();
+		goal.GOAL_DefeatBoss = true;
+		goal.BossEnergy = life;
+		goal.BossNumberArmor = numberArmor;
+		goal.BossColorsArmor = colorArmor;
+		return LevelT2.Start(levelNumber);
+	}
+
+	[Fact]
+	public void BossLevelGivesTheBossItsLifeAndAColourTripAttacksIt()
+	{
+		MVCSContext level = StartBossLevel(15, 1000, 0);
+		IBossLifeModel boss = LevelT2.Get<IBossLifeModel>(level);
+		Assert.Equal(1000, boss.getInitialBossLifeValue());
+		Assert.Equal(1000, boss.getCurrentBossLifeValue());
+
+		LevelT2.Side(level, 0, GameColors.BLUE, 1, GameColors.BLUE, 2, GameColors.BLUE, 3);
+		LevelT2.Move(level);
+		// Powers 1 + 2 + 3, 100 each, full colour-trip bonus.
+		Assert.Equal(400, boss.getCurrentBossLifeValue());
+		Assert.False(boss.IsDead());
+	}
+
+	[Fact]
+	public void NumberAndColourArmourBlockTheirNumbersAndColours()
+	{
+		MVCSContext level = StartBossLevel(16, 1000, 2, GameColors.RED);
+		IBossLifeModel boss = LevelT2.Get<IBossLifeModel>(level);
+		// A number trip of 3s: the red 3 hits the colour armour, the others deal 3 * 100 * 1.5 each.
+		LevelT2.Side(level, 1, GameColors.BLUE, 3, GameColors.RED, 3, GameColors.GREEN, 3);
+		LevelT2.Move(level);
+		Assert.Equal(1000 - 2 * 450, boss.getCurrentBossLifeValue());
+
+		// A colour trip of 1, 2, 3: only the 3 is above the number armour.
+		LevelT2.Side(level, 2, GameColors.BLUE, 1, GameColors.BLUE, 2, GameColors.BLUE, 3);
+		LevelT2.Move(level);
+		Assert.Equal(100 - 300, boss.getCurrentBossLifeValue());
+		Assert.True(boss.IsDead());
+	}
+}

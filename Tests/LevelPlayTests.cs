@@ -1,0 +1,130 @@
+using strange.extensions.context.impl;
+using UnityEngine;
+using Xunit;
+
+// Job 4: level play (settings parsed, numbers on the board, moves and turns, trips, next element, score, obstacles).
+public class LevelPlayTests
+{
+	[Fact]
+	public void LevelChosenOnTheMapIsParsedAndAColourTripScoresClearsTheSideAndTheNextElementComes()
+	{
+		GameWorld.Boot();
+		LevelT2.Settings(11, GameplayMode.MOVES, 10, 1000);
+		MVCSContext level = LevelT2.Start(11);
+		Assert.Equal(11, LevelT2.Get<ILevelSettings>(level).GetCurrentLevelNumber());
+		Assert.Equal(1000, LevelT2.Get<ILevelSettings>(level).GetScoreFor1Star());
+		Assert.True(LevelT2.Get<IGameTargets>(level).IsMovesLevel());
+		IMovesCounterModel moves = LevelT2.Get<IMovesCounterModel>(level);
+		Assert.Equal(10, moves.getAvailableMoves());
+
+		// The intro ends by starting the player's turn: an element comes in the gate.
+		LevelT2.Get<StartTurnDCDSignal>(level).Dispatch();
+		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
+
+		LevelT2.Side(level, 0, GameColors.BLUE, 1, GameColors.BLUE, 2, GameColors.BLUE, 3);
+		LevelT2.Move(level);
+		Assert.Equal(9, moves.getAvailableMoves());
+		Assert.Equal(300, LevelT2.Get<IScoreCounter>(level).getCurrentScore());
+		Assert.Equal(0, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
+		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
+	}
+
+	[Fact]
+	public void NoTripOnlyCostsAMoveAndAFrozenSideTripsOnlyOnceTheFreezeMelts()
+	{
+		GameWorld.Boot();
+		LevelT2.Settings(12, GameplayMode.MOVES, 10, 5000);
+		MVCSContext level = LevelT2.Start(12);
+		IScoreCounter score = LevelT2.Get<IScoreCounter>(level);
+		IMatrixBoxes boxes = LevelT2.Get<IMatrixBoxes>(level);
+		IMatrixFreeze freeze = LevelT2.Get<IMatrixFreeze>(level);
+
+		LevelT2.Put(level, 1, 0, GameColors.RED, 1);
+		LevelT2.Move(level);
+		Assert.Equal(0, score.getCurrentScore());
+		Assert.Equal(1, boxes.getOccupiedBoxesInMatrix());
+		Assert.Equal(9, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
+
+		// Three 2s of different colours: a number trip, held back while a box of the side is frozen.
+		LevelT2.Side(level, 2, GameColors.RED, 2, GameColors.BLUE, 2, GameColors.GREEN, 2);
+		freeze.freezeBox(2, 0, 2);
+		LevelT2.Move(level);
+		Assert.True(freeze.isBoxFreezed(2, 0));
+		Assert.True(boxes.isSideFull(2));
+		Assert.Equal(0, score.getCurrentScore());
+
+		LevelT2.Move(level);
+		Assert.False(freeze.isBoxFreezed(2, 0));
+		Assert.True(boxes.isSideEmpty(2));
+		Assert.Equal(2 * 50 * 3, score.getCurrentScore());
+		Assert.Equal(7, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
+	}
+
+	[Fact]
+	public void TimeLevelIsParsedAsTimeAndItsSettingsRefuseAMovesRequest()
+	{
+		GameWorld.Boot();
+		LevelT2.Settings(13, GameplayMode.TIME, 60, 1000);
+		MVCSContext level = LevelT2.Start(13);
+		Assert.True(LevelT2.Get<IGameTargets>(level).IsTimeLevel());
+		Assert.False(LevelT2.Get<IGameTargets>(level).IsMovesLevel());
+		Assert.Equal(60, LevelT2.Get<ITimeModel>(level).GetInitialSecondsAmount());
+		Assert.Throws<ParseException>(() => LevelSettingsDataBanker.GetMoves(13));
+	}
+}
+
+// Shared by the level tests (jobs 4–6): the level's settings object and a level started from the map.
+internal static class LevelT2
+{
+	// The level data the parser looks up by name: the three setters on "LevelSettings_<number>".
+	public static GameObject Settings(int level, GameplayMode mode, int movesOrSeconds, int star1)
+	{
+		GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(level));
+		LevelSettingsMandatoryEditorSetter mandatory = settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
+		mandatory.GPMode = mode;
+		mandatory.MovesOrSeconds = movesOrSeconds;
+		mandatory.ScoreStar1 = star1;
+		mandatory.ScoreStar2 = star1 * 2;
+		mandatory.ScoreStar3 = star1 * 3;
+		LevelSettingsFacultativeEditorSetter facultative = settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
+		facultative.OVR_DefaultNumbers = true;
+		facultative.NumberSequence = new[] { 1, 2, 3 };
+		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+		return settings;
+	}
+
+	// The map's choice of a level: the level is built and its start commands run.
+	public static MVCSContext Start(int level)
+	{
+		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(level);
+		PlayerLoop.Run(60);
+		return GameWorld.Context("LevelBootRootGO");
+	}
+
+
+	public static T Get<T>(MVCSContext level)
+	{
+		return level.injectionBinder.GetInstance<T>();
+	}
+
+	// Numbers boxed in a side as NumeWannaBeBoxedCommand boxes them: box filled, number in the box.
+	public static void Side(MVCSContext level, int side, GameColors c1, int n1, GameColors c2, int n2, GameColors c3, int n3)
+	{
+		Put(level, side, 0, c1, n1);
+		Put(level, side, 1, c2, n2);
+		Put(level, side, 2, c3, n3);
+	}
+
+	public static void Put(MVCSContext level, int side, int box, GameColors color, int number)
+	{
+		Get<IMatrixBoxes>(level).fillBox(side, box);
+		Get<IMatrixNumes>(level).insertNume(new NumeModel(color, number), side, box);
+	}
+
+	// The end of a move from the gate, as the boxing command goes on with the game.
+	public static void Move(MVCSContext level, int frames = 60)
+	{
+		Get<GoOnWithTheGameSignal>(level).Dispatch(new GoOnWithTheGameTO(MoveOrigin.FromGate));
+		PlayerLoop.Run(frames);
+	}
+}

@@ -1,0 +1,202 @@
+using System.Reflection;
+using PathologicalGames;
+using strange.extensions.injector.api;
+using UnityEngine;
+using Xunit;
+
+// Job 7: magic tools in play (usage rules, use on board, quantity decreases).
+public class MagicToolsTests
+{
+	const string LEVEL = "LevelBootRootGO";
+
+	[Fact]
+	public void ShoppedPaintbrushDroppedOnABoxRecoloursTheNumeAndCostsOneSavedBrushNotAMove()
+	{
+		IInjectionBinder level = StartLevel();
+		IPaintbrushModel brushes = GameWorld.Get<IPaintbrushModel>();
+		int before = brushes.GetBoosterQuantity();
+		int available = level.GetInstance<IMovesCounterModel>().getAvailableMoves();
+		GameObject box = PutNume(level, "Box5", GameColors.RED, 3);
+
+		CommonMTBehavior brush = Spawn<PaintbrushView>(IDMagicTools.PAINTBRUSH, shopped: true);
+		Drop(level, brush, box);
+		PlayerLoop.Run(60);
+
+		NumeModel nume = level.GetInstance<IMatrixNumes>().getNume(IDBoxes.BOX5);
+		Assert.NotEqual(GameColors.RED, nume.Color);
+		Assert.Equal(3, nume.Number);
+		Assert.Equal(before - 1, brushes.GetBoosterQuantity());
+		Assert.True(ObreMex.Persistence.DeepSaver.Load(out int saved, "paintbrush"));
+		Assert.Equal(before - 1, saved);
+		Assert.Equal(available, level.GetInstance<IMovesCounterModel>().getAvailableMoves());
+	}
+
+	[Fact]
+	public void ToolDroppedOnAnEmptyOrFrozenBoxGoesBackAndCostsNothing()
+	{
+		IInjectionBinder level = StartLevel();
+		IPaintbrushModel brushes = GameWorld.Get<IPaintbrushModel>();
+		int before = brushes.GetBoosterQuantity();
+		GameObject empty = Child(LevelRoot(), "Box1");
+		empty.tag = "Box";
+		GameObject frozen = PutNume(level, "Box9", GameColors.RED, 2);
+		level.GetInstance<IMatrixFreeze>().freezeBox(2, 2, 3);
+
+		CommonMTBehavior brush = Spawn<PaintbrushView>(IDMagicTools.PAINTBRUSH, shopped: true);
+		Drop(level, brush, empty);
+		Drop(level, brush, frozen);
+		PlayerLoop.Run(30);
+
+		Assert.True(level.GetInstance<IMatrixBoxes>().isBoxEmpty(0, 0));
+		Assert.Equal(GameColors.RED, level.GetInstance<IMatrixNumes>().getNume(2, 2).Color);
+		Assert.Equal(before, brushes.GetBoosterQuantity());
+		Assert.Same(brush.transform.parent, brush.movingMtTo.StartingGO.transform);
+	}
+
+	[Fact]
+	public void UsageRulesFollowTheNumesAndFreezesOnTheBoard()
+	{
+		IInjectionBinder level = StartLevel();
+		IMTUsageRulesBijector rules = level.GetInstance<IMTUsageRulesBijector>();
+		IDMagicTools[] tools = { IDMagicTools.PAINTBRUSH, IDMagicTools.DICE, IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE,
+			IDMagicTools.BALLOON, IDMagicTools.HOT_AIR_BALLOON, IDMagicTools.BOOMERANG, IDMagicTools.CLAW, IDMagicTools.SWAPPER };
+		foreach (IDMagicTools id in tools) Assert.False(rules.GetUsageRule(id).IsUsable(), id + " on an empty board");
+		Assert.True(rules.GetUsageRule(IDMagicTools.FREEZE_ONE_NUME).IsUsable());
+		Assert.True(rules.GetUsageRule(IDMagicTools.FREEZE_SIDE).IsUsable());
+
+		PutNume(level, "Box1", GameColors.BLUE, 1);
+		Assert.True(rules.GetUsageRule(IDMagicTools.PAINTBRUSH).IsUsable());
+		Assert.True(rules.GetUsageRule(IDMagicTools.CLAW).IsUsable());
+		Assert.False(rules.GetUsageRule(IDMagicTools.SWAPPER).IsUsable());
+		PutNume(level, "Box2", GameColors.RED, 2);
+		Assert.True(rules.GetUsageRule(IDMagicTools.SWAPPER).IsUsable());
+
+		level.GetInstance<IMatrixFreeze>().freezeBox(0, 0, 3);
+		Assert.False(rules.GetUsageRule(IDMagicTools.SWAPPER).IsUsable());
+		level.GetInstance<IMatrixFreeze>().freezeBox(0, 1, 3);
+		Assert.False(rules.GetUsageRule(IDMagicTools.PAINTBRUSH).IsUsable());
+	}
+
+	[Fact]
+	public void FreezeToolsFromTheGateFreezeABoxOrASideAndCostAMove()
+	{
+		IInjectionBinder level = StartLevel();
+		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
+		int available = moves.getAvailableMoves();
+		GameObject box = PutNume(level, "Box5", GameColors.GREEN, 4);
+
+		Drop(level, Spawn<FreezeOneNumeView>(IDMagicTools.FREEZE_ONE_NUME, shopped: false), box);
+		Assert.True(level.GetInstance<IMatrixFreeze>().isBoxFreezed(IDBoxes.BOX5));
+		Assert.Equal(available - 1, moves.getAvailableMoves());
+
+		// A side is frozen for the one move that uses it: the boxes of the side hear their freeze.
+		System.Collections.Generic.List<IDBoxes> frozen = new System.Collections.Generic.List<IDBoxes>();
+		level.GetInstance<BoxFreezedDCDSignal>().AddListener((id, left) => frozen.Add(id));
+		GameObject sideBox = Child(Child(LevelRoot(), "Side1"), "Box2");
+		sideBox.tag = "Box";
+		Drop(level, Spawn<FreezeSideView>(IDMagicTools.FREEZE_SIDE, shopped: false), sideBox);
+		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
+		int up = boxes.getMatrixRowFromIDSide(IDSides.UP);
+		Assert.Equal(new[] { boxes.getIDBoxFromMatrixCoordinates(up, 0), boxes.getIDBoxFromMatrixCoordinates(up, 1), boxes.getIDBoxFromMatrixCoordinates(up, 2) }, frozen);
+		Assert.Equal(available - 2, moves.getAvailableMoves());
+	}
+
+	// ---- helpers: the level as the map starts it, and the scene parts that its prefab holds ----
+
+	internal static IInjectionBinder StartLevel()
+	{
+		GameWorld.Boot();
+		// The level's data, on the object the settings parser looks up by name: a moves level.
+		GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(1));
+		LevelSettingsMandatoryEditorSetter mandatory = settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
+		mandatory.GPMode = GameplayMode.MOVES;
+		mandatory.MovesOrSeconds = 10;
+		mandatory.ScoreStar1 = 1000;
+		mandatory.ScoreStar2 = 2000;
+		mandatory.ScoreStar3 = 3000;
+		settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
+		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(1);
+		PlayerLoop.Run(60);
+		return GameWorld.Context(LEVEL).injectionBinder;
+	}
+
+	internal static GameObject LevelRoot()
+	{
+		return GameObject.Find(LEVEL) ?? GameObject.Find(LEVEL + "(Clone)");
+	}
+
+	internal static GameObject Child(GameObject parent, string name)
+	{
+		GameObject child = new GameObject(name);
+		child.transform.SetParent(parent.transform);
+		return child;
+	}
+
+	// A box of the board holding a nume, in the models and in the scene.
+	internal static GameObject PutNume(IInjectionBinder level, string boxName, GameColors color, int number)
+	{
+		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
+		IDBoxes id = GONamesBijector.getIDBoxFromBoxGOName(boxName);
+		int row = boxes.getMatrixRowFromIDBox(id), col = boxes.getMatrixColumnFromIDBox(id);
+		boxes.fillBox(row, col);
+		NumeModel model = new NumeModel(color, number);
+		level.GetInstance<IMatrixNumes>().insertNume(model, row, col);
+		GameObject box = GameObject.Find(boxName) ?? Child(LevelRoot(), boxName);
+		box.tag = "Box";
+		if (box.GetComponentInChildren<FullNumeView>() == null)
+		{
+			GameObject nume = Child(box, "FullNume");
+			nume.SetActive(false);
+			nume.AddComponent<Animator>();
+			nume.AddComponent<CollideManager>();
+			nume.AddComponent<BoxCollider2D>();
+			nume.AddComponent<FullNumeView>();
+			nume.SetActive(true);
+			nume.GetComponent<FullNumeView>().InitInternalNumeModelAndSetGOName(model);
+		}
+		return box;
+	}
+
+	// The tool as the gate or the shop bar puts it: spawned from the magic tools pond onto its placeholder (set as shopped in the bar).
+	internal static CommonMTBehavior Spawn<TView>(IDMagicTools id, bool shopped) where TView : Component
+	{
+		GameObject root = LevelRoot();
+		SpawnPool pond = (GameObject.Find("MagicTools_Pond") ?? Child(root, "MagicTools_Pond").AddComponent<SpawnPool>().gameObject).GetComponent<SpawnPool>();
+		if (GameObject.Find("MT_SPAWNER_GO") == null) Child(root, "MT_SPAWNER_GO").AddComponent<MTSpawnerView>();
+		pond.CreatePrefabPool(new PrefabPool(ToolPrefab<TView>(id.ToString()).transform));
+		Transform mt = GameObject.Find("MT_SPAWNER_GO").GetComponent<MTSpawnerView>().SpawnMagicTool(id, Child(root, "MT_PH").transform);
+		CommonMTBehavior behaviour = mt.GetComponent<CommonMTBehavior>();
+		if (shopped) behaviour.SetAsShopped();
+		PlayerLoop.Run(2);
+		return behaviour;
+	}
+
+	// What the tool does when released over a box: collects its move and dispatches it to the hubber.
+	internal static void Drop(IInjectionBinder level, CommonMTBehavior mt, GameObject box)
+	{
+		mt.lastGOCollided = box;
+		mt.collectMtTOValues();
+		level.GetInstance<MTColliderHubberSignal>().Dispatch(mt.movingMtTo);
+	}
+
+	// A tool prefab: its scripts, one child for the art, and a blank placeholder for each piece of art its view names.
+	static GameObject ToolPrefab<TView>(string name) where TView : Component
+	{
+		Resources.Register("MagicToolsTests/" + name, go =>
+		{
+			go.name = name;
+			Child(go, "Body").AddComponent<Animator>().gameObject.AddComponent<MeshRenderer>();
+			go.AddComponent<Animator>();
+			go.AddComponent<CollideManager>();
+			go.AddComponent<DragElement>();
+			go.AddComponent<CommonMTBehavior>();
+			go.AddComponent<TView>();
+			foreach (Component c in go.GetComponents<Component>())
+				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+					if (typeof(Component).IsAssignableFrom(f.FieldType) && f.GetValue(c) == null && f.FieldType != typeof(CommonMTBehavior) && !f.IsDefined(typeof(HideInInspector)))
+						f.SetValue(c, Child(go, f.Name).AddComponent(f.FieldType));
+		});
+		return Resources.Load<GameObject>("MagicToolsTests/" + name);
+	}
+}

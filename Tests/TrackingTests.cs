@@ -1,0 +1,129 @@
+using System.Collections.Generic;
+using System.Linq;
+using HedgehogTeam.EasyTouch;
+using ObreMex.Utils.Networking;
+using Prime31;
+using strange.extensions.context.impl;
+using UnityEngine;
+using Xunit;
+
+// Job 22: tracking events and in-game debug / god panels.
+public class TrackingTests
+{
+	static FlurryAnalytics.LoggedEvent Last(List<FlurryAnalytics.LoggedEvent> events, string name) => events.LastOrDefault(e => e.name == name);
+
+	// A scene object under a context root, as the engine loads it.
+	static T Place<T>(string root) where T : Component
+	{
+		GameObject go = new GameObject(typeof(T).Name);
+		go.transform.SetParent((GameObject.Find(root) ?? GameObject.Find(root + "(Clone)")).transform);
+		return go.AddComponent<T>();
+	}
+
+	// The level as GPLevelLoaderView instantiates it.
+	static MVCSContext Level()
+	{
+		Object.Instantiate(Resources.Load<GameObject>("LevelBootRootGO"));
+		PlayerLoop.Run(2);
+		return GameWorld.Context("LevelBootRootGO");
+	}
+
+	[Fact]
+	public void SessionStartsWithTheSharedSceneAndRunningOutOfLivesIsTracked()
+	{
+		FlurryAnalytics.loggedEvents.Clear();
+		FlurryAnalytics.startedSessionKeys.Clear();
+		GameWorld.Boot();
+		Assert.Equal(new[] { "YOUR_FLURRY_ANDROID_DEV_API_KEY" }, FlurryAnalytics.startedSessionKeys);
+
+		ILivesModel lives = GameWorld.Get<ILivesModel>();
+		lives.refillLives();
+		while (lives.getCurrentLives() > 1) lives.decreaseLives();
+		Assert.Null(Last(FlurryAnalytics.loggedEvents, "Empty lives"));
+		lives.decreaseLives();
+		Assert.Single(FlurryAnalytics.loggedEvents, e => e.name == "Empty lives");
+	}
+
+	[Fact]
+	public void LevelPlayedIsATimedEventClosedWithTheResultAndTheBoostersUsed()
+	{
+		GameWorld.Boot();
+		MVCSContext level = Level();
+		FlurryAnalytics.loggedEvents.Clear();
+		FlurryAnalytics.endedTimedEvents.Clear();
+
+		level.injectionBinder.GetInstance<TrackProgressionLevelSignal>().Dispatch(LevelPlayedResult.BEGIN, 1, new GPLevelDynamicInfo());
+		FlurryAnalytics.LoggedEvent begun = Last(FlurryAnalytics.loggedEvents, "LevelPlayed");
+		Assert.True(begun.isTimed);
+		Assert.Equal("1", begun.parameters["Level number"]);
+		Assert.Empty(FlurryAnalytics.endedTimedEvents);
+
+		level.injectionBinder.GetInstance<TrackBoosterUsageSignal>().Dispatch(IDBoosterInGp.DICE);
+		Assert.Equal("DICE", Last(FlurryAnalytics.loggedEvents, "BoosterUsed").parameters["Booster"]);
+		Assert.Equal(1, level.injectionBinder.GetInstance<ICurrentLevelTrackInfoModel>().NumberOfBoosterUsed);
+
+		// Level 1's settings object, as its level scene holds it: no boss target.
+		GameObject settings = new GameObject("LevelSettings_0001");
+		settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
+		settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
+		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+		level.injectionBinder.GetInstance<TrackProgressionLevelSignal>().Dispatch(LevelPlayedResult.SUCCESSO, 1, new GPLevelDynamicInfo(3, 1200));
+		FlurryAnalytics.LoggedEvent ended = Last(FlurryAnalytics.endedTimedEvents, "LevelPlayed");
+		Assert.Equal("SUCCESSO", ended.parameters["Level state result"]);
+		Assert.Equal("3", ended.parameters["Stars achieved"]);
+		Assert.Equal("1200", ended.parameters["Score reached"]);
+		Assert.Null(Last(FlurryAnalytics.endedTimedEvents, "Boss level played"));
+	}
+
+	[Fact]
+	public void GodPowersPanelOpensOnATwoFingerSwipeDownOnlyWhenGodPowersAreOn()
+	{
+		GameWorld.Boot();
+		List<string> shown = new List<string>();
+		GameWorld.Get<ShowPanelSignal>().AddListener(shown.Add);
+
+		Place<GodPanelsShower>("UIBootRootGO");
+		GodPanelsShower on = Place<GodPanelsShower>("UIBootRootGO");
+		on.ActiveGodPowers = true;
+		PlayerLoop.Run(2);
+
+		EasyTouch.RaiseSwipeEnd2Fingers(new Gesture { swipe = EasyTouch.SwipeDirection.Up });
+		Assert.Empty(shown);
+		EasyTouch.RaiseSwipeEnd2Fingers(new Gesture { swipe = EasyTouch.SwipeDirection.Down });
+		Assert.Equal(new[] { "DebugPurpose/GeneralGodPowersPanel" }, shown);
+	}
+
+	[Fact]
+	public void GodButtonsAddFakeLifeMessagesGrantASpinShowTheZoneOfTheSceneAndSwapTheCheckedSites()
+	{
+		GameWorld.Boot();
+		IMessageCenter messages = GameWorld.Get<IMessageCenter>();
+		int before = messages.GetNumberOfMessages();
+		GodUtilsView utils = Place<GodUtilsView>("CrossCStuffBootRootGO");
+		PlayerLoop.Run(1);
+		utils.ReceivedLifeMessage();
+		utils.RequestedLifeMessage();
+		Assert.Equal(before + 2, messages.GetNumberOfMessages());
+		Assert.Equal(before + 2, messages.GetAllMessages().Select(m => m.MessageID).Distinct().Count());
+
+		ITrippyWheelModel wheel = GameWorld.Get<ITrippyWheelModel>();
+		wheel.SetSpinAvailable(false);
+		Place<TrippyWheelGodButton>("CrossCStuffBootRootGO").onTap();
+		Assert.True(wheel.IsSpinAvailable());
+
+		GameWorld.Get<IGameFlowModel>().CurrentScene = SceneType.SERPE;
+		GodPanelView panel = Place<GodPanelView>("UIBootRootGO");
+		GameObject[] zones = { panel.MainScreenZone = new GameObject("Main"), panel.SerpeZone = new GameObject("Serpe"), panel.GameplayZone = new GameObject("Gp"), panel.DalravoZone = new GameObject("Dalravo") };
+		PlayerLoop.Run(1);
+		Assert.Equal(new[] { false, true, false, false }, zones.Select(z => z.activeSelf));
+
+		InternetCheckerRawWWW checker = new GameObject("checker").AddComponent<InternetCheckerRawWWW>();
+		utils.textSites = new GameObject("sites").AddComponent<UnityEngine.UI.Text>();
+		utils.toggleSiteWrongRight();
+		Assert.Equal("Wrong Sites", utils.textSites.text);
+		Assert.Equal("https://www.baidufakmdsa.com", checker.TEST_ADDRESS_SITE1);
+		utils.toggleSiteWrongRight();
+		Assert.Equal("Right Sites", utils.textSites.text);
+		Assert.Equal("https://google.com", checker.TEST_ADDRESS_SITE2);
+	}
+}

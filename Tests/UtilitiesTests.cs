@@ -1,0 +1,383 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using HedgehogTeam.EasyTouch;
+using ObreMex.EasyAsync;
+using ObreMex.EasyCor;
+using ObreMex.Utils.Async;
+using ObreMex.Utils.Garlavo;
+using ObreMex.Utils.Lerping;
+using ObreMex.Utils.Math;
+using ObreMex.Utils.Networking;
+using ObreMex.Utils.Random;
+using ObreMex.Utils.Textures;
+using strange.extensions.context.impl;
+using UnityEngine;
+using Xunit;
+
+// Job 24: the ObreMex utilities.
+public class UtilitiesTests
+{
+	static T Place<T>(string root) where T : Component
+	{
+		GameObject go = new GameObject(typeof(T).Name);
+		go.transform.SetParent((GameObject.Find(root) ?? GameObject.Find(root + "(Clone)")).transform);
+		return go.AddComponent<T>();
+	}
+
+	// The level as GPLevelLoaderView instantiates it.
+	static MVCSContext Level()
+	{
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("LevelBootRootGO"));
+		PlayerLoop.Run(2);
+		return GameWorld.Context("LevelBootRootGO");
+	}
+
+	// Steps frames until done (10 s of real time at most).
+	static void RunUntil(Func<bool> done)
+	{
+		Stopwatch watch = Stopwatch.StartNew();
+		while (!done() && watch.ElapsedMilliseconds < 10000)
+		{
+			PlayerLoop.Step();
+			Thread.Sleep(2);
+		}
+		Assert.True(done());
+	}
+
+	// An HTTP server on a free loopback port; answer gives the status and body of each request.
+	static HttpListener Serve(out string url, Func<HttpListenerRequest, (int, byte[])> answer)
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+		probe.Stop();
+		HttpListener server = new HttpListener();
+		server.Prefixes.Add(url);
+		server.Start();
+		new Thread(() =>
+		{
+			while (server.IsListening)
+			{
+				HttpListenerContext c;
+				try { c = server.GetContext(); } catch { return; }
+				(int status, byte[] body) = answer(c.Request);
+				c.Response.StatusCode = status;
+				c.Response.OutputStream.Write(body, 0, body.Length);
+				c.Response.Close();
+			}
+		}) { IsBackground = true }.Start();
+		return server;
+	}
+
+	[Fact]
+	public void SuperInvokeRunsTheInfoPanelCallsByDelayAndAKilledTimeoutNeverRuns()
+	{
+		GameWorld.Boot();
+		MVCSContext level = Level();
+		List<string> calls = new List<string>();
+		float start = 0;
+		GameWorld.Get<ToggleStateDDDSignal>().AddListener((name, state) => { if (name == GOToggleeName.WheelTimer) calls.Add("wheel@" + Math.Round(Time.time - start, 1)); });
+		level.injectionBinder.GetInstance<StartGameInfoPanelExitFromSceneDDDSignal>().AddListener(() => calls.Add("exit@" + Math.Round(Time.time - start, 1)));
+		Func<StartGameInfoPanelView> panel = () =>
+		{
+			StartGameInfoPanelView view = Place<Animator>("LevelBootRootGO").gameObject.AddComponent<GeneralPanelAnimatorController>().gameObject.AddComponent<StartGameInfoPanelView>();
+			PlayerLoop.Run(1);
+			// shown by the panel spawner: it enters the panel stack
+			GameWorld.Get<PanelEnteredInSceneDDDSignal>().Dispatch(view.transform);
+			return view;
+		};
+
+		start = Time.time;
+		panel().Init();
+		PlayerLoop.RunFor(4f);
+		Assert.Equal(new[] { "wheel@0.5", "exit@3" }, calls);
+
+		calls.Clear();
+		start = Time.time;
+		panel().Init();
+		PlayerLoop.RunFor(1f);
+		EasyTouch.RaiseSimpleTap(new Gesture());
+		PlayerLoop.RunFor(3f);
+		Assert.Equal(new[] { "wheel@0.5", "exit@1" }, calls);
+	}
+
+	[Fact]
+	public void SuperInvokeSequenceOfTheLiftLivesButtonRunsItsStepsInOrderAfterItsDelay()
+	{
+		GameWorld.Boot();
+		List<string> calls = new List<string>();
+		float tapped = 0;
+		GameWorld.Get<ToggleTouch4PFastSignal>("UIBootRootGO").AddListener(state => calls.Add((state == ToggleState.Disable ? "touch off" : "touch on") + "@" + (Time.time - tapped >= 0.13f)));
+		GameWorld.Get<ShowPanelSignal>().AddListener(name => calls.Add(name + "@" + (Time.time - tapped >= 0.13f)));
+		LiftLivesShowPanelButton button = Place<LiftLivesShowPanelButton>("UIBootRootGO");
+		PlayerLoop.Run(1);
+
+		tapped = Time.time;
+		button.onTap();
+		PlayerLoop.RunFor(0.1f);
+		Assert.Equal(new[] { "touch off@False" }, calls);
+		PlayerLoop.RunFor(0.1f);
+		Assert.Equal(new[] { "touch off@False", "UnatantumPanels/OtherPanels/LIFT_LIVES_PANEL_NOCU@True", "touch on@True" }, calls);
+	}
+
+	[Fact]
+	public void EasyCorWhileTurnsTheRotatorEachFrameUntilStoppedAndForHonoursDelayAndBreak()
+	{
+		GameWorld.Boot();
+		Rotator rotator = new GameObject("dice").AddComponent<Rotator>();
+		rotator.StartRotationZ(10f);
+		rotator.StartRotationZ(10f);
+		PlayerLoop.Run(5);
+		Assert.Equal(60f, rotator.transform.localRotation.eulerAngles.z, 0.01f);
+		rotator.StopRotationZ();
+		PlayerLoop.Run(5);
+		Assert.Equal(60f, rotator.transform.localRotation.eulerAngles.z, 0.01f);
+
+		List<string> steps = new List<string>();
+		bool completed = false;
+		float start = Time.time;
+		EasyCor.For(i => 0, i => i < 10, i => i + 1,
+			i => steps.Add(i + "@" + (Time.time - start >= 1f)),
+			EasyCor.Delay_For(1f),
+			i => { if (i == 1) EasyCor.ManageFlow.Break(); })
+			.OnComplete(() => completed = true);
+		PlayerLoop.RunFor(3f);
+		Assert.Equal(new[] { "0@False", "1@True" }, steps);
+		Assert.True(completed);
+	}
+
+	[Fact]
+	public void EasyAsyncRunsTheWorkOnAnotherThreadAndItsCallbackInAFrame()
+	{
+		GameWorld.Boot();
+		// The dispatcher object is made once per process: a new engine needs one again.
+		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EasyAsync).TypeHandle);
+		if (GameObject.Find("[EasyAsync]") == null)
+			new GameObject("[EasyAsync]").AddComponent(typeof(EasyAsync).Assembly.GetType("ObreMex.EasyAsync.SyncDispatcher"));
+		int main = Environment.CurrentManagedThreadId, worker = 0, callback = 0, all = 0;
+		EasyAsync.AsyncOperationSet()
+			.AddAsyncOperation(() => worker = Environment.CurrentManagedThreadId, () => callback = Environment.CurrentManagedThreadId)
+			.AddAsyncOperation(() => EasyAsync.Wait(0.05f))
+			.StartAllOperations(() => all = Environment.CurrentManagedThreadId);
+		RunUntil(() => all != 0);
+		Assert.NotEqual(main, worker);
+		Assert.Equal(main, callback);
+		Assert.Equal(main, all);
+	}
+
+	[Fact]
+	public void AfkTimelineWarnsAt2And5And12SecondsOnceAndAMovePausesIt()
+	{
+		GameWorld.Boot();
+		MVCSContext level = Level();
+		List<string> warnings = new List<string>();
+		float start = 0;
+		level.injectionBinder.GetInstance<PlayerAFKdDDSignal>().AddListener(s => warnings.Add(s + "@" + Math.Floor(Time.time - start)));
+		level.injectionBinder.GetInstance<PlayerNotMoreAFKDDDSignal>().AddListener(() => warnings.Add("back"));
+		AFKPlayerWarner warner = Place<AFKPlayerWarner>("LevelBootRootGO");
+		PlayerLoop.Run(1);
+
+		start = Time.time;
+		warner.ActiveAFKChecking();
+		PlayerLoop.RunFor(20f);
+		Assert.Equal(new[] { "AFK_1@2", "AFK_2@5", "AFK_3@12" }, warnings);
+
+		warnings.Clear();
+		start = Time.time;
+		level.injectionBinder.GetInstance<PlayerCanMakeAMoveFromNowDDDSignal>().Dispatch();
+		PlayerLoop.RunFor(3f);
+		level.injectionBinder.GetInstance<PlayerDidAMoveDDDSignal>().Dispatch();
+		PlayerLoop.RunFor(10f);
+		Assert.Equal(new[] { "AFK_1@2", "back" }, warnings);
+	}
+
+	[Fact]
+	public void LevelTimeCountsDownEachSecondWarnsOnceNearTheEndAndEnds()
+	{
+		GameWorld.Boot();
+		MVCSContext level = Level();
+		List<int> ticks = new List<int>();
+		int warned = 0, over = 0;
+		level.injectionBinder.GetInstance<OneSecondElapsedDDDSignal>().AddListener(t => ticks.Add((int)t.TotalSeconds));
+		level.injectionBinder.GetInstance<TimerIsAboutToEndDDDSignal>().AddListener(() => warned++);
+		level.injectionBinder.GetInstance<TimeIsOverDCDSignal>().AddListener(() => over++);
+		ITimeModel time = level.injectionBinder.GetInstance<ITimeModel>();
+		time.SetTimer(14);
+		time.StartTimer();
+		PlayerLoop.RunFor(2.01f);
+		Assert.Equal(new[] { 13, 12 }, ticks);
+		time.Pause();
+		PlayerLoop.RunFor(3f);
+		Assert.Equal(12, time.getCurrentSeconds());
+		time.Resume();
+		time.decreaseTime();
+		PlayerLoop.RunFor(12f);
+		Assert.Equal(new[] { 13, 12, 10, 9, 8, 7, 6, 5, 4, 3, 2, 1, 0 }, ticks);
+		Assert.Equal(1, warned);
+		Assert.Equal(1, over);
+	}
+
+	[Fact]
+	public void ClockerTicksOncePerSliceUntilStoppedAndDisposeRemovesItsHelper()
+	{
+		GameWorld.Boot();
+		Clocker clocker = new Clocker(1f);
+		int ticks = 0;
+		clocker.Clock += () => ticks++;
+		clocker.Start();
+		PlayerLoop.RunFor(3.5f);
+		Assert.InRange(ticks, 3, 4);
+		int atStop = ticks;
+		clocker.Stop();
+		PlayerLoop.RunFor(2f);
+		Assert.Equal(atStop, ticks);
+		clocker.Dispose();
+		PlayerLoop.Run(2);
+		Assert.Null(GameObject.Find("Clocker"));
+	}
+
+	[Fact]
+	public void HttpGetPostAndTextureDownloadReachALoopbackServerAndReportErrors()
+	{
+		GameWorld.Boot();
+		byte[] png = new Texture2D(3, 2).EncodeToPNG();
+		List<string> received = new List<string>();
+		using HttpListener server = Serve(out string url, r =>
+		{
+			string body = new System.IO.StreamReader(r.InputStream).ReadToEnd();
+			lock (received) received.Add(r.HttpMethod + " " + r.Url.AbsolutePath + " " + r.Headers["X-Game"] + " " + body);
+			return (r.Url.AbsolutePath == "/missing" ? 404 : 200, r.Url.AbsolutePath == "/img" ? png : Encoding.UTF8.GetBytes("hello " + body));
+		});
+
+		HttpResponse got = null, posted = null, missing = null;
+		HttpTextureResponse image = null;
+		HttpGetRequest get = new HttpGetRequest(url + "text", r => got = r);
+		get.AddHeader("X-Game", "trippy");
+		get.SendRequest();
+		HttpPostRequest post = new HttpPostRequest(url + "form", r => posted = r);
+		post.AddField("level", "7");
+		post.SendRequest();
+		new HttpGetRequest(url + "missing", r => missing = r).SendRequest();
+		new HttpTextureDownloader(url + "img", r => image = r).DownloadTexture();
+		RunUntil(() => got != null && posted != null && missing != null && image != null);
+
+		Assert.True(got.IsSucceeded);
+		Assert.Equal("hello ", got.ResponseText);
+		Assert.True(posted.IsSucceeded);
+		Assert.Equal("hello level=7", posted.ResponseText);
+		Assert.False(missing.IsSucceeded);
+		Assert.Contains("404", missing.ErrorMessage);
+		Assert.True(image.IsSucceeded);
+		Assert.Equal((3, 2), (image.Texture.width, image.Texture.height));
+		lock (received) Assert.Contains("GET /text trippy ", received);
+	}
+
+	[Fact]
+	public void InternetCheckersAnswerFromTheNetworkStateAndTheAddressesTheyAreGiven()
+	{
+		GameWorld.Boot();
+		bool? result = null, changed = null;
+		Action<bool> onChange = r => changed = r;
+		InternetChecker.ConnectionStateChanged += onChange;
+		Application.internetReachability = NetworkReachability.NotReachable;
+		InternetChecker.OneTimeCheck(r => result = r);
+		Assert.False(result);
+
+		string address = InternetChecker.PingAddress;
+		InternetChecker.PingAddress = "127.0.0.1";
+		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+		result = null;
+		InternetChecker.OneTimeCheck(r => result = r);
+		RunUntil(() => result != null);
+		InternetChecker.PingAddress = address;
+		InternetChecker.ConnectionStateChanged -= onChange;
+		Assert.True(result);
+		Assert.True(changed);
+
+		// The WWW checker: one site answering is enough; none answering is offline.
+		using HttpListener server = Serve(out string url, r => (r.Url.AbsolutePath == "/up" ? 200 : 404, new byte[0]));
+		InternetCheckerRawWWW raw = new GameObject("checker").AddComponent<InternetCheckerRawWWW>();
+		raw.TEST_ADDRESS_SITE1 = url + "down";
+		raw.TEST_ADDRESS_SITE2 = url + "up";
+		result = null;
+		InternetCheckerRawWWW.OneTimeCheck(r => result = r);
+		RunUntil(() => result != null);
+		Assert.True(result);
+		raw.TEST_ADDRESS_SITE2 = url + "down";
+		result = null;
+		InternetCheckerRawWWW.OneTimeCheck(r => result = r);
+		RunUntil(() => result != null);
+		Assert.False(result);
+	}
+
+	[Fact]
+	public void SpawnRatesShareWhatFixedRatesLeaveAndDrawsFollowRatesConditionsAndIntervals()
+	{
+		GameWorld.Boot();
+		IMagicToolsSettingsManager tools = Level().injectionBinder.GetInstance<IMagicToolsSettingsManager>();
+		tools.ActiveSingleMT(IDMagicTools.FREEZE, 0.1f);
+		SpawnRate<IDMagicTools>[] rates = tools.GetMTSpawnRates();
+		Assert.Equal(10, rates.Length);
+		Assert.Equal(IDMagicTools.FREEZE, rates[0].Element);
+		Assert.All(rates, r => Assert.Equal(0.1f, r.Rate, 0.0001f));
+		tools.DeactiveSingleMT(IDMagicTools.DICE);
+		Assert.DoesNotContain(tools.GetMTSpawnRates(), r => r.Element == IDMagicTools.DICE);
+
+		ITrippyWheelModel wheel = GameWorld.Get<ITrippyWheelModel>();
+		for (int i = 0; i < 50; i++) Assert.Contains(wheel.ChooseGiftByRate(), wheel.GetGifts());
+
+		var choices = new List<ConditionalSpawnRate<string>> { new ConditionalSpawnRate<string>("a", 5f, s => false), new ConditionalSpawnRate<string>("b", 1f, s => true) };
+		for (int i = 0; i < 20; i++)
+		{
+			Assert.True(RandomUtil.ChooseByConditionalRate(out string chosen, choices));
+			Assert.Equal("b", chosen);
+		}
+		Assert.False(RandomUtil.ChooseByConditionalRate(out string _, choices.Take(1).ToList()));
+
+		// Intervals: reversed bounds are refused; draws stay inside, both bounds included.
+		Assert.Throws<ArgumentException>(() => new IntInterval(3, 1));
+		Assert.Throws<ArgumentException>(() => new FloatInterval(2f, 1f));
+		IntInterval interval = new IntInterval(1, 3);
+		HashSet<int> seen = new HashSet<int>();
+		for (int i = 0; i < 300; i++) seen.Add(interval.GetRandomPoint());
+		Assert.Equal(new[] { 1, 2, 3 }, seen.OrderBy(x => x));
+		for (int i = 0; i < 100; i++) Assert.InRange(new FloatInterval(1f, 2f).GetRandomPoint(), 1f, 2f);
+	}
+
+	[Fact]
+	public void TexturesAreCroppedWithinBoundsAndMirroredAndWavePathsOscillateBetweenTheirEnds()
+	{
+		Color a = new Color(1, 0, 0, 1), b = new Color(0, 1, 0, 1), c = new Color(0, 0, 1, 1), d = new Color(1, 1, 1, 1);
+		Texture2D texture = new Texture2D(2, 2);
+		texture.SetPixels(new[] { a, b, c, d });
+		Texture2D mirrored = TexturesManipulator.MirrorTexture(texture, true, false);
+		Assert.Equal(new[] { b, a, d, c }, mirrored.GetPixels());
+		Texture2D cropped = TexturesManipulator.CropTexture(texture, new Rect(1, 0, 5, 1));
+		Assert.Equal(new[] { b }, cropped.GetPixels());
+		Assert.Null(TexturesManipulator.CropTexture(texture, new Rect(2, 0, 1, 1)));
+
+		Vector3[] path = PathCreator.WavePathRegular(new Vector2(0, 0), new Vector2(0, 8), 3, OscillationType.COSTANT, 0.5f, false);
+		Assert.Equal(new[] { new Vector3(0, 0, 0), new Vector3(0.5f, 2, 0), new Vector3(-0.5f, 4, 0), new Vector3(0.5f, 6, 0), new Vector3(0, 8, 0) }, path);
+	}
+
+	[Fact]
+	public void BijectionTableFindsEachSideFromTheOtherAndRemovesCouples()
+	{
+		BijectionTable<int, string> table = new BijectionTable<int, string>();
+		table.Add(1, "one");
+		table.Add("two", 2);
+		Assert.Equal("two", table[2]);
+		Assert.Equal(1, table["one"]);
+		Assert.Throws<ArgumentException>(() => table.Add(1, "uno"));
+		table.Remove("one");
+		Assert.False(table.Contains(1));
+		Assert.Equal(new[] { "(2,two)" }, table.Select(c => c.ToString()));
+	}
+}
