@@ -10,12 +10,16 @@ public static class EntryScene
 	public static void Register()
 	{
 		Resources.Register("SceneComplete/MainScreenRootGOv4", go => go.AddComponent<MainScreenBootRoot>());
-		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); });
+		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
+		foreach (GPTheme theme in System.Enum.GetValues(typeof(GPTheme)))
+			Resources.Register(GPThemesBijector.GetResourcePath(theme), go => { Sound(go, GPThemesBijector.GetSoundID(theme), true); go.AddComponent<SoundsLoader>(); });
 		foreach (string mt in new[] { "PAINTBRUSH", "DICE", "BALLOON", "HOT_AIR_BALLOON", "SWAPPER", "CLAW", "BOOMERANG", "SUPER_PAINTBRUSH", "SUPER_DICE" })
 			Resources.Register("GP_Resos/UiInfShopBar/" + mt + "_ShopCTRL", go => ShopController(go, (IDMagicTools)System.Enum.Parse(typeof(IDMagicTools), mt)));
 		Resources.Register("GP_Resos/UiInfShopBar/LucchettoGO", go => Child(go, "UnlockLevelText").AddComponent<UnityEngine.UI.Text>());
 		Resources.Register("UnatantumPanels/OtherPanels/FB_CONNECTION_PANEL_NOCU", FbConnectionPanel);
+		Resources.Register("UnatantumPanels/OtherPanels/PURCHASE_DIAMONDS_PANEL", PurchaseDiamondsPanel);
 		Resources.Register("UnatantumPanels/OtherPanels/FB_BENEFITS_PANEL_NOCU", go => { go.AddComponent<Animator>(); go.AddComponent<GeneralPanelAnimatorController>(); });
+		Resources.Register("UnatantumPanels/OtherPanels/LIFT_LIVES_PANEL_NOCU", go => { go.AddComponent<Animator>(); go.AddComponent<GeneralPanelAnimatorController>(); Child(go, "BuyButton").AddComponent<LiftLivesLifetimeBuyButtonView>(); });
 		Resources.Register("Messages/FBRequestedLifeMessageGO", go => FbMessageRow<FbRequestedLifeMessageView>(go));
 		Resources.Register("Messages/FBReceivedLifeMessageGO", go =>
 		{
@@ -26,6 +30,11 @@ public static class EntryScene
 		});
 		Resources.Register("UnatantumPanels/OtherPanels/SURE_WANNA_EXIT_APP_PANEL_NOCU", go => { go.AddComponent<Animator>(); go.AddComponent<GeneralPanelAnimatorController>(); });
 		Resources.Register("GP_Resos/TutManoGO", go => { go.AddComponent<tk2dSprite>(); go.AddComponent<ManoTutorialView>(); });
+		foreach (string selfie in new[] { "J1_MrBeenSelfieGO", "J2_MoonieManSelfieGO", "J3_VampyManSelfieGO", "J4_JohnOneEyeSelfieGO", "J5_JustyManSelfieGO" })
+			Resources.Register("Dalravo/" + selfie, BossSelfiePrefab);
+		Resources.Register("UnatantumPanels/OnlyGPPanels/TIME_RUN_OUT_PANEL", EndPanel<TimeRunOutPanelView>);
+		Resources.Register("UnatantumPanels/OtherPanels/NO_INTERNET_CONNECTION_PANEL", go => { go.AddComponent<Animator>(); go.AddComponent<GeneralPanelAnimatorController>(); });
+		Resources.Register("GP_Resos/YouWinWord/YOU_WIN_WORD", go => { go.AddComponent<tk2dSprite>(); go.AddComponent<SingleTrippyWordView>(); });
 		Resources.Register("GP_Resos/HighlighArrow", go => { Child(go, "Arrow").AddComponent<tk2dSprite>(); go.AddComponent<HighlightArrowManagerView>(); });
 		SceneManager.RegisterScene(NAME, Build);
 	}
@@ -50,6 +59,7 @@ public static class EntryScene
 		GameObject wheelSpins = Child(crossC, "TrippyWheelAvailableSpinManagerGO");
 		wheelSpins.AddComponent<SimpleCountDowner>();
 		wheelSpins.AddComponent<TrippyWheelAvailableSpinManagerView>();
+		Sounds(crossC);
 
 		GameObject livesAndTimer = new GameObject("LivesAndTimerBootRootGO");
 		livesAndTimer.AddComponent<LivesAndTimerBootRoot>();
@@ -76,7 +86,7 @@ public static class EntryScene
 		flow.AddComponent<MainScreenSceneLoaderView>();
 		flow.AddComponent<SerpeSceneLoaderView>().SerpeGO = Prefab("SerpeRootGO", Serpe);
 		flow.AddComponent<FlowControllerView>().GPLoader = gpLoader;
-		Child(ui, "DalravoLoaderGO").AddComponent<DalravoSceneLoaderView>().DalravoScene = Prefab("DalravoRootGO", go => go.AddComponent<DalravoBootRoot>());
+		Child(ui, "DalravoLoaderGO").AddComponent<DalravoSceneLoaderView>().DalravoScene = Prefab("DalravoRootGO", Dalravo);
 		GameObject panelStack = Child(ui, "PanelStackControllerGO");
 		panelStack.AddComponent<ButtonsStateToggler>();
 		panelStack.AddComponent<SortingLayerChanger>();
@@ -84,8 +94,13 @@ public static class EntryScene
 		GameObject backButton = Child(ui, "AndroidBackButtonGO");
 		backButton.AddComponent<AndroidBackButtonCheckerView>();
 		backButton.AddComponent<AndroidBackButtonListenerView>();
-		Pond(ui, "CommonPanelsPond", Prefab("PREPLAY_PANEL_NOCU", PrePlayPanel));
+		Pond(ui, "CommonPanelsPond", Prefab("PREPLAY_PANEL_NOCU", PrePlayPanel), Prefab("LIVES_PANEL_FB_NOCU", LivesPanel), Prefab("COINS_SHOP_PANEL_NOCU", BarePanel), Prefab("DIAMOND_SHOP_PANEL_NOCU", BarePanel));
+		Pond(ui, "DigitsPond", System.Array.ConvertAll(PooledObjects.WhiteDigits, digit => Prefab(digit, go => { })));
+		GameObject numbers = Child(ui, "NumberGOsCreator");
+		numbers.AddComponent<SortingLayerChanger>();
+		numbers.AddComponent<NumberGOsCreator>().OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;
 		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel));
+		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", EndPanel<MovesRunOutPanelView>), Prefab("BOARD_FULL_PANEL_V2", EndPanel<BoardFullPanelView>), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel));
 	}
 
 	// The map: the pins of the first levels on the long screen, the level pin, the panels' spawn structure, the friends' footer.
@@ -112,7 +127,12 @@ public static class EntryScene
 		GameObject spawnStructure = Child(stuff, "PANELS_SPAWN_STRUCTURE_SERPE");
 		spawnStructure.tag = "PanelSpawnStructure";
 		spawnStructure.AddComponent<CommonPanelSpawnerView>();
-		Child(stuff, "LIVES_HEART_NOCU");
+		GameObject livesHeart = Child(stuff, "LIVES_HEART_NOCU");
+		livesHeart.AddComponent<LivesButtonView>();
+		GameObject livesQuantity = Child(livesHeart, "LivesQuantity");
+		livesQuantity.AddComponent<UnityEngine.UI.Text>();
+		livesQuantity.AddComponent<QuantityIntTextUpdater>();
+		livesQuantity.AddComponent<LivesQuantityView>();
 		GameObject footer = Child(stuff, "FRIENDS_SCORE_FOOTER_NOCU");
 		GameObject friendsList = Child(footer, "FriendsScoreList");
 		Child(footer, "NotLoggedState");
@@ -120,6 +140,93 @@ public static class EntryScene
 		footer.AddComponent<Animator>();
 		footer.AddComponent<UIAnimatorView>();
 		footer.AddComponent<FriendScoreFooterView>().ScrollContent = Child(friendsList, "ScrollContent").transform;
+		SelfieViewer(stuff);
+		OptionsPanel(stuff);
+	}
+
+	// The selfie scene: the shooter with its buttons, the shutter flash and the place the boss's selfie goes.
+	static void Dalravo(GameObject root)
+	{
+		root.AddComponent<DalravoBootRoot>();
+		GameObject shooter = Child(root, "BraretraSelfieManagerGO");
+		BraretraSelfieManagerView view = shooter.AddComponent<BraretraSelfieManagerView>();
+		view.switchCameraButton = Child(shooter, "SwitchCameraButton");
+		view.preShootButtons = new[] { SelfieButton(shooter, "ShootButton") };
+		view.afterShootButtons = new[] { SelfieButton(shooter, "ShareButton"), SelfieButton(shooter, "RetakeButton") };
+		view.exitFromBraretraButton = SelfieButton(shooter, "ExitButton");
+		view.swipeArea = Child(shooter, "SwipeArea");
+		view.loadingBG = Child(shooter, "LoadingBG").AddComponent<SpriteRenderer>();
+		view.loadingIcon = Child(shooter, "LoadingIcon").AddComponent<tk2dSprite>();
+		view.dummyImageGO = Child(shooter, "DummyImage");
+		GameObject shutter = Child(shooter, "PhotoShutterEffect");
+		view.photoShutterEffect = shutter.AddComponent<PhotoShutterEffect>();
+		view.photoShutterEffect.fadeImage = Child(shutter, "FadeImage").AddComponent<UnityEngine.UI.Image>();
+		view.baseSelfiePH = Child(shooter, "BaseSelfiePH").transform;
+	}
+
+	static Animator SelfieButton(GameObject parent, string name)
+	{
+		GameObject button = Child(parent, name);
+		button.AddComponent<UnityEngine.UI.Button>();
+		return button.AddComponent<Animator>();
+	}
+
+	// A boss's selfie: the webcam picture beside the character, and its poses.
+	static void BossSelfiePrefab(GameObject go)
+	{
+		BossSelfie selfie = go.AddComponent<BossSelfie>();
+		GameObject webcam = Child(go, "Webcam");
+		webcam.AddComponent<RectTransform>();
+		webcam.AddComponent<UnityEngine.UI.RawImage>();
+		selfie.WebCamHelper = webcam.AddComponent<WebCamHelper>();
+		selfie.Webcam = webcam.AddComponent<WebCamToRawImage>();
+		selfie.BackgroundImage = Child(go, "BackgroundImage");
+		selfie.selfieStatesManagerView = go.AddComponent<SelfieStatesManagerView>();
+	}
+
+	// The selfie viewer on the map: its canvas, the picture that grows from the tapped slot and the viewer's buttons.
+	static void SelfieViewer(GameObject parent)
+	{
+		GameObject canvas = Child(parent, "BraretraCanvasGO");
+		GameObject switcher = Child(canvas, "BraretraViewerSwitcherGO");
+		GameObject viewer = Child(switcher, "BraretraViewerGO");
+		Animator exit = SelfieButton(viewer, "ExitButton");
+		exit.gameObject.AddComponent<BraretraViewerExitButtonView>();
+		viewer.AddComponent<BraretraViewer>().uiButtons = new[] { SelfieButton(viewer, "RetakeButton"), SelfieButton(viewer, "ShareButton"), exit };
+		BraretraViewerSwitcherView view = switcher.AddComponent<BraretraViewerSwitcherView>();
+		view.transitionImage = Child(switcher, "TransitionImage").AddComponent<UnityEngine.UI.RawImage>();
+		view.braretraViewerGo = viewer;
+		canvas.AddComponent<BraretraCanvasView>().braretraViewerSwitcherView = view;
+	}
+
+	// The lives panel: hearts, particles, texts, the lives number, the refill button and the lift-lives heart.
+	static void LivesPanel(GameObject panel)
+	{
+		panel.AddComponent<Animator>();
+		GeneralPanelAnimatorController animatorController = panel.AddComponent<GeneralPanelAnimatorController>();
+		panel.AddComponent<Canvas>();
+		LivesPanel_FB_VisualModeSetter setter = panel.AddComponent<LivesPanel_FB_VisualModeSetter>();
+		setter.panelBackgroundSprite = Child(panel, "Background").AddComponent<tk2dSlicedSprite>();
+		setter.fullHeart = Child(panel, "FullHeart");
+		setter.brokenHeart = Child(panel, "BrokenHeart");
+		setter.happyNumes = setter.normalNumes = setter.sadNumes = new GameObject[0];
+		setter.numesNumberPH = new Transform[0];
+		setter.particleSystemNormal = Child(panel, "ParticleSystemNormal");
+		setter.particleSystemFullLives = Child(panel, "ParticleSystemFullLives");
+		setter.heartLittleExplosionParticle = Particles(panel, "HeartLittleExplosion");
+		setter.heartsExplosionParticle = Particles(panel, "HeartsExplosion");
+		setter.timeText = Child(panel, "TimeText").AddComponent<UnityEngine.UI.Text>();
+		setter.descriptionTextGO = Child(panel, "DescriptionText");
+		setter.descriptionText = setter.descriptionTextGO.AddComponent<UnityEngine.UI.Text>();
+		setter.livesQuantityPH = Child(panel, "LivesQuantityPH").transform;
+		setter.watchVideoButtonPH = Child(panel, "WatchVideoButtonPH").transform;
+		setter.refillLivesButtonGO = Child(panel, "RefillLivesButton");
+		setter.refillLivesButtonGO.AddComponent<RefillLivesButtonView>().animatorController = animatorController;
+		GameObject liftLivesButton = Child(panel, "LiftLivesButton");
+		setter.livesLifterHeartRigidbody2D = liftLivesButton.AddComponent<Rigidbody2D>();
+		liftLivesButton.AddComponent<LiftLivesShowPanelButton>();
+		panel.AddComponent<LiftLivesButtonShowerLogicView>().liftLivesButtonGO = liftLivesButton;
+		panel.AddComponent<LivesPanel_FB_View>();
 	}
 
 	// The pre-play panel: level title, stars, score target, play and target-info buttons.
@@ -142,6 +249,28 @@ public static class EntryScene
 			Child(go, "ScoreText").AddComponent<UnityEngine.UI.Text>();
 		});
 		view.showTargetInfoPanelButtonInPreplay = Child(panel, "TargetInfoButton").AddComponent<ShowTargetInfoPanelButtonInPreplay>();
+	}
+
+	// The panel of a store purchase: waiting, failed and succeeded headers and contents, and the exit button.
+	static void PurchaseDiamondsPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		IAPPPurchasePanelView view = panel.AddComponent<IAPPPurchasePanelView>();
+		view.exitButton = Child(panel, "ExitButton");
+		view.waitingPurhcaseHeader = Child(panel, "WaitingHeader");
+		view.failedPurhcaseHeader = Child(panel, "FailedHeader");
+		view.succeededPurhcaseHeader = Child(panel, "SucceededHeader");
+		view.waitingPurhcaseContent = Child(panel, "WaitingContent");
+		view.failedPurhcaseContent = Child(panel, "FailedContent");
+		view.failedPurhcaseMaybenoInternetContent = Child(panel, "FailedMaybeNoInternetContent");
+		view.succeededPurhcaseContet = Child(panel, "SucceededContent");
+	}
+
+	// A panel as the panel spawner and stack handle it, with nothing inside.
+	static void BarePanel(GameObject panel)
+	{
+		panel.AddComponent<Animator>();
+		panel.AddComponent<GeneralPanelAnimatorController>();
 	}
 
 	// The Facebook connection panel: loading, success and failed states and the exit button.
@@ -183,6 +312,17 @@ public static class EntryScene
 		foreach (GameObject prefab in prefabs) pool.CreatePrefabPool(new PathologicalGames.PrefabPool(prefab.transform) { preloadAmount = 0 });
 	}
 
+	// The level's boosters: the board's placeholder that its animator moves, the clear-board power with its explosion, the extra-moves power.
+	static void Boosters(GameObject level)
+	{
+		GameObject boardPH = Child(level, "BOARD_PH");
+		boardPH.AddComponent<Animator>();
+		boardPH.AddComponent<BoardAnimatorView>();
+		GameObject clearBoard = Child(level, "ClearBoardPowerGO");
+		clearBoard.AddComponent<ClearBoardPowerView>().boardExplosionParticle = Child(clearBoard, "BoardExplosionParticle").AddComponent<ParticleSystem>();
+		Child(level, "ExtraMovesPowerGO").AddComponent<ExtraMovesPowerMView>();
+	}
+
 	// The level's shop bar: one placeholder per shop place.
 	static void ShopBar(GameObject level)
 	{
@@ -205,7 +345,71 @@ public static class EntryScene
 			boxGO.tag = "Box";
 			boxGO.AddComponent<BoxCollider2D>();
 		}
+		board.AddComponent<GPElementGOsFinder>();
+		Child(level, "MT_USAGE_SPECIAL_AREA_PH");
 		Child(Child(level, "UI_INF_GP"), "Canvas").AddComponent<UnityEngine.UI.GraphicRaycaster>();
+	}
+
+	// The level's end: the panels' spawn structure and the place the win word shows.
+	static void LevelEnd(GameObject level)
+	{
+		GameObject spawnStructure = Child(level, "PANELS_SPAWN_STRUCTURE_GP");
+		spawnStructure.tag = "PanelSpawnStructure";
+		spawnStructure.AddComponent<CommonPanelSpawnerView>();
+		GameObject youWin = Child(level, "YouWinWordGO");
+		Child(youWin, "YouWinWordAnchorPH");
+		youWin.AddComponent<YouWinWordView>();
+		Bosses(level);
+	}
+
+	// The level's characters: the place the level's character (the boss) comes in, the boss's powers thrown from
+	// their start place into their container.
+	static void Bosses(GameObject level)
+	{
+		Child(level, "CharacterPutterGO").AddComponent<CharacterPutterView>();
+		Child(level, "ATTACK_START_PH_NOCU");
+		Child(level, "POWERS_CONTAINER_NOCU");
+		Child(level, "BossPowersGO").AddComponent<BossPowersView>().powersContainerPrefab = Prefab("PowersContainerGO", go => go.AddComponent<PowersContainerView>()).transform;
+	}
+
+	// A panel that ends the level, lost or to go on: its animator and its view.
+	static void EndPanel<T>(GameObject panel) where T : Component
+	{
+		panel.AddComponent<Animator>();
+		panel.AddComponent<GeneralPanelAnimatorController>();
+		panel.AddComponent<T>();
+	}
+
+	// The level passed panel: level, score and coins, the numes that cheer, the coin showers, the buttons' places, the stars.
+	static void LevelPassedPanel(GameObject panel)
+	{
+		EndPanel<LevelPassedPanelView>(panel);
+		LevelPassedPanelView view = panel.GetComponent<LevelPassedPanelView>();
+		view.coinsPH = Child(panel, "CoinsPH");
+		view.coinsImage = Child(view.coinsPH, "CoinsImage");
+		view.coinsText = Child(view.coinsPH, "CoinsText").AddComponent<UnityEngine.UI.Text>();
+		view.levelText = Child(panel, "LevelText").AddComponent<UnityEngine.UI.Text>();
+		view.scoreText = Child(panel, "ScoreText").AddComponent<UnityEngine.UI.Text>();
+		view.numeLeft = PassedPanelNume(panel, "NumeLeft");
+		view.numeRight = PassedPanelNume(panel, "NumeRight");
+		view.numeCenter = PassedPanelNume(panel, "NumeCenter");
+		view.coinsShowerLittle = Particles(panel, "CoinsShowerLittle");
+		view.coinsShowerMedium = Particles(panel, "CoinsShowerMedium");
+		view.coinsShowerBig = Particles(panel, "CoinsShowerBig");
+		view.OnlyNexButtonPH = Child(panel, "OnlyNextButtonPH").transform;
+		view.NexButtonAFiancoDoubleCoinPH = Child(panel, "NextButtonBesideDoubleCoinPH").transform;
+		view.DoubleCoinButtonPH = Child(panel, "DoubleCoinButtonPH").transform;
+		GameObject stars = Child(panel, "Stars");
+		view.starsAnimatorManager = stars.AddComponent<StarsAnimatorManager>();
+		view.starsAnimatorManager.stars = new[] { Child(stars, "Star1"), Child(stars, "Star2"), Child(stars, "Star3") };
+	}
+
+	static Transform PassedPanelNume(GameObject panel, string name)
+	{
+		GameObject nume = Child(panel, name);
+		nume.AddComponent<Animator>();
+		Child(nume, "NumberPH").AddComponent<LevelPassedPanelNumesNumberPutter>();
+		return nume.transform;
 	}
 
 	// A magic tool's shop controller: the place a shopped tool waits on and the buy button shown at zero.
@@ -215,6 +419,69 @@ public static class EntryScene
 		controller.IdMagicTool = mt;
 		controller.MT_PH = Child(go, "MT_PH").transform;
 		controller.BuyButton = Child(go, "BuyButton").AddComponent<MTButtonInGPView>();
+	}
+
+	// The sound managers and the loader of the sounds the game names in SoundIDs, each a GameObject named by its id
+	// with a blank clip (missing art); the level's music themes come with their own prefabs.
+	static void Sounds(GameObject parent)
+	{
+		GameObject managers = Child(parent, "SoundsManagerGO");
+		managers.AddComponent<BgmManagerView>();
+		managers.AddComponent<SoundFxManagerView>();
+		managers.AddComponent<SceneSoundBijectorView>();
+		GameObject loader = Child(managers, "SoundsLoaderGO");
+		SoundIds(loader, typeof(SoundIDs), System.Array.ConvertAll((GPTheme[])System.Enum.GetValues(typeof(GPTheme)), GPThemesBijector.GetSoundID));
+		loader.AddComponent<SoundsLoader>();
+	}
+
+	static void SoundIds(GameObject loader, System.Type ids, string[] themes)
+	{
+		foreach (System.Reflection.FieldInfo id in ids.GetFields())
+			if (id.IsLiteral && System.Array.IndexOf(themes, id.GetValue(null)) < 0) Sound(loader, (string)id.GetValue(null), ids == typeof(SoundIDs.BGMs));
+		foreach (System.Type nested in ids.GetNestedTypes()) SoundIds(loader, nested, themes);
+	}
+
+	static void Sound(GameObject loader, string id, bool music)
+	{
+		GameObject sound = Child(loader, id);
+		sound.AddComponent<AudioSource>().clip = new AudioClip { name = id };
+		if (music) sound.AddComponent<Bgm>();
+		else sound.AddComponent<SoundFx>();
+	}
+
+	// The options panel on the map: the gear that opens it, the layer under it, the music and effects buttons with
+	// their off bars, the inner gear that closes it and the back button.
+	static void OptionsPanel(GameObject parent)
+	{
+		Child(parent, "UnicoOptionGearOutsideButton").AddComponent<UnicoOptionGearOutsideButtonMView>();
+		GameObject layer = Child(parent, "UnicoLayerUnderPanels");
+		layer.AddComponent<Animator>();
+		layer.AddComponent<UnityEngine.UI.Image>();
+		layer.AddComponent<UnityEngine.UI.Button>();
+		layer.AddComponent<UnicoLayerUnderPanelsView>().myImage4Button = Child(layer, "Image4Touch").AddComponent<UnityEngine.UI.Image>();
+		GameObject panel = Child(parent, "UnicoOptionPanel");
+		panel.AddComponent<Animator>();
+		UnicoOptionPanelView view = panel.AddComponent<UnicoOptionPanelView>();
+		GameObject bgm = Child(panel, "BGM_ICON_ACTIVE");
+		bgm.AddComponent<BgmChangeVolumeActiveStateButtonMView>();
+		Child(bgm, "BgmDeactivationBar").AddComponent<BgmDeactivationBarView>();
+		view.BGM_ICON_ACTIVE = bgm.AddComponent<UnityEngine.UI.Button>();
+		GameObject fx = Child(panel, "FX_ICON_ACTIVE");
+		fx.AddComponent<SoundFxChangeVolumeActiveStateButtonMView>();
+		Child(fx, "SoundFxDeactivationBar").AddComponent<SoundFxDeactivationBarView>();
+		view.FX_ICON_ACTIVE = fx.AddComponent<UnityEngine.UI.Button>();
+		GameObject back = Child(panel, "SettingsButton");
+		back.AddComponent<UnicoOptionBackButtonMView>();
+		view.SettingsButtonGO = back.AddComponent<UnityEngine.UI.Button>();
+		Child(panel, "GearInsideButton").AddComponent<UnicoOptionGearInsideButtonMView>();
+	}
+
+	// Particles come with their renderer, as the engine adds it.
+	static ParticleSystem Particles(GameObject parent, string name)
+	{
+		GameObject particles = Child(parent, name);
+		particles.AddComponent<ParticleSystemRenderer>();
+		return particles.AddComponent<ParticleSystem>();
 	}
 
 	static GameObject Child(GameObject parent, string name)

@@ -1,8 +1,9 @@
+using System.Collections.Generic;
 using strange.extensions.injector.api;
 using UnityEngine;
 using Xunit;
 
-// Job 8: other boosters in play (bin, glove); the level and tools as MagicToolsTests builds them.
+// Job 8: other boosters in play (bin, glove, clear board, extra moves, extra time); the level and tools as MagicToolsTests builds them.
 public class BoostersTests
 {
 	[Fact]
@@ -48,5 +49,106 @@ public class BoostersTests
 		PlayerLoop.Run(10);
 		Assert.Same(home, brush.transform.parent);
 		Assert.Same(putter.ElementGuantato_PH, dice.transform.parent);
+	}
+
+	[Fact]
+	public void ClearBoardWithExtraMovesBoughtEmptiesTheBoardOnceItIsBackAndStartsATurn()
+	{
+		IInjectionBinder level = MagicToolsTests.StartLevel();
+		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
+		int available = moves.getAvailableMoves();
+		MagicToolsTests.PutNume(level, "Box5", GameColors.RED, 3);
+		level.GetInstance<IMatrixFreeze>().freezeBox(0, 0, 3);
+		int turns = 0;
+		level.GetInstance<StartTurnDCDSignal>().AddListener(() => turns++);
+		GameWorld.Get<IDiamondsModel>().Deposit(9);
+
+		// As the board-full panel's buy button does.
+		GameWorld.Get<PurchaseSTITSignal>().Dispatch(GameWorld.Get<IClearBoardPlusExtraMovesBoosterSTIT>());
+		PlayerLoop.Run(1);
+		Assert.Equal(available + 15, moves.getAvailableMoves());
+		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.False(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
+
+		// The panel's exit animation ends, then the board's resume animation (animation events).
+		GameWorld.Get<WaitThisNotParallelDDDSignal>().Dispatch();
+		Assert.False(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
+		GameObject.Find("BOARD_PH").GetComponent<BoardAnimatorView>().boardResumeAnimationEndedNow();
+		Assert.True(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
+		Assert.False(level.GetInstance<IMatrixFreeze>().isBoxFreezed(0, 0));
+		Assert.Equal(0, turns);
+		PlayerLoop.RunFor(3f);
+		Assert.True(GameObject.Find("ClearBoardPowerGO").GetComponent<ClearBoardPowerView>().boardExplosionParticle.isPlaying);
+		Assert.Equal(1, turns);
+	}
+
+	[Fact]
+	public void ExtraTimeNeedsItsDiamondsThenAddsTwentySecondsAndATurn()
+	{
+		IInjectionBinder level = StartTimeLevel(30);
+		ITimeModel timer = level.GetInstance<ITimeModel>();
+		List<string> panels = new List<string>();
+		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
+		int turns = 0;
+		level.GetInstance<StartTurnDCDSignal>().AddListener(() => turns++);
+		int seconds = timer.getCurrentSeconds();
+
+		GameWorld.Get<PurchaseSTITSignal>().Dispatch(GameWorld.Get<IExtraTimeBoosterSTIT>());
+		Assert.Equal(new[] { "DIAMOND_SHOP_PANEL_NOCU" }, panels);
+		Assert.Equal(seconds, timer.getCurrentSeconds());
+
+		GameWorld.Get<IDiamondsModel>().Deposit(9);
+		GameWorld.Get<PurchaseSTITSignal>().Dispatch(GameWorld.Get<IExtraTimeBoosterSTIT>());
+		Assert.Equal(seconds + 20, timer.getCurrentSeconds());
+		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Equal(1, turns);
+	}
+
+	[Fact]
+	public void UseButtonsSpendOneStoredUseAndTheClearBoardCountStopsAtZero()
+	{
+		IInjectionBinder level = MagicToolsTests.StartLevel();
+		GameObject buttons = MagicToolsTests.Child(MagicToolsTests.LevelRoot(), "BoostersButtons");
+		GameObject label = MagicToolsTests.Child(buttons, "ClearBoardQuantity");
+		label.AddComponent<UnityEngine.UI.Text>();
+		label.AddComponent<QuantityIntTextUpdater>();
+		label.AddComponent<ClearBoardBoosterQuantityView>();
+		ICestinoUsageBoosterModel bin = GameWorld.Get<ICestinoUsageBoosterModel>();
+		IGuantoUsageBoosterModel glove = GameWorld.Get<IGuantoUsageBoosterModel>();
+		IClearBoardBoosterModel clearBoard = GameWorld.Get<IClearBoardBoosterModel>();
+		int bins = bin.GetBoosterQuantity(), gloves = glove.GetBoosterQuantity();
+		clearBoard.SetBoosterQuantity(1);
+		PlayerLoop.Run(1);
+
+		buttons.AddComponent<CestinoUseBoosterUseButtonView>().onTap();
+		buttons.AddComponent<GuantoUsageBoosterUseButtonView>().onTap();
+		ClearBoardBoosterUseButtonView clear = buttons.AddComponent<ClearBoardBoosterUseButtonView>();
+		clear.onTap();
+		Assert.Equal("0", label.GetComponent<UnityEngine.UI.Text>().text);
+		clear.onTap();
+
+		Assert.Equal(bins - 1, bin.GetBoosterQuantity());
+		Assert.Equal(gloves - 1, glove.GetBoosterQuantity());
+		Assert.Equal(0, clearBoard.GetBoosterQuantity());
+		Assert.True(ObreMex.Persistence.DeepSaver.Load(out int saved, "cestinouse"));
+		Assert.Equal(bins - 1, saved);
+	}
+
+	// A time level started from the map, as MagicToolsTests.StartLevel starts a moves level.
+	static IInjectionBinder StartTimeLevel(int seconds)
+	{
+		GameWorld.Boot();
+		GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(1));
+		LevelSettingsMandatoryEditorSetter mandatory = settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
+		mandatory.GPMode = GameplayMode.TIME;
+		mandatory.MovesOrSeconds = seconds;
+		mandatory.ScoreStar1 = 1000;
+		mandatory.ScoreStar2 = 2000;
+		mandatory.ScoreStar3 = 3000;
+		settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
+		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(1);
+		PlayerLoop.Run(60);
+		return GameWorld.Context("LevelBootRootGO").injectionBinder;
 	}
 }

@@ -1,8 +1,9 @@
+using System.Collections.Generic;
 using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
 
-// Job 6: bosses (life from the level settings, trips attack the boss, armour, death).
+// Job 6: bosses (life from the level settings, trips attack the boss, armour, death; the boss's turn, its powers and their rules).
 public class BossTests
 {
 	static MVCSContext StartBossLevel(int levelNumber, int life, int numberArmor, params GameColors[] colorArmor)
@@ -47,5 +48,41 @@ public class BossTests
 		LevelT2.Move(level);
 		Assert.Equal(100 - 300, boss.getCurrentBossLifeValue());
 		Assert.True(boss.IsDead());
+	}
+
+	[Fact]
+	public void TheBossAttacksOnItsTurnAndItsFreezeSparesTheLastFreeBox()
+	{
+		GameWorld.Boot();
+		GameObject settings = LevelT2.Settings(19, GameplayMode.MOVES, 10, 100000);
+		settings.GetComponent<LevelSettingsFacultativeEditorSetter>().CharacterInScene = IDCharacters.MR_BEEN_EVIL;
+		LevelSettingsGPGoalEditorSetter goal = settings.GetComponent<LevelSettingsGPGoalEditorSetter>();
+		goal.GOAL_DefeatBoss = true;
+		goal.BossEnergy = 1000;
+		goal.OVR_DefaultBossAttackParams = true;
+		goal.AttackFrequencyMetaInf = goal.AttackFrequencyMetaSup = 1;
+		goal.MetaInfMultipleAttack = goal.MetaSupMultipleAttack = 1;
+		goal.OVR_BossPowers = true;
+		goal.BossPowers = new[] { IDMagicTools.FREEZE_ONE_NUME };
+		MVCSContext level = LevelT2.Start(19);
+		// The level's evil character comes in as the boss that attacks.
+		Assert.NotNull(Object.FindObjectOfType<BossOffensiveView>());
+		List<List<BossAttackParam>> attacks = new List<List<BossAttackParam>>();
+		LevelT2.Get<BossAttackInGraphicNowDDDSignal>(level).AddListener(attacks.Add);
+		LevelT2.Get<StartTurnDCDSignal>(level).Dispatch();
+
+		// Eight numes, no trip: one free box left. After the player's move the turn is the boss's.
+		LevelT2.Side(level, 0, GameColors.RED, 1, GameColors.BLUE, 2, GameColors.RED, 3);
+		LevelT2.Side(level, 1, GameColors.BLUE, 1, GameColors.RED, 2, GameColors.BLUE, 3);
+		LevelT2.Put(level, 2, 0, GameColors.RED, 1);
+		LevelT2.Put(level, 2, 1, GameColors.BLUE, 2);
+		LevelT2.Move(level);
+		Assert.Equal(IDTurner.BOSS, LevelT2.Get<ICurrentTurnInfoModel>(level).CurrentPlayer);
+		BossAttackParam attack = Assert.Single(Assert.Single(attacks));
+		Assert.Equal(IDMagicTools.FREEZE_ONE_NUME, attack.Power);
+		Assert.NotEqual(LevelT2.Get<IMatrixBoxes>(level).getIDBoxFromMatrixCoordinates(2, 2), attack.BoxToHit);
+		// The power was tried on the simulation board only; the boss's powers view throws it.
+		Assert.False(LevelT2.Get<IMatrixFreeze>(level).isBoxFreezed(2, 2));
+		Assert.Contains(IDAnimations.A14_BOSS_ATTACK_ANIM, Waller.GetCurrentlyActiveAnimations());
 	}
 }

@@ -53,6 +53,9 @@ public static class GameWorld
 		typeof(FbManager).GetField("_isLogged", flags).SetValue(null, false);
 		typeof(FbManager).GetField("UserDataFetchComplete", flags).SetValue(null, (Action)(() => { }));
 		typeof(TrippyUserDataSyncherView).GetProperty("SyncState").SetValue(null, SyncDataState.Idle);
+		((IDictionary)typeof(BgmManagerView).GetField("Bgms", flags).GetValue(null)).Clear();
+		((IDictionary)typeof(SoundFxManagerView).GetField("Players", flags).GetValue(null)).Clear();
+		typeof(BgmManagerView).GetField("inPlayBgm", flags).SetValue(null, null);
 		UnityEngine.Random.InitState(1);
 	}
 

@@ -3,30 +3,43 @@ using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
 
-// Job 5: level end (targets checked; passed: stars, progress saved, coins; failed: moves run out; give up).
+// Job 5: level end (targets checked; passed: stars, progress saved, coins, passed panel; failed: moves or time run out, board full, their panels; give up).
 public class LevelEndTests
 {
 	[Fact]
-	public void ScoreTargetReachedPassesTheLevelWithStarsProgressAndCoins()
+	public void ScoreTargetReachedPassesTheLevelWithStarsProgressCoinsAndThePassedPanel()
 	{
 		GameWorld.Boot();
 		LevelT2.Settings(1, GameplayMode.MOVES, 5, 100);
 		MVCSContext level = LevelT2.Start(1);
-		IGPGoalChecker goal = LevelT2.Get<IGPGoalChecker>(level);
-		Assert.False(goal.check());
+		NumeShownInTheGate();
 		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
+		LevelT2.Get<StartTurnDCDSignal>(level).Dispatch();
+		Assert.False(LevelT2.Get<IGPGoalChecker>(level).check());
 
-		// Points as a trip scores them: 300 reach the third star.
-		LevelT2.Get<IScoreCounter>(level).increaseScore(300);
+		// A colour trip of 300 points reaches the third star: the goal is reached at the end of the move.
+		LevelT2.Side(level, 0, GameColors.BLUE, 1, GameColors.BLUE, 2, GameColors.BLUE, 3);
+		LevelT2.Move(level);
+		Assert.Equal(GameEventsFlags.GP_GOAL_ACHIEVED, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
 		Assert.Equal(3, LevelT2.Get<IStarsState>(level).GetNumberOfAchivedStars());
-		Assert.True(goal.check());
 
-		// After the fireworks the goal-achieved logic runs; the panel waits for the board's exit animation.
-		Waller.AnimationStarted(IDAnimations.A6_3_BOARD_POSITIVE_EXIT_FROM_SCENE);
-		LevelT2.Get<GPGoalAchievedLogicAndExitUIOperationsSignal>(level).Dispatch();
-		PlayerLoop.Run(60);
+		// The win word's animation ends, then the fireworks; the board leaves and the passed panel comes.
+		Object.FindObjectOfType<SingleTrippyWordView>().tellTheWorldAnimA30Ended();
+		PlayerLoop.RunFor(10);
 		// 3 stars on a level played for the first time pay 300 coins.
 		Assert.Equal(coins + 300, GameWorld.Get<ICoinsModel>().GetBalance());
+		Object.FindObjectOfType<BoardAnimatorView>().boardPositiveExitAnimationEndedNow();
+		PlayerLoop.Run(2);
+		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL");
+		LevelPassedPanelView passed = panel.GetComponent<LevelPassedPanelView>();
+		Assert.Equal("300", passed.scoreText.text);
+		Assert.True(passed.numeLeft.gameObject.activeSelf && passed.numeCenter.gameObject.activeSelf && passed.numeRight.gameObject.activeSelf);
+		// Once in, its three stars land one by one and the coins count up to the stars' coins; the next button pops in.
+		panel.GetComponent<GeneralPanelAnimatorController>().enteredInSceneNow();
+		PlayerLoop.RunFor(4);
+		Assert.True(passed.starsAnimatorManager.stars[2].activeSelf);
+		Assert.Equal("300", passed.coinsText.text);
+		Assert.Equal(1f, passed.OnlyNexButtonPH.localScale.x);
 
 		// Saved on disk: the level passed with its stars and score, the next one to play.
 		GameWorld.Boot(keepData: true);
@@ -50,10 +63,59 @@ public class LevelEndTests
 		Assert.Equal(0, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 		Assert.False(LevelT2.Get<IGPGoalChecker>(level).check());
 		Assert.Equal(new[] { "MOVES_RUN_OUT_PANEL_V3" }, panels);
+		Assert.NotNull(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/MOVES_RUN_OUT_PANEL_V3").GetComponent<MovesRunOutPanelView>());
 
 		LevelT2.Get<PlayerGaveUpSignal>(level).Dispatch();
 		PlayerLoop.Run(30);
 		Assert.Equal(GameEventsFlags.PLAYER_SURREND, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
 		Assert.NotEqual(GameConstants.LevelProgressState.PASSED, GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(14).LevelState);
+	}
+
+	[Fact]
+	public void FullBoardAndTimeRunOutShowTheirPanels()
+	{
+		GameWorld.Boot();
+		LevelT2.Settings(17, GameplayMode.MOVES, 10, 1000);
+		MVCSContext level = LevelT2.Start(17);
+		List<string> panels = new List<string>();
+		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").AddListener(name => panels.Add(name));
+		// Nine numes and no trip: the board is full, it falls away and its panel comes.
+		LevelT2.Side(level, 0, GameColors.RED, 1, GameColors.BLUE, 2, GameColors.RED, 3);
+		LevelT2.Side(level, 1, GameColors.BLUE, 1, GameColors.RED, 2, GameColors.BLUE, 3);
+		LevelT2.Side(level, 2, GameColors.RED, 1, GameColors.BLUE, 2, GameColors.RED, 3);
+		LevelT2.Move(level);
+		Assert.Equal(GameEventsFlags.BOARD_IS_FULL, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
+		Assert.Equal(new[] { "BOARD_FULL_PANEL_V2" }, panels);
+		Assert.NotNull(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/BOARD_FULL_PANEL_V2").GetComponent<BoardFullPanelView>());
+
+		// A time level: the clock starts when the start info panel leaves, and its end shows the time panel.
+		GameWorld.Boot();
+		LevelT2.Settings(18, GameplayMode.TIME, 3, 1000);
+		level = LevelT2.Start(18);
+		panels.Clear();
+		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").AddListener(name => panels.Add(name));
+		LevelT2.Get<StartGameInfoPanelExitFromSceneDDDSignal>(level).Dispatch();
+		PlayerLoop.RunFor(2);
+		Assert.False(LevelT2.Get<ITimeModel>(level).IsTimeOver());
+		Assert.Empty(panels);
+		PlayerLoop.RunFor(2);
+		Assert.True(LevelT2.Get<ITimeModel>(level).IsTimeOver());
+		Assert.Equal(GameEventsFlags.TIME_RUN_OUT, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
+		Assert.Equal(new[] { "UnatantumPanels/OnlyGPPanels/TIME_RUN_OUT_PANEL" }, panels);
+		Assert.NotNull(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponent<TimeRunOutPanelView>());
+	}
+
+	// The nume the gate shows: its body and face animators, as the gate's spawner puts it (the visual spawn chain is not in the bare scene).
+	static void NumeShownInTheGate()
+	{
+		GameObject nume = new GameObject("FullNume");
+		nume.transform.SetParent(GameObject.FindWithTag("Gate").transform);
+		nume.AddComponent<Animator>();
+		nume.AddComponent<BoxCollider2D>();
+		nume.AddComponent<FullNumeView>();
+		GameObject face = new GameObject("Body");
+		face.transform.SetParent(nume.transform);
+		face.AddComponent<Animator>();
+		face.AddComponent<ExpressionNumeManagerView>();
 	}
 }

@@ -3,6 +3,7 @@ using System.Linq;
 using ObreMex.Persistence;
 using Prime31;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // Job 11: lives, lost, refilled by the timer, refilled and lifted, the full-lives notification.
@@ -105,5 +106,97 @@ public class LivesTests
 
 		PlayerLoop.ApplicationPause(false);
 		Assert.False(EtceteraAndroid.scheduledNotifications.ContainsKey(id));
+	}
+
+	// A game with level 1 passed and level 2 to play, on the map.
+	static void BootOnTheMap(bool keepData = false)
+	{
+		GameWorld.Boot(keepData);
+		for (int level = 1; level <= 4; level++)
+		{
+			GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(level));
+			settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
+			settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
+			settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+		}
+		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(1, GameConstants.LevelProgressState.PASSED) { AchievedStars = 1 });
+		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
+		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		PlayerLoop.RunFor(2f);
+	}
+
+	static Text HeartNumber => GameObject.Find("LIVES_HEART_NOCU").GetComponentInChildren<Text>();
+
+	static LivesPanel_FB_VisualModeSetter LivesPanel => GameObject.Find("LIVES_PANEL_FB_NOCU")?.GetComponent<LivesPanel_FB_VisualModeSetter>();
+
+	// The big number of the panel: the digit spawned under its place, if any.
+	static string LivesNumberOnPanel => LivesPanel.livesQuantityPH.childCount == 0 ? null : LivesPanel.livesQuantityPH.GetChild(0).GetChild(0).GetChild(0).name.Replace("(Clone)", "");
+
+	[Fact]
+	public void WithNoLivesAPinOpensTheLivesPanelWhoseRefillAndLiftButtonsWork()
+	{
+		BootOnTheMap();
+		Assert.Equal("5", HeartNumber.text);
+		for (int i = 0; i < 5; i++) GameWorld.Get<DecreaseLivesDDDSignal>().Dispatch();
+		Assert.Equal("0", HeartNumber.text);
+
+		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().onTap();
+		PlayerLoop.Run(5);
+		Assert.Null(GameObject.Find("PREPLAY_PANEL_NOCU"));
+		LivesPanel_FB_VisualModeSetter panel = LivesPanel;
+		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", panel.transform.parent.name);
+		Assert.True(panel.brokenHeart.activeSelf);
+		Assert.False(panel.fullHeart.activeSelf);
+		Assert.Null(LivesNumberOnPanel);
+		Assert.Equal("30:00", panel.timeText.text);
+		Assert.True(panel.refillLivesButtonGO.activeSelf);
+		Assert.True(panel.livesLifterHeartRigidbody2D.gameObject.activeSelf);
+
+		// The panel follows the timer and the lives.
+		PlayerLoop.RunFor(2f);
+		GameWorld.Get<IncreaseLivesDDDSignal>().Dispatch();
+		PlayerLoop.Run(20);
+		Assert.Matches("^29:5[0-9]$", panel.timeText.text);
+		Assert.Equal("Cifra_1", LivesNumberOnPanel);
+		Assert.True(panel.fullHeart.activeSelf);
+
+		GameWorld.Get<IDiamondsModel>().Deposit(120);
+		panel.refillLivesButtonGO.GetComponent<RefillLivesButtonView>().onTap();
+		PlayerLoop.Run(20);
+		Assert.Equal(5, Lives.getCurrentLives());
+		Assert.Equal(111, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Equal("5", HeartNumber.text);
+		Assert.Equal("Cifra_5", LivesNumberOnPanel);
+		Assert.Equal("", panel.timeText.text);
+		Assert.False(panel.refillLivesButtonGO.activeSelf);
+
+		// The lift-lives heart opens the lift panel, whose buy button lifts the cap: the heart then goes.
+		panel.livesLifterHeartRigidbody2D.GetComponent<LiftLivesShowPanelButton>().onTap();
+		PlayerLoop.RunFor(1f);
+		GameObject.Find("LIFT_LIVES_PANEL_NOCU").GetComponentInChildren<LiftLivesLifetimeBuyButtonView>().onTap();
+		PlayerLoop.Run(20);
+		Assert.Equal(8, Lives.getMaxLives());
+		Assert.Equal(12, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Equal("8", HeartNumber.text);
+		Assert.Equal("Cifra_8", LivesNumberOnPanel);
+		Assert.False(panel.livesLifterHeartRigidbody2D.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void TheMapsHeartOpensTheLivesPanelFullWithoutTheLiftOnceBought()
+	{
+		GameWorld.Boot();
+		GameWorld.Get<LiftLivesPurchasedDDDSignal>().Dispatch();
+		BootOnTheMap(keepData: true);
+		Assert.Equal("8", HeartNumber.text);
+
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
+		PlayerLoop.Run(5);
+		LivesPanel_FB_VisualModeSetter panel = LivesPanel;
+		Assert.True(panel.fullHeart.activeSelf);
+		Assert.Equal("Cifra_8", LivesNumberOnPanel);
+		Assert.Equal("", panel.timeText.text);
+		Assert.False(panel.refillLivesButtonGO.activeSelf);
+		Assert.False(panel.livesLifterHeartRigidbody2D.gameObject.activeSelf);
 	}
 }

@@ -101,6 +101,72 @@ public class MagicToolsTests
 		Assert.Equal(available - 2, moves.getAvailableMoves());
 	}
 
+	[Fact]
+	public void ShoppedBoardToolsRerollEraseOrRepaintTheirBoxSideOrColumnSkippingFrozenBoxesAndCostOneEach()
+	{
+		IInjectionBinder level = StartLevel();
+		IMatrixNumes numes = level.GetInstance<IMatrixNumes>();
+		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
+		IBoosterModel[] models = { GameWorld.Get<IDiceModel>(), GameWorld.Get<IBalloonModel>(), GameWorld.Get<ISuperPaintbrushModel>(),
+			GameWorld.Get<IHotAirBalloonModel>(), GameWorld.Get<IBoomerangModel>(), GameWorld.Get<ISuperDiceModel>() };
+		foreach (IBoosterModel bought in models) bought.SetBoosterQuantity(1);
+
+		FillBoard(level);
+		NumeModel rolled = numes.getNume(0, 0);
+		Use<DiceView>(level, IDMagicTools.DICE, 0, 0);
+		Assert.Equal(rolled.Color, numes.getNume(0, 0).Color);
+		Assert.NotEqual(rolled.Number, numes.getNume(0, 0).Number);
+		Use<BalloonView>(level, IDMagicTools.BALLOON, 0, 1);
+		Assert.True(boxes.isBoxEmpty(0, 1));
+
+		// Side 1, with its last box frozen: the super paintbrush paints the side in the hit colour, the hot air balloon empties it.
+		FillBoard(level);
+		level.GetInstance<IMatrixFreeze>().freezeBox(1, 2, 9);
+		GameColors frozenColor = numes.getNume(1, 2).Color;
+		Use<SuperPaintBrushView>(level, IDMagicTools.SUPER_PAINTBRUSH, 1, 0);
+		Assert.Equal(new[] { GameColors.RED, GameColors.RED, frozenColor }, new[] { numes.getNume(1, 0).Color, numes.getNume(1, 1).Color, numes.getNume(1, 2).Color });
+		Use<HotAirBalloonView>(level, IDMagicTools.HOT_AIR_BALLOON, 1, 1);
+		Assert.Equal(new[] { true, true, false }, new[] { boxes.isBoxEmpty(1, 0), boxes.isBoxEmpty(1, 1), boxes.isBoxEmpty(1, 2) });
+
+		// Column 2 from side 0: the boomerang empties the column but the frozen box; the super dice gives side 2 the hit number.
+		FillBoard(level);
+		Use<BoomerangView>(level, IDMagicTools.BOOMERANG, 0, 2);
+		Assert.Equal(new[] { true, false, true }, new[] { boxes.isBoxEmpty(0, 2), boxes.isBoxEmpty(1, 2), boxes.isBoxEmpty(2, 2) });
+		Use<SuperDiceView>(level, IDMagicTools.SUPER_DICE, 2, 1);
+		Assert.Equal(new[] { 8, 8 }, new[] { numes.getNume(2, 0).Number, numes.getNume(2, 1).Number });
+
+		Assert.All(models, used => Assert.Equal(0, used.GetBoosterQuantity()));
+	}
+
+	[Fact]
+	public void ClawAndSwapperLetTheHeldNumeBeMovedOrSwappedByTheNumesOwnDropAndCostOneEach()
+	{
+		IInjectionBinder level = StartLevel();
+		IMatrixNumes numes = level.GetInstance<IMatrixNumes>();
+		(GameColors, int) At(IDBoxes id) => (numes.getNume(id).Color, numes.getNume(id).Number);
+		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
+		int available = moves.getAvailableMoves();
+		IBoosterModel[] models = { GameWorld.Get<IClawModel>(), GameWorld.Get<ISwapperModel>() };
+		foreach (IBoosterModel bought in models) bought.SetBoosterQuantity(1);
+		GameObject box1 = WithBoxView(PutNume(level, "Box1", GameColors.RED, 1));
+		GameObject box2 = WithBoxView(PutNume(level, "Box2", GameColors.BLUE, 2));
+		GameObject box3 = WithBoxView(GameObject.Find("Box3"));
+
+		// The claw makes the nume of Box1 draggable; let go over the empty Box3, it moves there.
+		Drop(level, Spawn<ClawView>(IDMagicTools.CLAW, shopped: true), box1);
+		Release(box1, box3);
+		Assert.True(level.GetInstance<IMatrixBoxes>().isBoxEmpty(0, 0));
+		Assert.Equal((GameColors.RED, 1), At(IDBoxes.BOX3));
+
+		// The swapper holds the nume of Box3; let go over Box2, the two numes change places.
+		Drop(level, Spawn<SwapperView>(IDMagicTools.SWAPPER, shopped: true), box3);
+		Release(box3, box2);
+		Assert.Equal(new[] { (GameColors.BLUE, 2), (GameColors.RED, 1) }, new[] { At(IDBoxes.BOX3), At(IDBoxes.BOX2) });
+
+		Assert.All(models, used => Assert.Equal(0, used.GetBoosterQuantity()));
+		Assert.Equal(available, moves.getAvailableMoves());
+	}
+
 	// ---- helpers: the level as the map starts it, and the scene parts that its prefab holds ----
 
 	internal static IInjectionBinder StartLevel()
@@ -133,7 +199,7 @@ public class MagicToolsTests
 		return child;
 	}
 
-	// A box of the board holding a nume, in the models and in the scene.
+	// A box of the board holding a nume, in the models and in the scene, as dropped there.
 	internal static GameObject PutNume(IInjectionBinder level, string boxName, GameColors color, int number)
 	{
 		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
@@ -151,9 +217,12 @@ public class MagicToolsTests
 			nume.AddComponent<Animator>();
 			nume.AddComponent<CollideManager>();
 			nume.AddComponent<BoxCollider2D>();
+			nume.AddComponent<DragElement>();
 			nume.AddComponent<FullNumeView>();
 			nume.SetActive(true);
+			nume.GetComponent<FullNumeView>().SubscribreToTouchEvents();
 			nume.GetComponent<FullNumeView>().InitInternalNumeModelAndSetGOName(model);
+			nume.GetComponent<FullNumeView>().closestGOCollided = box;
 		}
 		return box;
 	}
@@ -180,7 +249,42 @@ public class MagicToolsTests
 		level.GetInstance<MTColliderHubberSignal>().Dispatch(mt.movingMtTo);
 	}
 
-	// A tool prefab: its scripts, one child for the art, and a blank placeholder for each piece of art its view names.
+	// Every box full, no two numes of a side or a column alike: colour by column, number 1..9 by place.
+	static void FillBoard(IInjectionBinder level)
+	{
+		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
+		GameColors[] colors = { GameColors.RED, GameColors.BLUE, GameColors.GREEN };
+		for (int row = 0; row < 3; row++)
+			for (int col = 0; col < 3; col++)
+				PutNume(level, GONamesBijector.getGOBoxNameFromIDBox(boxes.getIDBoxFromMatrixCoordinates(row, col)), colors[col], 1 + row * 3 + col);
+	}
+
+	// A shopped tool dropped on the box at (row, col).
+	static void Use<TView>(IInjectionBinder level, IDMagicTools id, int row, int col) where TView : Component
+	{
+		string box = GONamesBijector.getGOBoxNameFromIDBox(level.GetInstance<IMatrixBoxes>().getIDBoxFromMatrixCoordinates(row, col));
+		Drop(level, Spawn<TView>(id, shopped: true), GameObject.Find(box));
+	}
+
+	// A board box with the view a landing nume resets the shadow of.
+	static GameObject WithBoxView(GameObject box)
+	{
+		if (GameObject.Find("BoxShadowsGO") == null) Child(LevelRoot(), "BoxShadowsGO").AddComponent<BoxShadows>();
+		box.AddComponent<tk2dSprite>();
+		box.AddComponent<BoxView>();
+		return box;
+	}
+
+	// The player lets go the nume of a box over another box.
+	static void Release(GameObject from, GameObject over)
+	{
+		FullNumeView nume = from.GetComponentInChildren<FullNumeView>();
+		nume.closestGOCollided = over;
+		nume.iCollided.Dispatch();
+		PlayerLoop.Run(30);
+	}
+
+	// A tool prefab: its scripts, its collider and rotator, one child for the art, and a blank placeholder for each piece of art its view names.
 	static GameObject ToolPrefab<TView>(string name) where TView : Component
 	{
 		Resources.Register("MagicToolsTests/" + name, go =>
@@ -191,6 +295,8 @@ public class MagicToolsTests
 			go.AddComponent<CollideManager>();
 			go.AddComponent<DragElement>();
 			go.AddComponent<CommonMTBehavior>();
+			go.AddComponent<CircleCollider2D>();
+			go.AddComponent<Rotator>();
 			go.AddComponent<TView>();
 			foreach (Component c in go.GetComponents<Component>())
 				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))

@@ -5,8 +5,8 @@ using Xunit;
 // Job 20: options, language, back button.
 public class OptionsTests
 {
-	[Fact]
-	public void OnTheMapTheBackButtonOffersToLeaveTheAppAndThenClosesThatPanel()
+	// A player past level 1 goes from the main screen to the map.
+	static void ToTheMap()
 	{
 		GameWorld.Boot();
 		for (int level = 1; level <= 4; level++)
@@ -20,6 +20,51 @@ public class OptionsTests
 		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
 		PlayerLoop.RunFor(2f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+	}
+
+	[Fact]
+	public void OnTheMapTheGearOpensTheOptionsWhoseButtonsSwitchTheMusicAndWhoseBackLeadsToTheMainScreen()
+	{
+		ToTheMap();
+		UnicoOptionPanelView panel = GameObject.Find("UnicoOptionPanel").GetComponent<UnicoOptionPanelView>();
+		UnicoLayerUnderPanelsView layer = GameObject.Find("UnicoLayerUnderPanels").GetComponent<UnicoLayerUnderPanelsView>();
+		GameObject musicOffBar = panel.BGM_ICON_ACTIVE.transform.GetChild(0).gameObject;
+		GameObject effectsOffBar = panel.FX_ICON_ACTIVE.transform.GetChild(0).gameObject;
+		Assert.False(musicOffBar.activeSelf);
+		Assert.False(effectsOffBar.activeSelf);
+
+		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
+		Assert.True(panel.IsOpened);
+		Assert.True(layer.myImage4Button.enabled);
+		Assert.True(GameObject.Find("OptionPanelEnter").GetComponent<AudioSource>().isPlaying);
+
+		// The music button switches the music off and shows its bar; the effects stay on.
+		panel.BGM_ICON_ACTIVE.GetComponent<BgmChangeVolumeActiveStateButtonMView>().onTap();
+		Assert.True(musicOffBar.activeSelf);
+		Assert.False(effectsOffBar.activeSelf);
+		Assert.False(GameObject.Find("Sigla").GetComponent<AudioSource>().isPlaying);
+
+		// Once the entry animation has ended (its animation event), a tap on the layer under it closes the panel.
+		panel.SendMessageUpwards("setAnimationStateToCompleted");
+		layer.onTap();
+		Assert.False(panel.IsOpened);
+		Assert.False(layer.myImage4Button.enabled);
+
+		// The panel's back button on the map goes back to the main screen.
+		panel.SendMessageUpwards("setAnimationStateToCompleted");
+		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
+		Assert.True(panel.IsOpened);
+		panel.SendMessageUpwards("setAnimationStateToCompleted");
+		panel.SettingsButtonGO.GetComponent<UnicoOptionBackButtonMView>().onTap();
+		Assert.False(panel.IsOpened);
+		PlayerLoop.RunFor(2f);
+		Assert.Equal(SceneType.MAIN_SCREEN, GameWorld.Get<IGameFlowModel>().CurrentScene);
+	}
+
+	[Fact]
+	public void OnTheMapTheBackButtonOffersToLeaveTheAppAndThenClosesThatPanel()
+	{
+		ToTheMap();
 
 		// What the checker sends when the device's back key is pressed.
 		AndroidBackButtonPressedDDDSignal back = GameWorld.Get<AndroidBackButtonPressedDDDSignal>();

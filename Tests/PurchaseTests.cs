@@ -55,6 +55,10 @@ public class PurchaseTests
 	{
 		IAP.reset();
 		GameWorld.Boot();
+		// Level 1 passed, so the play button leads to the map.
+		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
+		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		PlayerLoop.RunFor(2f);
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
 		int failed = 0, succeeded = 0;
@@ -65,9 +69,18 @@ public class PurchaseTests
 		PlayerLoop.Run(1);
 
 		Assert.Equal(new[] { "diamonds_tier1" }, IAP.purchaseAttempts);
-		Assert.Equal(new[] { "DrarofenPanels/OtherPanels/PURCHASE_DIAMONDS_PANEL" }, panels);
+		Assert.Equal(new[] { "UnatantumPanels/OtherPanels/PURCHASE_DIAMONDS_PANEL" }, panels);
 		Assert.Equal(1, failed);
 		Assert.Equal(0, succeeded);
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
+
+		// The map's purchase panel shows the failure and lets the player out.
+		IAPPPurchasePanelView panel = GameObject.Find("PURCHASE_DIAMONDS_PANEL").GetComponent<IAPPPurchasePanelView>();
+		GameObject failure = ObreMex.Utils.Networking.InternetCheckerRawWWW.InternetIsReachable ? panel.failedPurhcaseContent : panel.failedPurhcaseMaybenoInternetContent;
+		Assert.Equal(Vector3.one, panel.failedPurhcaseHeader.transform.localScale);
+		Assert.Equal(Vector3.one, failure.transform.localScale);
+		Assert.Equal(Vector3.zero, panel.waitingPurhcaseHeader.transform.localScale);
+		Assert.Equal(Vector3.zero, panel.succeededPurhcaseHeader.transform.localScale);
+		Assert.True(panel.exitButton.activeSelf);
 	}
 }

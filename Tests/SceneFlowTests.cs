@@ -37,7 +37,7 @@ public class SceneFlowTests
 		PlayerLoop.RunFor(2f);
 		Assert.Equal(SceneType.SERPE, Flow.CurrentScene);
 
-		GameWorld.Get<BraretraSelfieButtonInPanelPressedDDDSignal>().Dispatch(IDCharacters.MENTORE);
+		GameWorld.Get<BraretraSelfieButtonInPanelPressedDDDSignal>().Dispatch(IDCharacters.MR_BEEN_EVIL);
 		PlayerLoop.RunFor(2f);
 		Assert.True(Loaded("DalravoRootGO"));
 		Assert.Equal(SceneType.DALRAVO, Flow.CurrentScene);

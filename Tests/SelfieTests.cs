@@ -20,11 +20,6 @@ public class SelfieTests
 		PlayerLoop.RunFor(1f);
 		Assert.Equal(SceneType.DALRAVO, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Equal(IDCharacters.MR_BEEN_EVIL, GameWorld.Get<IBraretraInfoModel>().SelfieBoss);
-		// The scene's shooter, and its start command again: the context launches (StartSignal) before a
-		// shooter in the scene could register (gap left to the lead).
-		Shooter(GameObject.Find("DalravoRootGO(Clone)"));
-		GameWorld.Get<StartSignal>("DalravoRootGO").Dispatch();
-		PlayerLoop.Run(15);
 		WebCamTexture webcam = (WebCamTexture)GameObject.Find("Webcam").GetComponent<RawImage>().texture;
 		Assert.True(webcam.isPlaying);
 
@@ -35,13 +30,53 @@ public class SelfieTests
 		Assert.True(BraretraStorator.ExistSelfie(IDCharacters.MR_BEEN_EVIL));
 		Assert.True(BraretraStorator.ThrereIsNotification());
 
-		// In the collection the slot now shows the selfie and opens the viewer with it.
-		GameWorld.Get<UpdateBraretraSelfiePanelDDDSignal>().Dispatch();
+		// The shooter's exit button: back on the map, the scene gone.
+		GameObject.Find("BraretraSelfieManagerGO").GetComponent<BraretraSelfieManagerView>().BackToSerpeAfterShoot();
+		PlayerLoop.RunFor(1f);
+		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		Assert.Null(GameObject.Find("DalravoRootGO(Clone)"));
+
+		// In the collection the slot now shows the selfie and opens the viewer with it; its exit button closes it.
 		Assert.True(slot.coloredBraretraImage.activeSelf);
-		Texture2D viewed = null;
-		GameWorld.Get<EnterInBraretraViewerModeDDDSignal>("SerpeRootGO").AddListener((boss, texture, position) => viewed = texture);
 		slot.onTap();
-		Assert.NotNull(viewed);
+		PlayerLoop.RunFor(0.5f);
+		Assert.Equal(SceneType.BRARETRA_PICTURE_VIEWER, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		Assert.NotNull(GameObject.Find("BraretraViewerSwitcherGO").GetComponent<BraretraViewerSwitcherView>().transitionImage.texture);
+		GameObject.Find("BraretraViewerGO").GetComponentInChildren<BraretraViewerExitButtonView>().onTap();
+		PlayerLoop.RunFor(0.5f);
+		Assert.Equal(SceneType.MAP, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		Assert.Null(GameObject.Find("BraretraViewerSwitcherGO"));
+	}
+
+	[Fact]
+	public void FromABossLevelToTheShooterAndBackShowsTheLevelProgressOnTheMap()
+	{
+		GameWorld.Boot();
+		ToTheMap();
+		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(11, GameConstants.LevelProgressState.PLAYABLESTATE));
+		GameWorld.Get<PlayLevelButtonPressedDDDSignal>().Dispatch(10);
+		PlayerLoop.RunFor(2f);
+		Assert.NotNull(GameObject.Find("LevelBootRootGO(Clone)"));
+		int updatedPin = 0;
+		GameWorld.Get<UpdatePallinoVisualStateDDDSignal>("UIBootRootGO").AddListener(level => updatedPin = level);
+
+		// The level passed panel's selfie button, after replaying the boss level.
+		GameWorld.Get<BraretraButtonInGPPressedDDDSignal>().Dispatch(IDCharacters.MR_BEEN_EVIL, new LevelPlayedProgressInfoTO(true, 10, true, GameConstants.LevelProgressState.PASSED));
+		PlayerLoop.RunFor(1f);
+		Assert.Null(GameObject.Find("LevelBootRootGO(Clone)"));
+		Assert.Equal(SceneType.DALRAVO, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		WebCamTexture webcam = (WebCamTexture)GameObject.Find("Webcam").GetComponent<RawImage>().texture;
+		Assert.True(webcam.isPlaying);
+
+		// The back button before a shot leaves the scene; nothing is stored, the level's progress shows on the map.
+		GameWorld.Get<BraretraShooterGoBackDDDSignal>().Dispatch();
+		PlayerLoop.RunFor(1f);
+		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		Assert.Null(GameObject.Find("DalravoRootGO(Clone)"));
+		Assert.False(webcam.isPlaying);
+		Assert.False(BraretraStorator.ExistSelfie(IDCharacters.MR_BEEN_EVIL));
+		Assert.Equal(10, updatedPin);
+		Assert.Equal(IDCharacters.NoneCharacter, GameWorld.Get<IBraretraInfoModel>().SelfieBoss);
 	}
 
 	[Fact]
@@ -55,49 +90,6 @@ public class SelfieTests
 		Assert.False(slot.coloredBraretraImage.activeSelf);
 	}
 
-
-	// The selfie scene's shooter: buttons, shutter flash and the place the boss's selfie goes (blank art).
-	static void Shooter(GameObject root)
-	{
-		Resources.Register("Dalravo/J1_MrBeenSelfieGO", BossSelfiePrefab);
-		GameObject shooter = Child(root, "BraretraSelfieManagerGO");
-		shooter.SetActive(false);
-		BraretraSelfieManagerView view = shooter.AddComponent<BraretraSelfieManagerView>();
-		view.switchCameraButton = Child(shooter, "SwitchCameraButton");
-		view.preShootButtons = new[] { SelfieButton(shooter, "ShootButton") };
-		view.afterShootButtons = new[] { SelfieButton(shooter, "ShareButton"), SelfieButton(shooter, "RetakeButton") };
-		view.exitFromBraretraButton = SelfieButton(shooter, "ExitButton");
-		view.swipeArea = Child(shooter, "SwipeArea");
-		view.loadingBG = Child(shooter, "LoadingBG").AddComponent<SpriteRenderer>();
-		view.loadingIcon = Child(shooter, "LoadingIcon").AddComponent<tk2dSprite>();
-		view.dummyImageGO = Child(shooter, "DummyImage");
-		GameObject shutter = Child(shooter, "PhotoShutterEffect");
-		view.photoShutterEffect = shutter.AddComponent<PhotoShutterEffect>();
-		view.photoShutterEffect.fadeImage = Child(shutter, "FadeImage").AddComponent<Image>();
-		view.baseSelfiePH = Child(shooter, "BaseSelfiePH").transform;
-		shooter.SetActive(true);
-		PlayerLoop.Run(2);
-	}
-
-	static Animator SelfieButton(GameObject parent, string name)
-	{
-		GameObject button = Child(parent, name);
-		button.AddComponent<Button>();
-		return button.AddComponent<Animator>();
-	}
-
-	// A boss's selfie: the webcam picture beside the character, and its poses.
-	static void BossSelfiePrefab(GameObject go)
-	{
-		BossSelfie selfie = go.AddComponent<BossSelfie>();
-		GameObject webcam = Child(go, "Webcam");
-		webcam.AddComponent<RectTransform>();
-		webcam.AddComponent<RawImage>();
-		selfie.WebCamHelper = webcam.AddComponent<WebCamHelper>();
-		selfie.Webcam = webcam.AddComponent<WebCamToRawImage>();
-		selfie.BackgroundImage = Child(go, "BackgroundImage");
-		selfie.selfieStatesManagerView = go.AddComponent<SelfieStatesManagerView>();
-	}
 
 	static GameObject Child(GameObject parent, string name)
 	{

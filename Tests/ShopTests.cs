@@ -122,5 +122,64 @@ public class ShopTests
 		Assert.True(dice.BuyButton.gameObject.activeSelf);
 		Assert.Null(bar.GetChild(2).GetComponentInChildren<BaseShopMTCTRLView>());
 		Assert.Equal(UnlockUIInfMTShopPlaces.PLACE_3_UNLOCK_LEVEL.ToString(), bar.GetChild(2).GetComponentInChildren<Text>().text);
+
+		// A tool's counter in the bar shows its quantity in digits.
+		GameObject counter = new GameObject("BalloonQuantity");
+		counter.SetActive(false);
+		counter.transform.SetParent(bar);
+		QuantityIntTextUpdaterSprite digits = counter.AddComponent<QuantityIntTextUpdaterSprite>();
+		digits.quantity_PH = new GameObject("Quantity_PH").transform;
+		digits.quantity_PH.SetParent(counter.transform);
+		counter.AddComponent<BoosterQuantityView>().MtUpdateSignalToListen = IDMagicTools.BALLOON;
+		counter.SetActive(true);
+		GameWorld.Get<IBalloonModel>().SetBoosterQuantity(3);
+		Assert.Contains(digits.quantity_PH.GetComponentsInChildren<Transform>(), t => t.name.StartsWith("Cifra_3"));
+	}
+
+	// A label as the map's upper bar holds it: a text with its updater and the view.
+	static T Label<T>(string name) where T : Component
+	{
+		GameObject go = new GameObject(name);
+		go.transform.SetParent(GameObject.Find("ALL_SERPE_STUFF").transform);
+		go.AddComponent<Text>();
+		go.AddComponent<QuantityIntTextUpdater>();
+		return go.AddComponent<T>();
+	}
+
+	[Fact]
+	public void MapCountersFollowTheBalanceAndTheUpgradeLevelWhoseBuyingIsLeftUnfinished()
+	{
+		GameWorld.Boot();
+		// Level 1 passed, so the play button leads to the map.
+		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
+		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		PlayerLoop.RunFor(2f);
+		Text coins = Label<CoinsQuantityView>("CoinsQuantity").GetComponent<Text>();
+		Text diamonds = Label<DiamondsQuantityView>("DiamondsQuantity").GetComponent<Text>();
+		Text price = Label<Parti01LatoUpgradePriceView>("Parti01LatoUpgradePrice").GetComponent<Text>();
+		GameObject barGO = new GameObject("Parti01LatoLevelBar");
+		barGO.SetActive(false);
+		barGO.transform.SetParent(price.transform.parent);
+		Parti01LatoLevelBarView bar = barGO.AddComponent<Parti01LatoLevelBarView>();
+		bar.bars = new[] { new GameObject("Bar1"), new GameObject("Bar2"), new GameObject("Bar3") };
+		barGO.SetActive(true);
+		PlayerLoop.Run(1);
+		Assert.Equal(new[] { "0", "0", "11" }, new[] { coins.text, diamonds.text, price.text });
+		Assert.False(bar.bars[0].activeSelf);
+
+		GameWorld.Get<ICoinsModel>().Deposit(100);
+		GameWorld.Get<IDiamondsModel>().Deposit(7);
+		Assert.Equal(new[] { "100", "7" }, new[] { coins.text, diamonds.text });
+
+		// The upgrade is paid and raised, then the purchase stops where its author left it.
+		Parti01LatoUpgradeBuyButtonView upgrade = price.gameObject.AddComponent<Parti01LatoUpgradeBuyButtonView>();
+		PlayerLoop.Run(1);
+		Assert.Throws<System.NotImplementedException>(() => upgrade.onTap());
+		Assert.Equal(new[] { "89", "12" }, new[] { coins.text, price.text });
+		Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(bar.bars, b => b.activeSelf));
+
+		GameWorld.Get<IParti01LatoUpgradeModel>().setPowerLevel(3);
+		Assert.Equal("0", price.text);
+		Assert.True(System.Array.TrueForAll(bar.bars, b => b.activeSelf));
 	}
 }

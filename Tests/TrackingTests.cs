@@ -94,6 +94,34 @@ public class TrackingTests
 	}
 
 	[Fact]
+	public void DebugButtonsPassAndResetTheLevelProgressAndWipeTheSavedGame()
+	{
+		GameWorld.Boot();
+		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
+		// The map's buttons, with the map of the first levels shown.
+		for (int level = 1; level <= 4; level++) LevelT2.Settings(level, GameplayMode.MOVES, 10, 1000);
+		GameWorld.Get<FromMainScreenToSerpeOperationsSignal>("UIBootRootGO").Dispatch();
+		PlayerLoop.RunFor(2f);
+		LevelProgressTestView levels = Place<LevelProgressTestView>("CrossCStuffBootRootGO");
+		PlayerLoop.Run(1);
+		levels.PassCTP();
+		levels.PassCTP();
+		Assert.Equal(3, progress.CtpLevelNumber);
+		Assert.Equal(3, progress.GetLevelProgressInfo(2).AchievedStars);
+		levels.ResetLevelProgresses();
+		Assert.Equal(1, progress.CtpLevelNumber);
+		Assert.Equal(GameConstants.LevelProgressState.Locked, progress.GetLevelProgressInfo(2).LevelState);
+
+		// Resetting the game also wipes what the default region keeps, such as the music switched off.
+		levels.PassCTP();
+		GameWorld.Get<BgmChangeVolumeActiveStateSignal>().Dispatch();
+		Assert.True(ObreMex.Persistence.DeepSaver.Load(out bool _, "bgmstate"));
+		Place<ResetGameButtonView>("CrossCStuffBootRootGO").onTap();
+		Assert.Equal(1, progress.CtpLevelNumber);
+		Assert.False(ObreMex.Persistence.DeepSaver.Load(out bool _, "bgmstate"));
+	}
+
+	[Fact]
 	public void GodButtonsAddFakeLifeMessagesGrantASpinShowTheZoneOfTheSceneAndSwapTheCheckedSites()
 	{
 		GameWorld.Boot();

@@ -322,10 +322,10 @@ public class UtilitiesTests
 	{
 		GameWorld.Boot();
 		IMagicToolsSettingsManager tools = Level().injectionBinder.GetInstance<IMagicToolsSettingsManager>();
-		tools.ActiveSingleMT(IDMagicTools.FREEZE, 0.1f);
+		tools.ActiveSingleMT(IDMagicTools.FREEZE_ONE_NUME, 0.1f);
 		SpawnRate<IDMagicTools>[] rates = tools.GetMTSpawnRates();
 		Assert.Equal(10, rates.Length);
-		Assert.Equal(IDMagicTools.FREEZE, rates[0].Element);
+		Assert.Equal(IDMagicTools.FREEZE_ONE_NUME, rates[0].Element);
 		Assert.All(rates, r => Assert.Equal(0.1f, r.Rate, 0.0001f));
 		tools.DeactiveSingleMT(IDMagicTools.DICE);
 		Assert.DoesNotContain(tools.GetMTSpawnRates(), r => r.Element == IDMagicTools.DICE);

@@ -277,6 +277,7 @@ public class BaseLevelContext : AlphaContext {
         mediationBinder.Bind<CestinoManagerView>().To<CestinoManagerMediator>();
         mediationBinder.Bind<ShowBuyCestinoPanelView>().To<ShowBuyCestinoPanelMediator>();
         commandBinder.Bind<UseCestinoPowerSignal>().To<UseCestinoPowerCommand>();
+        commandBinder.Bind<CestinoUsageBoosterUseSignal>().To<CestinoUsageBoosterUseCommand>();
         injectionBinder.Bind<CestinoUsedDDDSignal>().ToSingleton();
         injectionBinder.Bind<ElementCollidedWithCestinoInvisibleBuyButtonDDDSignal>().ToSingleton();
 
@@ -286,6 +287,7 @@ public class BaseLevelContext : AlphaContext {
         mediationBinder.Bind<ShowBuyGuantoPanelView>().To<ShowBuyGuantoPanelMediator>();
         injectionBinder.Bind<IGuantoModel>().To<GuantoModel>().ToSingleton();
         commandBinder.Bind<AnElementFromGuantoWasUsedSignal>().To<AnElementFromGuantedWasUsedCommand>();
+        commandBinder.Bind<GuantoUsageBoosterUseSignal>().To<GuantoUsageBoosterUseCommand>();
         injectionBinder.Bind<AnElementIsBeingGuantedDDDSignal>().ToSingleton();
         injectionBinder.Bind<ElementCollidedWithGuantoInvisibleBuyButtonDDDSignal>().ToSingleton();
 
@@ -573,7 +575,10 @@ public class BaseLevelContext : AlphaContext {
         commandBinder.Bind <ClearBoardImmediateUseSignal>().To<ClearBoardImmediateUseCommand>();
         injectionBinder.Bind <ClearBoardUseVisuallySignal>().ToSingleton();
         commandBinder.Bind <ExtraMovesBoosterPostPurchaseSignal>().To<ExtraMovesBoosterPostPurchaseCommand>();
+        commandBinder.Bind <ExtraMovesBoosterImmediateUseSignal>().To<ExtraMovesBoosterImmediatePurchaseCommand>();
         mediationBinder.Bind<ClearBoardPowerView>().To<ClearBoardPowerMediator>();
+        mediationBinder.Bind<ClearBoardBoosterQuantityView>().To<ClearBoardBoosterQuantityMediator>();
+        commandBinder.Bind<ClearBoardBoosterUseSignal>().To<ClearBoardBoosterUseCommand>();
         commandBinder.Bind<ShowDynamicBoosterBuyPanelSignal>().To<ShowDynamicBoosterBuyPanelCommand>();
     }
 
@@ -922,6 +927,7 @@ public class BaseLevelContext : AlphaContext {
 
         mediationBinder.Bind<MTShopCTRLPutterView>().To <MTShopCTRLPutterMediator>();
         mediationBinder.Bind<BaseShopMTCTRLView>().To <BaseMTShopCTRLMediator>();
+        mediationBinder.Bind<BoosterQuantityView>().To <BoosterQuantityMediator>();
 
         commandBinder.Bind<SetMTShopInLogicSignal>().To<SetMTShopInLogicCommand>();
         commandBinder.Bind<DispatchBoostersQuantitySignal>().To<DispatchBoostersQuantityCommand>();
@@ -930,9 +936,18 @@ public class BaseLevelContext : AlphaContext {
 
     void EconomyInGPBindings () {
         mediationBinder.Bind<EconomyInGpShowerView>().To <EconomyInGpShowerMediator> ();
+        mediationBinder.Bind<CoinsQuantityView>().To <CoinsQuantityMediator> ();
+        mediationBinder.Bind<DiamondsQuantityView>().To <DiamondsQuantityMediator> ();
+        mediationBinder.Bind<IAPPPurchasePanelView>().To <IAPPPurchasePanelMediator> ();
     }
 
     void OptionsPanelBindings () {
+        mediationBinder.Bind<UnicoOptionPanelView>().To<UnicoOptionPanelMediator>();
+        mediationBinder.Bind<UnicoLayerUnderPanelsView>().To<UnicoLayerUnderPanelsMediator>();
+        mediationBinder.Bind<BgmDeactivationBarView>().To<BgmDeactivationBarMediator>();
+        mediationBinder.Bind<SoundFxDeactivationBarView>().To<SoundFxDeactivationBarMediator>();
+        commandBinder.Bind<InitializeBgmToggleStateSignal>().To<InitializeBgmToggleSateCommand>();
+        commandBinder.Bind<InitializeSoundFxToggleStateSignal>().To<InitializeSoundFxToggleStateCommand>();
     }
 
     void DynamicSceneLoadingBindings () {

@@ -16,7 +16,7 @@ public class BoosterIDsBijector {
 		IDBoosterInGp idBoosterInGp = IDBoosterInGp.BALLOON;
 
 		switch (idMagicTools) {
-			case IDMagicTools.PAINT_BRUSH:
+			case IDMagicTools.PAINTBRUSH:
 				idBoosterInGp = IDBoosterInGp.PAINT_BRUSH;
 				break;
 

@@ -23,11 +23,11 @@ public class BossPowerRuleBijector : IBossPowerRuleBijector {
     [PostConstruct]
     public void PostConstruct() {
         dictPowerRules = new Dictionary<IDMagicTools, IBossPowerRule> {
-            {IDMagicTools.BRUSH, paintbrushBossPowerRule},
-            {IDMagicTools.DADO, diceBossPowerRule},
-            {IDMagicTools.PALLONCINO, balloonBossPowerRule},
-            {IDMagicTools.FREEZE_NUME, freezeOneNumeBossPowerRule},
-            {IDMagicTools.FREEZE_FASCIA, FreezeSideBossPowerRule}
+            {IDMagicTools.PAINTBRUSH, paintbrushBossPowerRule},
+            {IDMagicTools.DICE, diceBossPowerRule},
+            {IDMagicTools.BALLOON, balloonBossPowerRule},
+            {IDMagicTools.FREEZE_ONE_NUME, freezeOneNumeBossPowerRule},
+            {IDMagicTools.FREEZE_SIDE, FreezeSideBossPowerRule}
         };
     }
     

@@ -83,6 +83,9 @@ public class CrossCStuffContext : UberContext
 		// trigger these commands.
 		commandBinder.Bind<UpdateSerpeCauseDataSynchedSignal>().To<UpdateSerpeCauseDataSynchedCommand>();
 		commandBinder.Bind<UpdatePinLevelPositionSignal>().To<UpdatePinLevelPositionCommand>();
+		commandBinder.Bind<ResetLevelProgressSignal>().To<ResetLevelProgressCommand>();
+		commandBinder.Bind<ResetGameDataSignal>().To<ResetGameDataCommand>();
+		injectionBinder.Bind<ITrippyComponentsTogglerModel>().To<TrippyComponentsTogglerModel>().ToSingleton().CrossContext();
 		TrippyWheelBindings();
 		injectionBinder.Bind<DoubleGPEarnedCoinsDDDSignal>().ToSingleton().CrossContext();
 	}

@@ -39,17 +39,17 @@ public class HighlightPoliciesBijector : IHighlightPoliciesBijector
 	public void Postor()
 	{
 		policyTable = new Dictionary<IDMagicTools,IHighlightPolicy>();
-		policyTable.Add (IDMagicTools.paintbrush, paintbrushHighlightPolicy);
-		policyTable.Add (IDMagicTools.dice, diceHighlightPolicy);
-		policyTable.Add (IDMagicTools.superpaintbrush, superPaintbrushHighlightPolicy);
-		policyTable.Add (IDMagicTools.superdice, superDiceHighlightPolicy);
-		policyTable.Add (IDMagicTools.balloon, balloonHighlightPolicy);
-		policyTable.Add (IDMagicTools.hotairballoon, hotAirBalloonHighlightPolicy);
-		policyTable.Add (IDMagicTools.boomerang, boomerangHighlightPolicy);
-		policyTable.Add (IDMagicTools.claw, clawHighlightPolicy);
-		policyTable.Add (IDMagicTools.swapper, swapperHighlightPolicy);
-		policyTable.Add (IDMagicTools.freezeonenume, freezeOneNumeHighlightPolicy);
-		policyTable.Add (IDMagicTools.freezeside, freezeSideHighlightPolicy);
+		policyTable.Add (IDMagicTools.PAINTBRUSH, paintbrushHighlightPolicy);
+		policyTable.Add (IDMagicTools.DICE, diceHighlightPolicy);
+		policyTable.Add (IDMagicTools.SUPER_PAINTBRUSH, superPaintbrushHighlightPolicy);
+		policyTable.Add (IDMagicTools.SUPER_DICE, superDiceHighlightPolicy);
+		policyTable.Add (IDMagicTools.BALLOON, balloonHighlightPolicy);
+		policyTable.Add (IDMagicTools.HOT_AIR_BALLOON, hotAirBalloonHighlightPolicy);
+		policyTable.Add (IDMagicTools.BOOMERANG, boomerangHighlightPolicy);
+		policyTable.Add (IDMagicTools.CLAW, clawHighlightPolicy);
+		policyTable.Add (IDMagicTools.SWAPPER, swapperHighlightPolicy);
+		policyTable.Add (IDMagicTools.FREEZE_ONE_NUME, freezeOneNumeHighlightPolicy);
+		policyTable.Add (IDMagicTools.FREEZE_SIDE, freezeSideHighlightPolicy);
 
 	}
 

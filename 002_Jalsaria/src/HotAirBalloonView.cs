@@ -88,7 +88,7 @@ public class HotAirBalloonView : View
 
 	public void init()
 	{
-		this.commonMtBehavior.IdMagicTool = IDMagicTools.MT4;
+		this.commonMtBehavior.IdMagicTool = IDMagicTools.HOT_AIR_BALLOON;
 		this.mtUsageSpecialArea = GameObject.Find("MT_USAGE_SPECIAL_AREA_PH");
 	}
 

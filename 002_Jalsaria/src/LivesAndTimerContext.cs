@@ -45,6 +45,9 @@ public class LivesAndTimerContext : UberContext
         commandBinder.Bind<RefillLivesSignal>().To<RefillLivesCommand>();
 
         injectionBinder.Bind<LiftLivesPurchasedDDDSignal>().ToSingleton().CrossContext();
+
+        injectionBinder.Bind<UpdateLivesVisualStatePleaseSignal>().ToSingleton().CrossContext();
+        commandBinder.Bind<UpdateLivesVisualStatePleaseSignal>().To<UpdateLivesVisualStatePleaseCommand>();
     }
 
     private void timerLivesBindings()

@@ -53,15 +53,15 @@ public class MTSpawnRulesBijector : IMTSpawnRulesBijector {
         this.dictSpawnRules = new Dictionary<IDMagicTools, IMTSpawnRule>();
         this.dictSpawnRules.Add(IDMagicTools.PAINTBRUSH, this.PaintbrushSpawnRule);
         this.dictSpawnRules.Add(IDMagicTools.DICE, this.DiceSpawnRule);
-        this.dictSpawnRules.Add(IDMagicTools.HOTBALLOON, this.BalloonSpawnRule);
-        this.dictSpawnRules.Add(IDMagicTools.ERASEDIMAGINARYMT, EraseOneSideSpawnRule);
+        this.dictSpawnRules.Add(IDMagicTools.BALLOON, this.BalloonSpawnRule);
+        this.dictSpawnRules.Add(IDMagicTools.HOT_AIR_BALLOON, EraseOneSideSpawnRule);
         this.dictSpawnRules.Add(IDMagicTools.BOOMERANG, this.BoomerangSpawnRule);
         this.dictSpawnRules.Add(IDMagicTools.CLAW, this.ClawSpawnRule);
         this.dictSpawnRules.Add(IDMagicTools.SWAPPER, this.SwapperSpawnRule);
-        this.dictSpawnRules.Add(IDMagicTools.FREEZE, this.FreezeOneNumeSpawnRule);
-        this.dictSpawnRules.Add(IDMagicTools.FREEZEIMAGINARYMT, FreezeOneSideSpawnRule);
-        this.dictSpawnRules.Add(IDMagicTools.SUPERDICE, this.SuperDiceSpawnRule);
-        this.dictSpawnRules.Add(IDMagicTools.SUPERPAINTBRUSH, this.SuperPaintbrushSpawnRule);
+        this.dictSpawnRules.Add(IDMagicTools.FREEZE_ONE_NUME, this.FreezeOneNumeSpawnRule);
+        this.dictSpawnRules.Add(IDMagicTools.FREEZE_SIDE, FreezeOneSideSpawnRule);
+        this.dictSpawnRules.Add(IDMagicTools.SUPER_DICE, this.SuperDiceSpawnRule);
+        this.dictSpawnRules.Add(IDMagicTools.SUPER_PAINTBRUSH, this.SuperPaintbrushSpawnRule);
     }
 
     #endregion

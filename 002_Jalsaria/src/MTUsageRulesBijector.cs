@@ -49,21 +49,21 @@ public class MTUsageRulesBijector : IMTUsageRulesBijector
 	public void Postor()
 	{
 		dictUsageRules = new Dictionary<IDMagicTools, IMTUsageRule>();
-		dictUsageRules.Add(IDMagicTools.paintbrush, paintbrushUsageRule);
-		dictUsageRules.Add(IDMagicTools.dice, diceUsageRule);
+		dictUsageRules.Add(IDMagicTools.PAINTBRUSH, paintbrushUsageRule);
+		dictUsageRules.Add(IDMagicTools.DICE, diceUsageRule);
 
-		dictUsageRules.Add(IDMagicTools.superpaintbrush, superPaintbrushUsageRule);
-		dictUsageRules.Add(IDMagicTools.superdice, superDiceUsageRule);
+		dictUsageRules.Add(IDMagicTools.SUPER_PAINTBRUSH, superPaintbrushUsageRule);
+		dictUsageRules.Add(IDMagicTools.SUPER_DICE, superDiceUsageRule);
 
-		dictUsageRules.Add(IDMagicTools.balloon, balloonUsageRule);
-		dictUsageRules.Add(IDMagicTools.hotairballoon, hotAirBalloonUsageRule);
+		dictUsageRules.Add(IDMagicTools.BALLOON, balloonUsageRule);
+		dictUsageRules.Add(IDMagicTools.HOT_AIR_BALLOON, hotAirBalloonUsageRule);
 
-		dictUsageRules.Add(IDMagicTools.boomerang, boomerangUsageRule);
-		dictUsageRules.Add(IDMagicTools.claw, clawUsageRule);
+		dictUsageRules.Add(IDMagicTools.BOOMERANG, boomerangUsageRule);
+		dictUsageRules.Add(IDMagicTools.CLAW, clawUsageRule);
 
-		dictUsageRules.Add(IDMagicTools.swapper, swapperUsageRule);
-		dictUsageRules.Add(IDMagicTools.freezeonenume,freezeOneNumeUsageRule);
-		dictUsageRules.Add(IDMagicTools.freezeside,freezeSideUsageRule);
+		dictUsageRules.Add(IDMagicTools.SWAPPER, swapperUsageRule);
+		dictUsageRules.Add(IDMagicTools.FREEZE_ONE_NUME,freezeOneNumeUsageRule);
+		dictUsageRules.Add(IDMagicTools.FREEZE_SIDE,freezeSideUsageRule);
 
 	}
 

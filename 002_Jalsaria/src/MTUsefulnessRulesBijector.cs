@@ -43,15 +43,15 @@ public class MTUsefulnessRulesBijector : IMTUsefulnessRulesBijector {
 		// construction.
 		dictUsefulnessRules.Add(IDMagicTools.PAINTBRUSH, paintbrushUsefulnessRule);
 		dictUsefulnessRules.Add(IDMagicTools.DICE, diceUsefulnessRule);
-		dictUsefulnessRules.Add(IDMagicTools.SUPERPAINTBRUSH, superPaintbrushUsefulnessRule);
-		dictUsefulnessRules.Add(IDMagicTools.SUPERDICE, superDiceUsefulnessRule);
+		dictUsefulnessRules.Add(IDMagicTools.SUPER_PAINTBRUSH, superPaintbrushUsefulnessRule);
+		dictUsefulnessRules.Add(IDMagicTools.SUPER_DICE, superDiceUsefulnessRule);
 		dictUsefulnessRules.Add(IDMagicTools.BALLOON, balloonUsefulnessRule);
-		dictUsefulnessRules.Add(IDMagicTools.HOTAIRBALLOON, hotAirBalloonUsefulnessRule);
+		dictUsefulnessRules.Add(IDMagicTools.HOT_AIR_BALLOON, hotAirBalloonUsefulnessRule);
 		dictUsefulnessRules.Add(IDMagicTools.BOOMERANG, boomerangUsefulnessRule);
-		dictUsefulnessRules.Add(IDMagicTools.ARTIGLIO, clawUsefulnessRule);
+		dictUsefulnessRules.Add(IDMagicTools.CLAW, clawUsefulnessRule);
 		dictUsefulnessRules.Add(IDMagicTools.SWAPPER, swapperUsefulnessRule);
-		dictUsefulnessRules.Add(IDMagicTools.FREEZEONENUME, freezeOneNumeUsefulnessRule);
-		dictUsefulnessRules.Add(IDMagicTools.FREEZESIDE, freezeSideUsefulnessRule);
+		dictUsefulnessRules.Add(IDMagicTools.FREEZE_ONE_NUME, freezeOneNumeUsefulnessRule);
+		dictUsefulnessRules.Add(IDMagicTools.FREEZE_SIDE, freezeSideUsefulnessRule);
 	}
 
 	/// <summary>

@@ -72,19 +72,19 @@ public class MagicToolsSettingsManager : IMagicToolsSettings, IMagicToolsSetting
     }
 
     /// <summary>
-    /// FREEZE and FREEZEIMAGINARYMT are not in the default set, though they have spawn rules.
+    /// FREEZE_ONE_NUME and FREEZE_SIDE are not in the default set, though they have spawn rules.
     /// </summary>
     private void MtsDefaultSet()
     {
         this.spawnRatesManager.AddElement(IDMagicTools.PAINTBRUSH);
         this.spawnRatesManager.AddElement(IDMagicTools.DICE);
-        this.spawnRatesManager.AddElement(IDMagicTools.HOTBALLOON);
-        this.spawnRatesManager.AddElement(IDMagicTools.ERASEDIMAGINARYMT);
+        this.spawnRatesManager.AddElement(IDMagicTools.BALLOON);
+        this.spawnRatesManager.AddElement(IDMagicTools.HOT_AIR_BALLOON);
         this.spawnRatesManager.AddElement(IDMagicTools.BOOMERANG);
         this.spawnRatesManager.AddElement(IDMagicTools.CLAW);
         this.spawnRatesManager.AddElement(IDMagicTools.SWAPPER);
-        this.spawnRatesManager.AddElement(IDMagicTools.SUPERDICE);
-        this.spawnRatesManager.AddElement(IDMagicTools.SUPERPAINTBRUSH);
+        this.spawnRatesManager.AddElement(IDMagicTools.SUPER_DICE);
+        this.spawnRatesManager.AddElement(IDMagicTools.SUPER_PAINTBRUSH);
 
     }
 

@@ -30,6 +30,22 @@ public class SerpeContext : AlphaContext
 		mediationBinder.Bind<AllSerpeStuffView>().To<AllSerpeStuffMediator>();
 		mediationBinder.Bind<SerpeCanvasView>().To<SerpeCanvasMediator>();
 		mediationBinder.Bind<HighlightSerpeUISupView>().To<HighlightSerpeUISupMediator>();
+		mediationBinder.Bind<UnicoOptionPanelView>().To<UnicoOptionPanelMediator>();
+		mediationBinder.Bind<UnicoLayerUnderPanelsView>().To<UnicoLayerUnderPanelsMediator>();
+		mediationBinder.Bind<BgmDeactivationBarView>().To<BgmDeactivationBarMediator>();
+		mediationBinder.Bind<SoundFxDeactivationBarView>().To<SoundFxDeactivationBarMediator>();
+		commandBinder.Bind<InitializeBgmToggleStateSignal>().To<InitializeBgmToggleSateCommand>();
+		commandBinder.Bind<InitializeSoundFxToggleStateSignal>().To<InitializeSoundFxToggleStateCommand>();
+		mediationBinder.Bind<LivesQuantityView>().To<LivesQuantityMediator>();
+		mediationBinder.Bind<VisualTimerView>().To<VisualTimerMediator>();
+		mediationBinder.Bind<CoinsQuantityView>().To<CoinsQuantityMediator>();
+		mediationBinder.Bind<DiamondsQuantityView>().To<DiamondsQuantityMediator>();
+		mediationBinder.Bind<Parti01LatoLevelBarView>().To<Parti01LatoLevelBarMediator>();
+		mediationBinder.Bind<Parti01LatoUpgradePriceView>().To<Parti01LatoUpgradePriceMediator>();
+		mediationBinder.Bind<Parti02LatoLevelBarView>().To<Parti02LatoLevelBarMediator>();
+		mediationBinder.Bind<Parti02LatoUpgradePriceView>().To<Parti02LatoUpgradePriceMediator>();
+		mediationBinder.Bind<Parti03LatoLevelBarView>().To<Parti03LatoLevelBarMediator>();
+		mediationBinder.Bind<Parti03LatoUpgradePriceView>().To<Parti03LatoUpgradePriceMediator>();
 		
 		commandBinder.Bind<PlayerGaveUpSignal>().To<PlayerGaveUpCommand>();
 		
@@ -70,6 +86,10 @@ public class SerpeContext : AlphaContext
 		commandBinder.Bind<ShowPrePlayPanelDynamicSignal> ().To<ShowPrePlayPanelDynamicCommand> ();
 
 		commandBinder.Bind<ShowLivesPanelDynamicSignal> ().To<ShowLivesPanelDynamicCommand> ();
+		mediationBinder.Bind<LivesPanel_FB_View> ().To<LivesPanel_FB_Mediator> ();
+		mediationBinder.Bind<LivesPanelView> ().To<LivesPanelMediator> ();
+		mediationBinder.Bind<LiftLivesButtonShowerLogicView> ().To<LiftLivesButtonShowerLogicMediator> ();
+		mediationBinder.Bind<IAPPPurchasePanelView> ().To<IAPPPurchasePanelMediator> ();
 
 		commandBinder.Bind<ShowAskForReviewPanelSignal> ().To<ShowAskForReviewPanelCommand> ();
 	}

@@ -26,7 +26,7 @@ public class SwapperView : View
 	
 	public void init ()
 	{
-		this.commonMtBehavior.IdMagicTool = IDMagicTools.Swapper;
+		this.commonMtBehavior.IdMagicTool = IDMagicTools.SWAPPER;
 		numeDragElement = GetComponent<DragElement> ();
 	}
 

@@ -91,15 +91,15 @@ public static class UnlockRewardPanelsBijector
         // cestino and guantone panels are left out, so ContainsKey filters them.
         fromRPMTtoIDMTtable = new Dictionary<string, IDMagicTools>
         {
-            {PANEL_UNLOCK_REWARD_PAINTBRUSH,IDMagicTools.IdMagicTools_Paintbrush},
-            {PANEL_UNLOCK_REWARD_DICE,IDMagicTools.IdMagicTools_Dice},
-            {PANEL_UNLOCK_REWARD_BALLOON,IDMagicTools.IdMagicTools_Balloon},
-            {PANEL_UNLOCK_REWARD_CLAW,IDMagicTools.IdMagicTools_Claw},
-            {PANEL_UNLOCK_REWARD_SUPER_PAINTBRUSH,IDMagicTools.IdMagicTools_SuperPaintbrush},
-            {PANEL_UNLOCK_REWARD_SUPERDICE,IDMagicTools.IdMagicTools_SuperDice},
-            {PANEL_UNLOCK_REWARD_HOT_AIR_BALLOON,IDMagicTools.IdMagicTools_HotAirBalloon},
-            {PANEL_UNLOCK_REWARD_BOYMERANG,IDMagicTools.IdMagicTools_Boomerang},
-            {PANEL_UNLOCK_REWARD_SWAPPER,IDMagicTools.IdMagicTools_Swapper}
+            {PANEL_UNLOCK_REWARD_PAINTBRUSH,IDMagicTools.PAINTBRUSH},
+            {PANEL_UNLOCK_REWARD_DICE,IDMagicTools.DICE},
+            {PANEL_UNLOCK_REWARD_BALLOON,IDMagicTools.BALLOON},
+            {PANEL_UNLOCK_REWARD_CLAW,IDMagicTools.CLAW},
+            {PANEL_UNLOCK_REWARD_SUPER_PAINTBRUSH,IDMagicTools.SUPER_PAINTBRUSH},
+            {PANEL_UNLOCK_REWARD_SUPERDICE,IDMagicTools.SUPER_DICE},
+            {PANEL_UNLOCK_REWARD_HOT_AIR_BALLOON,IDMagicTools.HOT_AIR_BALLOON},
+            {PANEL_UNLOCK_REWARD_BOYMERANG,IDMagicTools.BOOMERANG},
+            {PANEL_UNLOCK_REWARD_SWAPPER,IDMagicTools.SWAPPER}
         };
     }
 }

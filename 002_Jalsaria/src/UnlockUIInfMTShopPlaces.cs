@@ -11,14 +11,14 @@ public class UnlockUIInfMTShopPlaces
     //table like dictionary for fast
     public static readonly Dictionary<IDMagicTools, int> mtSlotUnlockTable = new Dictionary<IDMagicTools, int>()
     {
-        {IDMagicTools.IdMagicTools_Paintbrush,4},
-        {IDMagicTools.IdMagicTools_Dice,5},
-        {IDMagicTools.IdMagicTools_Balloon,6},
-        {IDMagicTools.IdMagicTools_Claw,8},
-        {IDMagicTools.IdMagicTools_SuperPaintbrush,12},
-        {IDMagicTools.IdMagicTools_SuperDice,PLACE_3_UNLOCK_LEVEL},
-        {IDMagicTools.IdMagicTools_HotAirBalloon,22},
-        {IDMagicTools.IdMagicTools_Boomerang,28},
-        {IDMagicTools.IdMagicTools_Swapper,31},
+        {IDMagicTools.PAINTBRUSH,4},
+        {IDMagicTools.DICE,5},
+        {IDMagicTools.BALLOON,6},
+        {IDMagicTools.CLAW,8},
+        {IDMagicTools.SUPER_PAINTBRUSH,12},
+        {IDMagicTools.SUPER_DICE,PLACE_3_UNLOCK_LEVEL},
+        {IDMagicTools.HOT_AIR_BALLOON,22},
+        {IDMagicTools.BOOMERANG,28},
+        {IDMagicTools.SWAPPER,31},
     };
 }

@@ -85,6 +85,8 @@ public class NumberGOsCreator : MonoBehaviour
                 digits = PooledObjects.BlueDigits;
                 break;
             default:
+                // A colour without a digit set of its own is drawn with the white digits.
+                digits = PooledObjects.WhiteDigits;
                 break;
         }
 

@@ -29,7 +29,7 @@ using strange.extensions.command.impl;
 
     public override void Execute()
     {
-        showPanelSignal.Dispatch("DrarofenPanels/OtherPanels/PURCHASE_DIAMONDS_PANEL");
+        showPanelSignal.Dispatch("UnatantumPanels/OtherPanels/PURCHASE_DIAMONDS_PANEL");
 
         Retain();
 

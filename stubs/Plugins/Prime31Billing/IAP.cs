@@ -53,19 +53,36 @@ namespace Prime31
 			completionHandler(found);
 		}
 
+		/// <summary>Store answers not yet delivered; a new run of the engine drops them.</summary>
+		private static readonly List<Action> pendingAnswers = new List<Action>();
+
+		static IAP()
+		{
+			UnityEngine.PlayerLoop.OnFrame += DeliverAnswers;
+			UnityEngine.PlayerLoop.OnReset += pendingAnswers.Clear;
+		}
+
+		private static void DeliverAnswers()
+		{
+			Action[] answers = pendingAnswers.ToArray();
+			pendingAnswers.Clear();
+			foreach (Action answer in answers) answer();
+		}
+
 		/// <summary>
-		/// Unpaid: the purchase is cancelled unless a test approved this product id beforehand.
+		/// Unpaid: the purchase is cancelled unless a test approved this product id beforehand. As the store does,
+		/// the answer comes on a later frame, not within the call.
 		/// </summary>
 		public static void purchaseConsumableProduct(string productId, Action<bool, string> completionHandler)
 		{
 			purchaseAttempts.Add(productId);
 			if (approvedPurchases.Remove(productId))
 			{
-				completionHandler(true, string.Empty);
+				pendingAnswers.Add(() => completionHandler(true, string.Empty));
 			}
 			else
 			{
-				completionHandler(false, "Purchase cancelled: no store");
+				pendingAnswers.Add(() => completionHandler(false, "Purchase cancelled: no store"));
 			}
 		}
 	}
