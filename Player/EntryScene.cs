@@ -101,6 +101,26 @@ public static class EntryScene
 		numbers.AddComponent<NumberGOsCreator>().OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;
 		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel));
 		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", EndPanel<MovesRunOutPanelView>), Prefab("BOARD_FULL_PANEL_V2", EndPanel<BoardFullPanelView>), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel));
+		LevelsSettings();
+	}
+
+	// The data of the map's levels, on the objects the settings parser looks up by name: each a moves level with a plain
+	// number of moves and ascending star scores; generator, numbers and goal (the score) are the parser's defaults.
+	static void LevelsSettings()
+	{
+		GameObject levels = new GameObject("LevelsSettingsGO");
+		for (int level = 1; level <= 4; level++)
+		{
+			GameObject settings = Child(levels, InfoLevelName.PREFIX_LEVEL_SETTINGS_NAME + LevelsNameBijector.GetLevelNumberInString(level));
+			LevelSettingsMandatoryEditorSetter mandatory = settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
+			mandatory.GPMode = GameplayMode.MOVES;
+			mandatory.MovesOrSeconds = 20;
+			mandatory.ScoreStar1 = 1000;
+			mandatory.ScoreStar2 = 2000;
+			mandatory.ScoreStar3 = 3000;
+			settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
+			settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+		}
 	}
 
 	// The map: the pins of the first levels on the long screen, the level pin, the panels' spawn structure, the friends' footer.

@@ -138,15 +138,9 @@ public class BoostersTests
 	static IInjectionBinder StartTimeLevel(int seconds)
 	{
 		GameWorld.Boot();
-		GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(1));
-		LevelSettingsMandatoryEditorSetter mandatory = settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
+		LevelSettingsMandatoryEditorSetter mandatory = GameWorld.LevelSettings(1).GetComponent<LevelSettingsMandatoryEditorSetter>();
 		mandatory.GPMode = GameplayMode.TIME;
 		mandatory.MovesOrSeconds = seconds;
-		mandatory.ScoreStar1 = 1000;
-		mandatory.ScoreStar2 = 2000;
-		mandatory.ScoreStar3 = 3000;
-		settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
-		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
 		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(1);
 		PlayerLoop.Run(60);
 		return GameWorld.Context("LevelBootRootGO").injectionBinder;

@@ -17,7 +17,13 @@ public class CloudSyncTests
 		Store(new TrippyUserData { Id = "me", Ctp = 3, Coins = 777, Diamonds = 33, Version = 3, Progress = Scores(100, 2000) });
 		Store(new TrippyUserData { Id = "friend", Ctp = 3, Coins = 1, Diamonds = 1, Version = 1, Progress = Scores(50, 60) });
 
-		for (int level = 1; level <= 10; level++) LevelSettings(level);
+		for (int level = 1; level <= 10; level++)
+		{
+			LevelSettingsMandatoryEditorSetter mandatory = GameWorld.LevelSettings(level).GetComponent<LevelSettingsMandatoryEditorSetter>();
+			mandatory.ScoreStar1 = 100;
+			mandatory.ScoreStar2 = 1000;
+			mandatory.ScoreStar3 = 3000;
+		}
 		// On the map, where the pin shows the merged progress.
 		UnityEngine.GameObject.Find("FlowControllerGO").GetComponent<FlowControllerView>().fromMainScreenToSerpe();
 		UnityEngine.PlayerLoop.RunFor(2f);
@@ -93,18 +99,6 @@ public class CloudSyncTests
 		typeof(FbManager).GetProperty("LoggedUser").SetValue(null, new FbLoggedUser(id, id, id, id, new UnityEngine.Texture2D(1, 1), friends));
 		typeof(FbManager).GetField("_isLogged", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
 		typeof(FbManager).GetMethod("FireUserDataFetchedEvent", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-	}
-
-	// The level data the star count is read from: the setters on "LevelSettings_<number>".
-	static void LevelSettings(int level)
-	{
-		var settings = new UnityEngine.GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(level));
-		LevelSettingsMandatoryEditorSetter mandatory = settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
-		mandatory.ScoreStar1 = 100;
-		mandatory.ScoreStar2 = 1000;
-		mandatory.ScoreStar3 = 3000;
-		settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
-		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
 	}
 
 	static TrippyUserDataSyncherView FindView()

@@ -13,7 +13,7 @@ using UnityEngine.SceneManagement;
 
 public static class GameWorld
 {
-	public static readonly string DataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId);
+	public static readonly string DataPath = Path.Combine(AppContext.BaseDirectory, "TestData");
 
 	[ModuleInitializer]
 	internal static void UseOwnDataFolder()
@@ -69,5 +69,18 @@ public static class GameWorld
 	public static T Get<T>(string rootName = "CrossCStuffBootRootGO")
 	{
 		return Context(rootName).injectionBinder.GetInstance<T>();
+	}
+
+	/// <summary>The scene's data object of that level (the settings parser looks it up by name), else a new one with the three setters.</summary>
+	public static GameObject LevelSettings(int level)
+	{
+		string name = InfoLevelName.PREFIX_LEVEL_SETTINGS_NAME + LevelsNameBijector.GetLevelNumberInString(level);
+		GameObject settings = GameObject.Find(name);
+		if (settings != null) return settings;
+		settings = new GameObject(name);
+		settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
+		settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
+		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+		return settings;
 	}
 }

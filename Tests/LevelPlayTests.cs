@@ -76,20 +76,19 @@ public class LevelPlayTests
 // Shared by the level tests (jobs 4–6): the level's settings object and a level started from the map.
 internal static class LevelT2
 {
-	// The level data the parser looks up by name: the three setters on "LevelSettings_<number>".
+	// The level data the parser looks up by name: the three setters on "LevelSettings_<number>", the scene's if it has them.
 	public static GameObject Settings(int level, GameplayMode mode, int movesOrSeconds, int star1)
 	{
-		GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(level));
-		LevelSettingsMandatoryEditorSetter mandatory = settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
+		GameObject settings = GameWorld.LevelSettings(level);
+		LevelSettingsMandatoryEditorSetter mandatory = settings.GetComponent<LevelSettingsMandatoryEditorSetter>();
 		mandatory.GPMode = mode;
 		mandatory.MovesOrSeconds = movesOrSeconds;
 		mandatory.ScoreStar1 = star1;
 		mandatory.ScoreStar2 = star1 * 2;
 		mandatory.ScoreStar3 = star1 * 3;
-		LevelSettingsFacultativeEditorSetter facultative = settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
+		LevelSettingsFacultativeEditorSetter facultative = settings.GetComponent<LevelSettingsFacultativeEditorSetter>();
 		facultative.OVR_DefaultNumbers = true;
 		facultative.NumberSequence = new[] { 1, 2, 3 };
-		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
 		return settings;
 	}
 

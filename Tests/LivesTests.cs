@@ -112,13 +112,6 @@ public class LivesTests
 	static void BootOnTheMap(bool keepData = false)
 	{
 		GameWorld.Boot(keepData);
-		for (int level = 1; level <= 4; level++)
-		{
-			GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(level));
-			settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
-			settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
-			settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
-		}
 		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(1, GameConstants.LevelProgressState.PASSED) { AchievedStars = 1 });
 		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
 		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();

@@ -173,15 +173,7 @@ public class MagicToolsTests
 	{
 		GameWorld.Boot();
 		// The level's data, on the object the settings parser looks up by name: a moves level.
-		GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(1));
-		LevelSettingsMandatoryEditorSetter mandatory = settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
-		mandatory.GPMode = GameplayMode.MOVES;
-		mandatory.MovesOrSeconds = 10;
-		mandatory.ScoreStar1 = 1000;
-		mandatory.ScoreStar2 = 2000;
-		mandatory.ScoreStar3 = 3000;
-		settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
-		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+		GameWorld.LevelSettings(1).GetComponent<LevelSettingsMandatoryEditorSetter>().MovesOrSeconds = 10;
 		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(1);
 		PlayerLoop.Run(60);
 		return GameWorld.Context(LEVEL).injectionBinder;

@@ -12,13 +12,7 @@ public class MapTests
 	static void BootOnTheMap(int starsOfLevelOne)
 	{
 		GameWorld.Boot();
-		for (int level = 1; level <= 4; level++)
-		{
-			GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(level));
-			settings.AddComponent<LevelSettingsMandatoryEditorSetter>().ScoreStar1 = 100 * level;
-			settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
-			settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
-		}
+		for (int level = 1; level <= 4; level++) GameWorld.LevelSettings(level).GetComponent<LevelSettingsMandatoryEditorSetter>().ScoreStar1 = 100 * level;
 		Progress.SetLevelProgressInfo(new LevelResultInfo(1, GameConstants.LevelProgressState.PASSED) { AchievedStars = starsOfLevelOne });
 		Progress.SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
 		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();

@@ -9,13 +9,6 @@ public class OptionsTests
 	static void ToTheMap()
 	{
 		GameWorld.Boot();
-		for (int level = 1; level <= 4; level++)
-		{
-			GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(level));
-			settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
-			settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
-			settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
-		}
 		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
 		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
 		PlayerLoop.RunFor(2f);

@@ -62,11 +62,7 @@ public class TrackingTests
 		Assert.Equal("DICE", Last(FlurryAnalytics.loggedEvents, "BoosterUsed").parameters["Booster"]);
 		Assert.Equal(1, level.injectionBinder.GetInstance<ICurrentLevelTrackInfoModel>().NumberOfBoosterUsed);
 
-		// Level 1's settings object, as its level scene holds it: no boss target.
-		GameObject settings = new GameObject("LevelSettings_0001");
-		settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
-		settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
-		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+		// Level 1's settings, as the scene holds them: no boss target.
 		level.injectionBinder.GetInstance<TrackProgressionLevelSignal>().Dispatch(LevelPlayedResult.SUCCESSO, 1, new GPLevelDynamicInfo(3, 1200));
 		FlurryAnalytics.LoggedEvent ended = Last(FlurryAnalytics.endedTimedEvents, "LevelPlayed");
 		Assert.Equal("SUCCESSO", ended.parameters["Level state result"]);

@@ -10,13 +10,11 @@ public class TutorialTests
 	static MVCSContext StartTutorialLevel(params System.Action<TutEditorMomentView>[] moments)
 	{
 		GameWorld.Boot();
-		GameObject settings = new GameObject("LevelSettings_" + LevelsNameBijector.GetLevelNumberInString(1));
-		LevelSettingsMandatoryEditorSetter mandatory = settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
-		mandatory.GPMode = GameplayMode.MOVES;
+		GameObject settings = GameWorld.LevelSettings(1);
+		LevelSettingsMandatoryEditorSetter mandatory = settings.GetComponent<LevelSettingsMandatoryEditorSetter>();
 		mandatory.MovesOrSeconds = 10;
 		mandatory.ScoreStar1 = 100;
-		settings.AddComponent<LevelSettingsFacultativeEditorSetter>().IsTutorialLevel = true;
-		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+		settings.GetComponent<LevelSettingsFacultativeEditorSetter>().IsTutorialLevel = true;
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV1", go =>
 		{
 			for (int i = 0; i < moments.Length; i++)
