@@ -33,6 +33,7 @@ public static class EntryScene
 		foreach (string selfie in new[] { "J1_MrBeenSelfieGO", "J2_MoonieManSelfieGO", "J3_VampyManSelfieGO", "J4_JohnOneEyeSelfieGO", "J5_JustyManSelfieGO" })
 			Resources.Register("Dalravo/" + selfie, BossSelfiePrefab);
 		Resources.Register("UnatantumPanels/OnlyGPPanels/TIME_RUN_OUT_PANEL", EndPanel<TimeRunOutPanelView>);
+		Resources.Register("UnatantumPanels/OnlyGPPanels/START_GAME_INFO_TARGET_PANEL", go => { EndPanel<StartGameInfoPanelView>(go); go.GetComponent<StartGameInfoPanelView>().TargetInPreplayPutter = TargetPutter(go); });
 		Resources.Register("UnatantumPanels/OtherPanels/NO_INTERNET_CONNECTION_PANEL", go => { go.AddComponent<Animator>(); go.AddComponent<GeneralPanelAnimatorController>(); });
 		Resources.Register("GP_Resos/YouWinWord/YOU_WIN_WORD", go => { go.AddComponent<tk2dSprite>(); go.AddComponent<SingleTrippyWordView>(); });
 		Resources.Register("GP_Resos/HighlighArrow", go => { Child(go, "Arrow").AddComponent<tk2dSprite>(); go.AddComponent<HighlightArrowManagerView>(); });
@@ -261,14 +262,28 @@ public static class EntryScene
 		view.ActiveStars = new[] { Child(stars, "Star1"), Child(stars, "Star2"), Child(stars, "Star3") };
 		view.prePlayePanelPlayLevelButtonView = Child(panel, "PlayButton").AddComponent<PrePlayePanelPlayLevelButtonView>();
 		view.prePlayePanelPlayLevelButtonView.generalPanelAnimatorController = animatorController;
-		view.targetInPreplayPutter = Child(panel, "TargetPH").AddComponent<TargetInPreplayPutter>();
-		view.targetInPreplayPutter.ScoreTargetInPreplay = Prefab("ScoreTargetInPreplay", go =>
+		view.targetInPreplayPutter = TargetPutter(panel);
+		view.showTargetInfoPanelButtonInPreplay = Child(panel, "TargetInfoButton").AddComponent<ShowTargetInfoPanelButtonInPreplay>();
+	}
+
+	// The place a panel shows the level's target: the score target, or the boss to defeat (its face, one blank for all, and its name).
+	static TargetInPreplayPutter TargetPutter(GameObject panel)
+	{
+		TargetInPreplayPutter putter = Child(panel, "TargetPH").AddComponent<TargetInPreplayPutter>();
+		putter.ScoreTargetInPreplay = Prefab("ScoreTargetInPreplay", go =>
 		{
 			go.AddComponent<ScoreTargetInPreplaySetter>();
 			Child(go, "ScoreIcon");
 			Child(go, "ScoreText").AddComponent<UnityEngine.UI.Text>();
 		});
-		view.showTargetInfoPanelButtonInPreplay = Child(panel, "TargetInfoButton").AddComponent<ShowTargetInfoPanelButtonInPreplay>();
+		putter.BossTargetInPreplay = Prefab("BossTargetInPreplay", go =>
+		{
+			BossTargetDescriptionSetter boss = go.AddComponent<BossTargetDescriptionSetter>();
+			boss.Face_Ph = Child(go, "Face_PH").transform;
+			boss.MrBeenFace = boss.MoonieManFace = boss.VampyManFace = boss.JohnOneEyeFace = boss.JustyManFace = Prefab("BossFace", face => { });
+			boss.DescriptionText = Child(go, "DescriptionText").AddComponent<UnityEngine.UI.Text>();
+		});
+		return putter;
 	}
 
 	// The panel of a store purchase: waiting, failed and succeeded headers and contents, and the exit button.

@@ -141,8 +141,6 @@ public class BoostersTests
 		LevelSettingsMandatoryEditorSetter mandatory = GameWorld.LevelSettings(1).GetComponent<LevelSettingsMandatoryEditorSetter>();
 		mandatory.GPMode = GameplayMode.TIME;
 		mandatory.MovesOrSeconds = seconds;
-		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(1);
-		PlayerLoop.Run(60);
-		return GameWorld.Context("LevelBootRootGO").injectionBinder;
+		return LevelT2.Start(1).injectionBinder;
 	}
 }

@@ -69,7 +69,6 @@ public class BossTests
 		Assert.NotNull(Object.FindObjectOfType<BossOffensiveView>());
 		List<List<BossAttackParam>> attacks = new List<List<BossAttackParam>>();
 		LevelT2.Get<BossAttackInGraphicNowDDDSignal>(level).AddListener(attacks.Add);
-		LevelT2.Get<StartTurnDCDSignal>(level).Dispatch();
 
 		// Eight numes, no trip: one free box left. After the player's move the turn is the boss's.
 		LevelT2.Side(level, 0, GameColors.RED, 1, GameColors.BLUE, 2, GameColors.RED, 3);

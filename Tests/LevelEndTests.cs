@@ -14,7 +14,6 @@ public class LevelEndTests
 		MVCSContext level = LevelT2.Start(1);
 		NumeShownInTheGate();
 		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
-		LevelT2.Get<StartTurnDCDSignal>(level).Dispatch();
 		Assert.False(LevelT2.Get<IGPGoalChecker>(level).check());
 
 		// A colour trip of 300 points reaches the third star: the goal is reached at the end of the move.
@@ -94,7 +93,6 @@ public class LevelEndTests
 		level = LevelT2.Start(18);
 		panels.Clear();
 		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").AddListener(name => panels.Add(name));
-		LevelT2.Get<StartGameInfoPanelExitFromSceneDDDSignal>(level).Dispatch();
 		PlayerLoop.RunFor(2);
 		Assert.False(LevelT2.Get<ITimeModel>(level).IsTimeOver());
 		Assert.Empty(panels);

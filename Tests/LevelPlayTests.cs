@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
@@ -10,15 +12,23 @@ public class LevelPlayTests
 	{
 		GameWorld.Boot();
 		LevelT2.Settings(11, GameplayMode.MOVES, 10, 1000);
-		MVCSContext level = LevelT2.Start(11);
+		StringWriter log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		MVCSContext level;
+		try { level = LevelT2.Start(11); }
+		finally { Console.SetOut(console); }
+		Assert.DoesNotContain("Exception", log.ToString());
 		Assert.Equal(11, LevelT2.Get<ILevelSettings>(level).GetCurrentLevelNumber());
 		Assert.Equal(1000, LevelT2.Get<ILevelSettings>(level).GetScoreFor1Star());
 		Assert.True(LevelT2.Get<IGameTargets>(level).IsMovesLevel());
 		IMovesCounterModel moves = LevelT2.Get<IMovesCounterModel>(level);
 		Assert.Equal(10, moves.getAvailableMoves());
 
-		// The intro ends by starting the player's turn: an element comes in the gate.
-		LevelT2.Get<StartTurnDCDSignal>(level).Dispatch();
+		// The intro's start info panel showed the level's target and left on its timeout; the first turn put an element in the gate.
+		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/START_GAME_INFO_TARGET_PANEL");
+		Assert.Equal("1000", panel.GetComponentInChildren<ScoreTargetInPreplaySetter>().transform.GetChild(1).GetComponent<UnityEngine.UI.Text>().text);
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
 
 		LevelT2.Side(level, 0, GameColors.BLUE, 1, GameColors.BLUE, 2, GameColors.BLUE, 3);
@@ -92,12 +102,17 @@ internal static class LevelT2
 		return settings;
 	}
 
-	// The map's choice of a level: the level is built and its start commands run.
+	// The map's choice of a level: the level is built and its intro runs (start info panel in, out on its timeout)
+	// until the first turn has started.
 	public static MVCSContext Start(int level)
 	{
 		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(level);
-		PlayerLoop.Run(60);
-		return GameWorld.Context("LevelBootRootGO");
+		for (int frame = 0; frame < 60 && GameObject.Find("LevelBootRootGO(Clone)") == null; frame++) PlayerLoop.Step();
+		MVCSContext context = GameWorld.Context("LevelBootRootGO");
+		bool started = false;
+		Get<LevelStartedDDDSignal>(context).AddOnce(() => started = true);
+		for (int frame = 0; !started && frame < 300; frame++) PlayerLoop.Step();
+		return context;
 	}
 
 

@@ -174,9 +174,7 @@ public class MagicToolsTests
 		GameWorld.Boot();
 		// The level's data, on the object the settings parser looks up by name: a moves level.
 		GameWorld.LevelSettings(1).GetComponent<LevelSettingsMandatoryEditorSetter>().MovesOrSeconds = 10;
-		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(1);
-		PlayerLoop.Run(60);
-		return GameWorld.Context(LEVEL).injectionBinder;
+		return LevelT2.Start(1).injectionBinder;
 	}
 
 	internal static GameObject LevelRoot()

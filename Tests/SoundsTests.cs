@@ -40,8 +40,8 @@ public class SoundsTests
 	{
 		GameWorld.Boot();
 		LevelT2.Settings(11, GameplayMode.MOVES, 10, 1000).GetComponent<LevelSettingsMandatoryEditorSetter>().GpMusicTheme = GPTheme.BossSong;
-		// The level's visual start plays its theme.
-		LevelT2.Start(11).injectionBinder.GetInstance<PlayGPThemeDDDSignal>().Dispatch();
+		// The level's intro plays its theme.
+		LevelT2.Start(11);
 		AudioSource music = GameObject.Find("GPThemeControllerGO").GetComponentInChildren<Bgm>().GetComponent<AudioSource>();
 		Assert.Equal("BossSong", music.name);
 		Assert.True(music.isPlaying);

@@ -29,11 +29,7 @@ public class TutorialTests
 		});
 		// The board's finder keeps the last level's places until a finder is destroyed, as a level's end does.
 		Object.Destroy(new GameObject("Finder").AddComponent<GPElementGOsFinder>());
-		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(1);
-		PlayerLoop.Run(60);
-		MVCSContext level = GameWorld.Context("LevelBootRootGO");
-		// The end of the level's intro: the game starts.
-		level.injectionBinder.GetInstance<LevelStartedDDDSignal>().Dispatch();
+		MVCSContext level = LevelT2.Start(1);
 		PlayerLoop.Run(10);
 		return level;
 	}

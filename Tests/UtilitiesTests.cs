@@ -85,13 +85,12 @@ public class UtilitiesTests
 		float start = 0;
 		GameWorld.Get<ToggleStateDDDSignal>().AddListener((name, state) => { if (name == GOToggleeName.WheelTimer) calls.Add("wheel@" + Math.Round(Time.time - start, 1)); });
 		level.injectionBinder.GetInstance<StartGameInfoPanelExitFromSceneDDDSignal>().AddListener(() => calls.Add("exit@" + Math.Round(Time.time - start, 1)));
+		// The level's start info panel, created and shown by the level's panel spawner.
 		Func<StartGameInfoPanelView> panel = () =>
 		{
-			StartGameInfoPanelView view = Place<Animator>("LevelBootRootGO").gameObject.AddComponent<GeneralPanelAnimatorController>().gameObject.AddComponent<StartGameInfoPanelView>();
+			Transform shown = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP").GetComponent<CommonPanelSpawnerView>().CreateAndShowIt("UnatantumPanels/OnlyGPPanels/START_GAME_INFO_TARGET_PANEL");
 			PlayerLoop.Run(1);
-			// shown by the panel spawner: it enters the panel stack
-			GameWorld.Get<PanelEnteredInSceneDDDSignal>().Dispatch(view.transform);
-			return view;
+			return shown.GetComponent<StartGameInfoPanelView>();
 		};
 
 		start = Time.time;
