@@ -10,7 +10,7 @@ public static class EntryScene
 	public static void Register()
 	{
 		Resources.Register("SceneComplete/MainScreenRootGOv4", go => go.AddComponent<MainScreenBootRoot>());
-		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
+		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
 		foreach (GPTheme theme in System.Enum.GetValues(typeof(GPTheme)))
 			Resources.Register(GPThemesBijector.GetResourcePath(theme), go => { Sound(go, GPThemesBijector.GetSoundID(theme), true); go.AddComponent<SoundsLoader>(); });
 		foreach (string mt in new[] { "PAINTBRUSH", "DICE", "BALLOON", "HOT_AIR_BALLOON", "SWAPPER", "CLAW", "BOOMERANG", "SUPER_PAINTBRUSH", "SUPER_DICE" })
@@ -96,17 +96,18 @@ public static class EntryScene
 		backButton.AddComponent<AndroidBackButtonCheckerView>();
 		backButton.AddComponent<AndroidBackButtonListenerView>();
 		Pond(ui, "CommonPanelsPond", Prefab("PREPLAY_PANEL_NOCU", PrePlayPanel), Prefab("LIVES_PANEL_FB_NOCU", LivesPanel), Prefab("COINS_SHOP_PANEL_NOCU", BarePanel), Prefab("DIAMOND_SHOP_PANEL_NOCU", BarePanel));
-		Pond(ui, "DigitsPond", System.Array.ConvertAll(PooledObjects.WhiteDigits, digit => Prefab(digit, go => { })));
+		Pond(ui, "DigitsPond", System.Array.ConvertAll(PooledObjects.WhiteDigits, digit => Prefab(digit, go => { go.AddComponent<MeshRenderer>(); go.AddComponent<tk2dSprite>(); })));
 		GameObject numbers = Child(ui, "NumberGOsCreator");
 		numbers.AddComponent<SortingLayerChanger>();
 		numbers.AddComponent<NumberGOsCreator>().OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;
 		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel));
-		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", EndPanel<MovesRunOutPanelView>), Prefab("BOARD_FULL_PANEL_V2", EndPanel<BoardFullPanelView>), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel));
+		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", EndPanel<MovesRunOutPanelView>), Prefab("BOARD_FULL_PANEL_V2", EndPanel<BoardFullPanelView>), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel));
 		LevelsSettings();
 	}
 
 	// The data of the map's levels, on the objects the settings parser looks up by name: each a moves level with a plain
-	// number of moves and ascending star scores; generator, numbers and goal (the score) are the parser's defaults.
+	// number of moves and ascending star scores, the nine magic tools its setter names as the default set; generator,
+	// numbers and goal (the score) are the parser's defaults.
 	static void LevelsSettings()
 	{
 		GameObject levels = new GameObject("LevelsSettingsGO");
@@ -119,6 +120,9 @@ public static class EntryScene
 			mandatory.ScoreStar1 = 1000;
 			mandatory.ScoreStar2 = 2000;
 			mandatory.ScoreStar3 = 3000;
+			mandatory.OverrideDefaultMtGp = true;
+			mandatory.magicToolsInGP = new[] { IDMagicTools.PAINTBRUSH, IDMagicTools.DICE, IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE,
+				IDMagicTools.BALLOON, IDMagicTools.HOT_AIR_BALLOON, IDMagicTools.BOOMERANG, IDMagicTools.CLAW, IDMagicTools.SWAPPER };
 			settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
 			settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
 		}
@@ -373,16 +377,159 @@ public static class EntryScene
 		Child(level, "HighlightArrowPutterGO").AddComponent<HighlightArrowPutterView>();
 		Child(level, "TutorialLevelPutterGO").AddComponent<TutorialLevelPutterView>();
 		GameObject board = Child(level, "BoardGO");
-		Child(board, "GateGO").tag = "Gate";
+		Gate(Child(board, "GateGO"));
 		for (int box = 1; box <= 9; box++)
 		{
 			GameObject boxGO = Child(board, "Box" + box);
 			boxGO.tag = "Box";
 			boxGO.AddComponent<BoxCollider2D>();
+			Box(boxGO);
 		}
 		board.AddComponent<GPElementGOsFinder>();
 		Child(level, "MT_USAGE_SPECIAL_AREA_PH");
 		Child(Child(level, "UI_INF_GP"), "Canvas").AddComponent<UnityEngine.UI.GraphicRaycaster>();
+	}
+
+	// The gate: the place the next nume spawns (child 0), the place a magic tool spawns (child 1), the spawning effect.
+	static void Gate(GameObject gate)
+	{
+		gate.tag = "Gate";
+		Child(gate, "NumeSpawnPH");
+		Child(gate, "MTSpawnPH");
+		Particles(gate, "NumeSpawningEffect");
+		gate.AddComponent<GateView>();
+	}
+
+	// A board box: its shadow, freeze shadow and tuft, highlight outline and the multiplier's energy balls.
+	static void Box(GameObject box)
+	{
+		box.AddComponent<tk2dSprite>();
+		BoxView view = box.AddComponent<BoxView>();
+		view.thisFreezeBoxShadow = Child(box, "FreezeBoxShadow").AddComponent<tk2dSprite>();
+		view.ciuffoFreezedSprite = Child(box, "CiuffoFreezed").AddComponent<tk2dSprite>();
+		GameObject contorno = Child(box, "ContornoBox");
+		view.contornoBox = contorno.AddComponent<BoxHighlighter>();
+		view.contornoBox.contornoHighlighted = Child(contorno, "ContornoHighlighted").AddComponent<tk2dSprite>();
+		view.EnergyBallPS = Particles(box, "EnergyBall");
+		view.EnergyBall = view.EnergyBallPS.gameObject;
+		view.EnergyBallBoomPS = Particles(box, "EnergyBallBoom");
+		view.EnergyBallBoom = view.EnergyBallBoomPS.gameObject;
+	}
+
+	// The level's spawners and their pools: numes with their coloured bodies (their digits come from the UI's pool),
+	// the magic tools by the name of their id; the box shadows.
+	static void Spawners(GameObject level)
+	{
+		Child(level, "FULL_NUME_SPAWNER_GO").AddComponent<FullNumeSpawner>();
+		Child(level, "MT_SPAWNER_GO").AddComponent<MTSpawnerView>();
+		Child(level, "BoxShadowsGO").AddComponent<BoxShadows>();
+		GameObject ponds = Child(level, "PondsInitializerGO");
+		ponds.AddComponent<PondsInitializerView>();
+		GameObject bodyNumes = Child(ponds, "BodyNumesPond");
+		PrefabPond(bodyNumes, Prefab("FullNume", FullNume));
+		BodyNumesPondView bodies = bodyNumes.AddComponent<BodyNumesPondView>();
+		bodies.BluBody = NumeBody(GameColors.BLUE);
+		bodies.GreenBody = NumeBody(GameColors.GREEN);
+		bodies.OrangeBody = NumeBody(GameColors.ORANGE);
+		bodies.RedBody = NumeBody(GameColors.RED);
+		bodies.VioletBody = NumeBody(GameColors.VIOLET);
+		bodies.YellowBody = NumeBody(GameColors.YELLOW);
+		PrefabPond(Child(level, "MagicTools_Pond"), MagicTool<PaintbrushView>(IDMagicTools.PAINTBRUSH), MagicTool<DiceView>(IDMagicTools.DICE),
+			MagicTool<BalloonView>(IDMagicTools.BALLOON), MagicTool<HotAirBalloonView>(IDMagicTools.HOT_AIR_BALLOON),
+			MagicTool<SuperPaintBrushView>(IDMagicTools.SUPER_PAINTBRUSH), MagicTool<SuperDiceView>(IDMagicTools.SUPER_DICE),
+			MagicTool<BoomerangView>(IDMagicTools.BOOMERANG), MagicTool<ClawView>(IDMagicTools.CLAW), MagicTool<SwapperView>(IDMagicTools.SWAPPER),
+			MagicTool<FreezeOneNumeView>(IDMagicTools.FREEZE_ONE_NUME), MagicTool<FreezeSideView>(IDMagicTools.FREEZE_SIDE));
+	}
+
+	// A pool inside a prefab: its prefab pools are set on it and made when the level's copy wakes.
+	static void PrefabPond(GameObject pond, params GameObject[] prefabs)
+	{
+		PathologicalGames.SpawnPool pool = pond.AddComponent<PathologicalGames.SpawnPool>();
+		foreach (GameObject prefab in prefabs) pool.perPrefabPoolOptions.Add(new PathologicalGames.PrefabPool(prefab.transform) { preloadAmount = 0 });
+	}
+
+	// A nume: its animator, collider, body and drag, the place of its body and the places of its one, two or three digits.
+	static void FullNume(GameObject nume)
+	{
+		nume.AddComponent<Animator>();
+		nume.AddComponent<CollideManager>();
+		nume.AddComponent<BoxCollider2D>();
+		nume.AddComponent<Rigidbody2D>();
+		nume.AddComponent<DragElement>();
+		Child(nume, "BodyPH").AddComponent<NumeBodyPlacer>();
+		GameObject number = Child(nume, "NumberPH");
+		NumeNumberPlacer digits = number.AddComponent<NumeNumberPlacer>();
+		digits.cifra_1_1_PH = Child(number, "Cifra_1_1_PH").transform;
+		digits.cifra_2_1_PH = Child(number, "Cifra_2_1_PH").transform;
+		digits.cifra_2_2_PH = Child(number, "Cifra_2_2_PH").transform;
+		digits.cifra_3_1_PH = Child(number, "Cifra_3_1_PH").transform;
+		digits.cifra_3_2_PH = Child(number, "Cifra_3_2_PH").transform;
+		digits.cifra_3_3_PH = Child(number, "Cifra_3_3_PH").transform;
+		nume.AddComponent<FullNumeView>();
+	}
+
+	// A nume's body of one colour, named as the body placer asks for it, with its face's animator.
+	static Transform NumeBody(GameColors color)
+	{
+		return Prefab(GONamesBijector.getBodyGONameFromGameColor(color), body =>
+		{
+			body.AddComponent<MeshRenderer>();
+			body.AddComponent<tk2dSprite>();
+			body.AddComponent<ExpressionNumeManagerView>().faceAnimator = body.AddComponent<Animator>();
+		}).transform;
+	}
+
+	// A magic tool, named by its id as the spawner asks for it: its scripts, collider and rotator, its art under its
+	// first child, and the particles, sprites and ropes its view names.
+	static GameObject MagicTool<T>(IDMagicTools id) where T : Component
+	{
+		return Prefab(id.ToString(), go =>
+		{
+			Child(go, "Body").AddComponent<Animator>().gameObject.AddComponent<MeshRenderer>();
+			go.AddComponent<Animator>();
+			go.AddComponent<CollideManager>();
+			go.AddComponent<DragElement>();
+			go.AddComponent<CircleCollider2D>();
+			go.AddComponent<Rotator>();
+			go.AddComponent<CommonMTBehavior>().backgroundParticle = Particles(go, "BackgroundParticle");
+			Component view = go.AddComponent<T>();
+			if (view is PaintbrushView brush) { brush.smokeParticle = Particles(go, "SmokeParticle"); brush.spriteImage = Child(go, "SpriteImage").AddComponent<tk2dSprite>(); }
+			if (view is DiceView dice) { dice.sprite = Child(go, "Sprite").AddComponent<tk2dSprite>(); dice.smokeOnCollisionWithNume = Particles(go, "SmokeOnCollisionWithNume"); }
+			if (view is SuperPaintBrushView superBrush) { superBrush.ParticleTrack = Particles(go, "ParticleTrack"); superBrush.BigBrushSprite = Child(go, "BigBrushSprite").AddComponent<tk2dSprite>(); }
+			if (view is SuperDiceView superDice) { superDice.superDiceSprite = Child(go, "SuperDiceSprite").AddComponent<tk2dSprite>(); superDice.particleTrack = Particles(go, "ParticleTrack"); }
+			if (view is BoomerangView boomerang) boomerang.numePuffParticle = Particles(go, "NumePuffParticle");
+			if (view is FreezeSideView freezeSide) freezeSide.auraEffect = Particles(go, "AuraEffect");
+			if (view is HotAirBalloonView balloon)
+			{
+				go.AddComponent<MeshRenderer>();
+				go.AddComponent<HingeJoint2D>();
+				balloon.NumesPH = Child(go, "NumesPH").transform;
+				balloon.RopesAttachPoint = Child(go, "RopesAttachPoint");
+				balloon.Roppes = new GameObject[3];
+				for (int rope = 0; rope < 3; rope++)
+				{
+					balloon.RopesAttachPoint.AddComponent<HingeJoint2D>().enabled = false;
+					balloon.Roppes[rope] = Child(go, "Rope" + (rope + 1));
+					balloon.Roppes[rope].AddComponent<HingeJoint2D>();
+					balloon.Roppes[rope].AddComponent<MeshRenderer>().enabled = false;
+					balloon.Roppes[rope].SetActive(false);
+				}
+			}
+		});
+	}
+
+	// The level failed panel: level and score, the heart that breaks and Samantha who cries.
+	static void LevelFailedPanel(GameObject panel)
+	{
+		EndPanel<LevelFailedPanelView>(panel);
+		LevelFailedPanelView view = panel.GetComponent<LevelFailedPanelView>();
+		view.levelName = Child(panel, "LevelName").AddComponent<UnityEngine.UI.Text>();
+		view.levelScore = Child(panel, "LevelScore").AddComponent<UnityEngine.UI.Text>();
+		view.heartPH4Vibration = Child(panel, "HeartPH4Vibration").transform;
+		view.heartPallino = Child(view.heartPH4Vibration.gameObject, "HeartPallino").transform;
+		view.brokenHeartLineImage = Child(view.heartPH4Vibration.gameObject, "BrokenHeartLineImage").transform;
+		view.brokenHeartLineImage.gameObject.SetActive(false);
+		view.samanthaAnimatorCtrl = Child(panel, "Samantha").AddComponent<Animator>();
 	}
 
 	// The level's end: the panels' spawn structure and the place the win word shows.

@@ -16,7 +16,7 @@ public class BoostersTests
 		GameObject cestino = MagicToolsTests.Child(MagicToolsTests.LevelRoot(), "CestinoGO");
 		cestino.tag = "Cestino";
 
-		CommonMTBehavior balloon = MagicToolsTests.Spawn<BalloonView>(IDMagicTools.BALLOON, shopped: false);
+		CommonMTBehavior balloon = MagicToolsTests.Spawn(IDMagicTools.BALLOON, shopped: false);
 		MagicToolsTests.Drop(level, balloon, cestino);
 		PlayerLoop.Run(10);
 
@@ -37,13 +37,13 @@ public class BoostersTests
 		ElementInGuantoPutter putter = guanto.AddComponent<ElementInGuantoPutter>();
 		putter.ElementGuantato_PH = MagicToolsTests.Child(guanto, "ElementGuantato_PH").transform;
 
-		CommonMTBehavior dice = MagicToolsTests.Spawn<DiceView>(IDMagicTools.DICE, shopped: false);
+		CommonMTBehavior dice = MagicToolsTests.Spawn(IDMagicTools.DICE, shopped: false);
 		MagicToolsTests.Drop(level, dice, guanto);
 		Assert.False(glove.guantoCanBeUsed());
 		Assert.Same(putter.ElementGuantato_PH, dice.transform.parent);
 		Assert.Equal(MoveOrigin.guantone, dice.mtOrigin);
 
-		CommonMTBehavior brush = MagicToolsTests.Spawn<PaintbrushView>(IDMagicTools.PAINTBRUSH, shopped: false);
+		CommonMTBehavior brush = MagicToolsTests.Spawn(IDMagicTools.PAINTBRUSH, shopped: false);
 		Transform home = brush.transform.parent;
 		MagicToolsTests.Drop(level, brush, guanto);
 		PlayerLoop.Run(10);

@@ -12,7 +12,6 @@ public class LevelEndTests
 		GameWorld.Boot();
 		LevelT2.Settings(1, GameplayMode.MOVES, 5, 100);
 		MVCSContext level = LevelT2.Start(1);
-		NumeShownInTheGate();
 		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
 		Assert.False(LevelT2.Get<IGPGoalChecker>(level).check());
 
@@ -67,6 +66,7 @@ public class LevelEndTests
 		LevelT2.Get<PlayerGaveUpSignal>(level).Dispatch();
 		PlayerLoop.Run(30);
 		Assert.Equal(GameEventsFlags.PLAYER_SURREND, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
+		Assert.Equal("0", GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponent<LevelFailedPanelView>().levelScore.text);
 		Assert.NotEqual(GameConstants.LevelProgressState.PASSED, GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(14).LevelState);
 	}
 
@@ -101,19 +101,5 @@ public class LevelEndTests
 		Assert.Equal(GameEventsFlags.TIME_RUN_OUT, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
 		Assert.Equal(new[] { "UnatantumPanels/OnlyGPPanels/TIME_RUN_OUT_PANEL" }, panels);
 		Assert.NotNull(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponent<TimeRunOutPanelView>());
-	}
-
-	// The nume the gate shows: its body and face animators, as the gate's spawner puts it (the visual spawn chain is not in the bare scene).
-	static void NumeShownInTheGate()
-	{
-		GameObject nume = new GameObject("FullNume");
-		nume.transform.SetParent(GameObject.FindWithTag("Gate").transform);
-		nume.AddComponent<Animator>();
-		nume.AddComponent<BoxCollider2D>();
-		nume.AddComponent<FullNumeView>();
-		GameObject face = new GameObject("Body");
-		face.transform.SetParent(nume.transform);
-		face.AddComponent<Animator>();
-		face.AddComponent<ExpressionNumeManagerView>();
 	}
 }

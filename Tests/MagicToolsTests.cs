@@ -1,5 +1,3 @@
-using System.Reflection;
-using PathologicalGames;
 using strange.extensions.injector.api;
 using UnityEngine;
 using Xunit;
@@ -18,7 +16,7 @@ public class MagicToolsTests
 		int available = level.GetInstance<IMovesCounterModel>().getAvailableMoves();
 		GameObject box = PutNume(level, "Box5", GameColors.RED, 3);
 
-		CommonMTBehavior brush = Spawn<PaintbrushView>(IDMagicTools.PAINTBRUSH, shopped: true);
+		CommonMTBehavior brush = Spawn(IDMagicTools.PAINTBRUSH, shopped: true);
 		Drop(level, brush, box);
 		PlayerLoop.Run(60);
 
@@ -37,12 +35,11 @@ public class MagicToolsTests
 		IInjectionBinder level = StartLevel();
 		IPaintbrushModel brushes = GameWorld.Get<IPaintbrushModel>();
 		int before = brushes.GetBoosterQuantity();
-		GameObject empty = Child(LevelRoot(), "Box1");
-		empty.tag = "Box";
+		GameObject empty = GameObject.Find("Box1");
 		GameObject frozen = PutNume(level, "Box9", GameColors.RED, 2);
 		level.GetInstance<IMatrixFreeze>().freezeBox(2, 2, 3);
 
-		CommonMTBehavior brush = Spawn<PaintbrushView>(IDMagicTools.PAINTBRUSH, shopped: true);
+		CommonMTBehavior brush = Spawn(IDMagicTools.PAINTBRUSH, shopped: true);
 		Drop(level, brush, empty);
 		Drop(level, brush, frozen);
 		PlayerLoop.Run(30);
@@ -85,7 +82,7 @@ public class MagicToolsTests
 		int available = moves.getAvailableMoves();
 		GameObject box = PutNume(level, "Box5", GameColors.GREEN, 4);
 
-		Drop(level, Spawn<FreezeOneNumeView>(IDMagicTools.FREEZE_ONE_NUME, shopped: false), box);
+		Drop(level, Spawn(IDMagicTools.FREEZE_ONE_NUME, shopped: false), box);
 		Assert.True(level.GetInstance<IMatrixFreeze>().isBoxFreezed(IDBoxes.BOX5));
 		Assert.Equal(available - 1, moves.getAvailableMoves());
 
@@ -94,7 +91,7 @@ public class MagicToolsTests
 		level.GetInstance<BoxFreezedDCDSignal>().AddListener((id, left) => frozen.Add(id));
 		GameObject sideBox = Child(Child(LevelRoot(), "Side1"), "Box2");
 		sideBox.tag = "Box";
-		Drop(level, Spawn<FreezeSideView>(IDMagicTools.FREEZE_SIDE, shopped: false), sideBox);
+		Drop(level, Spawn(IDMagicTools.FREEZE_SIDE, shopped: false), sideBox);
 		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
 		int up = boxes.getMatrixRowFromIDSide(IDSides.UP);
 		Assert.Equal(new[] { boxes.getIDBoxFromMatrixCoordinates(up, 0), boxes.getIDBoxFromMatrixCoordinates(up, 1), boxes.getIDBoxFromMatrixCoordinates(up, 2) }, frozen);
@@ -113,26 +110,26 @@ public class MagicToolsTests
 
 		FillBoard(level);
 		NumeModel rolled = numes.getNume(0, 0);
-		Use<DiceView>(level, IDMagicTools.DICE, 0, 0);
+		Use(level, IDMagicTools.DICE, 0, 0);
 		Assert.Equal(rolled.Color, numes.getNume(0, 0).Color);
 		Assert.NotEqual(rolled.Number, numes.getNume(0, 0).Number);
-		Use<BalloonView>(level, IDMagicTools.BALLOON, 0, 1);
+		Use(level, IDMagicTools.BALLOON, 0, 1);
 		Assert.True(boxes.isBoxEmpty(0, 1));
 
 		// Side 1, with its last box frozen: the super paintbrush paints the side in the hit colour, the hot air balloon empties it.
 		FillBoard(level);
 		level.GetInstance<IMatrixFreeze>().freezeBox(1, 2, 9);
 		GameColors frozenColor = numes.getNume(1, 2).Color;
-		Use<SuperPaintBrushView>(level, IDMagicTools.SUPER_PAINTBRUSH, 1, 0);
+		Use(level, IDMagicTools.SUPER_PAINTBRUSH, 1, 0);
 		Assert.Equal(new[] { GameColors.RED, GameColors.RED, frozenColor }, new[] { numes.getNume(1, 0).Color, numes.getNume(1, 1).Color, numes.getNume(1, 2).Color });
-		Use<HotAirBalloonView>(level, IDMagicTools.HOT_AIR_BALLOON, 1, 1);
+		Use(level, IDMagicTools.HOT_AIR_BALLOON, 1, 1);
 		Assert.Equal(new[] { true, true, false }, new[] { boxes.isBoxEmpty(1, 0), boxes.isBoxEmpty(1, 1), boxes.isBoxEmpty(1, 2) });
 
 		// Column 2 from side 0: the boomerang empties the column but the frozen box; the super dice gives side 2 the hit number.
 		FillBoard(level);
-		Use<BoomerangView>(level, IDMagicTools.BOOMERANG, 0, 2);
+		Use(level, IDMagicTools.BOOMERANG, 0, 2);
 		Assert.Equal(new[] { true, false, true }, new[] { boxes.isBoxEmpty(0, 2), boxes.isBoxEmpty(1, 2), boxes.isBoxEmpty(2, 2) });
-		Use<SuperDiceView>(level, IDMagicTools.SUPER_DICE, 2, 1);
+		Use(level, IDMagicTools.SUPER_DICE, 2, 1);
 		Assert.Equal(new[] { 8, 8 }, new[] { numes.getNume(2, 0).Number, numes.getNume(2, 1).Number });
 
 		Assert.All(models, used => Assert.Equal(0, used.GetBoosterQuantity()));
@@ -148,18 +145,18 @@ public class MagicToolsTests
 		int available = moves.getAvailableMoves();
 		IBoosterModel[] models = { GameWorld.Get<IClawModel>(), GameWorld.Get<ISwapperModel>() };
 		foreach (IBoosterModel bought in models) bought.SetBoosterQuantity(1);
-		GameObject box1 = WithBoxView(PutNume(level, "Box1", GameColors.RED, 1));
-		GameObject box2 = WithBoxView(PutNume(level, "Box2", GameColors.BLUE, 2));
-		GameObject box3 = WithBoxView(GameObject.Find("Box3"));
+		GameObject box1 = PutNume(level, "Box1", GameColors.RED, 1);
+		GameObject box2 = PutNume(level, "Box2", GameColors.BLUE, 2);
+		GameObject box3 = GameObject.Find("Box3");
 
 		// The claw makes the nume of Box1 draggable; let go over the empty Box3, it moves there.
-		Drop(level, Spawn<ClawView>(IDMagicTools.CLAW, shopped: true), box1);
+		Drop(level, Spawn(IDMagicTools.CLAW, shopped: true), box1);
 		Release(box1, box3);
 		Assert.True(level.GetInstance<IMatrixBoxes>().isBoxEmpty(0, 0));
 		Assert.Equal((GameColors.RED, 1), At(IDBoxes.BOX3));
 
 		// The swapper holds the nume of Box3; let go over Box2, the two numes change places.
-		Drop(level, Spawn<SwapperView>(IDMagicTools.SWAPPER, shopped: true), box3);
+		Drop(level, Spawn(IDMagicTools.SWAPPER, shopped: true), box3);
 		Release(box3, box2);
 		Assert.Equal(new[] { (GameColors.BLUE, 2), (GameColors.RED, 1) }, new[] { At(IDBoxes.BOX3), At(IDBoxes.BOX2) });
 
@@ -167,13 +164,52 @@ public class MagicToolsTests
 		Assert.Equal(available, moves.getAvailableMoves());
 	}
 
-	// ---- helpers: the level as the map starts it, and the scene parts that its prefab holds ----
+	[Fact]
+	public void GeneratedToolComesIntoTheGateAfterTheMovesAndAnOwnedShopBarToolWaitsOnItsPlace()
+	{
+		GameWorld.Boot();
+		// A tool tried at every move (the map's levels have the nine tools); the paintbrush in the shop bar.
+		LevelSettingsMandatoryEditorSetter generator = GameWorld.LevelSettings(2).GetComponent<LevelSettingsMandatoryEditorSetter>();
+		generator.OverrideByMovesPars = true;
+		generator.metaInf_min = generator.metaInf_max = generator.metaSup_min = generator.metaSup_max = 1;
+		LevelSettingsFacultativeEditorSetter bar = GameWorld.LevelSettings(2).GetComponent<LevelSettingsFacultativeEditorSetter>();
+		bar.OVR_UiInfBooster = true;
+		bar.Boosters = new[] { IDMagicTools.PAINTBRUSH };
+		System.IO.StringWriter log = new System.IO.StringWriter();
+		System.IO.TextWriter console = System.Console.Out;
+		System.Console.SetOut(log);
+		IInjectionBinder level;
+		try
+		{
+			level = LevelT2.Start(2).injectionBinder;
+			GameWorld.Get<IPaintbrushModel>().SetBoosterQuantity(1);
+			// The player drops the gate's numes on Box4 and Box5: with two on a side a tool can come, and comes next in the gate.
+			foreach (string box in new[] { "Box4", "Box5" })
+			{
+				PlayerLoop.Run(2);
+				FullNumeView nume = GameObject.FindWithTag("Gate").GetComponentInChildren<FullNumeView>();
+				nume.closestGOCollided = GameObject.Find(box);
+				nume.iCollided.Dispatch();
+				PlayerLoop.Run(60);
+			}
+		}
+		finally { System.Console.SetOut(console); }
+		Assert.DoesNotContain("Exception", log.ToString());
+		Assert.NotNull(GameObject.Find("Box5").GetComponentInChildren<FullNumeView>());
+		Assert.Equal(level.GetInstance<IGateModel>().getMt() + "(Clone)", GameObject.FindWithTag("Gate").GetComponentInChildren<CommonMTBehavior>().name);
+		Assert.NotNull(GameObject.Find("PAINTBRUSH_ShopCTRL(Clone)").GetComponent<BaseShopMTCTRLView>().MT_PH.GetComponentInChildren<PaintbrushView>());
+	}
+
+	// ---- helpers: the level as the map starts it ----
 
 	internal static IInjectionBinder StartLevel()
 	{
 		GameWorld.Boot();
-		// The level's data, on the object the settings parser looks up by name: a moves level.
+		// The level's data, on the object the settings parser looks up by name: a moves level of red, blue and green numes.
 		GameWorld.LevelSettings(1).GetComponent<LevelSettingsMandatoryEditorSetter>().MovesOrSeconds = 10;
+		LevelSettingsFacultativeEditorSetter colors = GameWorld.LevelSettings(1).GetComponent<LevelSettingsFacultativeEditorSetter>();
+		colors.OVR_DefaultGameColors = true;
+		colors.initialColors = new[] { GameColors.RED, GameColors.BLUE, GameColors.GREEN };
 		return LevelT2.Start(1).injectionBinder;
 	}
 
@@ -189,7 +225,7 @@ public class MagicToolsTests
 		return child;
 	}
 
-	// A box of the board holding a nume, in the models and in the scene, as dropped there.
+	// A box of the board holding a nume, in the models and in the scene (spawned there as the board is populated).
 	internal static GameObject PutNume(IInjectionBinder level, string boxName, GameColors color, int number)
 	{
 		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
@@ -198,33 +234,16 @@ public class MagicToolsTests
 		boxes.fillBox(row, col);
 		NumeModel model = new NumeModel(color, number);
 		level.GetInstance<IMatrixNumes>().insertNume(model, row, col);
-		GameObject box = GameObject.Find(boxName) ?? Child(LevelRoot(), boxName);
-		box.tag = "Box";
+		GameObject box = GameObject.Find(boxName);
 		if (box.GetComponentInChildren<FullNumeView>() == null)
-		{
-			GameObject nume = Child(box, "FullNume");
-			nume.SetActive(false);
-			nume.AddComponent<Animator>();
-			nume.AddComponent<CollideManager>();
-			nume.AddComponent<BoxCollider2D>();
-			nume.AddComponent<DragElement>();
-			nume.AddComponent<FullNumeView>();
-			nume.SetActive(true);
-			nume.GetComponent<FullNumeView>().SubscribreToTouchEvents();
-			nume.GetComponent<FullNumeView>().InitInternalNumeModelAndSetGOName(model);
-			nume.GetComponent<FullNumeView>().closestGOCollided = box;
-		}
+			GameObject.Find("FULL_NUME_SPAWNER_GO").GetComponent<FullNumeSpawner>().spawnFullNumeView(model, box.transform, box.transform.position).InitOperationsForAutomaticBoardPopulation();
 		return box;
 	}
 
-	// The tool as the gate or the shop bar puts it: spawned from the magic tools pond onto its placeholder (set as shopped in the bar).
-	internal static CommonMTBehavior Spawn<TView>(IDMagicTools id, bool shopped) where TView : Component
+	// The tool as the gate or the shop bar puts it: spawned by the level's spawner onto its placeholder (set as shopped in the bar).
+	internal static CommonMTBehavior Spawn(IDMagicTools id, bool shopped)
 	{
-		GameObject root = LevelRoot();
-		SpawnPool pond = (GameObject.Find("MagicTools_Pond") ?? Child(root, "MagicTools_Pond").AddComponent<SpawnPool>().gameObject).GetComponent<SpawnPool>();
-		if (GameObject.Find("MT_SPAWNER_GO") == null) Child(root, "MT_SPAWNER_GO").AddComponent<MTSpawnerView>();
-		pond.CreatePrefabPool(new PrefabPool(ToolPrefab<TView>(id.ToString()).transform));
-		Transform mt = GameObject.Find("MT_SPAWNER_GO").GetComponent<MTSpawnerView>().SpawnMagicTool(id, Child(root, "MT_PH").transform);
+		Transform mt = GameObject.Find("MT_SPAWNER_GO").GetComponent<MTSpawnerView>().SpawnMagicTool(id, Child(LevelRoot(), "MT_PH").transform);
 		CommonMTBehavior behaviour = mt.GetComponent<CommonMTBehavior>();
 		if (shopped) behaviour.SetAsShopped();
 		PlayerLoop.Run(2);
@@ -250,19 +269,10 @@ public class MagicToolsTests
 	}
 
 	// A shopped tool dropped on the box at (row, col).
-	static void Use<TView>(IInjectionBinder level, IDMagicTools id, int row, int col) where TView : Component
+	static void Use(IInjectionBinder level, IDMagicTools id, int row, int col)
 	{
 		string box = GONamesBijector.getGOBoxNameFromIDBox(level.GetInstance<IMatrixBoxes>().getIDBoxFromMatrixCoordinates(row, col));
-		Drop(level, Spawn<TView>(id, shopped: true), GameObject.Find(box));
-	}
-
-	// A board box with the view a landing nume resets the shadow of.
-	static GameObject WithBoxView(GameObject box)
-	{
-		if (GameObject.Find("BoxShadowsGO") == null) Child(LevelRoot(), "BoxShadowsGO").AddComponent<BoxShadows>();
-		box.AddComponent<tk2dSprite>();
-		box.AddComponent<BoxView>();
-		return box;
+		Drop(level, Spawn(id, shopped: true), GameObject.Find(box));
 	}
 
 	// The player lets go the nume of a box over another box.
@@ -272,27 +282,5 @@ public class MagicToolsTests
 		nume.closestGOCollided = over;
 		nume.iCollided.Dispatch();
 		PlayerLoop.Run(30);
-	}
-
-	// A tool prefab: its scripts, its collider and rotator, one child for the art, and a blank placeholder for each piece of art its view names.
-	static GameObject ToolPrefab<TView>(string name) where TView : Component
-	{
-		Resources.Register("MagicToolsTests/" + name, go =>
-		{
-			go.name = name;
-			Child(go, "Body").AddComponent<Animator>().gameObject.AddComponent<MeshRenderer>();
-			go.AddComponent<Animator>();
-			go.AddComponent<CollideManager>();
-			go.AddComponent<DragElement>();
-			go.AddComponent<CommonMTBehavior>();
-			go.AddComponent<CircleCollider2D>();
-			go.AddComponent<Rotator>();
-			go.AddComponent<TView>();
-			foreach (Component c in go.GetComponents<Component>())
-				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-					if (typeof(Component).IsAssignableFrom(f.FieldType) && f.GetValue(c) == null && f.FieldType != typeof(CommonMTBehavior) && !f.IsDefined(typeof(HideInInspector)))
-						f.SetValue(c, Child(go, f.Name).AddComponent(f.FieldType));
-		});
-		return Resources.Load<GameObject>("MagicToolsTests/" + name);
 	}
 }

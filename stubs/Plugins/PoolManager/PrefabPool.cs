@@ -4,6 +4,7 @@ using UnityEngine;
 
 namespace PathologicalGames
 {
+	[System.Serializable]
 	public class PrefabPool
 	{
 		public Transform prefab;
@@ -13,6 +14,8 @@ namespace PathologicalGames
 
 		internal readonly List<Transform> spawned = new List<Transform>();
 		internal readonly List<Transform> despawned = new List<Transform>();
+
+		public PrefabPool() { }
 
 		public PrefabPool(Transform prefab)
 		{

@@ -10,6 +10,8 @@ namespace PathologicalGames
 	{
 		// The name in PoolManager.Pools; empty: the GameObject's name without "(Clone)".
 		public string poolName = "";
+		// The prefab pools set on the pool in the scene or prefab, created when it wakes.
+		public List<PrefabPool> perPrefabPoolOptions = new List<PrefabPool>();
 
 		private readonly List<PrefabPool> prefabPools = new List<PrefabPool>();
 		private readonly List<KeyValuePair<float, KeyValuePair<Transform, Transform>>> timedDespawns = new List<KeyValuePair<float, KeyValuePair<Transform, Transform>>>();
@@ -18,6 +20,7 @@ namespace PathologicalGames
 		{
 			if (string.IsNullOrEmpty(poolName)) poolName = gameObject.name.Replace("(Clone)", "");
 			PoolManager.Pools[poolName] = this;
+			foreach (PrefabPool prefabPool in perPrefabPoolOptions) CreatePrefabPool(prefabPool);
 		}
 
 		private void OnDestroy()
