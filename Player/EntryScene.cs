@@ -544,11 +544,16 @@ public static class EntryScene
 		Bosses(level);
 	}
 
-	// The level's characters: the place the level's character (the boss) comes in, the boss's powers thrown from
-	// their start place into their container.
+	// The level's characters: the place the level's character (the boss) comes in, the place the kindly boss stands,
+	// the foxy boss's putter that jumps it in to attack, the boss's powers thrown from their start place into their container.
 	static void Bosses(GameObject level)
 	{
-		Child(level, "CharacterPutterGO").AddComponent<CharacterPutterView>();
+		GameObject characterPutter = Child(level, "CharacterPutterGO");
+		characterPutter.AddComponent<CharacterPutterView>();
+		Child(characterPutter, "KindlyBossPH").tag = "KindlyBoss";
+		GameObject foxyBoss = Child(level, "FoxyBossPutterGO");
+		foxyBoss.AddComponent<FoxyBossPutterView>();
+		foxyBoss.AddComponent<FoxyBossAttackManagerView>();
 		Child(level, "ATTACK_START_PH_NOCU");
 		Child(level, "POWERS_CONTAINER_NOCU");
 		Child(level, "BossPowersGO").AddComponent<BossPowersView>().powersContainerPrefab = Prefab("PowersContainerGO", go => go.AddComponent<PowersContainerView>()).transform;

@@ -84,4 +84,35 @@ public class BossTests
 		Assert.False(LevelT2.Get<IMatrixFreeze>(level).isBoxFreezed(2, 2));
 		Assert.Contains(IDAnimations.A14_BOSS_ATTACK_ANIM, Waller.GetCurrentlyActiveAnimations());
 	}
+
+	[Fact]
+	public void FoxyBossOfAPlainLevelJumpsInWithItsOwnPowersBesideTheKindlyCharacterAndLeaves()
+	{
+		GameWorld.Boot();
+		GameObject settings = LevelT2.Settings(20, GameplayMode.MOVES, 10, 100000);
+		LevelSettingsFacultativeEditorSetter foxy = settings.GetComponent<LevelSettingsFacultativeEditorSetter>();
+		foxy.CharacterInScene = IDCharacters.MR_BEEN_KINDLY;
+		foxy.ACTIVATE_FoxyBoss = true;
+		foxy.FoxyBossId = IDCharacters.MR_BEEN_EVIL;
+		foxy.OVR_DefaultBossAttackParams = true;
+		foxy.AttackMovesFrequencyMetaInf = foxy.AttackMovesFrequencyMetaSup = 1;
+		foxy.AttackRageMetaInf = foxy.AttackRageMetaSup = 1;
+		foxy.OVR_BossPowers = true;
+		foxy.BossPowers = new[] { IDMagicTools.FREEZE_ONE_NUME };
+		MVCSContext level = LevelT2.Start(20);
+		// No boss to defeat: the foxy boss has no life, it is put in by the level's setting.
+		Assert.False(LevelSettingsDataBanker.IsDefeatBossTargetActive(20));
+		FoxyBossOffensiveView boss = Object.FindObjectOfType<FoxyBossOffensiveView>();
+		Assert.NotNull(boss);
+		List<List<BossAttackParam>> attacks = new List<List<BossAttackParam>>();
+		LevelT2.Get<FoxyBossAttackInGraphicNowDDDSignal>(level).AddListener(attacks.Add);
+		bool left = false;
+		LevelT2.Get<FoxyBossHasFinishedAttackInGraphicsNowDDDSignal>(level).AddListener(() => left = true);
+
+		LevelT2.Put(level, 0, 0, GameColors.RED, 1);
+		LevelT2.Move(level, 300);
+		BossAttackParam attack = Assert.Single(Assert.Single(attacks));
+		Assert.Equal(IDMagicTools.FREEZE_ONE_NUME, attack.Power);
+		Assert.True(left);
+	}
 }

@@ -200,6 +200,37 @@ public class MagicToolsTests
 		Assert.NotNull(GameObject.Find("PAINTBRUSH_ShopCTRL(Clone)").GetComponent<BaseShopMTCTRLView>().MT_PH.GetComponentInChildren<PaintbrushView>());
 	}
 
+	[Fact]
+	public void PaintbrushAndDiceDroppedOnTheGateRecolourOrRerollTheWaitingNumeForASideAndOtherToolsGoBack()
+	{
+		IInjectionBinder level = StartLevel();
+		IBoosterModel[] models = { GameWorld.Get<IPaintbrushModel>(), GameWorld.Get<IDiceModel>(), GameWorld.Get<IBalloonModel>() };
+		foreach (IBoosterModel bought in models) bought.SetBoosterQuantity(1);
+		NumeModel waiting = level.GetInstance<IGateModel>().getNume();
+		waiting.Color = GameColors.BLUE;
+		waiting.Number = 3;
+		// Side 0 waits for a third red, side 1 for a third 5.
+		PutNume(level, "Box1", GameColors.RED, 1);
+		PutNume(level, "Box2", GameColors.RED, 2);
+		PutNume(level, "Box4", GameColors.BLUE, 5);
+		PutNume(level, "Box5", GameColors.GREEN, 5);
+		GameObject gate = GameObject.FindWithTag("Gate");
+
+		Drop(level, Spawn(IDMagicTools.PAINTBRUSH, shopped: true), gate);
+		PlayerLoop.Run(60);
+		Assert.Equal((GameColors.RED, 3), (level.GetInstance<IGateModel>().getNume().Color, level.GetInstance<IGateModel>().getNume().Number));
+		Drop(level, Spawn(IDMagicTools.DICE, shopped: true), gate);
+		PlayerLoop.Run(60);
+		Assert.Equal((GameColors.RED, 5), (level.GetInstance<IGateModel>().getNume().Color, level.GetInstance<IGateModel>().getNume().Number));
+		Assert.Equal(new[] { 0, 0 }, new[] { models[0].GetBoosterQuantity(), models[1].GetBoosterQuantity() });
+
+		CommonMTBehavior balloon = Spawn(IDMagicTools.BALLOON, shopped: true);
+		Drop(level, balloon, gate);
+		PlayerLoop.Run(30);
+		Assert.Equal(1, models[2].GetBoosterQuantity());
+		Assert.Same(balloon.transform.parent, balloon.movingMtTo.StartingGO.transform);
+	}
+
 	// ---- helpers: the level as the map starts it ----
 
 	internal static IInjectionBinder StartLevel()
