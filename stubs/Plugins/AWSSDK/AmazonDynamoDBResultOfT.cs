@@ -3,17 +3,13 @@ using System;
 
 namespace Amazon.DynamoDBv2
 {
-	public class AmazonDynamoDBResult<T>
+	public class AmazonDynamoDBResult<T> : AmazonDynamoDBResult
 	{
 		public T Result { get; private set; }
-		public Exception Exception { get; private set; }
-		public object State { get; private set; }
 
-		public AmazonDynamoDBResult(T result, Exception exception, object state)
+		public AmazonDynamoDBResult(T result, Exception exception, object state) : base(exception, state)
 		{
 			Result = result;
-			Exception = exception;
-			State = state;
 		}
 	}
 }

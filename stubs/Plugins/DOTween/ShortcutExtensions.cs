@@ -1,4 +1,5 @@
 // Stand-in for DOTween (DG.Tweening): the DO… shortcuts that tween a Transform, Camera, UI graphic or sprite renderer.
+using System;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -10,20 +11,12 @@ namespace DG.Tweening
 
 		public static Tweener DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
 		{
-			return new Tweener(target, duration, () =>
-			{
-				Vector3 from = target.position;
-				return p => target.position = TweenValues.Snap(TweenValues.Lerp(from, endValue, p), snapping);
-			});
+			return VectorTo(target, () => target.position, v => target.position = TweenValues.Snap(v, snapping), endValue, duration);
 		}
 
 		public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
 		{
-			return new Tweener(target, duration, () =>
-			{
-				Vector3 from = target.localPosition;
-				return p => target.localPosition = TweenValues.Snap(TweenValues.Lerp(from, endValue, p), snapping);
-			});
+			return VectorTo(target, () => target.localPosition, v => target.localPosition = TweenValues.Snap(v, snapping), endValue, duration);
 		}
 
 		public static Tweener DOLocalMoveX(this Transform target, float endValue, float duration, bool snapping = false)
@@ -69,11 +62,7 @@ namespace DG.Tweening
 
 		public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
 		{
-			return new Tweener(target, duration, () =>
-			{
-				Vector3 from = target.localScale;
-				return p => target.localScale = TweenValues.Lerp(from, endValue, p);
-			});
+			return VectorTo(target, () => target.localScale, v => target.localScale = v, endValue, duration);
 		}
 
 		public static Tweener DOScale(this Transform target, float endValue, float duration)
@@ -169,24 +158,12 @@ namespace DG.Tweening
 
 		public static Tweener DOFade(this Graphic target, float endValue, float duration)
 		{
-			return new Tweener(target, duration, () =>
-			{
-				float from = target.color.a;
-				return p =>
-				{
-					Color c = target.color;
-					target.color = new Color(c.r, c.g, c.b, TweenValues.Lerp(from, endValue, p));
-				};
-			});
+			return AlphaTo(target, () => target.color, c => target.color = c, endValue, duration);
 		}
 
 		public static Tweener DOColor(this Graphic target, Color endValue, float duration)
 		{
-			return new Tweener(target, duration, () =>
-			{
-				Color from = target.color;
-				return p => target.color = TweenValues.Lerp(from, endValue, p);
-			});
+			return ColorTo(target, () => target.color, c => target.color = c, endValue, duration);
 		}
 
 		public static Tweener DOFillAmount(this Image target, float endValue, float duration)
@@ -200,15 +177,7 @@ namespace DG.Tweening
 
 		public static Tweener DOFade(this SpriteRenderer target, float endValue, float duration)
 		{
-			return new Tweener(target, duration, () =>
-			{
-				float from = target.color.a;
-				return p =>
-				{
-					Color c = target.color;
-					target.color = new Color(c.r, c.g, c.b, TweenValues.Lerp(from, endValue, p));
-				};
-			});
+			return AlphaTo(target, () => target.color, c => target.color = c, endValue, duration);
 		}
 
 		#endregion
@@ -232,6 +201,39 @@ namespace DG.Tweening
 		}
 
 		#endregion
+
+		// The value read by get goes from where it is at the start to endValue (the shortcuts of every kind of target share these).
+		internal static Tweener VectorTo(object target, Func<Vector3> get, Action<Vector3> set, Vector3 endValue, float duration)
+		{
+			return new Tweener(target, duration, () =>
+			{
+				Vector3 from = get();
+				return p => set(TweenValues.Lerp(from, endValue, p));
+			});
+		}
+
+		internal static Tweener ColorTo(object target, Func<Color> get, Action<Color> set, Color endValue, float duration)
+		{
+			return new Tweener(target, duration, () =>
+			{
+				Color from = get();
+				return p => set(TweenValues.Lerp(from, endValue, p));
+			});
+		}
+
+		// Only the alpha moves; the colour's other channels stay as they are at each step.
+		internal static Tweener AlphaTo(object target, Func<Color> get, Action<Color> set, float endValue, float duration)
+		{
+			return new Tweener(target, duration, () =>
+			{
+				float from = get().a;
+				return p =>
+				{
+					Color c = get();
+					set(new Color(c.r, c.g, c.b, TweenValues.Lerp(from, endValue, p)));
+				};
+			});
+		}
 
 		private static Tweener ShakeLocalPosition(object target, Transform transform, float duration, Vector3 strength, int vibrato, bool snapping, bool fadeOut)
 		{

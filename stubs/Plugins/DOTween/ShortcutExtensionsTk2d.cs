@@ -7,33 +7,17 @@ namespace DG.Tweening
 	{
 		public static Tweener DOFade(this tk2dBaseSprite target, float endValue, float duration)
 		{
-			return new Tweener(target, duration, () =>
-			{
-				float from = target.color.a;
-				return p =>
-				{
-					Color c = target.color;
-					target.color = new Color(c.r, c.g, c.b, TweenValues.Lerp(from, endValue, p));
-				};
-			});
+			return ShortcutExtensions.AlphaTo(target, () => target.color, c => target.color = c, endValue, duration);
 		}
 
 		public static Tweener DOColor(this tk2dBaseSprite target, Color endValue, float duration)
 		{
-			return new Tweener(target, duration, () =>
-			{
-				Color from = target.color;
-				return p => target.color = TweenValues.Lerp(from, endValue, p);
-			});
+			return ShortcutExtensions.ColorTo(target, () => target.color, c => target.color = c, endValue, duration);
 		}
 
 		public static Tweener DOScale(this tk2dBaseSprite target, Vector3 endValue, float duration)
 		{
-			return new Tweener(target, duration, () =>
-			{
-				Vector3 from = target.scale;
-				return p => target.scale = TweenValues.Lerp(from, endValue, p);
-			});
+			return ShortcutExtensions.VectorTo(target, () => target.scale, v => target.scale = v, endValue, duration);
 		}
 
 		public static Tweener DOScaleY(this tk2dBaseSprite target, float endValue, float duration)

@@ -55,14 +55,7 @@ namespace HedgehogTeam.EasyTouch
 			};
 		}
 
-		public static void RaiseTouchStart(Gesture gesture) { if (On_TouchStart != null) On_TouchStart(gesture); }
-		public static void RaiseTouchDown(Gesture gesture) { if (On_TouchDown != null) On_TouchDown(gesture); }
-		public static void RaiseTouchUp(Gesture gesture) { if (On_TouchUp != null) On_TouchUp(gesture); }
 		public static void RaiseSimpleTap(Gesture gesture) { if (On_SimpleTap != null) On_SimpleTap(gesture); }
-		public static void RaiseDragStart(Gesture gesture) { if (On_DragStart != null) On_DragStart(gesture); }
-		public static void RaiseDrag(Gesture gesture) { if (On_Drag != null) On_Drag(gesture); }
-		public static void RaiseDragEnd(Gesture gesture) { if (On_DragEnd != null) On_DragEnd(gesture); }
-		public static void RaiseSwipeEnd(Gesture gesture) { if (On_SwipeEnd != null) On_SwipeEnd(gesture); }
 		public static void RaiseSwipeEnd2Fingers(Gesture gesture) { if (On_SwipeEnd2Fingers != null) On_SwipeEnd2Fingers(gesture); }
 	}
 }

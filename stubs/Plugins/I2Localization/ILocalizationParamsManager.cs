@@ -3,6 +3,5 @@ namespace I2.Loc
 {
 	public interface ILocalizationParamsManager
 	{
-		string GetParameterValue(string Param);
 	}
 }

@@ -1,6 +1,6 @@
-// Stand-in for I2 Localization (the manager): a small in-memory term source. It starts with the
-// languages the game switches on and no terms; terms are registered with AddTerm. A term with no
-// translation in the current language comes back null.
+// Stand-in for I2 Localization (the manager): a small in-memory term source. It holds the
+// languages the game switches on and no terms. A term with no translation in the current
+// language comes back null.
 using System.Collections.Generic;
 
 namespace I2.Loc
@@ -29,18 +29,6 @@ namespace I2.Loc
 				currentLanguage = value;
 				LocalizeAll(true);
 			}
-		}
-
-		/// <summary>Registers the translation of a term in a language (the language is added if new).</summary>
-		public static void AddTerm(string language, string term, string translation)
-		{
-			Dictionary<string, string> languageTerms;
-			if (!terms.TryGetValue(language, out languageTerms))
-			{
-				languageTerms = new Dictionary<string, string>();
-				terms.Add(language, languageTerms);
-			}
-			languageTerms[term] = translation;
 		}
 
 		/// <summary>

@@ -3,8 +3,6 @@ namespace Prime31
 {
 	public enum HTTPVerb
 	{
-		GET,
-		POST,
 		DELETE
 	}
 }

@@ -8,8 +8,6 @@ namespace UnityEngine
 
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 
-		public bool CompareTag(string tag) { return gameObject.CompareTag(tag); }
-
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }

@@ -9,17 +9,6 @@ namespace UnityEngine
 		static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
 		static readonly Dictionary<string, Action<GameObject>> builders = new Dictionary<string, Action<GameObject>>();
 
-		// The stand-in's own: an asset ready made (a GameObject given here leaves the scene and becomes a prefab).
-		public static void Register(string path, Object asset)
-		{
-			if (asset is GameObject go)
-			{
-				go.transform.root.gameObject.isAsset = true;
-				Lifecycle.Refresh(go.transform.root.gameObject);
-			}
-			assets[path] = asset;
-		}
-
 		// The stand-in's own: a prefab built on its first Load; the builder adds components and children
 		// (GameObjects created meanwhile are prefab parts, outside the scene, and get no Awake).
 		public static void Register(string path, Action<GameObject> build)

@@ -1,8 +1,7 @@
-// Stand-in for the Unity engine: IEndDragHandler, a component that receives OnEndDrag.
+// Stand-in for the Unity engine: IEndDragHandler, the mark of a component that takes OnEndDrag (no pointer here: nothing sends it).
 namespace UnityEngine.EventSystems
 {
 	public interface IEndDragHandler
 	{
-		void OnEndDrag(PointerEventData eventData);
 	}
 }

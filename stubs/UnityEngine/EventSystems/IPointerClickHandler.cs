@@ -1,8 +1,7 @@
-// Stand-in for the Unity engine: IPointerClickHandler, a component that receives OnPointerClick.
+// Stand-in for the Unity engine: IPointerClickHandler, the mark of a component that takes OnPointerClick (no pointer here: nothing sends it).
 namespace UnityEngine.EventSystems
 {
 	public interface IPointerClickHandler
 	{
-		void OnPointerClick(PointerEventData eventData);
 	}
 }

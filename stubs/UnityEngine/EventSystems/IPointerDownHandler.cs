@@ -1,8 +1,7 @@
-// Stand-in for the Unity engine: IPointerDownHandler, a component that receives OnPointerDown.
+// Stand-in for the Unity engine: IPointerDownHandler, the mark of a component that takes OnPointerDown (no pointer here: nothing sends it).
 namespace UnityEngine.EventSystems
 {
 	public interface IPointerDownHandler
 	{
-		void OnPointerDown(PointerEventData eventData);
 	}
 }

@@ -6,7 +6,6 @@ namespace UnityEngine
 	public sealed class Ping
 	{
 		volatile bool done;
-		volatile int elapsed = -1;
 
 		public Ping(string address)
 		{
@@ -19,7 +18,6 @@ namespace UnityEngine
 						System.Net.NetworkInformation.PingReply reply = await ping.SendPingAsync(address, 4000).ConfigureAwait(false);
 						if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
 						{
-							elapsed = (int)reply.RoundtripTime;
 							done = true;
 						}
 					}
@@ -29,8 +27,5 @@ namespace UnityEngine
 		}
 
 		public bool isDone { get { return done; } }
-
-		// Round-trip milliseconds, -1 until a reply came back.
-		public int time { get { return elapsed; } }
 	}
 }

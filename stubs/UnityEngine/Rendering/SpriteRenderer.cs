@@ -1,9 +1,8 @@
-// Stand-in for the Unity engine: SpriteRenderer, holds its sprite and colour.
+// Stand-in for the Unity engine: SpriteRenderer, holds its colour.
 namespace UnityEngine
 {
 	public sealed class SpriteRenderer : Renderer
 	{
-		public Sprite sprite { get; set; }
 		public Color color { get; set; } = Color.white;
 	}
 }

@@ -1,11 +1,9 @@
-// Stand-in for the Unity engine: UI Image, holds its sprite and fill amount.
+// Stand-in for the Unity engine: UI Image, holds its fill amount.
 namespace UnityEngine.UI
 {
 	public class Image : MaskableGraphic
 	{
 		float fill = 1f;
-
-		public Sprite sprite { get; set; }
 
 		public float fillAmount
 		{

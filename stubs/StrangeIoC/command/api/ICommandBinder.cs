@@ -1,10 +1,7 @@
-// Replacement of StrangeIoC: the command binder's interface (signal type -> commands).
-using strange.extensions.command.impl;
-
+// Replacement of StrangeIoC: the command binder's interface (no member is called); declared for the namespace the game imports.
 namespace strange.extensions.command.api
 {
 	public interface ICommandBinder
 	{
-		CommandBinding Bind<T>();
 	}
 }

@@ -1,13 +1,12 @@
 // Replacement of StrangeIoC: runs the commands bound to a signal when the context's instance of that signal is dispatched; its arguments are injectable by type.
 using System;
 using System.Collections.Generic;
-using strange.extensions.command.api;
 using strange.extensions.injector.impl;
 using strange.extensions.signal.api;
 
 namespace strange.extensions.command.impl
 {
-	public class CommandBinder : ICommandBinder
+	public class CommandBinder
 	{
 		readonly InjectionBinder injectionBinder;
 		readonly Dictionary<Type, CommandBinding> bindings = new Dictionary<Type, CommandBinding>();

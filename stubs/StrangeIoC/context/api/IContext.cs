@@ -3,7 +3,6 @@ namespace strange.extensions.context.api
 {
 	public interface IContext
 	{
-		void Launch();
 		void AddView(object view);
 		void OnRemove();
 	}

@@ -5,7 +5,6 @@ namespace strange.extensions.injector.api
 {
 	public interface IInjectionBinder
 	{
-		InjectionBinding Bind<T>();
 		T GetInstance<T>();
 	}
 }

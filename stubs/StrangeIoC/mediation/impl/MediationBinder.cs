@@ -2,11 +2,10 @@
 using System;
 using System.Collections.Generic;
 using strange.extensions.injector.impl;
-using strange.extensions.mediation.api;
 
 namespace strange.extensions.mediation.impl
 {
-	public class MediationBinder : IMediationBinder
+	public class MediationBinder
 	{
 		readonly InjectionBinder injectionBinder;
 		readonly Dictionary<Type, MediationBinding> bindings = new Dictionary<Type, MediationBinding>();
