@@ -18,8 +18,8 @@ public static class EntryScene
 		Resources.Register("GP_Resos/UiInfShopBar/LucchettoGO", go => Child(go, "UnlockLevelText").AddComponent<UnityEngine.UI.Text>());
 		Resources.Register("UnatantumPanels/OtherPanels/FB_CONNECTION_PANEL_NOCU", FbConnectionPanel);
 		Resources.Register("UnatantumPanels/OtherPanels/PURCHASE_DIAMONDS_PANEL", PurchaseDiamondsPanel);
-		Resources.Register("UnatantumPanels/OtherPanels/FB_BENEFITS_PANEL_NOCU", go => { go.AddComponent<Animator>(); go.AddComponent<GeneralPanelAnimatorController>(); });
-		Resources.Register("UnatantumPanels/OtherPanels/LIFT_LIVES_PANEL_NOCU", go => { go.AddComponent<Animator>(); go.AddComponent<GeneralPanelAnimatorController>(); Child(go, "BuyButton").AddComponent<LiftLivesLifetimeBuyButtonView>(); });
+		Resources.Register("UnatantumPanels/OtherPanels/FB_BENEFITS_PANEL_NOCU", BarePanel);
+		Resources.Register("UnatantumPanels/OtherPanels/LIFT_LIVES_PANEL_NOCU", go => { BarePanel(go); Child(go, "BuyButton").AddComponent<LiftLivesLifetimeBuyButtonView>(); });
 		Resources.Register("Messages/FBRequestedLifeMessageGO", go => FbMessageRow<FbRequestedLifeMessageView>(go));
 		Resources.Register("Messages/FBReceivedLifeMessageGO", go =>
 		{
@@ -28,13 +28,13 @@ public static class EntryScene
 			row.vignettaFullLivesGO = Child(go, "VignettaFullLives").transform;
 			Child(go, "Animation").AddComponent<Animator>();
 		});
-		Resources.Register("UnatantumPanels/OtherPanels/SURE_WANNA_EXIT_APP_PANEL_NOCU", go => { go.AddComponent<Animator>(); go.AddComponent<GeneralPanelAnimatorController>(); });
+		Resources.Register("UnatantumPanels/OtherPanels/SURE_WANNA_EXIT_APP_PANEL_NOCU", BarePanel);
 		Resources.Register("GP_Resos/TutManoGO", go => { go.AddComponent<tk2dSprite>(); go.AddComponent<ManoTutorialView>(); });
 		foreach (string selfie in new[] { "J1_MrBeenSelfieGO", "J2_MoonieManSelfieGO", "J3_VampyManSelfieGO", "J4_JohnOneEyeSelfieGO", "J5_JustyManSelfieGO" })
 			Resources.Register("Dalravo/" + selfie, BossSelfiePrefab);
 		Resources.Register("UnatantumPanels/OnlyGPPanels/TIME_RUN_OUT_PANEL", EndPanel<TimeRunOutPanelView>);
 		Resources.Register("UnatantumPanels/OnlyGPPanels/START_GAME_INFO_TARGET_PANEL", go => { EndPanel<StartGameInfoPanelView>(go); go.GetComponent<StartGameInfoPanelView>().TargetInPreplayPutter = TargetPutter(go); });
-		Resources.Register("UnatantumPanels/OtherPanels/NO_INTERNET_CONNECTION_PANEL", go => { go.AddComponent<Animator>(); go.AddComponent<GeneralPanelAnimatorController>(); });
+		Resources.Register("UnatantumPanels/OtherPanels/NO_INTERNET_CONNECTION_PANEL", BarePanel);
 		Resources.Register("GP_Resos/YouWinWord/YOU_WIN_WORD", go => { go.AddComponent<tk2dSprite>(); go.AddComponent<SingleTrippyWordView>(); });
 		Resources.Register("GP_Resos/HighlighArrow", go => { Child(go, "Arrow").AddComponent<tk2dSprite>(); go.AddComponent<HighlightArrowManagerView>(); });
 		SceneManager.RegisterScene(NAME, Build);
@@ -315,8 +315,7 @@ public static class EntryScene
 	// The Facebook connection panel: loading, success and failed states and the exit button.
 	static void FbConnectionPanel(GameObject panel)
 	{
-		panel.AddComponent<Animator>();
-		panel.AddComponent<GeneralPanelAnimatorController>();
+		BarePanel(panel);
 		FbConnectionPanelView view = panel.AddComponent<FbConnectionPanelView>();
 		view.loadingState = Child(panel, "LoadingState");
 		view.successState = Child(panel, "SuccessState");
@@ -327,8 +326,7 @@ public static class EntryScene
 	// The messages panel: the container of the message rows and the no-messages placeholder.
 	static void MessagesPanel(GameObject panel)
 	{
-		panel.AddComponent<Animator>();
-		panel.AddComponent<GeneralPanelAnimatorController>();
+		BarePanel(panel);
 		MessagesPanelView view = panel.AddComponent<MessagesPanelView>();
 		view.messagesContainer = Child(panel, "MessagesContainer").transform;
 		view.noMessagesPh = Child(panel, "NoMessagesPH");
@@ -562,8 +560,7 @@ public static class EntryScene
 	// A panel that ends the level, lost or to go on: its animator and its view.
 	static void EndPanel<T>(GameObject panel) where T : Component
 	{
-		panel.AddComponent<Animator>();
-		panel.AddComponent<GeneralPanelAnimatorController>();
+		BarePanel(panel);
 		panel.AddComponent<T>();
 	}
 
