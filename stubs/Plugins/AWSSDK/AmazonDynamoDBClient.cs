@@ -1,4 +1,4 @@
-// Stand-in for AWS SDK for Unity (DynamoDB client): answers from the local tables (LocalTableStore); no network.
+// Stand-in for AWS SDK for Unity (DynamoDB client): answers from the local tables (LocalTableStore, kept in files); no network.
 using System.Collections.Generic;
 using Amazon.DynamoDBv2.Model;
 using Amazon.Runtime;

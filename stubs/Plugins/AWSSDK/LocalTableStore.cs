@@ -1,39 +1,51 @@
-// Stand-in for AWS SDK for Unity (DynamoDB): the local tables every client and context share, in
-// place of the service (table name -> hash key -> item).
+// Stand-in for AWS SDK for Unity (DynamoDB): the tables every client and context share, in place of the service,
+// kept in files in the folder AWS_TABLES_PATH names (default: "AwsTables" beside the game's data folder), one file
+// an item (folder/table/hash key.json), so a second run, or another user's run, reads what the first wrote.
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
 using Amazon.DynamoDBv2.Model;
 
 namespace Amazon.DynamoDBv2
 {
 	public static class LocalTableStore
 	{
-		private static readonly Dictionary<string, Dictionary<string, Dictionary<string, AttributeValue>>> tables = new Dictionary<string, Dictionary<string, Dictionary<string, AttributeValue>>>();
-
-		/// <summary>Test call: empties every table.</summary>
-		public static void Clear()
+		private static readonly JsonSerializerOptions Options = new JsonSerializerOptions
 		{
-			tables.Clear();
+			DefaultIgnoreCondition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull,
+			ReadCommentHandling = JsonCommentHandling.Skip
+		};
+
+		private static string Folder
+		{
+			get
+			{
+				string folder = Environment.GetEnvironmentVariable("AWS_TABLES_PATH");
+				if (string.IsNullOrEmpty(folder))
+					folder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(UnityEngine.Application.persistentDataPath).TrimEnd(Path.DirectorySeparatorChar)), "AwsTables");
+				return folder;
+			}
 		}
 
 		internal static void Put(string tableName, AttributeValue hashKey, Dictionary<string, AttributeValue> item)
 		{
-			Dictionary<string, Dictionary<string, AttributeValue>> table;
-			if (!tables.TryGetValue(tableName, out table))
-			{
-				table = new Dictionary<string, Dictionary<string, AttributeValue>>();
-				tables.Add(tableName, table);
-			}
-			table[KeyOf(hashKey)] = item;
+			string file = FileOf(tableName, hashKey);
+			Directory.CreateDirectory(Path.GetDirectoryName(file));
+			File.WriteAllText(file, "// DynamoDB stand-in (stubs/Plugins/AWSSDK): the item of table " + tableName + " under hash key " + KeyOf(hashKey) + "\n"
+				+ JsonSerializer.Serialize(item, Options));
 		}
 
 		/// <summary>A copy of the item stored under the hash key, or null when there is none.</summary>
 		internal static Dictionary<string, AttributeValue> Get(string tableName, AttributeValue hashKey)
 		{
-			Dictionary<string, Dictionary<string, AttributeValue>> table;
-			Dictionary<string, AttributeValue> item;
-			if (tables.TryGetValue(tableName, out table) && table.TryGetValue(KeyOf(hashKey), out item))
-				return new Dictionary<string, AttributeValue>(item);
-			return null;
+			string file = FileOf(tableName, hashKey);
+			return File.Exists(file) ? JsonSerializer.Deserialize<Dictionary<string, AttributeValue>>(File.ReadAllText(file), Options) : null;
+		}
+
+		private static string FileOf(string tableName, AttributeValue hashKey)
+		{
+			return Path.Combine(Folder, Uri.EscapeDataString(tableName), Uri.EscapeDataString(KeyOf(hashKey)) + ".json");
 		}
 
 		private static string KeyOf(AttributeValue hashKey)

@@ -1,4 +1,5 @@
-// Stand-in for Prime31 Facebook (sign-in): logs nobody in; every login attempt ends in loginFailedEvent.
+// Stand-in for Prime31 Facebook (sign-in and dialogs): logs in the user the setting names (LocalFacebookService),
+// else every login attempt ends in loginFailedEvent; the dialogs send at once, with no screen.
 using System.Collections.Generic;
 
 namespace Prime31
@@ -11,41 +12,53 @@ namespace Prime31
 
 		public static void loginWithReadPermissions(string[] permissions)
 		{
-			FacebookManager.RaiseLoginFailed(new P31Error(-1, "Login cancelled: no Facebook service"));
+			LogIn(permissions);
 		}
 
 		public static void loginWithPublishPermissions(string[] permissions)
 		{
-			FacebookManager.RaiseLoginFailed(new P31Error(-1, "Login cancelled: no Facebook service"));
+			LogIn(permissions);
+		}
+
+		private static void LogIn(string[] permissions)
+		{
+			if (LocalFacebookService.LogIn(permissions))
+				FacebookManager.RaiseSessionOpened();
+			else
+				FacebookManager.RaiseLoginFailed(new P31Error(-1, "Login cancelled: no Facebook user set (FB_USER)"));
 		}
 
 		public static bool isSessionValid()
 		{
-			return false;
+			return LocalFacebookService.IsSessionValid();
 		}
 
 		public static string getAccessToken()
 		{
-			return string.Empty;
+			return LocalFacebookService.AccessToken();
 		}
 
 		public static List<object> getSessionPermissions()
 		{
-			return new List<object>();
+			return LocalFacebookService.Permissions();
 		}
 
 		public static void logout()
 		{
+			LocalFacebookService.LogOut();
 		}
 
-		/// <summary>No session, so no dialog is shown and no request is sent.</summary>
+		/// <summary>Sends the request to the recipients the content names (none named: the user picked nobody); no session, nothing.</summary>
 		public static void showGameRequestDialog(FacebookGameRequestContent content)
 		{
+			if (content.recipients != null)
+				LocalFacebookService.Send(content.data, content.message, content.recipients);
 		}
 
-		/// <summary>No session, so no dialog is shown and no invite is sent.</summary>
+		/// <summary>Invites the setting's friends who are not in the app yet; no session, nothing.</summary>
 		public static void showAppInviteDialog(string appLinkUrl, string previewImageUrl)
 		{
+			LocalFacebookService.Send(null, appLinkUrl, LocalFacebookService.FriendsOutsideTheApp());
 		}
 	}
 }

@@ -8,6 +8,12 @@ namespace Prime31
 		public static event Action sessionOpenedEvent;
 		public static event Action<P31Error> loginFailedEvent;
 
+		internal static void RaiseSessionOpened()
+		{
+			if (sessionOpenedEvent != null)
+				sessionOpenedEvent();
+		}
+
 		internal static void RaiseLoginFailed(P31Error error)
 		{
 			if (loginFailedEvent != null)
