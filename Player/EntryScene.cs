@@ -9,7 +9,7 @@ public static class EntryScene
 	// Registers the prefabs and the entry scene; LoadScene(NAME) then builds it as the engine loads a scene.
 	public static void Register()
 	{
-		Resources.Register("SceneComplete/MainScreenRootGOv4", go => go.AddComponent<MainScreenBootRoot>());
+		Resources.Register("SceneComplete/MainScreenRootGOv4", go => { go.AddComponent<MainScreenBootRoot>(); MainScreenFacebook(go); });
 		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
 		foreach (GPTheme theme in System.Enum.GetValues(typeof(GPTheme)))
 			Resources.Register(GPThemesBijector.GetResourcePath(theme), go => { Sound(go, GPThemesBijector.GetSoundID(theme), true); go.AddComponent<SoundsLoader>(); });
@@ -102,6 +102,7 @@ public static class EntryScene
 		numbers.AddComponent<NumberGOsCreator>().OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;
 		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel));
 		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", EndPanel<MovesRunOutPanelView>), Prefab("BOARD_FULL_PANEL_V2", EndPanel<BoardFullPanelView>), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel));
+		FacebookPonds(ui);
 		LevelsSettings();
 	}
 
@@ -167,6 +168,7 @@ public static class EntryScene
 		footer.AddComponent<FriendScoreFooterView>().ScrollContent = Child(friendsList, "ScrollContent").transform;
 		SelfieViewer(stuff);
 		OptionsPanel(stuff);
+		MapMessagesAndFacebook(stuff);
 	}
 
 	// The selfie scene: the shooter with its buttons, the shutter flash and the place the boss's selfie goes.
@@ -252,6 +254,91 @@ public static class EntryScene
 		liftLivesButton.AddComponent<LiftLivesShowPanelButton>();
 		panel.AddComponent<LiftLivesButtonShowerLogicView>().liftLivesButtonGO = liftLivesButton;
 		panel.AddComponent<LivesPanel_FB_View>();
+		LivesPanelAskAndCloseButtons(panel);
+	}
+
+	// The lives panel's ask-friends-for-lives button and its close button (a panel's exit, or the level's on a level).
+	static void LivesPanelAskAndCloseButtons(GameObject panel)
+	{
+		GameObject ask = Child(panel, "AskLivesButton");
+		ask.AddComponent<UnityEngine.UI.Button>();
+		ask.AddComponent<FbAskLivesButtonView>();
+		GameObject exit = Child(panel, "ExitButton");
+		exit.AddComponent<UnityEngine.UI.Button>();
+		exit.AddComponent<ExitButtonCommonView>();
+		exit.AddComponent<LivesPanelExitButtonView>();
+	}
+
+	// The main screen's Facebook buttons: login (with and without the first-login gift) when logged out, logout when logged in.
+	static void MainScreenFacebook(GameObject root)
+	{
+		GameObject shower = Child(root, "FbButtonShowerGO");
+		FbButtonShowerMainScreenView view = shower.AddComponent<FbButtonShowerMainScreenView>();
+		view.NotLoggedState = Child(shower, "NotLoggedState");
+		FbLoginButton(view.NotLoggedState);
+		view.LoggedState = Child(shower, "LoggedState");
+		GameObject logout = Child(view.LoggedState, "FbLogoutButton");
+		logout.AddComponent<UnityEngine.UI.Button>();
+		logout.AddComponent<FbLogoutButtonView>();
+	}
+
+	static void FbLoginButton(GameObject parent)
+	{
+		GameObject login = Child(parent, "FbLoginButton");
+		Child(login, "WithGiftState");
+		Child(login, "NoGiftState");
+		login.AddComponent<UnityEngine.UI.Button>();
+		login.AddComponent<FbLoginButtonView>();
+	}
+
+	// The map's message centre button with its badge (the number of messages), and the login button in the friends'
+	// footer's not-logged state.
+	static void MapMessagesAndFacebook(GameObject stuff)
+	{
+		GameObject button = Child(stuff, "MessageCenterButton");
+		button.AddComponent<UnityEngine.UI.Button>();
+		button.AddComponent<MessageCenterButtonView>();
+		GameObject badge = Child(button, "MessagesNotificationGO");
+		MessagesNotificationPutterView putter = badge.AddComponent<MessagesNotificationPutterView>();
+		putter.notificationGO = Child(badge, "Notification");
+		putter.notificationText = Child(putter.notificationGO, "NotificationText").AddComponent<UnityEngine.UI.Text>();
+		FbLoginButton(stuff.transform.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState").gameObject);
+	}
+
+	// The ask-lives panel on the map, and the pool of the friends' rows: a friend's score on the footer, the footer's
+	// invite button, a friend to tick on the ask-lives panel.
+	static void FacebookPonds(GameObject ui)
+	{
+		ui.transform.Find("OnlySerpePanelsPond").GetComponent<PathologicalGames.SpawnPool>().CreatePrefabPool(new PathologicalGames.PrefabPool(Prefab("ASK_LIVES_PANEL", AskLivesPanel).transform) { preloadAmount = 0 });
+		Pond(ui, "FriendsScoreElementPond", Prefab("FriendScoreElement_NOCU", go =>
+		{
+			FriendScoreElement element = go.AddComponent<FriendScoreElement>();
+			element.nameText = Child(go, "NameText").AddComponent<UnityEngine.UI.Text>();
+			element.scoreText = Child(go, "ScoreText").AddComponent<UnityEngine.UI.Text>();
+			element.pictureImage = Child(go, "Picture").AddComponent<UnityEngine.UI.RawImage>();
+		}), Prefab("InviteFriendElement_NOCU", go => { go.AddComponent<UnityEngine.UI.Button>(); go.AddComponent<FbInviteFriendsButtonView>(); }), Prefab("FriendGridElement_NOCU", go =>
+		{
+			go.AddComponent<UnityEngine.UI.Button>();
+			FriendElementView element = go.AddComponent<FriendElementView>();
+			element.Picture = Child(go, "Picture").AddComponent<UnityEngine.UI.RawImage>();
+			element.TickImage = Child(go, "TickImage");
+			element.Name = Child(go, "Name").AddComponent<UnityEngine.UI.Text>();
+		}));
+	}
+
+	// The ask-lives panel: the friends' grid, the select-all toggle with its tick, the confirm and exit buttons.
+	static void AskLivesPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		AskLivesPanelView view = panel.AddComponent<AskLivesPanelView>();
+		view.FriendsContainer = Child(panel, "FriendsContainer").transform;
+		GameObject selectAll = Child(panel, "SelectAllToggle");
+		selectAll.AddComponent<UnityEngine.UI.Button>();
+		view.SelectAllTickGo = Child(selectAll, "Tick");
+		Child(panel, "ConfirmButton").AddComponent<UnityEngine.UI.Button>();
+		GameObject exit = Child(panel, "ExitButton");
+		exit.AddComponent<UnityEngine.UI.Button>();
+		exit.AddComponent<ExitButtonCommonView>();
 	}
 
 	// The pre-play panel: level title, stars, score target, play and target-info buttons.

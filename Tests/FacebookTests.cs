@@ -1,74 +1,114 @@
-using System.Collections.Generic;
+using System;
+using System.IO;
 using Prime31;
 using UnityEngine;
 using Xunit;
 
-// Job 15: Facebook login, logout, friends, invite, ask for lives; the sign-in stand-in logs nobody in.
-public class FacebookTests
+// Job 15: Facebook login, logout, friends, invite, ask for lives, as the user the sign-in stand-in's setting names.
+public class FacebookTests : IDisposable
 {
+	static readonly string Cloud = Path.Combine(Path.GetDirectoryName(GameWorld.DataPath), "TestCloud");
+
+	// The Facebook and table folders beside the test's data folder, emptied: no user has been in the app yet.
+	internal static void NewCloud()
+	{
+		if (Directory.Exists(Cloud)) Directory.Delete(Cloud, true);
+		Environment.SetEnvironmentVariable("FB_DATA_PATH", Path.Combine(Cloud, "Facebook"));
+		Environment.SetEnvironmentVariable("AWS_TABLES_PATH", Path.Combine(Cloud, "Tables"));
+	}
+
+	// A fresh device of the user the setting names ("id:name"; null: nobody), booted on the main screen.
+	internal static void BootAs(string user, string friends = "")
+	{
+		Environment.SetEnvironmentVariable("FB_USER", user);
+		Environment.SetEnvironmentVariable("FB_FRIENDS", friends);
+		GameWorld.Boot();
+	}
+
+	// On the map, the friends' footer's login button, then the login's half-second wait and the fetches and syncs that follow it.
+	internal static void LogInOnTheMap()
+	{
+		ToTheMap();
+		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<FbLoginButtonView>().onTap();
+		PlayerLoop.RunFor(1f);
+	}
+
+	internal static void ToTheMap()
+	{
+		GameObject.Find("FlowControllerGO").GetComponent<FlowControllerView>().fromMainScreenToSerpe();
+		PlayerLoop.RunFor(2f);
+	}
+
+	// After a test: the other tests' runs name no user.
+	internal static void NoUser()
+	{
+		Environment.SetEnvironmentVariable("FB_USER", null);
+		Environment.SetEnvironmentVariable("FB_FRIENDS", null);
+	}
+
+	public void Dispose()
+	{
+		NoUser();
+	}
+
 	static int Logged(string eventName)
 	{
 		return FlurryAnalytics.loggedEvents.FindAll(e => e.name == eventName).Count;
 	}
 
-	// A fresh game on the map, level 1 passed.
-	static void BootOnTheMap()
-	{
-		GameWorld.Boot();
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
-		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
-		PlayerLoop.RunFor(2f);
-	}
-
 	[Fact]
-	public void LoginFailsSoTheConnectionPanelShowsTheFailureAndNoGiftIsGranted()
+	public void WithNoUserSetLoginFailsAndAskingForLivesShowsTheBenefitsPanel()
 	{
-		BootOnTheMap();
-		Assert.False(FbManager.IsLogged());
+		NewCloud();
+		BootAs(null);
 		int diamonds = GameWorld.Get<IDiamondsModel>().GetBalance();
-		List<string> heard = new List<string>();
-		GameWorld.Get<FbLoginStartedDDDSignal>().AddListener(() => heard.Add("started"));
-		GameWorld.Get<FbLoginSuccessfullDDDSignal>().AddListener(() => heard.Add("success"));
-		GameWorld.Get<FbLoginFailedDDDSignal>().AddListener(() => heard.Add("failed"));
 		int failures = Logged("Facebook login failed");
+		LogInOnTheMap();
 
-		// As the login button does.
-		GameWorld.Get<FbLoginSignal>().Dispatch();
-		PlayerLoop.Run(2);
 		FbConnectionPanelView panel = GameObject.Find("FB_CONNECTION_PANEL_NOCU").GetComponent<FbConnectionPanelView>();
-		Assert.True(panel.loadingState.activeSelf);
-		PlayerLoop.RunFor(1f);
-
-		Assert.Equal(new[] { "started", "failed" }, heard);
-		Assert.True(panel.failedState.activeSelf);
+		Assert.True(panel.failedState.activeSelf && panel.exitButton.activeSelf);
 		Assert.False(panel.loadingState.activeSelf || panel.successState.activeSelf);
-		Assert.True(panel.exitButton.activeSelf);
 		Assert.False(FbManager.IsLogged());
 		Assert.Equal(failures + 1, Logged("Facebook login failed"));
 		Assert.Equal(diamonds, GameWorld.Get<IDiamondsModel>().GetBalance());
-		Assert.False(ObreMex.Persistence.DeepSaver.Load(out bool granted, "firstlogingiftgranted", "fbregion"));
+
+		// The lives panel's ask button, logged out: the Facebook benefits panel.
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
+		PlayerLoop.Run(2);
+		GameObject.Find("LIVES_PANEL_FB_NOCU/AskLivesButton").GetComponent<FbAskLivesButtonView>().onTap();
+		PlayerLoop.Run(2);
+		Assert.NotNull(GameObject.Find("FB_BENEFITS_PANEL_NOCU"));
 	}
 
 	[Fact]
-	public void LogoutAndAskingForLivesWhenNobodyIsLoggedIn()
+	public void LoginGrantsTheGiftListsTheFriendsInTheAppOnTheAskPanelAndStaysUntilLogout()
 	{
-		BootOnTheMap();
-		int logouts = 0;
-		GameWorld.Get<FbLogoutCompletedDDDSignal>().AddListener(() => logouts++);
-		GameWorld.Get<FbLogoutSingnal>().Dispatch();
-		Assert.Equal(1, logouts);
-		Assert.False(FbManager.IsLogged());
-		Assert.False(FbManager.UserDataFetched);
+		NewCloud();
+		BootAs("2002:Bruno Bianchi", "1001");
+		LogInOnTheMap();
+		BootAs("1001:Anna Rossi", "2002,3003");
+		int diamonds = GameWorld.Get<IDiamondsModel>().GetBalance();
+		LogInOnTheMap();
 
-		// The ask-lives panel's confirm button: the request goes out (no session: no dialog) and is tracked.
-		int asked = Logged("Ask life");
-		GameWorld.Get<FbAskLivesSignal>().Dispatch(new List<FbUser> { new FbUser(), new FbUser() });
-		Assert.Equal(asked + 1, Logged("Ask life"));
-
-		// Asking friends for lives from the map while logged out shows the Facebook benefits panel instead.
-		GameWorld.Get<FbAskFriendsForLivesButtonTappedSignal>("SerpeRootGO").Dispatch();
+		Assert.True(GameObject.Find("FB_CONNECTION_PANEL_NOCU").GetComponent<FbConnectionPanelView>().successState.activeSelf);
+		Assert.Equal(diamonds + 20, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Equal("Anna", FbManager.LoggedUser.FirstName);
+		// The lives panel's ask button: the ask-lives panel lists the setting's friends who use the app.
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
 		PlayerLoop.Run(2);
-		Assert.NotNull(GameObject.Find("FB_BENEFITS_PANEL_NOCU"));
-		Assert.Equal(asked + 1, Logged("Ask life"));
+		GameObject.Find("LIVES_PANEL_FB_NOCU/AskLivesButton").GetComponent<FbAskLivesButtonView>().onTap();
+		PlayerLoop.Run(2);
+		FriendElementView[] friends = GameObject.Find("ASK_LIVES_PANEL").GetComponent<AskLivesPanelView>().FriendsContainer.GetComponentsInChildren<FriendElementView>();
+		Assert.Equal(new[] { "Bruno Bianchi" }, Array.ConvertAll(friends, f => f.Name.text));
+
+		// The next run is logged in by the kept session, until the logout button.
+		GameWorld.Boot(keepData: true);
+		Assert.True(FbManager.IsLogged() && FbManager.UserDataFetched);
+		Assert.True(GameObject.Find("FbButtonShowerGO/LoggedState").activeSelf);
+		GameObject.Find("FbButtonShowerGO/LoggedState/FbLogoutButton").GetComponent<FbLogoutButtonView>().onTap();
+		Assert.False(FbManager.IsLogged());
+		Assert.True(GameObject.Find("FbButtonShowerGO/NotLoggedState").activeSelf);
+		GameWorld.Boot(keepData: true);
+		Assert.False(FbManager.IsLogged());
 	}
 }

@@ -10,16 +10,19 @@ public class FbAskFriendsForLivesButtonTappedCommand : Command
 
 	[Inject]
 	public ThrowLastPanelEnteredDDDSignal throwLastPanelEnteredDddSignal { get; set; }
+
+	[Inject]
+	public ShowAskLivesPanelDynamicSignal showAskLivesPanelDynamicSignal { get; set; }
 	
 	/// <summary>
-	/// Logged-in players send a request without explicit recipients; other players see the benefits
+	/// Logged-in players pick the friends to ask on the ask-lives panel; other players see the benefits
 	/// panel instead.
 	/// </summary>
 	public override void Execute()
 	{
 		if (FbManager.IsLogged())
 		{
-			FbRequestsManager.Instance.AskLife();
+			showAskLivesPanelDynamicSignal.Dispatch();
 		}
 		else
 		{

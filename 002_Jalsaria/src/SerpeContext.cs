@@ -149,6 +149,8 @@ public class SerpeContext : AlphaContext
 		commandBinder.Bind<ShowFriendsScoreFooterSignal>().To<ShowFriendsScoreFooterCommand>();
 
 		commandBinder.Bind<FbAskFriendsForLivesButtonTappedSignal>().To<FbAskFriendsForLivesButtonTappedCommand>();
+
+		commandBinder.Bind<ShowAskLivesPanelDynamicSignal>().To<ShowAskLivesPanelDynamicCommand>();
 	}
 
 	private void TrippyWheelBindings()
