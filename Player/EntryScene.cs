@@ -57,6 +57,9 @@ public static class EntryScene
 		syncher.AddComponent<TrippyUserDataSyncherView>();
 		syncher.AddComponent<TrippyFbFriendsDataSyncherView>();
 		Child(crossC, "SmallHelpersGO").AddComponent<ImageDownloader>();
+		GameObject internet = Child(crossC, "InternetCheckerGO");
+		InternetSites(internet.AddComponent<ObreMex.Utils.Networking.InternetCheckerRawWWW>());
+		internet.AddComponent<AppInitsWInternetView>();
 		GameObject wheelSpins = Child(crossC, "TrippyWheelAvailableSpinManagerGO");
 		wheelSpins.AddComponent<SimpleCountDowner>();
 		wheelSpins.AddComponent<TrippyWheelAvailableSpinManagerView>();
@@ -103,6 +106,16 @@ public static class EntryScene
 		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel));
 		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", EndPanel<MovesRunOutPanelView>), Prefab("BOARD_FULL_PANEL_V2", EndPanel<BoardFullPanelView>), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel));
 		LevelsSettings();
+	}
+
+	// The web checker's two addresses: the code's own, unless the setting INTERNET_CHECK_SITES names others ("site1,site2").
+	static void InternetSites(ObreMex.Utils.Networking.InternetCheckerRawWWW checker)
+	{
+		string sites = System.Environment.GetEnvironmentVariable("INTERNET_CHECK_SITES");
+		if (string.IsNullOrEmpty(sites)) return;
+		string[] site = sites.Split(',');
+		checker.TEST_ADDRESS_SITE1 = site[0];
+		checker.TEST_ADDRESS_SITE2 = site[site.Length - 1];
 	}
 
 	// The data of the map's levels, on the objects the settings parser looks up by name: each a moves level with a plain

@@ -19,6 +19,8 @@ public static class GameWorld
 	internal static void UseOwnDataFolder()
 	{
 		Environment.SetEnvironmentVariable("GAME_DATA_PATH", DataPath);
+		// The web internet checker asks this machine (a closed port) unless a test names its own server.
+		Environment.SetEnvironmentVariable("INTERNET_CHECK_SITES", "http://127.0.0.1:9/");
 	}
 
 	/// <summary>A new engine, saved data wiped unless kept, the entry scene loaded and run for some frames.</summary>
@@ -56,6 +58,7 @@ public static class GameWorld
 		((IDictionary)typeof(BgmManagerView).GetField("Bgms", flags).GetValue(null)).Clear();
 		((IDictionary)typeof(SoundFxManagerView).GetField("Players", flags).GetValue(null)).Clear();
 		typeof(BgmManagerView).GetField("inPlayBgm", flags).SetValue(null, null);
+		typeof(ObreMex.Utils.Networking.InternetCheckerRawWWW).GetProperty("IsTestInProgress").SetValue(null, false);
 		UnityEngine.Random.InitState(1);
 	}
 

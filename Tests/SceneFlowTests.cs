@@ -18,6 +18,7 @@ public class SceneFlowTests
 		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
 		PlayerLoop.RunFor(1f);
 		Assert.True(Loaded("LevelBootRootGO"));
+		Assert.False(Loaded("MainScreenRootGOv4"));
 		Assert.Equal(SceneType.GP, Flow.CurrentScene);
 		Assert.Equal(1, GameWorld.Get<ICurrentLevelInfoModel>().LevelNumber);
 

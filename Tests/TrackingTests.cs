@@ -141,7 +141,7 @@ public class TrackingTests
 		PlayerLoop.Run(1);
 		Assert.Equal(new[] { false, true, false, false }, zones.Select(z => z.activeSelf));
 
-		InternetCheckerRawWWW checker = new GameObject("checker").AddComponent<InternetCheckerRawWWW>();
+		InternetCheckerRawWWW checker = UnityEngine.Object.FindObjectOfType<InternetCheckerRawWWW>();
 		utils.textSites = new GameObject("sites").AddComponent<UnityEngine.UI.Text>();
 		utils.toggleSiteWrongRight();
 		Assert.Equal("Wrong Sites", utils.textSites.text);

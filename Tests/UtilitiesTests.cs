@@ -281,7 +281,14 @@ public class UtilitiesTests
 	[Fact]
 	public void InternetCheckersAnswerFromTheNetworkStateAndTheAddressesTheyAreGiven()
 	{
-		GameWorld.Boot();
+		// The shared root's WWW checker starts with the app, on the sites its setting names: one answering is enough.
+		int asked = 0;
+		using HttpListener server = Serve(out string url, r => { Interlocked.Increment(ref asked); return (r.Url.AbsolutePath == "/up" ? 200 : 404, new byte[0]); });
+		Environment.SetEnvironmentVariable("INTERNET_CHECK_SITES", url + "down," + url + "up");
+		try { GameWorld.Boot(); }
+		finally { Environment.SetEnvironmentVariable("INTERNET_CHECK_SITES", "http://127.0.0.1:9/"); }
+		RunUntil(() => asked == 2 && InternetCheckerRawWWW.InternetIsReachable);
+
 		bool? result = null, changed = null;
 		Action<bool> onChange = r => changed = r;
 		InternetChecker.ConnectionStateChanged += onChange;
@@ -300,16 +307,8 @@ public class UtilitiesTests
 		Assert.True(result);
 		Assert.True(changed);
 
-		// The WWW checker: one site answering is enough; none answering is offline.
-		using HttpListener server = Serve(out string url, r => (r.Url.AbsolutePath == "/up" ? 200 : 404, new byte[0]));
-		InternetCheckerRawWWW raw = new GameObject("checker").AddComponent<InternetCheckerRawWWW>();
-		raw.TEST_ADDRESS_SITE1 = url + "down";
-		raw.TEST_ADDRESS_SITE2 = url + "up";
-		result = null;
-		InternetCheckerRawWWW.OneTimeCheck(r => result = r);
-		RunUntil(() => result != null);
-		Assert.True(result);
-		raw.TEST_ADDRESS_SITE2 = url + "down";
+		// The WWW checker: none answering is offline.
+		UnityEngine.Object.FindObjectOfType<InternetCheckerRawWWW>().TEST_ADDRESS_SITE2 = url + "down";
 		result = null;
 		InternetCheckerRawWWW.OneTimeCheck(r => result = r);
 		RunUntil(() => result != null);

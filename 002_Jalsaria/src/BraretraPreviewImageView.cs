@@ -31,7 +31,7 @@ public class BraretraPreviewImageView : View {
         updateState ();
     }
 
-    public void OnEable(){
+    public void OnEnable(){
         updateState ();
     }
 

@@ -104,6 +104,7 @@ public class SerpeContext : AlphaContext
 		mediationBinder.Bind<BraretraCanvasView> ().To<BraretraCanvasMediator> ();
 
 		commandBinder.Bind<ShareBraretraSelfieSignal> ().To<ShareBraretraSelfieCommand> ();
+		commandBinder.Bind<ShareItemsSignal> ().To<ShareItemsCommand> ();
 
 		mediationBinder.Bind<BraretraPreviewImageView>().To<BraretraPreviewImageMediator>();
 

@@ -32,8 +32,8 @@ public class TrippyUserDataSyncherMediator : Mediator
 
     void SyncDataNow()
     {
-        // Assumes LoggedUser is set; the view logs and does nothing if the user is not logged in.
-        trippyUserDataSyncherView.Sync(FbManager.LoggedUser.Id);
+        // The view logs and does nothing if the user is not logged in.
+        trippyUserDataSyncherView.Sync(FbManager.LoggedUser != null ? FbManager.LoggedUser.Id : null);
     }
 
     void OnFbLogout()
