@@ -3,21 +3,17 @@ using Prime31;
 using UnityEngine;
 using Xunit;
 
-// Job 14: the message centre, its panel and friends' life requests.
-public class MessagesTests
+// Job 14: the message centre, its button, badge and panel, and friends' life requests as the Facebook stand-in keeps them.
+public class MessagesTests : System.IDisposable
 {
+	public void Dispose()
+	{
+		FacebookTests.NoUser();
+	}
+
 	static IMessageCenter Center => GameWorld.Get<IMessageCenter>();
 
 	static FbRequestedLifeMessage Request(string id, string date) => new FbRequestedLifeMessage(id, date, new FbUser());
-
-	// A fresh game on the map, level 1 passed.
-	static void BootOnTheMap()
-	{
-		GameWorld.Boot();
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
-		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
-		PlayerLoop.RunFor(2f);
-	}
 
 	[Fact]
 	public void MessagesAreAddedAndRemovedOneOrManyAtATime()
@@ -39,50 +35,54 @@ public class MessagesTests
 		Assert.Equal(4, updates);
 	}
 
-	[Fact]
-	public void ThePanelFollowsTheCentreAndAnsweringARequestSendsALifeAndRemovesIt()
+	static MessagesPanelView OpenMessages()
 	{
-		BootOnTheMap();
-		GameWorld.Get<ShowDynamicMessagesPanelSignal>("SerpeRootGO").Dispatch();
+		GameObject.Find("MessageCenterButton").GetComponent<MessageCenterButtonView>().onTap();
 		PlayerLoop.Run(2);
-		MessagesPanelView panel = GameObject.Find("MESSAGES_PANEL").GetComponent<MessagesPanelView>();
-		Assert.True(panel.noMessagesPh.activeSelf);
-
-		GameWorld.Get<AddSingleMessageSignal>().Dispatch(Request("r1", "2020-01-01"));
-		GameWorld.Get<AddSingleMessageSignal>().Dispatch(new FbReceivedLifeMessage("s1", "2020-01-02", new FbUser()));
-		PlayerLoop.Run(2);
-		Assert.Equal(2, panel.messagesContainer.childCount);
-		Assert.False(panel.noMessagesPh.activeSelf);
-
-		int sent = FlurryAnalytics.loggedEvents.FindAll(e => e.name == "Send life").Count;
-		panel.messagesContainer.GetComponentInChildren<FbRequestedLifeMessageView>().onTap();
-		PlayerLoop.RunFor(1f);
-		Assert.Equal(new[] { "s1" }, Center.GetAllMessages().ConvertAll(m => m.MessageID).ToArray());
-		Assert.Equal(sent + 1, FlurryAnalytics.loggedEvents.FindAll(e => e.name == "Send life").Count);
-		Assert.Equal(1, panel.messagesContainer.childCount);
+		return GameObject.Find("MESSAGES_PANEL").GetComponent<MessagesPanelView>();
 	}
 
 	[Fact]
-	public void AReceivedLifeIsCollectedOnlyWhenLivesAreNotFull()
+	public void AFriendsLifeRequestIsAnsweredWithALifeThatIsCollectedWhenLivesAreNotFull()
 	{
-		BootOnTheMap();
-		GameWorld.Get<ShowDynamicMessagesPanelSignal>("SerpeRootGO").Dispatch();
-		GameWorld.Get<AddSingleMessageSignal>().Dispatch(new FbReceivedLifeMessage("s1", "2020-01-02", new FbUser()));
+		FacebookTests.NewCloud();
+		FacebookTests.BootAs("2002:Bruno Bianchi", "1001");
+		FacebookTests.LogInOnTheMap();
+		// Anna asks Bruno for lives from the lives panel.
+		FacebookTests.BootAs("1001:Anna Rossi", "2002");
+		FacebookTests.LogInOnTheMap();
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
 		PlayerLoop.Run(2);
-		MessagesPanelView panel = GameObject.Find("MESSAGES_PANEL").GetComponent<MessagesPanelView>();
-		FbReceivedLifeMessageView row = panel.messagesContainer.GetComponentInChildren<FbReceivedLifeMessageView>();
-		ILivesModel lives = GameWorld.Get<ILivesModel>();
+		GameObject.Find("LIVES_PANEL_FB_NOCU/AskLivesButton").GetComponent<FbAskLivesButtonView>().onTap();
+		PlayerLoop.Run(2);
+		AskLivesPanelView ask = GameObject.Find("ASK_LIVES_PANEL").GetComponent<AskLivesPanelView>();
+		ask.OnSelectAllToggleTap();
+		ask.OnConfirmButtonTap();
 
+		// Bruno's run: the badge counts Anna's request; answering it sends her a life.
+		FacebookTests.BootAs("2002:Bruno Bianchi", "1001");
+		FacebookTests.LogInOnTheMap();
+		Assert.Equal("1", GameObject.Find("MessageCenterButton/MessagesNotificationGO/Notification/NotificationText").GetComponent<UnityEngine.UI.Text>().text);
+		MessagesPanelView panel = OpenMessages();
+		int sent = FlurryAnalytics.loggedEvents.FindAll(e => e.name == "Send life").Count;
+		panel.messagesContainer.GetComponentInChildren<FbRequestedLifeMessageView>().onTap();
+		PlayerLoop.RunFor(1f);
+		Assert.Equal(0, Center.GetNumberOfMessages());
+		Assert.Equal(sent + 1, FlurryAnalytics.loggedEvents.FindAll(e => e.name == "Send life").Count);
+		Assert.True(panel.noMessagesPh.activeSelf);
+
+		// Anna's run: Bruno's life waits while her lives are full, and is collected once she has lost one.
+		FacebookTests.BootAs("1001:Anna Rossi", "2002");
+		FacebookTests.LogInOnTheMap();
+		FbReceivedLifeMessageView row = OpenMessages().messagesContainer.GetComponentInChildren<FbReceivedLifeMessageView>();
+		ILivesModel lives = GameWorld.Get<ILivesModel>();
 		row.onTap();
 		PlayerLoop.RunFor(1f);
-		Assert.Equal(5, lives.getCurrentLives());
 		Assert.Equal(1, Center.GetNumberOfMessages());
-
 		GameWorld.Get<DecreaseLivesDDDSignal>().Dispatch();
 		row.onTap();
 		PlayerLoop.RunFor(1f);
 		Assert.Equal(5, lives.getCurrentLives());
 		Assert.Equal(0, Center.GetNumberOfMessages());
-		Assert.True(panel.noMessagesPh.activeSelf);
 	}
 }
