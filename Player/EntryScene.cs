@@ -9,7 +9,7 @@ public static class EntryScene
 	// Registers the prefabs and the entry scene; LoadScene(NAME) then builds it as the engine loads a scene.
 	public static void Register()
 	{
-		Resources.Register("SceneComplete/MainScreenRootGOv4", go => go.AddComponent<MainScreenBootRoot>());
+		Resources.Register("SceneComplete/MainScreenRootGOv4", MainScreen);
 		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
 		foreach (GPTheme theme in System.Enum.GetValues(typeof(GPTheme)))
 			Resources.Register(GPThemesBijector.GetResourcePath(theme), go => { Sound(go, GPThemesBijector.GetSoundID(theme), true); go.AddComponent<SoundsLoader>(); });
@@ -19,7 +19,7 @@ public static class EntryScene
 		Resources.Register("UnatantumPanels/OtherPanels/FB_CONNECTION_PANEL_NOCU", FbConnectionPanel);
 		Resources.Register("UnatantumPanels/OtherPanels/PURCHASE_DIAMONDS_PANEL", PurchaseDiamondsPanel);
 		Resources.Register("UnatantumPanels/OtherPanels/FB_BENEFITS_PANEL_NOCU", BarePanel);
-		Resources.Register("UnatantumPanels/OtherPanels/LIFT_LIVES_PANEL_NOCU", go => { BarePanel(go); Child(go, "BuyButton").AddComponent<LiftLivesLifetimeBuyButtonView>(); });
+		Resources.Register("UnatantumPanels/OtherPanels/LIFT_LIVES_PANEL_NOCU", LiftLivesPanel);
 		Resources.Register("Messages/FBRequestedLifeMessageGO", go => FbMessageRow<FbRequestedLifeMessageView>(go));
 		Resources.Register("Messages/FBReceivedLifeMessageGO", go =>
 		{
@@ -34,9 +34,10 @@ public static class EntryScene
 			Resources.Register("Dalravo/" + selfie, BossSelfiePrefab);
 		Resources.Register("UnatantumPanels/OnlyGPPanels/TIME_RUN_OUT_PANEL", EndPanel<TimeRunOutPanelView>);
 		Resources.Register("UnatantumPanels/OnlyGPPanels/START_GAME_INFO_TARGET_PANEL", go => { EndPanel<StartGameInfoPanelView>(go); go.GetComponent<StartGameInfoPanelView>().TargetInPreplayPutter = TargetPutter(go); });
-		Resources.Register("UnatantumPanels/OtherPanels/NO_INTERNET_CONNECTION_PANEL", BarePanel);
+		Resources.Register("UnatantumPanels/OtherPanels/NO_INTERNET_CONNECTION_PANEL", go => { BarePanel(go); ExitButton(go); });
 		Resources.Register("GP_Resos/YouWinWord/YOU_WIN_WORD", go => { go.AddComponent<tk2dSprite>(); go.AddComponent<SingleTrippyWordView>(); });
 		Resources.Register("GP_Resos/HighlighArrow", go => { Child(go, "Arrow").AddComponent<tk2dSprite>(); go.AddComponent<HighlightArrowManagerView>(); });
+		MapPanels();
 		SceneManager.RegisterScene(NAME, Build);
 	}
 
@@ -95,23 +96,25 @@ public static class EntryScene
 		GameObject backButton = Child(ui, "AndroidBackButtonGO");
 		backButton.AddComponent<AndroidBackButtonCheckerView>();
 		backButton.AddComponent<AndroidBackButtonListenerView>();
-		Pond(ui, "CommonPanelsPond", Prefab("PREPLAY_PANEL_NOCU", PrePlayPanel), Prefab("LIVES_PANEL_FB_NOCU", LivesPanel), Prefab("COINS_SHOP_PANEL_NOCU", BarePanel), Prefab("DIAMOND_SHOP_PANEL_NOCU", BarePanel));
+		Child(ui, "GodPanelsShowerGO").AddComponent<GodPanelsShower>();
+		Pond(ui, "CommonPanelsPond", Prefab("PREPLAY_PANEL_NOCU", PrePlayPanel), Prefab("LIVES_PANEL_FB_NOCU", LivesPanel), Prefab("COINS_SHOP_PANEL_NOCU", CoinsShopPanel), Prefab("DIAMOND_SHOP_PANEL_NOCU", DiamondShopPanel));
 		Pond(ui, "DigitsPond", System.Array.ConvertAll(PooledObjects.WhiteDigits, digit => Prefab(digit, go => { go.AddComponent<MeshRenderer>(); go.AddComponent<tk2dSprite>(); })));
 		GameObject numbers = Child(ui, "NumberGOsCreator");
 		numbers.AddComponent<SortingLayerChanger>();
 		numbers.AddComponent<NumberGOsCreator>().OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;
-		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel));
+		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel), Prefab("TRIPPY_WHEEL_PANEL_NOCU", WheelPanel), Prefab("BRARETRA_COLLECTION_PANEL", SelfieCollectionPanel));
 		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", EndPanel<MovesRunOutPanelView>), Prefab("BOARD_FULL_PANEL_V2", EndPanel<BoardFullPanelView>), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel));
 		LevelsSettings();
 	}
 
 	// The data of the map's levels, on the objects the settings parser looks up by name: each a moves level with a plain
 	// number of moves and ascending star scores, the nine magic tools its setter names as the default set; generator,
-	// numbers and goal (the score) are the parser's defaults.
+	// numbers and goal (the score) are the parser's defaults. A selfie's boss is the character and the target of its
+	// level; the levels of the tutorials the code names (16, 26) are tutorial levels.
 	static void LevelsSettings()
 	{
 		GameObject levels = new GameObject("LevelsSettingsGO");
-		for (int level = 1; level <= 4; level++)
+		for (int level = 1; level <= GameConstants.NUMBER_OF_LEVELS; level++)
 		{
 			GameObject settings = Child(levels, InfoLevelName.PREFIX_LEVEL_SETTINGS_NAME + LevelsNameBijector.GetLevelNumberInString(level));
 			LevelSettingsMandatoryEditorSetter mandatory = settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
@@ -123,12 +126,21 @@ public static class EntryScene
 			mandatory.OverrideDefaultMtGp = true;
 			mandatory.magicToolsInGP = new[] { IDMagicTools.PAINTBRUSH, IDMagicTools.DICE, IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE,
 				IDMagicTools.BALLOON, IDMagicTools.HOT_AIR_BALLOON, IDMagicTools.BOOMERANG, IDMagicTools.CLAW, IDMagicTools.SWAPPER };
-			settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
-			settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+			LevelSettingsFacultativeEditorSetter facultative = settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
+			facultative.IsTutorialLevel = level == 16 || level == 26;
+			LevelSettingsGPGoalEditorSetter goal = settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
+			foreach (IDCharacters boss in new[] { IDCharacters.MR_BEEN_EVIL, IDCharacters.MOONIEMAN_EVIL, IDCharacters.VAMPY_MAN_EVIL, IDCharacters.JOHN_ONE_EYE_EVIL, IDCharacters.JUSTY_MAN_EVIL })
+				if (BraretraBijector.GetLevelNumberByBossID(boss) == level)
+				{
+					facultative.CharacterInScene = boss;
+					goal.GOAL_DefeatBoss = true;
+					goal.BossEnergy = 1000;
+				}
 		}
 	}
 
-	// The map: the pins of the first levels on the long screen, the level pin, the panels' spawn structure, the friends' footer.
+	// The map: a pin for each level on the long screen (its place above the last one's, stars hidden), the level pin,
+	// the panels' spawn structure, the friends' footer.
 	static void Serpe(GameObject root)
 	{
 		root.AddComponent<SerpeScreenBootRoot>();
@@ -136,15 +148,16 @@ public static class EntryScene
 		stuff.AddComponent<AllSerpeStuffView>();
 		GameObject longScreen = Child(stuff, "LONG_SCREEN_PANEL");
 		longScreen.AddComponent<LerpMover>();
-		for (int level = 1; level <= 4; level++)
+		for (int level = 1; level <= GameConstants.NUMBER_OF_LEVELS; level++)
 		{
-			Child(longScreen, PinLevelPH_NameBijector.GetPinLevelPHNameFromNumber(level));
+			Child(longScreen, PinLevelPH_NameBijector.GetPinLevelPHNameFromNumber(level)).transform.localPosition = new Vector3(0, 100 * level, 0);
 			GameObject pallino = Child(longScreen, "Pallino" + level);
+			pallino.transform.localPosition = new Vector3(0, 100 * level, 0);
 			GameObject states = Child(pallino, "VisualStates");
 			Child(states, "Contorno").AddComponent<tk2dSprite>();
 			Child(states, "Sfondo").AddComponent<tk2dSprite>();
 			GameObject stars = Child(states, "Stelline");
-			for (int star = 1; star <= 3; star++) Child(stars, "Stellina" + star);
+			for (int star = 1; star <= 3; star++) Child(stars, "Stellina" + star).SetActive(false);
 			Child(pallino, "LevelNumber").AddComponent<UnityEngine.UI.Text>().text = level.ToString();
 			pallino.AddComponent<PallinoButtonView>();
 		}
@@ -167,6 +180,7 @@ public static class EntryScene
 		footer.AddComponent<FriendScoreFooterView>().ScrollContent = Child(friendsList, "ScrollContent").transform;
 		SelfieViewer(stuff);
 		OptionsPanel(stuff);
+		MapButtons(stuff);
 	}
 
 	// The selfie scene: the shooter with its buttons, the shutter flash and the place the boss's selfie goes.
@@ -295,7 +309,7 @@ public static class EntryScene
 	{
 		BarePanel(panel);
 		IAPPPurchasePanelView view = panel.AddComponent<IAPPPurchasePanelView>();
-		view.exitButton = Child(panel, "ExitButton");
+		view.exitButton = ExitButton(panel);
 		view.waitingPurhcaseHeader = Child(panel, "WaitingHeader");
 		view.failedPurhcaseHeader = Child(panel, "FailedHeader");
 		view.succeededPurhcaseHeader = Child(panel, "SucceededHeader");
@@ -658,6 +672,298 @@ public static class EntryScene
 		back.AddComponent<UnicoOptionBackButtonMView>();
 		view.SettingsButtonGO = back.AddComponent<UnityEngine.UI.Button>();
 		Child(panel, "GearInsideButton").AddComponent<UnicoOptionGearInsideButtonMView>();
+	}
+
+	// The main screen: its context root, the play button, the coins and diamonds buttons with their counters and the
+	// spawn structure its shop panels come in (under its first child).
+	static void MainScreen(GameObject root)
+	{
+		root.AddComponent<MainScreenBootRoot>();
+		Child(root, "PlayButton").AddComponent<UnityEngine.UI.Button>().gameObject.AddComponent<PlayButtonView>();
+		CurrencyButtons(root);
+		GameObject spawnStructure = Child(root, "PANELS_SPAWN_STRUCTURE_MAIN_SCREEN");
+		spawnStructure.tag = "PanelSpawnStructure";
+		Child(spawnStructure, "BuyPanelsPH");
+		spawnStructure.AddComponent<CommonPanelSpawnerView>();
+		spawnStructure.AddComponent<SpawnStructureMainScreenView>();
+	}
+
+	// The coins and diamonds buttons that open their shops, each with its counter; the diamonds' bar and image, where
+	// the diamonds a reward panel gives fly to.
+	static void CurrencyButtons(GameObject parent)
+	{
+		GameObject coins = Child(parent, "COINS_BAR_NOCU");
+		coins.AddComponent<UnityEngine.UI.Button>();
+		coins.AddComponent<CoinsButtonView>();
+		Counter<CoinsQuantityView>(coins, "CoinsQuantity");
+		GameObject diamonds = Child(parent, "DIAMONDS_BAR_IN_SERPE_PH_NOCU");
+		diamonds.AddComponent<UnityEngine.UI.Button>();
+		diamonds.AddComponent<DiamondButtonView>();
+		Child(diamonds, "DiamondImageInSerpe_NOCU");
+		Counter<DiamondsQuantityView>(diamonds, "DiamondsQuantity");
+	}
+
+	static void Counter<T>(GameObject parent, string name) where T : Component
+	{
+		GameObject counter = Child(parent, name);
+		counter.AddComponent<UnityEngine.UI.Text>();
+		counter.AddComponent<QuantityIntTextUpdater>();
+		counter.AddComponent<T>();
+	}
+
+	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge.
+	static void MapButtons(GameObject stuff)
+	{
+		CurrencyButtons(stuff);
+		GameObject wheel = Child(stuff, "TrippyWheelSerpeButton");
+		wheel.AddComponent<UnityEngine.UI.Button>();
+		wheel.AddComponent<TrippyWheelSerpeButtonView>();
+		GameObject wheelNotification = Child(wheel, "Notification");
+		wheel.AddComponent<TrippyWheelNotificationView>().notificationGO = wheelNotification;
+		GameObject collection = Child(stuff, "BraretraCollectionButton");
+		collection.AddComponent<UnityEngine.UI.Button>();
+		collection.AddComponent<BraretraCollectionButtonView>();
+		GameObject badge = Child(collection, "Badge");
+		badge.SetActive(false);
+		collection.AddComponent<BraretraNotificationShower>().notification = badge;
+	}
+
+	// A panel's exit button, which closes the top panel.
+	static GameObject ExitButton(GameObject panel)
+	{
+		GameObject exit = Child(panel, "ExitButton");
+		exit.AddComponent<UnityEngine.UI.Button>();
+		exit.AddComponent<ExitButtonCommonView>();
+		return exit;
+	}
+
+	// An item's buy button, named after the item it sells, with its price.
+	static STITBuyButtonView BuyButton(GameObject parent, string stitName)
+	{
+		GameObject button = Child(parent, stitName + "_BuyButtonGO");
+		button.AddComponent<UnityEngine.UI.Button>();
+		button.AddComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText = Child(button, "Price").AddComponent<UnityEngine.UI.Text>();
+		return button.AddComponent<STITBuyButtonView>();
+	}
+
+	// The coins shop: the six coins packs, paid in diamonds, and the exit button.
+	static void CoinsShopPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		foreach (IDStit pack in new[] { IDStit.COINS_001_PILA, IDStit.COINS_002_PORTAMONETE, IDStit.COINS_003_MALLOPPO, IDStit.COINS_004_SCRIGNO, IDStit.COINS_005_CASSAFORTE, IDStit.COINS_006_PISCINA })
+			BuyButton(panel, pack.ToString());
+		ExitButton(panel);
+	}
+
+	// The diamonds shop: the six store packs D1-D6 with their prices, and the exit button.
+	static void DiamondShopPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		DiamondPanelView view = panel.AddComponent<DiamondPanelView>();
+		view.buyButtons = new DiamondBuyButtonBaseView[]
+		{
+			DiamondButton<D1_PilaBuyButtonView>(panel), DiamondButton<D2_SatelliteBuyButtonView>(panel), DiamondButton<D3_UfoBuyButtonView>(panel),
+			DiamondButton<D4_CometaBuyButtonView>(panel), DiamondButton<D5_PianetaBuyButtonView>(panel), DiamondButton<D6_GalassiaBuyButtonView>(panel)
+		};
+		view.buttonPricesTexts = System.Array.ConvertAll(view.buyButtons, button => button.GetComponentInChildren<UnityEngine.UI.Text>());
+		ExitButton(panel);
+	}
+
+	static DiamondBuyButtonBaseView DiamondButton<T>(GameObject panel) where T : DiamondBuyButtonBaseView
+	{
+		GameObject button = Child(panel, typeof(T).Name.Replace("View", "GO"));
+		button.AddComponent<UnityEngine.UI.Button>();
+		Child(button, "Price").AddComponent<UnityEngine.UI.Text>();
+		return button.AddComponent<T>();
+	}
+
+	// The lift-lives panel: the heart that pulses, the places of the lives' digits, the confetti, the lifetime buy
+	// button and the exit button.
+	static void LiftLivesPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		panel.AddComponent<Canvas>();
+		LiftLivesPanelView view = panel.AddComponent<LiftLivesPanelView>();
+		view.heart = Child(panel, "Heart").transform;
+		view.firstSpawnStructurePH = Child(panel, "FirstSpawnStructurePH").transform;
+		view.currentMaxLivesPH = Child(view.firstSpawnStructurePH.gameObject, "CurrentMaxLivesPH").transform;
+		view.deltaLivesPH = Child(view.firstSpawnStructurePH.gameObject, "DeltaLivesPH").transform;
+		view.livesQuantityPH = Child(panel, "LivesQuantityPH").transform;
+		view.coriandoli = Particles(panel, "Coriandoli");
+		view.digitSpawnEffect = Particles(panel, "DigitSpawnEffect");
+		view.buyButton = BuyButton(panel, IDStit.STIT_LIFT_LIVES.ToString());
+		view.buyButton.gameObject.AddComponent<LiftLivesLifetimeBuyButtonView>();
+		view.exitButton = ExitButton(panel).transform;
+	}
+
+	// The wheel panel: background, spin, claim and spin-off buttons, texts, the shadow, the outer pegs, the eight gifts
+	// named by their id, the rotator, the particles and the glow.
+	static void WheelPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		TrippyWheelPanelView view = panel.AddComponent<TrippyWheelPanelView>();
+		view.panelBackgroundStreatcher = Child(panel, "Background").AddComponent<tk2dSlicedSprite>().gameObject.AddComponent<PanelBackgroundStreatcher>();
+		view.spinButtonGO = Child(panel, "SpinButton");
+		view.spinButtonGO.AddComponent<UnityEngine.UI.Button>();
+		view.deactivatedSpinButtonGO = Child(panel, "DeactivatedSpinButton");
+		view.claimButtonGO = Child(panel, "ClaimButton");
+		view.claimButtonGO.AddComponent<UnityEngine.UI.Button>();
+		view.ombraRuotaDisattivataGO = Child(panel, "OmbraRuotaDisattivata");
+		view.ombraRuotaDisattivataGO.AddComponent<tk2dSprite>();
+		view.spinNotAvailableText = Child(panel, "SpinNotAvailableText");
+		view.trippyWheelLockedText = Child(panel, "TrippyWheelLockedText");
+		GameObject wheel = Child(panel, "Wheel");
+		view.wheelRotator = wheel.AddComponent<WheelRotator>();
+		view.palliniEsterniPh = Child(wheel, "PalliniEsterniPH");
+		for (int peg = 1; peg <= 8; peg++)
+		{
+			GameObject pallino = Child(view.palliniEsterniPh, "PallinoWheel" + peg);
+			pallino.AddComponent<MeshRenderer>();
+			PallinoWheelView pallinoView = pallino.AddComponent<PallinoWheelView>();
+			pallinoView.pallinoCollider = pallinoView.soundCollider = pallino.AddComponent<CircleCollider2D>();
+		}
+		view.centerPh = Child(wheel, "CenterPH");
+		view.giftsPH = Child(wheel, "GiftsPH");
+		foreach (IDWheelGift gift in System.Enum.GetValues(typeof(IDWheelGift)))
+		{
+			GameObject giftGO = Child(view.giftsPH, gift + "_NOCU");
+			giftGO.AddComponent<Animator>();
+			WheelGiftView giftView = giftGO.AddComponent<WheelGiftView>();
+			giftView.boosterImage = Child(giftGO, "BoosterImage").AddComponent<MeshRenderer>().gameObject.AddComponent<tk2dSprite>();
+			giftView.bagliore = Child(giftGO, "Bagliore");
+		}
+		view.grantGiftParticleSystem = Particles(panel, "GrantGiftParticleSystem");
+		view.baglioreGiftGO = Child(panel, "BaglioreGift");
+	}
+
+	// The selfie collection: a slot for each boss (grey, padlock and coloured pictures), the notification it cleans.
+	static void SelfieCollectionPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		panel.AddComponent<BraretraCollectionPanelView>();
+		foreach (IDCharacters boss in new[] { IDCharacters.MR_BEEN_EVIL, IDCharacters.MOONIEMAN_EVIL, IDCharacters.VAMPY_MAN_EVIL, IDCharacters.JOHN_ONE_EYE_EVIL, IDCharacters.JUSTY_MAN_EVIL })
+		{
+			GameObject slotGO = Child(panel, "BraretraPreview_" + boss);
+			BraretraPreviewImageView slot = slotGO.AddComponent<BraretraPreviewImageView>();
+			slot.bossId = boss;
+			slot.button = slotGO.AddComponent<UnityEngine.UI.Button>();
+			slot.grayBraretraImage = Child(slotGO, "Gray");
+			slot.lucchettoImage = Child(slotGO, "Lucchetto");
+			slot.coloredBraretraImage = Child(slotGO, "Colored");
+		}
+		panel.AddComponent<BraretraNotificaitonCleaner>().notification = Child(panel, "Notification");
+		ExitButton(panel);
+	}
+
+	// The panels the map, its buttons and the level's end show by their path: the locked selfie (the boss to defeat),
+	// the unlock rewards, the debug panels.
+	static void MapPanels()
+	{
+		Resources.Register("UnatantumPanels/BraretraPanels/BRARETRA_LOCKED_SELFIE_PANEL", panel =>
+		{
+			BarePanel(panel);
+			panel.AddComponent<BraretraLockedSelfiePanelView>().bossTargetDescriptionSetter = TargetPutter(panel).BossTargetInPreplay.GetComponent<BossTargetDescriptionSetter>();
+			ExitButton(panel);
+		});
+		foreach (string rewardPanel in UnlockRewardPanelsBijector.fromPanelToLevelTable.Keys)
+			Resources.Register(rewardPanel, RewardPanel);
+		Resources.Register("DebugPurpose/GeneralGodPowersPanel", panel =>
+		{
+			BarePanel(panel);
+			GodPanelView view = panel.AddComponent<GodPanelView>();
+			view.MainScreenZone = Child(panel, "MainScreenZone");
+			view.SerpeZone = Child(panel, "SerpeZone");
+			view.GameplayZone = Child(panel, "GameplayZone");
+			view.DalravoZone = Child(panel, "DalravoZone");
+			Child(view.SerpeZone, "LevelProgressButton").AddComponent<UnityEngine.UI.Button>();
+			GodUtilsView utils = Child(panel, "GodUtils").AddComponent<GodUtilsView>();
+			utils.textSites = Child(utils.gameObject, "TextSites").AddComponent<UnityEngine.UI.Text>();
+			ExitButton(panel);
+		});
+		Resources.Register("DebugPurpose/LevelProgressGodPowersPanel", panel =>
+		{
+			BarePanel(panel);
+			LevelProgressGodPanelView view = panel.AddComponent<LevelProgressGodPanelView>();
+			GameObject stars = Child(panel, "Stars");
+			for (int star = 1; star <= 3; star++) Child(Child(stars, "Star" + star), "Full");
+			view.StarsManager = stars.AddComponent<StarsManagerInGodPanel>();
+			view.LevProgressManager = panel.AddComponent<LevelProgressTestView>();
+			ExitButton(panel);
+		});
+	}
+
+	// An unlock reward panel, by its kind (its folder): the view that plays its animation, with the parts it moves,
+	// and the button that goes on to the next level's panel.
+	static void RewardPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		Transform button = Child(panel, "ContinueButton").transform;
+		if (panel.name.StartsWith("NUME_"))
+		{
+			NumeRewardPanelView nume = panel.AddComponent<NumeRewardPanelView>();
+			nume.sadNumePH = Child(panel, "SadNumePH").transform;
+			nume.happyNumePH = Child(panel, "HappyNumePH").transform;
+			nume.rotazioneNume = Child(panel, "RotazioneNume").AddComponent<tk2dSpriteAnimator>();
+			nume.sfondoBooster = Child(panel, "SfondoBooster").transform;
+			nume.cagePH = Child(panel, "CagePH").transform;
+			nume.smokeParticle = Particles(panel, "SmokeParticle");
+			nume.coriandoliLeft = Particles(panel, "CoriandoliLeft");
+			nume.coriandoliRight = Particles(panel, "CoriandoliRight");
+			nume.okButton = button;
+			button.gameObject.AddComponent<UnityEngine.UI.Button>();
+		}
+		else if (panel.name.StartsWith("ITEM_"))
+		{
+			IRPView_WithCuscino cuscino = panel.AddComponent<IRPView_WithCuscino>();
+			cuscino.leftNumePh = Child(panel, "LeftNumePH").transform;
+			cuscino.rightNumePH = Child(panel, "RightNumePH").transform;
+			cuscino.coriandoliParticle = new[] { Particles(panel, "Coriandoli") };
+			cuscino.cuscinoPH = Child(panel, "CuscinoPH").transform;
+			cuscino.boosterPH = Child(panel, "BoosterPH").transform;
+			cuscino.boosterIconPH = Child(cuscino.boosterPH.gameObject, "BoosterIconPH").transform;
+			cuscino.sfonfoArancioneBooster = Child(cuscino.boosterPH.gameObject, "SfondoArancioneBooster").transform;
+			cuscino.continueButtonPH = button;
+			button.gameObject.AddComponent<UnityEngine.UI.Button>();
+		}
+		else if (panel.name.EndsWith("_M"))
+		{
+			IRPView_WithMentore mentore = panel.AddComponent<IRPView_WithMentore>();
+			mentore.mentorePH = Child(panel, "MentorePH").transform;
+			mentore.mentorePH.gameObject.AddComponent<EyeAnimatorCTRL>().eyeAnimator = new Animator[0];
+			mentore.mentore_bastone = Child(mentore.mentorePH.gameObject, "Bastone").AddComponent<tk2dSprite>();
+			mentore.mentore_braccioSx = Child(mentore.mentorePH.gameObject, "BraccioSx").AddComponent<tk2dSprite>();
+			mentore.boosterPH = Child(panel, "BoosterPH").transform;
+			mentore.onda_urto = Child(panel, "OndaUrto").AddComponent<tk2dSprite>();
+			mentore.sfondoArancioneSprite = Child(mentore.boosterPH.gameObject, "SfondoArancione").AddComponent<tk2dSprite>();
+			mentore.mtPH = Child(mentore.boosterPH.gameObject, "MT_PH").transform;
+			mentore.mtSprite = Child(mentore.mtPH.gameObject, "MTSprite").AddComponent<tk2dSprite>();
+			mentore.onda_urto_sparkle = Particles(panel, "OndaUrtoSparkle");
+			GameObject giftPack = Child(panel, "GiftPack");
+			giftPack.AddComponent<Animator>();
+			mentore.giftPackManager = giftPack.AddComponent<GiftPackManagerBehaviour>();
+			mentore.diamondsSpawnPoint = Child(panel, "DiamondsSpawnPoint").transform;
+			mentore.diamondImageGO = Child(panel, "DiamondImage");
+			mentore.collectTrackPointsPHs = new[] { Child(panel, "CollectTrackPointPH").transform };
+			mentore.bodyPH = Child(panel, "BodyPH").transform;
+			mentore.coriandoli = Particles(panel, "Coriandoli");
+			mentore.continueButton = button;
+			button.gameObject.AddComponent<UnityEngine.UI.Button>();
+		}
+		else
+		{
+			IRPView_Type1 type1 = panel.AddComponent<IRPView_Type1>();
+			GameObject lucchetto = Child(panel, "LucchettoGrigioPH");
+			type1.lucchettoGrigioPH = lucchetto.transform;
+			type1.lucchettoGrigio_Base = Child(lucchetto, "Base").AddComponent<tk2dSprite>();
+			type1.lucchettoGrigio_Uncino = Child(lucchetto, "Uncino").AddComponent<tk2dSprite>();
+			type1.sfondoGrigio = Child(panel, "SfondoGrigio").AddComponent<tk2dSprite>();
+			type1.mtSprite = Child(panel, "MTSprite").transform;
+			type1.sfondoGiallo = Child(panel, "SfondoGiallo").transform;
+			type1.coriandoli = Particles(panel, "Coriandoli");
+			type1.happyNumes = new[] { Child(panel, "HappyNume").transform };
+			type1.continueButton = button;
+			button.gameObject.AddComponent<UnityEngine.UI.Button>();
+		}
 	}
 
 	// Particles come with their renderer, as the engine adds it.

@@ -45,6 +45,8 @@ public class MainScreenContext : AlphaContext
 		mediationBinder.Bind<CommonPanelSpawnerView>().To<CommonPanelSpawnerMediator>();
 
 		mediationBinder.Bind<SpawnStructureMainScreenView>().To<SpawnStructureMainScreenMediator>();
+		mediationBinder.Bind<CoinsQuantityView>().To<CoinsQuantityMediator>();
+		mediationBinder.Bind<DiamondsQuantityView>().To<DiamondsQuantityMediator>();
 	}
 
 	private void FacebookBindings ()

@@ -14,12 +14,14 @@ public class PanelStackControllerMediator : Mediator
     [Inject] public PanelEnteredInSceneDDDSignal	panelEnteredInSceneDDDSignal	{ get; set; }
     [Inject] public PanelExitedFromSceneDDDSignal	panelExitedFromSceneDDDSignal	{ get; set; }
     [Inject] public ThrowLastPanelEnteredDDDSignal 	throwLastPanelEnteredDDDSignal	{ get; set; }
+    [Inject] public ExitButtonOfPanelPressedSignal	exitButtonOfPanelPressedSignal	{ get; set; }
 
 	public override void OnRegister()
 	{
 		panelEnteredInSceneDDDSignal.AddListener(new Action<Transform>(PanelEnteredInScene));
 		panelExitedFromSceneDDDSignal.AddListener(new Action<string>(PanelExitedFromScene));
 		throwLastPanelEnteredDDDSignal.AddListener(new Action(throwLastPanelEntered));
+		exitButtonOfPanelPressedSignal.AddListener(new Action(throwLastPanelEntered));
 	}
 
 	public override void OnRemove()
@@ -29,6 +31,7 @@ public class PanelStackControllerMediator : Mediator
 		panelEnteredInSceneDDDSignal.RemoveListener(new Action<Transform>(PanelEnteredInScene));
 		panelExitedFromSceneDDDSignal.RemoveListener(new Action<string>(PanelExitedFromScene));
 		throwLastPanelEnteredDDDSignal.RemoveListener(new Action(throwLastPanelEntered));
+		exitButtonOfPanelPressedSignal.RemoveListener(new Action(throwLastPanelEntered));
 	}
 
 	private void PanelEnteredInScene(Transform panel)
