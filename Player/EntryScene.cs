@@ -682,7 +682,6 @@ public static class EntryScene
 		Child(root, "PlayButton").AddComponent<UnityEngine.UI.Button>().gameObject.AddComponent<PlayButtonView>();
 		CurrencyButtons(root);
 		GameObject spawnStructure = Child(root, "PANELS_SPAWN_STRUCTURE_MAIN_SCREEN");
-		spawnStructure.tag = "PanelSpawnStructure";
 		Child(spawnStructure, "BuyPanelsPH");
 		spawnStructure.AddComponent<CommonPanelSpawnerView>();
 		spawnStructure.AddComponent<SpawnStructureMainScreenView>();
