@@ -710,10 +710,12 @@ public static class EntryScene
 		counter.AddComponent<T>();
 	}
 
-	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge.
+	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge;
+	// what offers the next level once a reward panel is left.
 	static void MapButtons(GameObject stuff)
 	{
 		CurrencyButtons(stuff);
+		Child(stuff, "PanelShowerAfterRPGO").AddComponent<PanelShowerAfterRPView>();
 		GameObject wheel = Child(stuff, "TrippyWheelSerpeButton");
 		wheel.AddComponent<UnityEngine.UI.Button>();
 		wheel.AddComponent<TrippyWheelSerpeButtonView>();

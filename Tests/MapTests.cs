@@ -15,7 +15,7 @@ public class MapTests
 		for (int level = 1; level <= 4; level++) GameWorld.LevelSettings(level).GetComponent<LevelSettingsMandatoryEditorSetter>().ScoreStar1 = 100 * level;
 		Progress.SetLevelProgressInfo(new LevelResultInfo(1, GameConstants.LevelProgressState.PASSED) { AchievedStars = starsOfLevelOne });
 		Progress.SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
-		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 	}
@@ -87,21 +87,28 @@ public class MapTests
 	}
 
 	[Fact]
-	public void AfterALevelPassedForTheFirstTimeThePinMovesOnAndTheNextLevelIsOffered()
+	public void AfterALevelPassedForTheFirstTimeThePinMovesOnItsRewardShowsAndItsContinueOffersTheNextLevel()
 	{
 		BootOnTheMap(starsOfLevelOne: 1);
-		Progress.SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.PASSED) { AchievedStars = 3 });
-		Progress.SetLevelProgressInfo(new LevelResultInfo(3, GameConstants.LevelProgressState.PASSED) { AchievedStars = 3 });
-		Progress.SetLevelProgressInfo(new LevelResultInfo(4, GameConstants.LevelProgressState.CTP));
-		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(3);
+		for (int level = 2; level <= 4; level++) Progress.SetLevelProgressInfo(new LevelResultInfo(level, GameConstants.LevelProgressState.PASSED) { AchievedStars = 3 });
+		Progress.SetLevelProgressInfo(new LevelResultInfo(5, GameConstants.LevelProgressState.CTP));
+		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(4);
 		PlayerLoop.RunFor(2f);
 
-		GameWorld.Get<GoToNextLevelButtonPressedDDDSignal>().Dispatch(new LevelPlayedProgressInfoTO(true, 3, true, GameConstants.LevelProgressState.PASSED_AND_CTP));
+		GameWorld.Get<GoToNextLevelButtonPressedDDDSignal>().Dispatch(new LevelPlayedProgressInfoTO(true, 4, true, GameConstants.LevelProgressState.PASSED_AND_CTP));
 		PlayerLoop.RunFor(3f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
-		Assert.Equal((Color)new Color32(250, 189, 43, 255), Outline(3).color);
-		Assert.Equal(Color.red, Outline(4).color);
-		Assert.Equal("PinLevel_PH_0004", GameObject.Find("PinLevel").transform.parent.name);
-		Assert.EndsWith(" 4", PrePlayPanel.GetComponent<PreplayPanelView>().levelNumberText.text);
+		Assert.Equal((Color)new Color32(250, 189, 43, 255), Outline(4).color);
+		Assert.Equal(Color.red, Outline(5).color);
+		Assert.False(Star(80, 1).activeSelf);
+		Assert.Equal("PinLevel_PH_0005", GameObject.Find("PinLevel").transform.parent.name);
+
+		// Level 4 unlocks the balloon: its reward panel comes first, and its continue button offers level 5.
+		GameObject reward = GameObject.Find("BALLOON_Unlocked_Panel");
+		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", reward.transform.parent.name);
+		Assert.Null(PrePlayPanel);
+		reward.GetComponent<IRPView_Type1>().ShowNextPanel();
+		PlayerLoop.RunFor(1f);
+		Assert.EndsWith(" 5", PrePlayPanel.GetComponent<PreplayPanelView>().levelNumberText.text);
 	}
 }

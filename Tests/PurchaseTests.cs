@@ -57,7 +57,7 @@ public class PurchaseTests
 		GameWorld.Boot();
 		// Level 1 passed, so the play button leads to the map.
 		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
-		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);

@@ -43,7 +43,7 @@ public class RewardedVideoTests
 	{
 		GameWorld.Boot();
 		// Leaving the main screen (on a first launch, straight into level 1) starts the ads service.
-		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		GameWorld.TapPlay();
 		PlayerLoop.Run(60);
 		Assert.True(UnityEngine.Advertisements.Advertisement.isInitialized);
 		Assert.False(RewardedVideosManager.IsVideoAvailable());

@@ -15,7 +15,7 @@ public class SceneFlowTests
 		Assert.Equal(SceneType.MAIN_SCREEN, Flow.CurrentScene);
 		Assert.True(Loaded("MainScreenRootGOv4"));
 
-		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		GameWorld.TapPlay();
 		PlayerLoop.RunFor(1f);
 		Assert.True(Loaded("LevelBootRootGO"));
 		Assert.Equal(SceneType.GP, Flow.CurrentScene);

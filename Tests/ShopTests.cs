@@ -152,7 +152,7 @@ public class ShopTests
 		GameWorld.Boot();
 		// Level 1 passed, so the play button leads to the map.
 		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
-		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		Text coins = Label<CoinsQuantityView>("CoinsQuantity").GetComponent<Text>();
 		Text diamonds = Label<DiamondsQuantityView>("DiamondsQuantity").GetComponent<Text>();
