@@ -8,17 +8,20 @@ using Xunit;
 // Job 10: in-app purchase of diamonds through the store stand-in.
 public class PurchaseTests
 {
-	// The diamond pile's buy button as the diamond panel holds it, with its price label, under the UI root.
+	// The map's diamonds button opens the diamond shop, whose first pack is the pile.
 	static D1_PilaBuyButtonView PileButton()
 	{
-		GameObject go = new GameObject("D1_PilaBuyButtonGO");
-		go.transform.SetParent(GameObject.Find("UIBootRootGO").transform);
-		GameObject price = new GameObject("Price");
-		price.transform.SetParent(go.transform);
-		price.AddComponent<Text>();
-		D1_PilaBuyButtonView button = go.AddComponent<D1_PilaBuyButtonView>();
-		PlayerLoop.Run(1);
-		return button;
+		GameObject.Find("DIAMONDS_BAR_IN_SERPE_PH_NOCU").GetComponent<DiamondButtonView>().onTap();
+		PlayerLoop.Run(5);
+		return GameObject.Find("DIAMOND_SHOP_PANEL_NOCU").GetComponentInChildren<D1_PilaBuyButtonView>();
+	}
+
+	static void ToTheMap()
+	{
+		// Level 1 passed, so the play button leads to the map.
+		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
 	}
 
 	[Fact]
@@ -30,8 +33,8 @@ public class PurchaseTests
 		Assert.True(IAPPTransactionManager.DataFromStoreDownloadedInThisSession);
 		Assert.True(DeepSaver.Load(out string cachedPrice, "diamondcachekey_tier1", "diamondcacheregion"));
 		Assert.Equal("0,99 €", cachedPrice);
+		ToTheMap();
 		D1_PilaBuyButtonView button = PileButton();
-		button.SetPrice();
 		Assert.Equal("0,99 €", button.GetComponentInChildren<Text>().text);
 
 		List<IDStit> bought = new List<IDStit>();
@@ -55,17 +58,15 @@ public class PurchaseTests
 	{
 		IAP.reset();
 		GameWorld.Boot();
-		// Level 1 passed, so the play button leads to the map.
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
-		GameWorld.TapPlay();
-		PlayerLoop.RunFor(2f);
+		ToTheMap();
+		D1_PilaBuyButtonView pile = PileButton();
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
 		int failed = 0, succeeded = 0;
 		GameWorld.Get<IAPPPurchaseFailedDDDSignal>().AddListener(() => failed++);
 		GameWorld.Get<IAPPPurchaseSucceededDDDSignal>().AddListener(() => succeeded++);
 
-		PileButton().onTap();
+		pile.onTap();
 		PlayerLoop.Run(1);
 
 		Assert.Equal(new[] { "diamonds_tier1" }, IAP.purchaseAttempts);
@@ -82,5 +83,8 @@ public class PurchaseTests
 		Assert.Equal(Vector3.zero, panel.waitingPurhcaseHeader.transform.localScale);
 		Assert.Equal(Vector3.zero, panel.succeededPurhcaseHeader.transform.localScale);
 		Assert.True(panel.exitButton.activeSelf);
+		Assert.Equal(2, PanelStackControllerView.NumOfPanelInScene);
+		panel.exitButton.GetComponent<ExitButtonCommonView>().onTap();
+		Assert.Equal(1, PanelStackControllerView.NumOfPanelInScene);
 	}
 }

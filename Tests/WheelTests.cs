@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -9,24 +10,33 @@ public class WheelTests
 	public void SpinChoosesAGiftClaimGrantsItAndTheNextSpinWaits()
 	{
 		GameWorld.Boot();
+		// The wheel is reached at level 26.
+		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(TrippyWheelSettings.AVAILABLE_AT_CTP, GameConstants.LevelProgressState.CTP));
 		ToTheMap();
 		ITrippyWheelModel wheel = GameWorld.Get<ITrippyWheelModel>();
 		Assert.True(wheel.IsSpinAvailable());
 
 		IDWheelGift? chosen = null;
 		GameWorld.Get<WheelGiftChoosedDDDSignal>("SerpeRootGO").AddListener(gift => chosen = gift);
-		// The panel's spin button.
-		GameWorld.Get<SpinWheelDCDSignal>("SerpeRootGO").Dispatch();
+		// The map's wheel button opens the wheel; its spin button spins it.
+		GameObject.Find("TrippyWheelSerpeButton").GetComponent<TrippyWheelSerpeButtonView>().onTap();
+		PlayerLoop.RunFor(2f);
+		TrippyWheelPanelView panel = GameObject.Find("TRIPPY_WHEEL_PANEL_NOCU").GetComponent<TrippyWheelPanelView>();
+		Assert.True(panel.spinButtonGO.activeSelf);
+		panel.SpinButtonTapped();
 		Assert.NotNull(chosen);
 		Assert.False(wheel.IsSpinAvailable());
 		Assert.True(ObreMex.Persistence.DeepSaver.Load(out DateTime next, "trippywheelnewspindate", "defaultregion"));
 		Assert.InRange(next - DateTime.Now, TimeSpan.FromHours(17.9), TimeSpan.FromHours(18));
 
-		// The panel claims the gift it stopped on.
-		IDiceModel dice = GameWorld.Get<IDiceModel>();
-		int before = dice.GetBoosterQuantity();
-		GameWorld.Get<ClaimWheelGiftSignal>("SerpeRootGO").Dispatch(IDWheelGift.DICE);
-		Assert.Equal(before + 1, dice.GetBoosterQuantity());
+		// The wheel stops on the gift and the panel grants it, then offers the claim button, which closes the panel.
+		List<IDWheelGift> claimed = new List<IDWheelGift>();
+		GameWorld.Get<ClaimWheelGiftSignal>("SerpeRootGO").AddListener(claimed.Add);
+		PlayerLoop.RunFor(10f);
+		Assert.Equal(new[] { chosen.Value }, claimed);
+		Assert.True(panel.claimButtonGO.activeSelf);
+		panel.ClaimButtonTapped();
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 	}
 
 	[Fact]
