@@ -648,7 +648,7 @@ public static class EntryScene
 	}
 
 	// The options panel on the map: the gear that opens it, the layer under it, the music and effects buttons with
-	// their off bars, the inner gear that closes it and the back button.
+	// their off bars, the inner gear that closes it, the back button and a button for each language the game switches to.
 	static void OptionsPanel(GameObject parent)
 	{
 		Child(parent, "UnicoOptionGearOutsideButton").AddComponent<UnicoOptionGearOutsideButtonMView>();
@@ -672,6 +672,8 @@ public static class EntryScene
 		back.AddComponent<UnicoOptionBackButtonMView>();
 		view.SettingsButtonGO = back.AddComponent<UnityEngine.UI.Button>();
 		Child(panel, "GearInsideButton").AddComponent<UnicoOptionGearInsideButtonMView>();
+		foreach (string language in new[] { Loc_IDCurrentLanguages.English, Loc_IDCurrentLanguages.Italian, Loc_IDCurrentLanguages.French, Loc_IDCurrentLanguages.German, Loc_IDCurrentLanguages.Spanish })
+			Child(panel, language + "Button").AddComponent<I2.Loc.SetLanguage>()._Language = language;
 	}
 
 	// The main screen: its context root, the play button, the coins and diamonds buttons with their counters and the

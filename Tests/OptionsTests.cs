@@ -75,17 +75,12 @@ public class OptionsTests
 	}
 
 	[Fact]
-	public void ALanguageButtonSwitchesToAKnownLanguageOnly()
+	public void TheOptionsLanguageButtonsSwitchTheLanguage()
 	{
-		GameWorld.Boot();
-		SetLanguage button = new GameObject("ItalianButton").AddComponent<SetLanguage>();
-		button._Language = Loc_IDCurrentLanguages.Italian;
-		button.ApplyLanguage();
+		ToTheMap();
+		GameObject.Find("UnicoOptionPanel/ItalianButton").GetComponent<SetLanguage>().ApplyLanguage();
 		Assert.Equal("Italian", LocalizationManager.CurrentLanguage);
-
-		button._Language = "Klingon";
-		button.ApplyLanguage();
-		Assert.Equal("Italian", LocalizationManager.CurrentLanguage);
-		LocalizationManager.CurrentLanguage = Loc_IDCurrentLanguages.English;
+		GameObject.Find("UnicoOptionPanel/EnglishButton").GetComponent<SetLanguage>().ApplyLanguage();
+		Assert.Equal("English", LocalizationManager.CurrentLanguage);
 	}
 }

@@ -88,15 +88,13 @@ public class SelfieTests
 		BraretraPreviewImageView slot = Slot(IDCharacters.MR_BEEN_EVIL);
 		Assert.True(slot.lucchettoImage.activeSelf);
 		Assert.False(slot.coloredBraretraImage.activeSelf);
+
+		// A tap on it tells which boss to defeat.
+		slot.onTap();
+		PlayerLoop.Run(5);
+		Assert.NotNull(GameObject.Find("BRARETRA_LOCKED_SELFIE_PANEL"));
 	}
 
-
-	static GameObject Child(GameObject parent, string name)
-	{
-		GameObject child = new GameObject(name);
-		child.transform.SetParent(parent.transform);
-		return child;
-	}
 
 	static void ToTheMap()
 	{
@@ -104,23 +102,11 @@ public class SelfieTests
 		PlayerLoop.RunFor(2f);
 	}
 
-	// A slot of the collection panel on the map.
+	// The map's collection button opens the selfie collection; the boss's slot in it.
 	static BraretraPreviewImageView Slot(IDCharacters boss)
 	{
-		GameObject go = new GameObject("BraretraPreview" + boss);
-		go.transform.SetParent(GameObject.Find("ALL_SERPE_STUFF").transform);
-		foreach (string part in new[] { "Gray", "Lucchetto", "Colored" })
-			new GameObject(part).transform.SetParent(go.transform);
-		go.SetActive(false);
-		BraretraPreviewImageView slot = go.AddComponent<BraretraPreviewImageView>();
-		slot.bossId = boss;
-		slot.button = go.AddComponent<Button>();
-		slot.grayBraretraImage = go.transform.GetChild(0).gameObject;
-		slot.lucchettoImage = go.transform.GetChild(1).gameObject;
-		slot.coloredBraretraImage = go.transform.GetChild(2).gameObject;
-		go.SetActive(true);
-		PlayerLoop.Run(2);
-		return slot;
+		GameObject.Find("BraretraCollectionButton").GetComponent<BraretraCollectionButtonView>().onTap();
+		PlayerLoop.Run(5);
+		return GameObject.Find("BRARETRA_COLLECTION_PANEL/BraretraPreview_" + boss).GetComponent<BraretraPreviewImageView>();
 	}
 }
-
