@@ -50,7 +50,9 @@ public class ShopTests
 		int paintbrushes = GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity();
 
 		BuyButton("STIT_PAINTBRUSH_1").onTap();
-		STITBuyButtonView coinsPack = BuyButton("COINS_001_PILA");
+		PlayerLoop.Run(5);
+		// The coins shop's first pack.
+		STITBuyButtonView coinsPack = GameObject.Find("COINS_SHOP_PANEL_NOCU/COINS_001_PILA_BuyButtonGO").GetComponent<STITBuyButtonView>();
 		coinsPack.onTap();
 		PlayerLoop.Run(1);
 		Assert.Equal(new[] { "COINS_SHOP_PANEL_NOCU", "DIAMOND_SHOP_PANEL_NOCU" }, panels);
@@ -64,6 +66,11 @@ public class ShopTests
 		Assert.Equal(5000, GameWorld.Get<ICoinsModel>().GetBalance());
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal(2, panels.Count);
+
+		// The main screen's coins button opens the same shop.
+		GameObject.Find("COINS_SHOP_PANEL_NOCU").GetComponent<GeneralPanelAnimatorController>().exitFromSceneImmediately();
+		GameObject.Find("COINS_BAR_NOCU").GetComponent<CoinsButtonView>().onTap();
+		Assert.Equal("COINS_SHOP_PANEL_NOCU", panels[2]);
 	}
 
 	[Fact]
@@ -154,8 +161,8 @@ public class ShopTests
 		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
-		Text coins = Label<CoinsQuantityView>("CoinsQuantity").GetComponent<Text>();
-		Text diamonds = Label<DiamondsQuantityView>("DiamondsQuantity").GetComponent<Text>();
+		Text coins = GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU/CoinsQuantity").GetComponent<Text>();
+		Text diamonds = GameObject.Find("ALL_SERPE_STUFF/DIAMONDS_BAR_IN_SERPE_PH_NOCU/DiamondsQuantity").GetComponent<Text>();
 		Text price = Label<Parti01LatoUpgradePriceView>("Parti01LatoUpgradePrice").GetComponent<Text>();
 		GameObject barGO = new GameObject("Parti01LatoLevelBar");
 		barGO.SetActive(false);

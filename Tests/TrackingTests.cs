@@ -78,7 +78,8 @@ public class TrackingTests
 		List<string> shown = new List<string>();
 		GameWorld.Get<ShowPanelSignal>().AddListener(shown.Add);
 
-		Place<GodPanelsShower>("UIBootRootGO");
+		// The scene's shower has god powers off, as shipped; a developer's build switches them on.
+		Assert.False(Object.FindObjectOfType<GodPanelsShower>().ActiveGodPowers);
 		GodPanelsShower on = Place<GodPanelsShower>("UIBootRootGO");
 		on.ActiveGodPowers = true;
 		PlayerLoop.Run(2);
@@ -87,6 +88,10 @@ public class TrackingTests
 		Assert.Empty(shown);
 		EasyTouch.RaiseSwipeEnd2Fingers(new Gesture { swipe = EasyTouch.SwipeDirection.Down });
 		Assert.Equal(new[] { "DebugPurpose/GeneralGodPowersPanel" }, shown);
+		PlayerLoop.Run(2);
+		GameObject.Find("GeneralGodPowersPanel").GetComponent<GodPanelView>().ShowLevelProgressGodPanel();
+		PlayerLoop.Run(2);
+		Assert.NotNull(GameObject.Find("LevelProgressGodPowersPanel").GetComponent<LevelProgressGodPanelView>());
 	}
 
 	[Fact]
