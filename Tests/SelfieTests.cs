@@ -36,12 +36,16 @@ public class SelfieTests
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Null(GameObject.Find("DalravoRootGO(Clone)"));
 
-		// In the collection the slot now shows the selfie and opens the viewer with it; its exit button closes it.
+		// In the collection the slot now shows the selfie and opens the viewer with it; its share button shares the stored
+		// selfie, its exit button closes it.
 		Assert.True(slot.coloredBraretraImage.activeSelf);
 		slot.onTap();
 		PlayerLoop.RunFor(0.5f);
 		Assert.Equal(SceneType.BRARETRA_PICTURE_VIEWER, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.NotNull(GameObject.Find("BraretraViewerSwitcherGO").GetComponent<BraretraViewerSwitcherView>().transitionImage.texture);
+		Prime31.EtceteraAndroid.sharedItems.Clear();
+		GameObject.Find("BraretraViewerGO").GetComponent<BraretraViewer>().ShareSelfie();
+		Assert.Equal(BraretraStorageKeysBijector.GetStoragePath(IDCharacters.MR_BEEN_EVIL), Assert.Single(Prime31.EtceteraAndroid.sharedItems).imagePath);
 		GameObject.Find("BraretraViewerGO").GetComponentInChildren<BraretraViewerExitButtonView>().onTap();
 		PlayerLoop.RunFor(0.5f);
 		Assert.Equal(SceneType.MAP, GameWorld.Get<IGameFlowModel>().CurrentScene);
