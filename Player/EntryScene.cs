@@ -10,7 +10,8 @@ public static class EntryScene
 	public static void Register()
 	{
 		Resources.Register("SceneComplete/MainScreenRootGOv4", go => go.AddComponent<MainScreenBootRoot>());
-		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
+		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); BuyPanelsPonds(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
+		LevelResources();
 		foreach (GPTheme theme in System.Enum.GetValues(typeof(GPTheme)))
 			Resources.Register(GPThemesBijector.GetResourcePath(theme), go => { Sound(go, GPThemesBijector.GetSoundID(theme), true); go.AddComponent<SoundsLoader>(); });
 		foreach (string mt in new[] { "PAINTBRUSH", "DICE", "BALLOON", "HOT_AIR_BALLOON", "SWAPPER", "CLAW", "BOOMERANG", "SUPER_PAINTBRUSH", "SUPER_DICE" })
@@ -32,7 +33,7 @@ public static class EntryScene
 		Resources.Register("GP_Resos/TutManoGO", go => { go.AddComponent<tk2dSprite>(); go.AddComponent<ManoTutorialView>(); });
 		foreach (string selfie in new[] { "J1_MrBeenSelfieGO", "J2_MoonieManSelfieGO", "J3_VampyManSelfieGO", "J4_JohnOneEyeSelfieGO", "J5_JustyManSelfieGO" })
 			Resources.Register("Dalravo/" + selfie, BossSelfiePrefab);
-		Resources.Register("UnatantumPanels/OnlyGPPanels/TIME_RUN_OUT_PANEL", EndPanel<TimeRunOutPanelView>);
+		Resources.Register("UnatantumPanels/OnlyGPPanels/TIME_RUN_OUT_PANEL", TimeRunOutPanel);
 		Resources.Register("UnatantumPanels/OnlyGPPanels/START_GAME_INFO_TARGET_PANEL", go => { EndPanel<StartGameInfoPanelView>(go); go.GetComponent<StartGameInfoPanelView>().TargetInPreplayPutter = TargetPutter(go); });
 		Resources.Register("UnatantumPanels/OtherPanels/NO_INTERNET_CONNECTION_PANEL", BarePanel);
 		Resources.Register("GP_Resos/YouWinWord/YOU_WIN_WORD", go => { go.AddComponent<tk2dSprite>(); go.AddComponent<SingleTrippyWordView>(); });
@@ -101,7 +102,7 @@ public static class EntryScene
 		numbers.AddComponent<SortingLayerChanger>();
 		numbers.AddComponent<NumberGOsCreator>().OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;
 		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel));
-		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", EndPanel<MovesRunOutPanelView>), Prefab("BOARD_FULL_PANEL_V2", EndPanel<BoardFullPanelView>), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel));
+		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", MovesRunOutPanel), Prefab("BOARD_FULL_PANEL_V2", BoardFullPanel), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel), Prefab("SURE_WANNA_EXIT_GP_PANEL_NOCU", SureWannaExitGPPanel));
 		LevelsSettings();
 	}
 
@@ -270,7 +271,8 @@ public static class EntryScene
 		view.showTargetInfoPanelButtonInPreplay = Child(panel, "TargetInfoButton").AddComponent<ShowTargetInfoPanelButtonInPreplay>();
 	}
 
-	// The place a panel shows the level's target: the score target, or the boss to defeat (its face, one blank for all, and its name).
+	// The place a panel shows the level's target: the score target, the boss to defeat (its face, one blank for all, and its name),
+	// the other targets, the element to save (its cage's content, one blank for all, and its name).
 	static TargetInPreplayPutter TargetPutter(GameObject panel)
 	{
 		TargetInPreplayPutter putter = Child(panel, "TargetPH").AddComponent<TargetInPreplayPutter>();
@@ -287,7 +289,83 @@ public static class EntryScene
 			boss.MrBeenFace = boss.MoonieManFace = boss.VampyManFace = boss.JohnOneEyeFace = boss.JustyManFace = Prefab("BossFace", face => { });
 			boss.DescriptionText = Child(go, "DescriptionText").AddComponent<UnityEngine.UI.Text>();
 		});
+		putter.ThirdTargetTypeInPreplay = Prefab("ThirdTargetTypeInPreplay", ThirdTargets);
+		putter.SaveElementTargetInPreplay = Prefab("SaveElementTargetInPreplay", go =>
+		{
+			SaveElementTargetInPreplaySetter save = go.AddComponent<SaveElementTargetInPreplaySetter>();
+			save.ElementInside_PH = Child(go, "ElementInside_PH").transform;
+			Child(go, "ElementNameText").AddComponent<UnityEngine.UI.Text>();
+			save.Arancio = save.Blue = save.Verde = save.Cestino = Prefab("CagedElement", element => { });
+		});
 		return putter;
+	}
+
+	// The other targets of a level (trips, board and multiplier states, clear boards, numbers to reach, numes to collect):
+	// the one-target description, a layout of slots for one to four targets, each target's prefab as its view reads it
+	// (its text or number place first, the tick "SpuntaGO").
+	static void ThirdTargets(GameObject go)
+	{
+		ThirdTargetTypeInPreplay view = go.AddComponent<ThirdTargetTypeInPreplay>();
+		view.SingleTargetDescription = Child(go, "SingleTargetDescription").AddComponent<UnityEngine.UI.Text>();
+		view.targets_PH = new GameObject[4];
+		for (int count = 1; count <= 4; count++)
+		{
+			view.targets_PH[count - 1] = Child(go, "Targets" + count + "PH");
+			for (int slot = 1; slot <= count; slot++) Child(view.targets_PH[count - 1], "Slot" + slot);
+		}
+		view.tripAtLeastThisNumberTargetGO = Prefab("TripAtLeastThisNumberTarget", TextTarget<TripAtLeastThisNumberView>);
+		view.MultiplierStateTargetGO = Prefab("MultiplierStateTarget", TextTarget<MultiplierStateTargetView>);
+		view.ClearBoardTargetGO = Prefab("ClearBoardTarget", target =>
+		{
+			target.AddComponent<ClearBoardTargetView>();
+			Child(target, "QuantityText").AddComponent<UnityEngine.UI.Text>();
+			Child(target, "Image");
+			Child(target, "SpuntaGO");
+		});
+		view.SingleColorCollectTargetGO = Prefab("SingleColorCollectTarget", target =>
+		{
+			Child(target, "NumeFace").AddComponent<tk2dSprite>();
+			TextTarget<SingleColorCollectTargetView>(target);
+		});
+		view.ReachAtLeastThisNumberTargetGO = Prefab("ReachAtLeastThisNumberTarget", target =>
+		{
+			target.AddComponent<ReachAtLeastThisNumberView>().Number_PH = Child(target, "Number_PH").transform;
+			Child(target, "SpuntaGO");
+			ReachThisNumberTargetAnimationManager arrows = target.AddComponent<ReachThisNumberTargetAnimationManager>();
+			arrows.FrecciaSx = Child(target, "FrecciaSx").transform;
+			arrows.FrecciaDx = Child(target, "FrecciaDx").transform;
+		});
+		view.tripExactlyThisNumberTargetGO = Prefab("TripExactlyThisNumberTarget", target =>
+		{
+			TripExactlyThisNumberView trip = target.AddComponent<TripExactlyThisNumberView>();
+			trip.numesSprites = new tk2dSprite[3];
+			for (int nume = 0; nume < 3; nume++)
+			{
+				trip.numesSprites[nume] = Child(target, "Nume" + (nume + 1)).AddComponent<tk2dSprite>();
+				Child(trip.numesSprites[nume].gameObject, "NumberPH");
+			}
+			Child(target, "SpuntaGO");
+		});
+		view.boardStateTargetGO = Prefab("BoardStateTarget", target =>
+		{
+			BoardStateTargetView board = target.AddComponent<BoardStateTargetView>();
+			GameObject sides = Child(target, "Sides");
+			Child(target, "SpuntaGO");
+			for (int side = 0; side < 3; side++)
+			{
+				board.MultiplierGo[side] = Child(sides, "Multiplier" + (side + 1));
+				Child(board.MultiplierGo[side], "Number_PH");
+				Child(board.MultiplierGo[side], "HalfSx").AddComponent<tk2dSprite>();
+				Child(board.MultiplierGo[side], "HalfDx").AddComponent<tk2dSprite>();
+			}
+		});
+	}
+
+	static void TextTarget<T>(GameObject target) where T : Component
+	{
+		target.AddComponent<T>();
+		Child(target, "Text").AddComponent<UnityEngine.UI.Text>();
+		Child(target, "SpuntaGO");
 	}
 
 	// The panel of a store purchase: waiting, failed and succeeded headers and contents, and the exit button.
@@ -349,7 +427,8 @@ public static class EntryScene
 		foreach (GameObject prefab in prefabs) pool.CreatePrefabPool(new PathologicalGames.PrefabPool(prefab.transform) { preloadAmount = 0 });
 	}
 
-	// The level's boosters: the board's placeholder that its animator moves, the clear-board power with its explosion, the extra-moves power.
+	// The level's boosters: the board's placeholder that its animator moves, the clear-board power with its explosion, the extra-moves power,
+	// the places the bin and the glove come in, the boosters' use buttons with the clear-board count.
 	static void Boosters(GameObject level)
 	{
 		GameObject boardPH = Child(level, "BOARD_PH");
@@ -358,14 +437,25 @@ public static class EntryScene
 		GameObject clearBoard = Child(level, "ClearBoardPowerGO");
 		clearBoard.AddComponent<ClearBoardPowerView>().boardExplosionParticle = Child(clearBoard, "BoardExplosionParticle").AddComponent<ParticleSystem>();
 		Child(level, "ExtraMovesPowerGO").AddComponent<ExtraMovesPowerMView>();
+		Child(level, "CESTINO_CONTAINER_PH");
+		Child(level, "GUANTO_CONTAINER_PH");
+		GameObject buttons = Child(level, "BoostersButtons");
+		buttons.AddComponent<CestinoUseBoosterUseButtonView>();
+		buttons.AddComponent<GuantoUsageBoosterUseButtonView>();
+		buttons.AddComponent<ClearBoardBoosterUseButtonView>();
+		GameObject clearBoardQuantity = Child(buttons, "ClearBoardQuantity");
+		clearBoardQuantity.AddComponent<UnityEngine.UI.Text>();
+		clearBoardQuantity.AddComponent<QuantityIntTextUpdater>();
+		clearBoardQuantity.AddComponent<ClearBoardBoosterQuantityView>();
 	}
 
-	// The level's shop bar: one placeholder per shop place.
+	// The level's shop bar: one placeholder per shop place, the manager of the video offers on its tools.
 	static void ShopBar(GameObject level)
 	{
 		GameObject bar = Child(level, "UiInfShopBarGO");
 		MTShopCTRLPutterView putter = bar.AddComponent<MTShopCTRLPutterView>();
 		putter.booster_PH = new[] { Child(bar, "Booster_PH_1").transform, Child(bar, "Booster_PH_2").transform, Child(bar, "Booster_PH_3").transform };
+		Child(bar, "VideoNotificationManagerGO").AddComponent<VideoNotificationManagerView>();
 	}
 
 	// The level's tutorial putters (hand, highlight arrow, the level's moments) and the board places the game looks up by tag and name.
@@ -516,7 +606,7 @@ public static class EntryScene
 		});
 	}
 
-	// The level failed panel: level and score, the heart that breaks and Samantha who cries.
+	// The level failed panel: level and score, the heart that breaks, Samantha who cries, the retry and exit buttons.
 	static void LevelFailedPanel(GameObject panel)
 	{
 		EndPanel<LevelFailedPanelView>(panel);
@@ -528,6 +618,8 @@ public static class EntryScene
 		view.brokenHeartLineImage = Child(view.heartPH4Vibration.gameObject, "BrokenHeartLineImage").transform;
 		view.brokenHeartLineImage.gameObject.SetActive(false);
 		view.samanthaAnimatorCtrl = Child(panel, "Samantha").AddComponent<Animator>();
+		Child(panel, "RetryButton").AddComponent<LevelFailedPanelRetryButtonView>();
+		Child(panel, "ExitButton").AddComponent<LevelFailedPanelExitButtonView>();
 	}
 
 	// The level's end: the panels' spawn structure and the place the win word shows.
@@ -558,13 +650,14 @@ public static class EntryScene
 	}
 
 	// A panel that ends the level, lost or to go on: its animator and its view.
-	static void EndPanel<T>(GameObject panel) where T : Component
+	static T EndPanel<T>(GameObject panel) where T : Component
 	{
 		BarePanel(panel);
-		panel.AddComponent<T>();
+		return panel.AddComponent<T>();
 	}
 
-	// The level passed panel: level, score and coins, the numes that cheer, the coin showers, the buttons' places, the stars.
+	// The level passed panel: level, score and coins, the numes that cheer, the coin showers, the next buttons in their places,
+	// the stars (hidden until they land).
 	static void LevelPassedPanel(GameObject panel)
 	{
 		EndPanel<LevelPassedPanelView>(panel);
@@ -581,11 +674,223 @@ public static class EntryScene
 		view.coinsShowerMedium = Particles(panel, "CoinsShowerMedium");
 		view.coinsShowerBig = Particles(panel, "CoinsShowerBig");
 		view.OnlyNexButtonPH = Child(panel, "OnlyNextButtonPH").transform;
+		Child(view.OnlyNexButtonPH.gameObject, "NextButton").AddComponent<LevelPassedNextOrExitButtonView>();
 		view.NexButtonAFiancoDoubleCoinPH = Child(panel, "NextButtonBesideDoubleCoinPH").transform;
+		Child(view.NexButtonAFiancoDoubleCoinPH.gameObject, "NextButton").AddComponent<LevelPassedNextOrExitButtonView>();
 		view.DoubleCoinButtonPH = Child(panel, "DoubleCoinButtonPH").transform;
 		GameObject stars = Child(panel, "Stars");
 		view.starsAnimatorManager = stars.AddComponent<StarsAnimatorManager>();
 		view.starsAnimatorManager.stars = new[] { Child(stars, "Star1"), Child(stars, "Star2"), Child(stars, "Star3") };
+		foreach (GameObject star in view.starsAnimatorManager.stars) star.SetActive(false);
+	}
+
+	// The panels that ask to go on when the moves, the board or the time run out: each with its buy button named after
+	// its item, the give-up button and the places and animators its view names.
+	static void MovesRunOutPanel(GameObject panel)
+	{
+		MovesRunOutPanelView view = EndPanel<MovesRunOutPanelView>(panel);
+		(view.videoNumePH, view.giveUpButtonPH, view.fallingNumeAnim, view.buttonsAnim) = RunOutParts(panel, "FallingNume");
+		StitButton(view.buttonsAnim.gameObject, "STIT_EXTRAMOVES_5");
+	}
+
+	static void BoardFullPanel(GameObject panel)
+	{
+		BoardFullPanelView view = EndPanel<BoardFullPanelView>(panel);
+		view.buttonsAnimator = Child(panel, "Buttons").AddComponent<Animator>();
+		view.normalContinueButton = StitButton(view.buttonsAnimator.gameObject, "STIT_CLEAR_BOARD_5_COLORS_2_SPECIAL_ITEM");
+		view.timeContinueButton = StitButton(view.buttonsAnimator.gameObject, "STIT_CLEAR_BOARD_5_COLORS_2_SPECIAL_ITEM_ET");
+		view.normalContinueWVideoButton = Child(view.buttonsAnimator.gameObject, "NormalContinueWithVideoButton");
+		view.timeContinueWVideoButton = Child(view.buttonsAnimator.gameObject, "TimeContinueWithVideoButton");
+		GiveUpButton(panel);
+	}
+
+	static void TimeRunOutPanel(GameObject panel)
+	{
+		TimeRunOutPanelView view = EndPanel<TimeRunOutPanelView>(panel);
+		(view.videoNumePH, view.giveUpButtonPH, view.scaryNumeAnimator, view.buttonsAnimator) = RunOutParts(panel, "ScaryNume");
+		Child(view.buttonsAnimator.gameObject, "ExtraTimeButton").AddComponent<BuyExtraTimeBoosterButtonView>();
+	}
+
+	// A run-out panel's video nume place, give-up button place, nume's and buttons' animators.
+	static (Transform, Transform, Animator, Animator) RunOutParts(GameObject panel, string nume)
+	{
+		return (Child(panel, "VideoNumePH").transform, GiveUpButton(panel), Child(panel, nume).AddComponent<Animator>(), Child(panel, "Buttons").AddComponent<Animator>());
+	}
+
+	static Transform GiveUpButton(GameObject panel)
+	{
+		GameObject place = Child(panel, "GiveUpButtonPH");
+		Child(place, "GiveUpButton").AddComponent<GiveUpButtonView>();
+		return place.transform;
+	}
+
+	// The panel the options' back button asks in a level: its OK gives up.
+	static void SureWannaExitGPPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		panel.AddComponent<SureWannaExitGPPanelView>();
+	}
+
+	// A buy button that finds its item by its name ("<item>_BuyButtonGO") and shows its price.
+	static GameObject StitButton(GameObject parent, string stit)
+	{
+		GameObject button = Child(parent, stit + "_BuyButtonGO");
+		button.AddComponent<UnityEngine.UI.Button>();
+		button.AddComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText = Child(button, "PriceText").AddComponent<UnityEngine.UI.Text>();
+		button.AddComponent<STITBuyButtonView>();
+		return button;
+	}
+
+	// The buy panels of the shop bar's tools (pooled for the tools the level shows) and of the bin and the glove:
+	// the video offer first, then the buy buttons.
+	static void BuyPanelsPonds(GameObject level)
+	{
+		GameObject tools = Child(level.transform.Find("PondsInitializerGO").gameObject, "MTBuyPanelsPond");
+		PrefabPond(tools);
+		string[] mts = { "PAINTBRUSH", "DICE", "BALLOON", "HOT_AIR_BALLOON", "SWAPPER", "CLAW", "BOOMERANG", "SUPER_PAINTBRUSH", "SUPER_DICE" };
+		tools.AddComponent<MTBuyPanelsPondView>().BuyPanels = System.Array.ConvertAll(mts, mt => Prefab(mt + "_BUYPANEL_NOCU", panel =>
+		{
+			GameObject buttons = BuyPanel(panel);
+			for (int pack = 1; pack <= 3; pack++) StitButton(buttons, "STIT_" + (mt == "HOT_AIR_BALLOON" ? "HOTAIRBALOON" : mt.Replace("_", "")) + "_" + pack);
+		}).transform);
+		PrefabPond(Child(level, "OtherBoostersBuyPanelsPond"),
+			Prefab("CESTINO_USAGE_BOOSTER_BUYPANEL_NOCU", panel => Child(BuyPanel(panel), "BuyButton").AddComponent<BuyCestinoUsageBoosterButtonView>()),
+			Prefab("GUANTO_USAGE_BOOSTER_BUYPANEL_NOCU", panel => Child(BuyPanel(panel), "BuyButton").AddComponent<BuyGuantoUsageBoosterButtonView>()));
+	}
+
+	static GameObject BuyPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		GameObject shower = Child(panel, "BuyBoosterWithVideoShower");
+		shower.AddComponent<BuyBoosterWithVideoShower>();
+		Child(shower, "BuyWithVideo");
+		return Child(shower, "NormalSTITButtons");
+	}
+
+	// The prefabs a level loads by path: its characters, the collect effects' pool, the bin and the glove, the bosses'
+	// selfie panels, the tutorial levels' moments.
+	static void LevelResources()
+	{
+		Characters();
+		Resources.Register("GP_Resos/Pond/CollectEffectContainerPond", pond => PrefabPond(pond, Prefab("CollectEffectContainerGO", CollectEffectContainer),
+			Effect("ToonBangEFF"), Effect("ToonBonkEFF"), Effect("ToonPoofEFF"), Effect("ToonPowEFF"), Effect("SteelEffect1"), Effect("SteelEffect2")));
+		Resources.Register("Additional_Elements/CestinoGO", Cestino);
+		Resources.Register("Additional_Elements/GuantoGO", Guanto);
+		foreach (string boss in new[] { "BRARETRA1_BEEN", "BRARETRA2_MOONIEMAN", "BRARETRA3_VAMPYMAN", "BRARETRA4_JOHN", "BRARETRA5_JUSTY" })
+			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); Child(panel, "BraretraButton").AddComponent<BraretraButtonInGpPanelView>(); });
+		Resources.Register("GP_Resos/TutLevs/TUT_LEV1", go => TutorialLevel(go, GameplayElement.BOX1, null));
+		Resources.Register("GP_Resos/TutLevs/TUT_LEV16", go => TutorialLevel(go, GameplayElement.CESTINO, typeof(TutLev16SpecificOperationView)));
+		Resources.Register("GP_Resos/TutLevs/TUT_LEV26", go => TutorialLevel(go, GameplayElement.GUANTO, typeof(TutLev26SpecificOperationView)));
+	}
+
+	// The characters by the path the character putter loads: the animator and its common view, the character's view,
+	// its general and its own animator views (the evil ones tagged as the boss), the animations it has.
+	static void Characters()
+	{
+		foreach ((IDCharacters id, string path, System.Type view) in new[] { (IDCharacters.MENTORE, "MENTORE_BUONO", typeof(MentoreView)),
+			(IDCharacters.MR_BEEN_EVIL, "MR_BEEN_EVIL", typeof(MrBeenView)), (IDCharacters.MR_BEEN_KINDLY, "MR_BEEN_KINDLY", typeof(MrBeenView)),
+			(IDCharacters.MOONIEMAN_EVIL, "MOONIEMAN_EVIL", typeof(MoonieManView)), (IDCharacters.MOONIEMAN_KINDLY, "MOONIEMAN_KINDLY", typeof(MoonieManView)),
+			(IDCharacters.VAMPY_MAN_EVIL, "VAMPY_MAN_EVIL", typeof(VampyManView)), (IDCharacters.VAMPY_MAN_KINDLY, "VAMPY_MAN_KINDLY", typeof(VampyManView)),
+			(IDCharacters.JOHN_ONE_EYE_EVIL, "JOHN_ONE_EYE_EVIL", typeof(JohnOneEyeView)), (IDCharacters.JOHN_ONE_EYE_KINDLY, "JOHN_ONE_EYE_KINDLY", typeof(JohnOneEyeView)),
+			(IDCharacters.JUSTY_MAN_EVIL, "JUSTY_MAN_EVIL", typeof(JustyManView)), (IDCharacters.JUSTY_MAN_KINDLY, "JUSTY_MAN_KINDLY", typeof(JustyManView)) })
+			Resources.Register("GP_Resos/Characters/" + path, go =>
+			{
+				bool evil = path.EndsWith("_EVIL");
+				if (evil) go.tag = "EvilBoss";
+				BossCommonView common = go.AddComponent<BossCommonView>();
+				common.mainAnimator = go.AddComponent<Animator>();
+				common.hatAnimator = Child(go, "Hat").AddComponent<Animator>();
+				Child(go, "AnimationsAllowed").AddComponent<AnimationsAllowedEditorSetter>().isBuono = !evil;
+				go.AddComponent(view);
+				string specific = "Specific" + view.Name.Replace("View", "") + (id == IDCharacters.MENTORE ? "" : evil ? "Evil" : "Kindly") + "AnimatorBijectorView";
+				foreach (System.Type animatorView in new[] { typeof(GeneralCharacterAnimatorBijectorView), evil ? typeof(GeneralEvilCharacterAnimatorBijectorView) : typeof(GeneralKindlyCharacterAnimatorBijectorView), view.Assembly.GetType(specific) })
+					((CommonBaseCharacterAnimatorBijectorView)go.AddComponent(animatorView)).id = id;
+			});
+		Resources.Register("GP_Resos/Characters/DA_CAGE", go =>
+		{
+			go.AddComponent<NumeInCageView>().mainAnimator = go.AddComponent<Animator>();
+			go.GetComponent<NumeInCageView>().BracciaGo = new[] { Child(go, "BraccioSx").AddComponent<MeshRenderer>(), Child(go, "BraccioDx").AddComponent<MeshRenderer>() };
+			go.AddComponent<GeneralNumeInCageAnimatorBijectorView>();
+		});
+	}
+
+	// A nume flying to its target: the place of its number (child 0) and its spinning body.
+	static void CollectEffectContainer(GameObject go)
+	{
+		Child(go, "Number_PH");
+		GameObject body = Child(go, "Body");
+		body.AddComponent<tk2dSprite>();
+		body.AddComponent<tk2dSpriteAnimator>();
+		go.AddComponent<CollectAnimationContainer>();
+	}
+
+	static GameObject Effect(string name)
+	{
+		return Prefab(name, go => { go.AddComponent<ParticleSystemRenderer>(); go.AddComponent<ParticleSystem>(); });
+	}
+
+	// The bin: the element a tool or nume is dropped on (child 0, shown while it has uses), its smoke (child 1),
+	// the hidden buy button shown at zero uses, the uses' count.
+	static void Cestino(GameObject go)
+	{
+		CestinoManagerView view = go.AddComponent<CestinoManagerView>();
+		view.UsableElement = AddyElement(go, "Cestino");
+		Particles(go, "SmokeEffect");
+		AddyElementButtons(go, view).AddComponent<ShowBuyCestinoPanelView>();
+	}
+
+	// The glove: the element a tool or nume is dropped on (child 0, with its sparkle first and the place it holds the
+	// element), its icon, the hidden buy button shown at zero uses, the uses' count.
+	static void Guanto(GameObject go)
+	{
+		GuantoManagerView view = go.AddComponent<GuantoManagerView>();
+		view.UsableElement = AddyElement(go, "Guanto");
+		Particles(view.UsableElement, "ScintillaEffect");
+		view.UsableElement.AddComponent<ElementInGuantoPutter>().ElementGuantato_PH = Child(view.UsableElement, "ElementGuantato_PH").transform;
+		view.GuantoIcon = Child(go, "GuantoIcon");
+		AddyElementButtons(go, view).AddComponent<ShowBuyGuantoPanelView>();
+	}
+
+	static GameObject AddyElement(GameObject go, string tag)
+	{
+		GameObject element = Child(go, tag + "Element");
+		element.tag = tag;
+		element.AddComponent<BoxCollider2D>();
+		return element;
+	}
+
+	static GameObject AddyElementButtons(GameObject go, BaseAddyElementManagerView view)
+	{
+		GameObject quantity = Child(go, "Quantity");
+		view.QuantityUpdater = quantity.AddComponent<QuantityIntTextUpdaterSprite>();
+		view.QuantityUpdater.quantity_PH = Child(quantity, "Quantity_PH").transform;
+		view.InvisibleBuyButton = Child(go, "InvisibleBuyButton");
+		return view.InvisibleBuyButton;
+	}
+
+	// A tutorial level's moments, read in order: at the start the hand leads from the gate to the first destination,
+	// touch limited to them, the arrow on the gate (and the level's own operation); the next turn resets them.
+	static void TutorialLevel(GameObject go, GameplayElement destination, System.Type operation)
+	{
+		TutEditorMomentView first = Child(go, "Moment1").AddComponent<TutEditorMomentView>();
+		first.idVignetta = IDVignetta.NONE;
+		first.tutorialTrigger = TutorialTriggerID.GAMESTART;
+		first.SET_ManoAndLimitaions = true;
+		first.partenzaManoAndLimit = GameplayElement.GATE;
+		first.destinazioneManoAndLimit = destination;
+		first.SET_highlightWithArrow = true;
+		first.element = HighlitableElement.Gate;
+		first.arrowDirection = Direction.DOWN;
+		if (operation != null)
+		{
+			first.SET_SpecificOperation = true;
+			first.gameObject.AddComponent(operation);
+		}
+		TutEditorMomentView next = Child(go, "Moment2").AddComponent<TutEditorMomentView>();
+		next.idVignetta = IDVignetta.NONE;
+		next.SET_StartTriggerByTurn = true;
+		next.turn = 1;
+		go.AddComponent<TutLevMomentsGrabberView>();
 	}
 
 	static Transform PassedPanelNume(GameObject panel, string name)
@@ -603,6 +908,8 @@ public static class EntryScene
 		controller.IdMagicTool = mt;
 		controller.MT_PH = Child(go, "MT_PH").transform;
 		controller.BuyButton = Child(go, "BuyButton").AddComponent<MTButtonInGPView>();
+		controller.BuyButton.mtBoosterID = BoosterIDsBijector.GetIdBoosterFromIDMagicTools(mt);
+		Child(go, "VideoNotificationIcon").AddComponent<MeshRenderer>().gameObject.AddComponent<VideoNotificationIcon>();
 	}
 
 	// The sound managers and the loader of the sounds the game names in SoundIDs, each a GameObject named by its id
