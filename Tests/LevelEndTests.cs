@@ -9,9 +9,13 @@ public class LevelEndTests
 	[Fact]
 	public void ScoreTargetReachedPassesTheLevelWithStarsProgressCoinsAndThePassedPanel()
 	{
+		// Level 3 to play: its win leads on to level 4 (levels that unlock a reward show that first).
 		GameWorld.Boot();
-		LevelT2.Settings(1, GameplayMode.MOVES, 5, 100);
-		MVCSContext level = LevelT2.Start(1);
+		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
+		progress.SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.PASSED));
+		progress.SetLevelProgressInfo(new LevelResultInfo(3, GameConstants.LevelProgressState.CTP));
+		LevelT2.Settings(3, GameplayMode.MOVES, 5, 100);
+		MVCSContext level = LevelT2.Start(3);
 		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
 		Assert.False(LevelT2.Get<IGPGoalChecker>(level).check());
 
@@ -32,6 +36,7 @@ public class LevelEndTests
 		LevelPassedPanelView passed = panel.GetComponent<LevelPassedPanelView>();
 		Assert.Equal("300", passed.scoreText.text);
 		Assert.True(passed.numeLeft.gameObject.activeSelf && passed.numeCenter.gameObject.activeSelf && passed.numeRight.gameObject.activeSelf);
+		Assert.DoesNotContain(passed.starsAnimatorManager.stars, star => star.activeSelf);
 		// Once in, its three stars land one by one and the coins count up to the stars' coins; the next button pops in.
 		panel.GetComponent<GeneralPanelAnimatorController>().enteredInSceneNow();
 		PlayerLoop.RunFor(4);
@@ -39,17 +44,23 @@ public class LevelEndTests
 		Assert.Equal("300", passed.coinsText.text);
 		Assert.Equal(1f, passed.OnlyNexButtonPH.localScale.x);
 
+		// Next: back on the map, the pin goes on to level 4 and its pre-play panel comes.
+		passed.OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
+		PlayerLoop.RunFor(5);
+		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		Assert.EndsWith(" 4", GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().levelNumberText.text);
+
 		// Saved on disk: the level passed with its stars and score, the next one to play.
 		GameWorld.Boot(keepData: true);
-		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
-		Assert.Equal(GameConstants.LevelProgressState.PASSED, progress.GetLevelProgressInfo(1).LevelState);
-		Assert.Equal(3, progress.GetLevelProgressInfo(1).AchievedStars);
-		Assert.Equal(300, progress.GetLevelProgressInfo(1).ReachedScore);
-		Assert.Equal(GameConstants.LevelProgressState.CURRENT_TO_PLAY, progress.GetLevelProgressInfo(2).LevelState);
+		progress = GameWorld.Get<ITrippyLevelProgressModel>();
+		Assert.Equal(GameConstants.LevelProgressState.PASSED, progress.GetLevelProgressInfo(3).LevelState);
+		Assert.Equal(3, progress.GetLevelProgressInfo(3).AchievedStars);
+		Assert.Equal(300, progress.GetLevelProgressInfo(3).ReachedScore);
+		Assert.Equal(GameConstants.LevelProgressState.CURRENT_TO_PLAY, progress.GetLevelProgressInfo(4).LevelState);
 	}
 
 	[Fact]
-	public void LastMoveWithoutTheTargetShowsMovesRunOutAndGivingUpFailsTheLevel()
+	public void LastMoveWithoutTheTargetShowsMovesRunOutWhoseGiveUpFailsTheLevelThenRetryAndExitLeaveTheFailedPanel()
 	{
 		GameWorld.Boot();
 		LevelT2.Settings(14, GameplayMode.MOVES, 1, 1000);
@@ -63,11 +74,35 @@ public class LevelEndTests
 		Assert.Equal(new[] { "MOVES_RUN_OUT_PANEL_V3" }, panels);
 		Assert.NotNull(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/MOVES_RUN_OUT_PANEL_V3").GetComponent<MovesRunOutPanelView>());
 
-		LevelT2.Get<PlayerGaveUpSignal>(level).Dispatch();
+		// The give-up button: the level fails and the panel leaves for the failed panel.
+		GameObject movesRunOut = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/MOVES_RUN_OUT_PANEL_V3");
+		movesRunOut.GetComponentInChildren<GiveUpButtonView>().onTap();
+		movesRunOut.GetComponent<MovesRunOutPanelView>().exitFromSceneCozGiveUp();
+		PlayerLoop.Run(30);
+		LevelFailedPanelView failed = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponent<LevelFailedPanelView>();
+		Assert.Equal("0", failed.levelScore.text);
+		Assert.Equal(1, PanelStackControllerView.NumOfPanelInScene);
+		Assert.NotEqual(GameConstants.LevelProgressState.PASSED, GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(14).LevelState);
+
+		// Retry (the button also sends the panel up): the level starts again with its moves and no panel left.
+		failed.GetComponentInChildren<LevelFailedPanelRetryButtonView>().onTap();
+		failed.exitGoingUp();
+		PlayerLoop.RunFor(5);
+		level = GameWorld.Context("LevelBootRootGO");
+		Assert.Equal(1, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
+
+		// The options' back button in a level asks to leave: OK gives up; the failed panel's exit leads to the map.
+		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").Dispatch("SURE_WANNA_EXIT_GP_PANEL_NOCU");
+		PlayerLoop.Run(2);
+		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/SURE_WANNA_EXIT_GP_PANEL_NOCU").GetComponent<SureWannaExitGPPanelView>().onTapOK();
 		PlayerLoop.Run(30);
 		Assert.Equal(GameEventsFlags.PLAYER_SURREND, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
-		Assert.Equal("0", GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponent<LevelFailedPanelView>().levelScore.text);
-		Assert.NotEqual(GameConstants.LevelProgressState.PASSED, GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(14).LevelState);
+		failed = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponent<LevelFailedPanelView>();
+		failed.GetComponentInChildren<LevelFailedPanelExitButtonView>().onTap();
+		failed.exitGoingDown();
+		PlayerLoop.RunFor(5);
+		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 	}
 
 	[Fact]
