@@ -137,4 +137,36 @@ public class LevelEndTests
 		Assert.Equal(new[] { "UnatantumPanels/OnlyGPPanels/TIME_RUN_OUT_PANEL" }, panels);
 		Assert.NotNull(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponent<TimeRunOutPanelView>());
 	}
+
+	[Fact]
+	public void CollectAndBoardStateTargetsShowOnThePinsPrePlayPanelAndTheLevelStarts()
+	{
+		GameWorld.Boot();
+		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(1, GameConstants.LevelProgressState.PASSED));
+		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
+		LevelSettingsGPGoalEditorSetter goal = LevelT2.Settings(2, GameplayMode.MOVES, 5, 100).GetComponent<LevelSettingsGPGoalEditorSetter>();
+		goal.GOAL_CollectNumes = true;
+		goal.ColorsToCollect = new[] { GameColors.RED, GameColors.BLUE };
+		goal.QuanityToCollect = new[] { 3, 2 };
+		goal.GOAL_MatchThisBoardState = true;
+		goal.BoardState_Side = new[] { IDSides.UP };
+		goal.BoardState_Color = new[] { GameColors.RED };
+		goal.BoardState_Factor = new[] { 2 };
+		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		PlayerLoop.RunFor(2f);
+		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().onTap();
+		PlayerLoop.Run(2);
+
+		// Three targets in the three-slot layout: the two colours to collect with their counts, the board state.
+		ThirdTargetTypeInPreplay targets = GameObject.Find("PREPLAY_PANEL_NOCU").GetComponentInChildren<ThirdTargetTypeInPreplay>();
+		Assert.Equal(new[] { "3", "2" }, System.Array.ConvertAll(targets.GetComponentsInChildren<SingleColorCollectTargetView>(), t => t.GetComponentInChildren<UnityEngine.UI.Text>().text));
+		Assert.Equal(3, targets.targets_PH[2].GetComponentsInChildren<TargetInGpView>().Length);
+		Assert.True(targets.GetComponentInChildren<BoardStateTargetView>().MultiplierGo[(int)IDSides.UP].activeSelf);
+
+		GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
+		PlayerLoop.RunFor(3);
+		// The level's start info panel shows them too.
+		Assert.Equal(SceneType.S3_LEVEL_SCENE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		Assert.Equal(2, GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/START_GAME_INFO_TARGET_PANEL").GetComponentsInChildren<SingleColorCollectTargetView>().Length);
+	}
 }
