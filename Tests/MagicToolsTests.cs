@@ -231,6 +231,34 @@ public class MagicToolsTests
 		Assert.Same(balloon.transform.parent, balloon.movingMtTo.StartingGO.transform);
 	}
 
+	[Fact]
+	public void ShopBarToolAtZeroOpensItsBuyPanelWhoseButtonBuysItAndClosesThePanel()
+	{
+		GameWorld.Boot();
+		LevelSettingsFacultativeEditorSetter bar = GameWorld.LevelSettings(1).GetComponent<LevelSettingsFacultativeEditorSetter>();
+		bar.OVR_UiInfBooster = true;
+		bar.Boosters = new[] { IDMagicTools.HOT_AIR_BALLOON };
+		IHotAirBalloonModel balloons = GameWorld.Get<IHotAirBalloonModel>();
+		balloons.SetBoosterQuantity(0);
+		LevelT2.Start(1);
+		int panels = PanelStackControllerView.NumOfPanelInScene;
+
+		GameObject.Find("HOT_AIR_BALLOON_ShopCTRL(Clone)").GetComponent<BaseShopMTCTRLView>().BuyButton.onTap();
+		PlayerLoop.Run(2);
+		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/HOT_AIR_BALLOON_BUYPANEL_NOCU");
+		Assert.Equal(panels + 1, PanelStackControllerView.NumOfPanelInScene);
+		STITBuyButtonView buy = panel.GetComponentInChildren<STITBuyButtonView>();
+		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
+		int price = int.Parse(buy.GetComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText.text);
+		GameWorld.Get<ICoinsModel>().Deposit(price);
+
+		buy.onTap();
+		PlayerLoop.Run(2);
+		Assert.True(balloons.GetBoosterQuantity() > 0);
+		Assert.Equal(coins, GameWorld.Get<ICoinsModel>().GetBalance());
+		Assert.Equal(panels, PanelStackControllerView.NumOfPanelInScene);
+	}
+
 	// ---- helpers: the level as the map starts it ----
 
 	internal static IInjectionBinder StartLevel()
