@@ -9,12 +9,13 @@ public class BoostersTests
 	[Fact]
 	public void ToolDroppedInTheBinCostsOneSavedBinUseAndAMove()
 	{
-		IInjectionBinder level = MagicToolsTests.StartLevel();
+		IInjectionBinder level = StartLevelWithBinAndGlove();
 		ICestinoUsageBoosterModel bin = GameWorld.Get<ICestinoUsageBoosterModel>();
 		int uses = bin.GetBoosterQuantity();
 		int available = level.GetInstance<IMovesCounterModel>().getAvailableMoves();
-		GameObject cestino = MagicToolsTests.Child(MagicToolsTests.LevelRoot(), "CestinoGO");
-		cestino.tag = "Cestino";
+		// The level's bin, in its place, shown as it has uses.
+		GameObject cestino = GameObject.Find("CESTINO_CONTAINER_PH/CestinoGO").transform.GetChild(0).gameObject;
+		Assert.True(cestino.activeInHierarchy);
 
 		CommonMTBehavior balloon = MagicToolsTests.Spawn(IDMagicTools.BALLOON, shopped: false);
 		MagicToolsTests.Drop(level, balloon, cestino);
@@ -30,12 +31,10 @@ public class BoostersTests
 	[Fact]
 	public void GloveKeepsOneToolAndSendsASecondBack()
 	{
-		IInjectionBinder level = MagicToolsTests.StartLevel();
+		IInjectionBinder level = StartLevelWithBinAndGlove();
 		IGuantoModel glove = level.GetInstance<IGuantoModel>();
-		GameObject guanto = MagicToolsTests.Child(MagicToolsTests.LevelRoot(), "GuantoGO");
-		guanto.tag = "Guanto";
-		ElementInGuantoPutter putter = guanto.AddComponent<ElementInGuantoPutter>();
-		putter.ElementGuantato_PH = MagicToolsTests.Child(guanto, "ElementGuantato_PH").transform;
+		GameObject guanto = GameObject.Find("GUANTO_CONTAINER_PH/GuantoGO").transform.GetChild(0).gameObject;
+		ElementInGuantoPutter putter = guanto.GetComponent<ElementInGuantoPutter>();
 
 		CommonMTBehavior dice = MagicToolsTests.Spawn(IDMagicTools.DICE, shopped: false);
 		MagicToolsTests.Drop(level, dice, guanto);
@@ -108,11 +107,8 @@ public class BoostersTests
 	public void UseButtonsSpendOneStoredUseAndTheClearBoardCountStopsAtZero()
 	{
 		IInjectionBinder level = MagicToolsTests.StartLevel();
-		GameObject buttons = MagicToolsTests.Child(MagicToolsTests.LevelRoot(), "BoostersButtons");
-		GameObject label = MagicToolsTests.Child(buttons, "ClearBoardQuantity");
-		label.AddComponent<UnityEngine.UI.Text>();
-		label.AddComponent<QuantityIntTextUpdater>();
-		label.AddComponent<ClearBoardBoosterQuantityView>();
+		GameObject buttons = GameObject.Find("BoostersButtons");
+		GameObject label = GameObject.Find("ClearBoardQuantity");
 		ICestinoUsageBoosterModel bin = GameWorld.Get<ICestinoUsageBoosterModel>();
 		IGuantoUsageBoosterModel glove = GameWorld.Get<IGuantoUsageBoosterModel>();
 		IClearBoardBoosterModel clearBoard = GameWorld.Get<IClearBoardBoosterModel>();
@@ -120,9 +116,9 @@ public class BoostersTests
 		clearBoard.SetBoosterQuantity(1);
 		PlayerLoop.Run(1);
 
-		buttons.AddComponent<CestinoUseBoosterUseButtonView>().onTap();
-		buttons.AddComponent<GuantoUsageBoosterUseButtonView>().onTap();
-		ClearBoardBoosterUseButtonView clear = buttons.AddComponent<ClearBoardBoosterUseButtonView>();
+		buttons.GetComponent<CestinoUseBoosterUseButtonView>().onTap();
+		buttons.GetComponent<GuantoUsageBoosterUseButtonView>().onTap();
+		ClearBoardBoosterUseButtonView clear = buttons.GetComponent<ClearBoardBoosterUseButtonView>();
 		clear.onTap();
 		Assert.Equal("0", label.GetComponent<UnityEngine.UI.Text>().text);
 		clear.onTap();
@@ -132,6 +128,12 @@ public class BoostersTests
 		Assert.Equal(0, clearBoard.GetBoosterQuantity());
 		Assert.True(ObreMex.Persistence.DeepSaver.Load(out int saved, "cestinouse"));
 		Assert.Equal(bins - 1, saved);
+	}
+
+	// The level as MagicToolsTests starts it, with the bin and the glove turned on in its data.
+	static IInjectionBinder StartLevelWithBinAndGlove()
+	{
+		return MagicToolsTests.StartLevel(data => data.ACTIVATE_Cestino = data.ACTIVATE_Guanto = true);
 	}
 
 	// A time level started from the map, as MagicToolsTests.StartLevel starts a moves level.

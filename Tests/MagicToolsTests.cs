@@ -261,7 +261,7 @@ public class MagicToolsTests
 
 	// ---- helpers: the level as the map starts it ----
 
-	internal static IInjectionBinder StartLevel()
+	internal static IInjectionBinder StartLevel(System.Action<LevelSettingsFacultativeEditorSetter> facultative = null)
 	{
 		GameWorld.Boot();
 		// The level's data, on the object the settings parser looks up by name: a moves level of red, blue and green numes.
@@ -269,6 +269,7 @@ public class MagicToolsTests
 		LevelSettingsFacultativeEditorSetter colors = GameWorld.LevelSettings(1).GetComponent<LevelSettingsFacultativeEditorSetter>();
 		colors.OVR_DefaultGameColors = true;
 		colors.initialColors = new[] { GameColors.RED, GameColors.BLUE, GameColors.GREEN };
+		facultative?.Invoke(colors);
 		return LevelT2.Start(1).injectionBinder;
 	}
 
