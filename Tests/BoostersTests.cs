@@ -82,23 +82,25 @@ public class BoostersTests
 	}
 
 	[Fact]
-	public void ExtraTimeNeedsItsDiamondsThenAddsTwentySecondsAndATurn()
+	public void TimeRunOutPanelsExtraTimeNeedsItsDiamondsThenAddsTwentySecondsAndATurn()
 	{
-		IInjectionBinder level = StartTimeLevel(30);
+		IInjectionBinder level = StartTimeLevel(3);
 		ITimeModel timer = level.GetInstance<ITimeModel>();
+		PlayerLoop.RunFor(4);
+		Assert.True(timer.IsTimeOver());
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
 		int turns = 0;
 		level.GetInstance<StartTurnDCDSignal>().AddListener(() => turns++);
-		int seconds = timer.getCurrentSeconds();
+		BuyExtraTimeBoosterButtonView buy = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponentInChildren<BuyExtraTimeBoosterButtonView>();
 
-		GameWorld.Get<PurchaseSTITSignal>().Dispatch(GameWorld.Get<IExtraTimeBoosterSTIT>());
+		buy.onTap();
 		Assert.Equal(new[] { "DIAMOND_SHOP_PANEL_NOCU" }, panels);
-		Assert.Equal(seconds, timer.getCurrentSeconds());
+		Assert.Equal(0, timer.getCurrentSeconds());
 
 		GameWorld.Get<IDiamondsModel>().Deposit(9);
-		GameWorld.Get<PurchaseSTITSignal>().Dispatch(GameWorld.Get<IExtraTimeBoosterSTIT>());
-		Assert.Equal(seconds + 20, timer.getCurrentSeconds());
+		buy.onTap();
+		Assert.Equal(20, timer.getCurrentSeconds());
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal(1, turns);
 	}

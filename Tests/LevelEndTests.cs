@@ -106,7 +106,7 @@ public class LevelEndTests
 	}
 
 	[Fact]
-	public void FullBoardAndTimeRunOutShowTheirPanels()
+	public void FullBoardAndTimeRunOutShowTheirPanelsAndTheBoardFullBuyButtonGoesOn()
 	{
 		GameWorld.Boot();
 		LevelT2.Settings(17, GameplayMode.MOVES, 10, 1000);
@@ -120,7 +120,14 @@ public class LevelEndTests
 		LevelT2.Move(level);
 		Assert.Equal(GameEventsFlags.BOARD_IS_FULL, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
 		Assert.Equal(new[] { "BOARD_FULL_PANEL_V2" }, panels);
-		Assert.NotNull(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/BOARD_FULL_PANEL_V2").GetComponent<BoardFullPanelView>());
+		// Its buy button (diamonds in hand) buys the clear board with extra moves.
+		GameObject boardFull = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/BOARD_FULL_PANEL_V2");
+		PlayerLoop.Run(1);
+		int moves = LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves();
+		GameWorld.Get<IDiamondsModel>().Deposit(9);
+		boardFull.GetComponent<BoardFullPanelView>().normalContinueButton.GetComponent<STITBuyButtonView>().onTap();
+		Assert.Equal(moves + 15, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
+		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
 
 		// A time level: the clock starts when the start info panel leaves, and its end shows the time panel.
 		GameWorld.Boot();
