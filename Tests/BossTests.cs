@@ -8,8 +8,14 @@ public class BossTests
 {
 	static MVCSContext StartBossLevel(int levelNumber, int life, int numberArmor, params GameColors[] colorArmor)
 	{
+		return StartBossLevel(levelNumber, 100000, life, numberArmor, colorArmor);
+	}
+
+	static MVCSContext StartBossLevel(int levelNumber, int star1, int life, int numberArmor, params GameColors[] colorArmor)
+	{
 		GameWorld.Boot();
-		GameObject settings = LevelT2.Settings(levelNumber, GameplayMode.MOVES, 10, 100000);
+		GameObject settings = LevelT2.Settings(levelNumber, GameplayMode.MOVES, 10, star1);
+		settings.GetComponent<LevelSettingsFacultativeEditorSetter>().CharacterInScene = IDCharacters.MR_BEEN_EVIL;
 		LevelSettingsGPGoalEditorSetter goal = settings.GetComponent<LevelSettingsGPGoalEditorSetter>();
 		goal.GOAL_DefeatBoss = true;
 		goal.BossEnergy = life;
@@ -31,6 +37,31 @@ public class BossTests
 		// Powers 1 + 2 + 3, 100 each, full colour-trip bonus.
 		Assert.Equal(400, boss.getCurrentBossLifeValue());
 		Assert.False(boss.IsDead());
+	}
+
+	[Fact]
+	public void BeatenBossOfASelfieLevelLeadsFromThePassedPanelToItsSelfiePanelAndTheShooter()
+	{
+		MVCSContext level = StartBossLevel(10, 100, 100, 0);
+		LevelT2.Side(level, 0, GameColors.BLUE, 1, GameColors.BLUE, 2, GameColors.BLUE, 3);
+		LevelT2.Move(level);
+		// Mr Been's death animation ends (animation event), then the win word's.
+		Object.FindObjectOfType<GeneralEvilCharacterAnimatorBijectorView>().tellTheWorldAnimA19Ended();
+		PlayerLoop.RunFor(1);
+		Object.FindObjectOfType<SingleTrippyWordView>().tellTheWorldAnimA30Ended();
+		PlayerLoop.RunFor(10);
+		Object.FindObjectOfType<BoardAnimatorView>().boardPositiveExitAnimationEndedNow();
+		PlayerLoop.Run(2);
+		LevelPassedPanelView passed = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>();
+		passed.GetComponent<GeneralPanelAnimatorController>().enteredInSceneNow();
+		PlayerLoop.RunFor(4);
+
+		// Next on Mr Been's level shows his selfie panel, whose button takes a selfie with him.
+		passed.OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
+		PlayerLoop.Run(2);
+		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraButtonInGpPanelView>().onTap();
+		PlayerLoop.RunFor(5);
+		Assert.Equal(SceneType.S4_DALRAVO_SHOOTER, GameWorld.Get<IGameFlowModel>().CurrentScene);
 	}
 
 	[Fact]
