@@ -869,7 +869,7 @@ public static class EntryScene
 	}
 
 	// A tutorial level's moments, read in order: at the start the hand leads from the gate to the first destination,
-	// touch limited to them, the arrow on the gate (and the level's own operation); the next turn resets them.
+	// touch limited to them, the arrow on the gate (and the level's own operation); the second turn resets them.
 	static void TutorialLevel(GameObject go, GameplayElement destination, System.Type operation)
 	{
 		TutEditorMomentView first = Child(go, "Moment1").AddComponent<TutEditorMomentView>();
@@ -889,7 +889,7 @@ public static class EntryScene
 		TutEditorMomentView next = Child(go, "Moment2").AddComponent<TutEditorMomentView>();
 		next.idVignetta = IDVignetta.NONE;
 		next.SET_StartTriggerByTurn = true;
-		next.turn = 1;
+		next.turn = 2;
 		go.AddComponent<TutLevMomentsGrabberView>();
 	}
 

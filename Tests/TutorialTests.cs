@@ -6,8 +6,8 @@ using Xunit;
 // Job 21: tutorial moments: hand, highlight arrow, limitations, reset.
 public class TutorialTests
 {
-	// Level 1 as a tutorial level whose moments (the level's tutorial prefab) are given; the level is then chosen and started.
-	static MVCSContext StartTutorialLevel(params System.Action<TutEditorMomentView>[] moments)
+	// Level 1 as a tutorial level (its moments are the scene's TUT_LEV1); the level is then chosen and started.
+	static MVCSContext StartTutorialLevel()
 	{
 		GameWorld.Boot();
 		GameObject settings = GameWorld.LevelSettings(1);
@@ -15,18 +15,6 @@ public class TutorialTests
 		mandatory.MovesOrSeconds = 10;
 		mandatory.ScoreStar1 = 100;
 		settings.GetComponent<LevelSettingsFacultativeEditorSetter>().IsTutorialLevel = true;
-		Resources.Register("GP_Resos/TutLevs/TUT_LEV1", go =>
-		{
-			for (int i = 0; i < moments.Length; i++)
-			{
-				GameObject moment = new GameObject("Moment" + i);
-				moment.transform.SetParent(go.transform);
-				TutEditorMomentView view = moment.AddComponent<TutEditorMomentView>();
-				view.idVignetta = IDVignetta.NONE;
-				moments[i](view);
-			}
-			go.AddComponent<TutLevMomentsGrabberView>();
-		});
 		// The board's finder keeps the last level's places until a finder is destroyed, as a level's end does.
 		Object.Destroy(new GameObject("Finder").AddComponent<GPElementGOsFinder>());
 		MVCSContext level = LevelT2.Start(1);
@@ -34,28 +22,13 @@ public class TutorialTests
 		return level;
 	}
 
-
 	static bool Touchable(int box) => GameObject.Find("Box" + box).GetComponent<BoxCollider2D>().enabled;
 
 	[Fact]
 	public void AMomentShowsTheHandAndArrowAndLimitsTouchUntilTheNextMomentResetsIt()
 	{
-		MVCSContext level = StartTutorialLevel(
-			first =>
-			{
-				first.tutorialTrigger = TutorialTriggerID.GAMESTART;
-				first.SET_ManoAndLimitaions = true;
-				first.partenzaManoAndLimit = GameplayElement.GATE;
-				first.destinazioneManoAndLimit = GameplayElement.BOX1;
-				first.SET_highlightWithArrow = true;
-				first.element = HighlitableElement.Gate;
-				first.arrowDirection = Direction.DOWN;
-			},
-			second =>
-			{
-				second.SET_StartTriggerByTurn = true;
-				second.turn = 1;
-			});
+		// The first moment: the hand leads from the gate to Box1, the only places touchable, the arrow points at the gate.
+		MVCSContext level = StartTutorialLevel();
 		ManoTutorialView hand = GameObject.Find("ManoTutorialPutterGO").transform.GetChild(0).GetComponent<ManoTutorialView>();
 		Transform arrow = GameObject.Find("HighlightArrowPutterGO").transform.GetChild(0).GetChild(0);
 		Assert.True(hand.gameObject.activeSelf);
@@ -64,9 +37,12 @@ public class TutorialTests
 		Assert.True(Touchable(1));
 		Assert.False(Touchable(2));
 
-		// The first move played starts the second moment, which resets the first.
-		level.injectionBinder.GetInstance<NettePlayedMovesIncreaedDDDSignal>().Dispatch(0);
-		PlayerLoop.Run(10);
+		// The first move, where the hand leads (the gate's nume let go over Box1), starts the second moment, which resets the first.
+		FullNumeView nume = GameObject.FindWithTag("Gate").GetComponentInChildren<FullNumeView>();
+		nume.closestGOCollided = GameObject.Find("Box1");
+		nume.iCollided.Dispatch();
+		PlayerLoop.Run(60);
+		Assert.False(level.injectionBinder.GetInstance<IMatrixBoxes>().isBoxEmpty(0, 0));
 		Assert.False(hand.gameObject.activeSelf);
 		Assert.False(arrow.gameObject.activeSelf);
 		Assert.True(Touchable(2));
