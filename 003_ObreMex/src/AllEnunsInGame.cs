@@ -179,8 +179,8 @@ public enum GOToggleeName {
     T99_EVENT_SYSTEM,
 
     T600_ANDORID_BACK_BUTTON,
-    T602_EXIT_APP_BUTTON,
     T601_BOX_SHADOW,
+    T602_EXIT_APP_BUTTON,
 
     // Togglees that the callers name and the list above does not hold: added at the end.
     MAINSCREEN_NUMES_TOUCH_HELPER,
