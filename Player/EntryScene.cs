@@ -9,6 +9,7 @@ public static class EntryScene
 	// Registers the prefabs and the entry scene; LoadScene(NAME) then builds it as the engine loads a scene.
 	public static void Register()
 	{
+		Layers.Declare();
 		Resources.Register("SceneComplete/MainScreenRootGOv4", go => go.AddComponent<MainScreenBootRoot>());
 		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
 		foreach (GPTheme theme in System.Enum.GetValues(typeof(GPTheme)))
@@ -35,7 +36,7 @@ public static class EntryScene
 		Resources.Register("UnatantumPanels/OnlyGPPanels/TIME_RUN_OUT_PANEL", EndPanel<TimeRunOutPanelView>);
 		Resources.Register("UnatantumPanels/OnlyGPPanels/START_GAME_INFO_TARGET_PANEL", go => { EndPanel<StartGameInfoPanelView>(go); go.GetComponent<StartGameInfoPanelView>().TargetInPreplayPutter = TargetPutter(go); });
 		Resources.Register("UnatantumPanels/OtherPanels/NO_INTERNET_CONNECTION_PANEL", BarePanel);
-		Resources.Register("GP_Resos/YouWinWord/YOU_WIN_WORD", go => { go.AddComponent<tk2dSprite>(); go.AddComponent<SingleTrippyWordView>(); });
+		Resources.Register("GP_Resos/YouWinWord/YOU_WIN_WORD", go => { go.AddComponent<tk2dSprite>(); go.AddComponent<SingleTrippyWordView>(); go.AddComponent<Animator>().runtimeAnimatorController = AnimatorClips.TrippyWord(); });
 		Resources.Register("GP_Resos/HighlighArrow", go => { Child(go, "Arrow").AddComponent<tk2dSprite>(); go.AddComponent<HighlightArrowManagerView>(); });
 		SceneManager.RegisterScene(NAME, Build);
 	}
@@ -227,8 +228,8 @@ public static class EntryScene
 	// The lives panel: hearts, particles, texts, the lives number, the refill button and the lift-lives heart.
 	static void LivesPanel(GameObject panel)
 	{
-		panel.AddComponent<Animator>();
-		GeneralPanelAnimatorController animatorController = panel.AddComponent<GeneralPanelAnimatorController>();
+		BarePanel(panel);
+		GeneralPanelAnimatorController animatorController = panel.GetComponent<GeneralPanelAnimatorController>();
 		panel.AddComponent<Canvas>();
 		LivesPanel_FB_VisualModeSetter setter = panel.AddComponent<LivesPanel_FB_VisualModeSetter>();
 		setter.panelBackgroundSprite = Child(panel, "Background").AddComponent<tk2dSlicedSprite>();
@@ -257,8 +258,8 @@ public static class EntryScene
 	// The pre-play panel: level title, stars, score target, play and target-info buttons.
 	static void PrePlayPanel(GameObject panel)
 	{
-		panel.AddComponent<Animator>();
-		GeneralPanelAnimatorController animatorController = panel.AddComponent<GeneralPanelAnimatorController>();
+		BarePanel(panel);
+		GeneralPanelAnimatorController animatorController = panel.GetComponent<GeneralPanelAnimatorController>();
 		PreplayPanelView view = panel.AddComponent<PreplayPanelView>();
 		view.levelNumberText = Child(panel, "LevelNumberText").AddComponent<UnityEngine.UI.Text>();
 		view.textTarget = Child(panel, "TextTarget").AddComponent<UnityEngine.UI.Text>();
@@ -305,10 +306,10 @@ public static class EntryScene
 		view.succeededPurhcaseContet = Child(panel, "SucceededContent");
 	}
 
-	// A panel as the panel spawner and stack handle it, with nothing inside.
+	// A panel as the panel spawner and stack handle it, with nothing inside: its animator's enter and exit clips call it in and out.
 	static void BarePanel(GameObject panel)
 	{
-		panel.AddComponent<Animator>();
+		panel.AddComponent<Animator>().runtimeAnimatorController = AnimatorClips.Panel();
 		panel.AddComponent<GeneralPanelAnimatorController>();
 	}
 
@@ -353,7 +354,7 @@ public static class EntryScene
 	static void Boosters(GameObject level)
 	{
 		GameObject boardPH = Child(level, "BOARD_PH");
-		boardPH.AddComponent<Animator>();
+		boardPH.AddComponent<Animator>().runtimeAnimatorController = AnimatorClips.Board();
 		boardPH.AddComponent<BoardAnimatorView>();
 		GameObject clearBoard = Child(level, "ClearBoardPowerGO");
 		clearBoard.AddComponent<ClearBoardPowerView>().boardExplosionParticle = Child(clearBoard, "BoardExplosionParticle").AddComponent<ParticleSystem>();
@@ -375,32 +376,63 @@ public static class EntryScene
 		Child(level, "HighlightArrowPutterGO").AddComponent<HighlightArrowPutterView>();
 		Child(level, "TutorialLevelPutterGO").AddComponent<TutorialLevelPutterView>();
 		GameObject board = Child(level, "BoardGO");
-		Gate(Child(board, "GateGO"));
-		for (int box = 1; box <= 9; box++)
+		GameObject gate = Child(board, "GateGO");
+		gate.transform.localPosition = new Vector3(0f, -4f * BOX_SPACING, 0f);
+		Gate(gate);
+		for (int side = 0; side < 3; side++)
 		{
-			GameObject boxGO = Child(board, "Box" + box);
-			boxGO.tag = "Box";
-			boxGO.AddComponent<BoxCollider2D>();
-			Box(boxGO);
+			GameObject sideGO = Side(board, GONamesBijector.getSideGOName(side));
+			for (int box = 0; box < 3; box++)
+			{
+				GameObject boxGO = Child(sideGO, "Box" + (side * 3 + box + 1));
+				boxGO.transform.localPosition = new Vector3((box - 1) * BOX_SPACING, (1 - side) * BOX_SPACING, 0f);
+				Box(boxGO);
+			}
 		}
 		board.AddComponent<GPElementGOsFinder>();
 		Child(level, "MT_USAGE_SPECIAL_AREA_PH");
 		Child(Child(level, "UI_INF_GP"), "Canvas").AddComponent<UnityEngine.UI.GraphicRaycaster>();
 	}
 
-	// The gate: the place the next nume spawns (child 0), the place a magic tool spawns (child 1), the spawning effect.
+	// The gate, below the board: the place the next nume spawns (child 0), the place a magic tool spawns (child 1), the
+	// spawning effect; its collider on the layer a dragged number and a tool land on besides boxes.
 	static void Gate(GameObject gate)
 	{
 		gate.tag = "Gate";
+		gate.layer = Layers.DROP_PLACE;
+		gate.AddComponent<BoxCollider2D>().size = new Vector2(BOX_SIZE, BOX_SIZE);
 		Child(gate, "NumeSpawnPH");
 		Child(gate, "MTSpawnPH");
 		Particles(gate, "NumeSpawningEffect");
 		gate.AddComponent<GateView>();
 	}
 
-	// A board box: its shadow, freeze shadow and tuft, highlight outline and the multiplier's energy balls.
+	// The board's boxes: a row of three a side, their size and the distance between their centres.
+	const float BOX_SIZE = 3f;
+	const float BOX_SPACING = 4f;
+
+	// A side of the board (Side1 up, Side2 left, Side3 right, as the side's name tells), the parent of its three boxes:
+	// its trip effects and the animator whose trip clips end the trip animation.
+	static GameObject Side(GameObject board, string name)
+	{
+		GameObject side = Child(board, name);
+		side.AddComponent<Animator>().runtimeAnimatorController = AnimatorClips.Side();
+		SideView view = side.AddComponent<SideView>();
+		view.trisEffectImage = Child(side, "TrisEffectImage").AddComponent<SpriteRenderer>();
+		view.particleColorNumberTrisEffectExlosion = Particles(side, "ColorNumberTrisEffectExplosion");
+		view.particleColorNumberTrisEffectExlosionAura = Particles(side, "ColorNumberTrisEffectExplosionAura");
+		view.explosionWave = Particles(side, "ExplosionWave");
+		view.BigAuraBox = new[] { Particles(side, "BigAuraBox1"), Particles(side, "BigAuraBox2"), Particles(side, "BigAuraBox3") };
+		return side;
+	}
+
+	// A board box, on the box layer with its collider: its shadow, freeze shadow and tuft, highlight outline and the
+	// multiplier's energy balls.
 	static void Box(GameObject box)
 	{
+		box.tag = "Box";
+		box.layer = Layers.CELLA;
+		box.AddComponent<BoxCollider2D>().size = new Vector2(BOX_SIZE, BOX_SIZE);
 		box.AddComponent<tk2dSprite>();
 		BoxView view = box.AddComponent<BoxView>();
 		view.thisFreezeBoxShadow = Child(box, "FreezeBoxShadow").AddComponent<tk2dSprite>();
@@ -449,6 +481,7 @@ public static class EntryScene
 	// A nume: its animator, collider, body and drag, the place of its body and the places of its one, two or three digits.
 	static void FullNume(GameObject nume)
 	{
+		nume.layer = Layers.TOUCHABLE;
 		nume.AddComponent<Animator>();
 		nume.AddComponent<CollideManager>();
 		nume.AddComponent<BoxCollider2D>();
@@ -491,6 +524,7 @@ public static class EntryScene
 			go.AddComponent<Rotator>();
 			go.AddComponent<CommonMTBehavior>().backgroundParticle = Particles(go, "BackgroundParticle");
 			Component view = go.AddComponent<T>();
+			if (view is FreezeOneNumeView || view is FreezeSideView) go.GetComponent<Animator>().runtimeAnimatorController = AnimatorClips.FreezeTool();
 			if (view is PaintbrushView brush) { brush.smokeParticle = Particles(go, "SmokeParticle"); brush.spriteImage = Child(go, "SpriteImage").AddComponent<tk2dSprite>(); }
 			if (view is DiceView dice) { dice.sprite = Child(go, "Sprite").AddComponent<tk2dSprite>(); dice.smokeOnCollisionWithNume = Particles(go, "SmokeOnCollisionWithNume"); }
 			if (view is SuperPaintBrushView superBrush) { superBrush.ParticleTrack = Particles(go, "ParticleTrack"); superBrush.BigBrushSprite = Child(go, "BigBrushSprite").AddComponent<tk2dSprite>(); }

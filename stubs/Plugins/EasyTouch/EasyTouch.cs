@@ -1,4 +1,6 @@
-// Stand-in for EasyTouch (HedgehogTeam.EasyTouch): EasyTouch, the static touch events; there is no touch device, whoever feeds input calls the Raise… methods.
+// Stand-in for EasyTouch (HedgehogTeam.EasyTouch): EasyTouch, the static touch events. There is no touch device:
+// whoever feeds a touch (Tap, Drag) raises its events frame by frame as EasyTouch does, the picked object found
+// under the finger from the scene's 2D colliders; the Raise… methods hand one event over as it is.
 using UnityEngine;
 
 namespace HedgehogTeam.EasyTouch
@@ -57,5 +59,74 @@ namespace HedgehogTeam.EasyTouch
 
 		public static void RaiseSimpleTap(Gesture gesture) { if (On_SimpleTap != null) On_SimpleTap(gesture); }
 		public static void RaiseSwipeEnd2Fingers(Gesture gesture) { if (On_SwipeEnd2Fingers != null) On_SwipeEnd2Fingers(gesture); }
+
+		// One finger down and up again at a world position, a frame apart: touch start, up and a simple tap.
+		public static void Tap(Vector2 at)
+		{
+			Gesture gesture = Touch(at);
+			On_TouchStart?.Invoke(gesture);
+			PlayerLoop.Step();
+			On_TouchUp?.Invoke(gesture);
+			On_SimpleTap?.Invoke(gesture);
+			PlayerLoop.Step();
+		}
+
+		// One finger down at from, moved in a straight line to to over that many frames, and up. On a picked object
+		// it is a drag (start, drag every frame, end), on nothing a swipe (its end, with its direction and length).
+		public static void Drag(Vector2 from, Vector2 to, int frames = 10)
+		{
+			Gesture gesture = Touch(from);
+			On_TouchStart?.Invoke(gesture);
+			PlayerLoop.Step();
+			bool drag = gesture.pickedObject != null;
+			if (drag) On_DragStart?.Invoke(gesture);
+			for (int frame = 1; frame <= frames; frame++)
+			{
+				gesture.position = from + (to - from) * (frame / (float)frames);
+				On_TouchDown?.Invoke(gesture);
+				if (drag) On_Drag?.Invoke(gesture);
+				PlayerLoop.Step();
+			}
+			On_TouchUp?.Invoke(gesture);
+			if (drag) On_DragEnd?.Invoke(gesture);
+			else
+			{
+				Vector2 move = to - from;
+				gesture.swipeLength = move.magnitude;
+				gesture.swipe = System.Math.Abs(move.x) >= System.Math.Abs(move.y)
+					? (move.x < 0f ? SwipeDirection.Left : SwipeDirection.Right)
+					: (move.y < 0f ? SwipeDirection.Down : SwipeDirection.Up);
+				On_SwipeEnd?.Invoke(gesture);
+			}
+			PlayerLoop.Step();
+		}
+
+		// The touch of finger 0 at a world position, with the object EasyTouch picks there.
+		static Gesture Touch(Vector2 at)
+		{
+			return new Gesture { fingerIndex = 0, touchCount = 1, position = at, pickedObject = Pick(at) };
+		}
+
+		// Of the colliders under the point, the one nearest the camera (smallest z), the deepest in its hierarchy among equals.
+		internal static GameObject Pick(Vector2 at)
+		{
+			GameObject picked = null;
+			foreach (Collider2D collider in Physics2D.OverlapCircleAll(at, 0f, ~0))
+				if (picked == null || Nearer(collider.transform, picked.transform)) picked = collider.gameObject;
+			return picked;
+		}
+
+		static bool Nearer(Transform a, Transform b)
+		{
+			if (a.position.z != b.position.z) return a.position.z < b.position.z;
+			return Depth(a) > Depth(b);
+		}
+
+		static int Depth(Transform t)
+		{
+			int depth = 0;
+			for (; t.parent != null; t = t.parent) depth++;
+			return depth;
+		}
 	}
 }

@@ -17,7 +17,7 @@ namespace HedgehogTeam.EasyTouch
 		// The object under the finger now.
 		public GameObject GetCurrentPickedObject(bool isTwoFinger = false)
 		{
-			return pickedObject;
+			return EasyTouch.Pick(position);
 		}
 	}
 }

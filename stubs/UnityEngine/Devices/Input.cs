@@ -1,11 +1,25 @@
-// Stand-in for the Unity engine: Input, the keyboard and touch state; no device here, so nothing is ever pressed or touched.
+// Stand-in for the Unity engine: Input, the keyboard and touch state. No device here: keys are pressed by whoever
+// feeds them (Press), held down for the next frame; nothing is ever touched.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
 	public static class Input
 	{
-		public static bool GetKey(KeyCode key) { return false; }
+		static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
+		static int pressedFrame = -1;
 
-		public static bool GetKeyDown(KeyCode key) { return false; }
+		// The keys go down together at the start of the next frame and up at its end (Shift+G: LeftShift, G).
+		public static void Press(params KeyCode[] keys)
+		{
+			if (pressedFrame != Time.frameCount + 1) pressed.Clear();
+			pressedFrame = Time.frameCount + 1;
+			pressed.UnionWith(keys);
+		}
+
+		public static bool GetKey(KeyCode key) { return pressedFrame == Time.frameCount && pressed.Contains(key); }
+
+		public static bool GetKeyDown(KeyCode key) { return GetKey(key); }
 
 		public static int touchCount { get { return 0; } }
 

@@ -1,0 +1,58 @@
+// The scene's animator controllers, reduced to what the code waits for: the clip that each trigger or state starts
+// and the methods its events call at their times (seconds from the clip's start), on the animated object's scripts.
+using UnityEngine;
+
+public static class AnimatorClips
+{
+	// A panel (GeneralPanelAnimatorController): told it is in once its enter clip ends; thrown back (despawned or
+	// destroyed) once its exit clip ends, by the top or by the bottom.
+	public static RuntimeAnimatorController Panel()
+	{
+		return new RuntimeAnimatorController()
+			.Starts("EnterInScene", Clip((0.5f, "enteredInSceneNow")))
+			.Starts("ExitFromScene", Clip((0.5f, "BackThrowThePanelNow")))
+			.Starts("ExitFromSceneGoingDown", Clip((0.5f, "BackThrowThePanelNow")));
+	}
+
+	// The board's placeholder (BoardAnimatorView): its enter, exits and resume tell the walls when they start and end
+	// (the positive exit tells its start itself).
+	public static RuntimeAnimatorController Board()
+	{
+		return new RuntimeAnimatorController()
+			.Starts("EnterInScene", Clip((0f, "boardEnterAnimationStartedNow"), (1f, "boardEnterAnimationEndedNow")))
+			.Starts("ExitFromScene", Clip((0f, "boardNegativeExitAnimationStartedNow"), (1f, "boardNegativeExitAnimationEndedNow")))
+			.Starts("ExitFromSceneGoingUp", Clip((1f, "boardPositiveExitAnimationEndedNow")))
+			.Starts("ResumeInScene", Clip((0f, "boardResumeAnimationStartedNow"), (1f, "boardResumeAnimationEndedNow")));
+	}
+
+	// A side of the board (SideView): each kind of trip's clip ends the trip animation.
+	public static RuntimeAnimatorController Side()
+	{
+		RuntimeAnimatorController controller = new RuntimeAnimatorController();
+		foreach (string trip in new[] { "ColorTris", "NumberTris", "ColorNumberTris" })
+			controller.Starts(trip, Clip((1f, "TripAnimEndedRightNow")));
+		return controller;
+	}
+
+	// The win word (SingleTrippyWordView), played as it comes: fades in with its sound, fades out, tells the walls
+	// it ended and throws itself away.
+	public static RuntimeAnimatorController TrippyWord()
+	{
+		return new RuntimeAnimatorController().Starts(RuntimeAnimatorController.DEFAULT_STATE,
+			Clip((0f, "FadeInTWNow"), (0f, "PlayTrippySoundNow"), (1f, "FadeOutTWNow"), (1.5f, "tellTheWorldAnimA30Ended"), (1.5f, "BackThrowTheWordGONow")));
+	}
+
+	// A freeze magic tool (FreezeOneNumeView, FreezeSideView), by hand or as a boss's power: its use clip ends by
+	// destroying it.
+	public static RuntimeAnimatorController FreezeTool()
+	{
+		return new RuntimeAnimatorController().Starts("Use", Clip((0.5f, "DestroyMe")));
+	}
+
+	static AnimationClip Clip(params (float time, string method)[] events)
+	{
+		AnimationClip clip = new AnimationClip();
+		foreach ((float time, string method) e in events) clip.AddEvent(new AnimationEvent { time = e.time, functionName = e.method });
+		return clip;
+	}
+}
