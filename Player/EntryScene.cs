@@ -376,17 +376,18 @@ public static class EntryScene
 		Child(level, "HighlightArrowPutterGO").AddComponent<HighlightArrowPutterView>();
 		Child(level, "TutorialLevelPutterGO").AddComponent<TutorialLevelPutterView>();
 		GameObject board = Child(level, "BoardGO");
+		// Children keep their place in the world when parented, so each part is built where it is and then moved.
 		GameObject gate = Child(board, "GateGO");
-		gate.transform.localPosition = new Vector3(0f, -4f * BOX_SPACING, 0f);
 		Gate(gate);
+		gate.transform.localPosition = new Vector3(0f, -2f * BOX_SPACING, 0f);
 		for (int side = 0; side < 3; side++)
 		{
 			GameObject sideGO = Side(board, GONamesBijector.getSideGOName(side));
 			for (int box = 0; box < 3; box++)
 			{
 				GameObject boxGO = Child(sideGO, "Box" + (side * 3 + box + 1));
-				boxGO.transform.localPosition = new Vector3((box - 1) * BOX_SPACING, (1 - side) * BOX_SPACING, 0f);
 				Box(boxGO);
+				boxGO.transform.localPosition = new Vector3((box - 1) * BOX_SPACING, (1 - side) * BOX_SPACING, 0f);
 			}
 		}
 		board.AddComponent<GPElementGOsFinder>();
@@ -407,9 +408,10 @@ public static class EntryScene
 		gate.AddComponent<GateView>();
 	}
 
-	// The board's boxes: a row of three a side, their size and the distance between their centres.
-	const float BOX_SIZE = 3f;
-	const float BOX_SPACING = 4f;
+	// The board's boxes: a row of three a side, their size and the distance between their centres (a boss's power lands
+	// 5 units above its box and takes the nearest box, so the rows stand more than 10 apart).
+	const float BOX_SIZE = 10f;
+	const float BOX_SPACING = 11f;
 
 	// A side of the board (Side1 up, Side2 left, Side3 right, as the side's name tells), the parent of its three boxes:
 	// its trip effects and the animator whose trip clips end the trip animation.

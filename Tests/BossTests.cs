@@ -75,7 +75,7 @@ public class BossTests
 		LevelT2.Side(level, 1, GameColors.BLUE, 1, GameColors.RED, 2, GameColors.BLUE, 3);
 		LevelT2.Put(level, 2, 0, GameColors.RED, 1);
 		LevelT2.Put(level, 2, 1, GameColors.BLUE, 2);
-		LevelT2.Move(level);
+		LevelT2.Move(level, 10);
 		Assert.Equal(IDTurner.BOSS, LevelT2.Get<ICurrentTurnInfoModel>(level).CurrentPlayer);
 		BossAttackParam attack = Assert.Single(Assert.Single(attacks));
 		Assert.Equal(IDMagicTools.FREEZE_ONE_NUME, attack.Power);
@@ -83,6 +83,12 @@ public class BossTests
 		// The power was tried on the simulation board only; the boss's powers view throws it.
 		Assert.False(LevelT2.Get<IMatrixFreeze>(level).isBoxFreezed(2, 2));
 		Assert.Contains(IDAnimations.A14_BOSS_ATTACK_ANIM, Waller.GetCurrentlyActiveAnimations());
+
+		// The thrown freeze lands on its box, its use clip destroys it, and the turn comes back to the player.
+		PlayerLoop.RunFor(5f);
+		Assert.True(LevelT2.Get<IMatrixFreeze>(level).isBoxFreezed(attack.BoxToHit));
+		Assert.Null(Object.FindObjectOfType<FreezeOneNumeView>());
+		Assert.Equal(IDTurner.PLAYER, LevelT2.Get<ICurrentTurnInfoModel>(level).CurrentPlayer);
 	}
 
 	[Fact]

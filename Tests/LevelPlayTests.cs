@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using HedgehogTeam.EasyTouch;
 using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
@@ -68,6 +69,24 @@ public class LevelPlayTests
 		Assert.True(boxes.isSideEmpty(2));
 		Assert.Equal(2 * 50 * 3, score.getCurrentScore());
 		Assert.Equal(7, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
+	}
+
+	[Fact]
+	public void TheGatesNumberDraggedOntoAnEmptyBoxIsBoxedThereAndCostsAMove()
+	{
+		GameWorld.Boot();
+		LevelT2.Settings(14, GameplayMode.MOVES, 10, 1000);
+		MVCSContext level = LevelT2.Start(14);
+		NumeModel number = LevelT2.Get<IGateModel>(level).getNume();
+		Vector2 gate = GameObject.FindWithTag("Gate").GetComponentInChildren<FullNumeView>().transform.position;
+
+		EasyTouch.Drag(gate, GameObject.Find("Box5").transform.position);
+		PlayerLoop.Run(60);
+		Assert.Equal(1, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
+		Assert.True(LevelT2.Get<IMatrixBoxes>(level).isBoxFull(new MatrixCoordinates(1, 1)));
+		Assert.Same(number, LevelT2.Get<IMatrixNumes>(level).getNume(IDBoxes.BOX5));
+		Assert.Equal(9, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
+		Assert.NotNull(GameObject.Find("Box5").GetComponentInChildren<FullNumeView>());
 	}
 
 	[Fact]

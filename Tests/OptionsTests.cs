@@ -55,23 +55,24 @@ public class OptionsTests
 	}
 
 	[Fact]
-	public void OnTheMapTheBackButtonOffersToLeaveTheAppAndThenClosesThatPanel()
+	public void OnTheMapEachPressOfTheBackKeyOffersToLeaveTheAppAndTheNextClosesThatPanel()
 	{
 		ToTheMap();
+		for (int press = 0; press < 2; press++)
+		{
+			Input.Press(KeyCode.Escape);
+			PlayerLoop.Run(30);
+			GameObject exitPanel = GameObject.Find("SURE_WANNA_EXIT_APP_PANEL_NOCU");
+			Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", exitPanel.transform.parent.name);
+			Assert.Equal(1, PanelStackControllerView.NumOfPanelInScene);
 
-		// What the checker sends when the device's back key is pressed.
-		AndroidBackButtonPressedDDDSignal back = GameWorld.Get<AndroidBackButtonPressedDDDSignal>();
-		back.Dispatch();
-		PlayerLoop.Run(5);
-		GameObject exitPanel = GameObject.Find("SURE_WANNA_EXIT_APP_PANEL_NOCU");
-		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", exitPanel.transform.parent.name);
-		Assert.Equal(1, PanelStackControllerView.NumOfPanelInScene);
-
-		// With a panel open, back closes the panel and the map stays.
-		back.Dispatch();
-		PlayerLoop.Run(5);
-		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
-		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+			// With a panel open, back sends the panel out by its exit; its exit clip takes it off the scene, the map stays.
+			Input.Press(KeyCode.Escape);
+			PlayerLoop.Run(30);
+			Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
+			Assert.Null(GameObject.Find("SURE_WANNA_EXIT_APP_PANEL_NOCU"));
+			Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		}
 	}
 
 	[Fact]
