@@ -25,6 +25,15 @@ public static class AnimatorClips
 			.Starts("ResumeInScene", Clip((0f, "boardResumeAnimationStartedNow"), (1f, "boardResumeAnimationEndedNow")));
 	}
 
+	// The options panel on the map (UnicoOptionPanelView): its buttons work once it is in and stop as it goes out, and
+	// it takes the next open or close once its clip ends.
+	public static RuntimeAnimatorController OptionPanel()
+	{
+		return new RuntimeAnimatorController()
+			.Starts("EnterInScene", Clip((0.5f, "abilitaInsideButtonsNow"), (0.5f, "setAnimationStateToCompleted")))
+			.Starts("ExitFromScene", Clip((0f, "disabilitaInsideButtonsNow"), (0.5f, "setAnimationStateToCompleted")));
+	}
+
 	// A side of the board (SideView): each kind of trip's clip ends the trip animation.
 	public static RuntimeAnimatorController Side()
 	{

@@ -680,7 +680,7 @@ public static class EntryScene
 		layer.AddComponent<UnityEngine.UI.Button>();
 		layer.AddComponent<UnicoLayerUnderPanelsView>().myImage4Button = Child(layer, "Image4Touch").AddComponent<UnityEngine.UI.Image>();
 		GameObject panel = Child(parent, "UnicoOptionPanel");
-		panel.AddComponent<Animator>();
+		panel.AddComponent<Animator>().runtimeAnimatorController = AnimatorClips.OptionPanel();
 		UnicoOptionPanelView view = panel.AddComponent<UnicoOptionPanelView>();
 		GameObject bgm = Child(panel, "BGM_ICON_ACTIVE");
 		bgm.AddComponent<BgmChangeVolumeActiveStateButtonMView>();

@@ -70,10 +70,10 @@ public class BoostersTests
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.False(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
 
-		// The panel's exit animation ends, then the board's resume animation (animation events).
+		// The panel's exit animation ends, then the board's resume clip.
 		GameWorld.Get<WaitThisNotParallelDDDSignal>().Dispatch();
 		Assert.False(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
-		GameObject.Find("BOARD_PH").GetComponent<BoardAnimatorView>().boardResumeAnimationEndedNow();
+		PlayerLoop.RunFor(1.1f);
 		Assert.True(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
 		Assert.False(level.GetInstance<IMatrixFreeze>().isBoxFreezed(0, 0));
 		Assert.Equal(0, turns);

@@ -21,19 +21,17 @@ public class LevelEndTests
 		Assert.Equal(GameEventsFlags.GP_GOAL_ACHIEVED, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
 		Assert.Equal(3, LevelT2.Get<IStarsState>(level).GetNumberOfAchivedStars());
 
-		// The win word's animation ends, then the fireworks; the board leaves and the passed panel comes.
-		Object.FindObjectOfType<SingleTrippyWordView>().tellTheWorldAnimA30Ended();
+		// The win word's clip ends, then the fireworks; the board's exit clip ends and the passed panel comes.
+		Assert.NotNull(Object.FindObjectOfType<SingleTrippyWordView>());
 		PlayerLoop.RunFor(10);
+		Assert.Null(Object.FindObjectOfType<SingleTrippyWordView>());
 		// 3 stars on a level played for the first time pay 300 coins.
 		Assert.Equal(coins + 300, GameWorld.Get<ICoinsModel>().GetBalance());
-		Object.FindObjectOfType<BoardAnimatorView>().boardPositiveExitAnimationEndedNow();
-		PlayerLoop.Run(2);
 		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL");
 		LevelPassedPanelView passed = panel.GetComponent<LevelPassedPanelView>();
 		Assert.Equal("300", passed.scoreText.text);
 		Assert.True(passed.numeLeft.gameObject.activeSelf && passed.numeCenter.gameObject.activeSelf && passed.numeRight.gameObject.activeSelf);
-		// Once in, its three stars land one by one and the coins count up to the stars' coins; the next button pops in.
-		panel.GetComponent<GeneralPanelAnimatorController>().enteredInSceneNow();
+		// Once in (its enter clip's end), its three stars land one by one and the coins count up to the stars' coins; the next button pops in.
 		PlayerLoop.RunFor(4);
 		Assert.True(passed.starsAnimatorManager.stars[2].activeSelf);
 		Assert.Equal("300", passed.coinsText.text);

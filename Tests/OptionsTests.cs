@@ -37,17 +37,17 @@ public class OptionsTests
 		Assert.False(effectsOffBar.activeSelf);
 		Assert.False(GameObject.Find("Sigla").GetComponent<AudioSource>().isPlaying);
 
-		// Once the entry animation has ended (its animation event), a tap on the layer under it closes the panel.
-		panel.SendMessageUpwards("setAnimationStateToCompleted");
+		// Once its enter clip has ended, a tap on the layer under it closes the panel.
+		PlayerLoop.RunFor(0.5f);
 		layer.onTap();
 		Assert.False(panel.IsOpened);
 		Assert.False(layer.myImage4Button.enabled);
 
 		// The panel's back button on the map goes back to the main screen.
-		panel.SendMessageUpwards("setAnimationStateToCompleted");
+		PlayerLoop.RunFor(0.5f);
 		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
 		Assert.True(panel.IsOpened);
-		panel.SendMessageUpwards("setAnimationStateToCompleted");
+		PlayerLoop.RunFor(0.5f);
 		panel.SettingsButtonGO.GetComponent<UnicoOptionBackButtonMView>().onTap();
 		Assert.False(panel.IsOpened);
 		PlayerLoop.RunFor(2f);
