@@ -37,17 +37,17 @@ public class OptionsTests
 		Assert.False(effectsOffBar.activeSelf);
 		Assert.False(GameObject.Find("Sigla").GetComponent<AudioSource>().isPlaying);
 
-		// Once the entry animation has ended (its animation event), a tap on the layer under it closes the panel.
-		panel.SendMessageUpwards("setAnimationStateToCompleted");
+		// Once its enter clip has ended, a tap on the layer under it closes the panel.
+		PlayerLoop.RunFor(0.5f);
 		layer.onTap();
 		Assert.False(panel.IsOpened);
 		Assert.False(layer.myImage4Button.enabled);
 
 		// The panel's back button on the map goes back to the main screen.
-		panel.SendMessageUpwards("setAnimationStateToCompleted");
+		PlayerLoop.RunFor(0.5f);
 		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
 		Assert.True(panel.IsOpened);
-		panel.SendMessageUpwards("setAnimationStateToCompleted");
+		PlayerLoop.RunFor(0.5f);
 		panel.SettingsButtonGO.GetComponent<UnicoOptionBackButtonMView>().onTap();
 		Assert.False(panel.IsOpened);
 		PlayerLoop.RunFor(2f);
@@ -55,23 +55,24 @@ public class OptionsTests
 	}
 
 	[Fact]
-	public void OnTheMapTheBackButtonOffersToLeaveTheAppAndThenClosesThatPanel()
+	public void OnTheMapEachPressOfTheBackKeyOffersToLeaveTheAppAndTheNextClosesThatPanel()
 	{
 		ToTheMap();
+		for (int press = 0; press < 2; press++)
+		{
+			Input.Press(KeyCode.Escape);
+			PlayerLoop.Run(30);
+			GameObject exitPanel = GameObject.Find("SURE_WANNA_EXIT_APP_PANEL_NOCU");
+			Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", exitPanel.transform.parent.name);
+			Assert.Equal(1, PanelStackControllerView.NumOfPanelInScene);
 
-		// What the checker sends when the device's back key is pressed.
-		AndroidBackButtonPressedDDDSignal back = GameWorld.Get<AndroidBackButtonPressedDDDSignal>();
-		back.Dispatch();
-		PlayerLoop.Run(5);
-		GameObject exitPanel = GameObject.Find("SURE_WANNA_EXIT_APP_PANEL_NOCU");
-		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", exitPanel.transform.parent.name);
-		Assert.Equal(1, PanelStackControllerView.NumOfPanelInScene);
-
-		// With a panel open, back closes the panel and the map stays.
-		back.Dispatch();
-		PlayerLoop.Run(5);
-		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
-		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+			// With a panel open, back sends the panel out by its exit; its exit clip takes it off the scene, the map stays.
+			Input.Press(KeyCode.Escape);
+			PlayerLoop.Run(30);
+			Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
+			Assert.Null(GameObject.Find("SURE_WANNA_EXIT_APP_PANEL_NOCU"));
+			Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		}
 	}
 
 	[Fact]
