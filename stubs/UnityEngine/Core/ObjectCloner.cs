@@ -102,6 +102,9 @@ namespace UnityEngine
 		{
 			if (value == null) return null;
 			if (value is Object o) return map.TryGetValue(o, out Object copied) ? copied : o;
+			// A call wired to an object inside the tree calls its copy, as the engine's persistent listeners do.
+			if (value is Delegate d && d.Target is Object target && map.TryGetValue(target, out Object targetCopy))
+				return Delegate.CreateDelegate(d.GetType(), targetCopy, d.Method);
 			Type t = value.GetType();
 			if (t.IsValueType || value is string || value is Delegate || depth > 8) return value;
 			if (value is Array array)
