@@ -9,6 +9,9 @@ namespace UnityEngine
 		static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
 		static int pressedFrame = -1;
 
+		// A reset of the engine restarts the frame count: keys fed before it are forgotten.
+		static Input() { PlayerLoop.OnReset += () => pressedFrame = -1; }
+
 		// The keys go down together at the start of the next frame and up at its end (Shift+G: LeftShift, G).
 		public static void Press(params KeyCode[] keys)
 		{
