@@ -8,10 +8,23 @@ public static class AnimatorClips
 	// destroyed) once its exit clip ends, by the top or by the bottom.
 	public static RuntimeAnimatorController Panel()
 	{
-		return new RuntimeAnimatorController()
-			.Starts("EnterInScene", Clip((0.5f, "enteredInSceneNow")))
-			.Starts("ExitFromScene", Clip((0.5f, "BackThrowThePanelNow")))
-			.Starts("ExitFromSceneGoingDown", Clip((0.5f, "BackThrowThePanelNow")));
+		return Panel(Clip((0.5f, "enteredInSceneNow")), Clip((0.5f, "BackThrowThePanelNow")));
+	}
+
+	// A level's end panel, by its view: the failed panel's heart breaks once it is in; the board-full panel's exit
+	// tells the walls when it starts and, at its end, lets the game go on and throws the panel back itself.
+	public static RuntimeAnimatorController Panel(System.Type view)
+	{
+		if (view == typeof(LevelFailedPanelView))
+			return Panel(Clip((0.5f, "enteredInSceneNow"), (0.5f, "startAfterSpawnAnimationsNow")), Clip((0.5f, "BackThrowThePanelNow")));
+		if (view == typeof(BoardFullPanelView))
+			return Panel(Clip((0.5f, "enteredInSceneNow")), Clip((0f, "bfp_startedToExitNow"), (0.5f, "bfp_finishedToExitFromSceneNow")));
+		return Panel();
+	}
+
+	static RuntimeAnimatorController Panel(AnimationClip enter, AnimationClip exit)
+	{
+		return new RuntimeAnimatorController().Starts("EnterInScene", enter).Starts("ExitFromScene", exit).Starts("ExitFromSceneGoingDown", exit);
 	}
 
 	// The board's placeholder (BoardAnimatorView): its enter, exits and resume tell the walls when they start and end

@@ -598,6 +598,7 @@ public static class EntryScene
 	{
 		BarePanel(panel);
 		panel.AddComponent<T>();
+		panel.GetComponent<Animator>().runtimeAnimatorController = AnimatorClips.Panel(typeof(T));
 	}
 
 	// The level passed panel: level, score and coins, the numes that cheer, the coin showers, the buttons' places, the stars.
