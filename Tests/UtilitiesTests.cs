@@ -101,10 +101,11 @@ public class UtilitiesTests
 		calls.Clear();
 		start = Time.time;
 		panel().Init();
+		// A tap from 1 s on (finger down, up a frame later) ends the panel then, not at its timeout.
 		PlayerLoop.RunFor(1f);
-		EasyTouch.RaiseSimpleTap(new Gesture());
+		EasyTouch.Tap(Vector2.zero);
 		PlayerLoop.RunFor(3f);
-		Assert.Equal(new[] { "wheel@0.5", "exit@1" }, calls);
+		Assert.Equal(new[] { "wheel@0.5", "exit@1.1" }, calls);
 	}
 
 	[Fact]

@@ -1,6 +1,6 @@
 // Stand-in for EasyTouch (HedgehogTeam.EasyTouch): EasyTouch, the static touch events. There is no touch device:
 // whoever feeds a touch (Tap, Drag) raises its events frame by frame as EasyTouch does, the picked object found
-// under the finger from the scene's 2D colliders; the Raise… methods hand one event over as it is.
+// under the finger from the scene's 2D colliders; RaiseSwipeEnd2Fingers hands a two-finger swipe over as it is.
 using UnityEngine;
 
 namespace HedgehogTeam.EasyTouch
@@ -57,7 +57,6 @@ namespace HedgehogTeam.EasyTouch
 			};
 		}
 
-		public static void RaiseSimpleTap(Gesture gesture) { if (On_SimpleTap != null) On_SimpleTap(gesture); }
 		public static void RaiseSwipeEnd2Fingers(Gesture gesture) { if (On_SwipeEnd2Fingers != null) On_SwipeEnd2Fingers(gesture); }
 
 		// One finger down and up again at a world position, a frame apart: touch start, up and a simple tap.
