@@ -803,7 +803,9 @@ public static class EntryScene
 	static T EndPanel<T>(GameObject panel) where T : Component
 	{
 		BarePanel(panel);
-		return panel.AddComponent<T>();
+		T view = panel.AddComponent<T>();
+		panel.GetComponent<Animator>().runtimeAnimatorController = AnimatorClips.Panel(typeof(T));
+		return view;
 	}
 
 	// The level passed panel: level, score and coins, the numes that cheer, the coin showers, the next buttons in their places,
