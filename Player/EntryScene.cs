@@ -207,9 +207,10 @@ public static class EntryScene
 		GameObject shooter = Child(root, "BraretraSelfieManagerGO");
 		BraretraSelfieManagerView view = shooter.AddComponent<BraretraSelfieManagerView>();
 		view.switchCameraButton = Child(shooter, "SwitchCameraButton");
-		view.preShootButtons = new[] { SelfieButton(shooter, "ShootButton") };
-		view.afterShootButtons = new[] { SelfieButton(shooter, "ShareButton"), SelfieButton(shooter, "RetakeButton") };
-		view.exitFromBraretraButton = SelfieButton(shooter, "ExitButton");
+		view.switchCameraButton.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.SwitchCamera);
+		view.preShootButtons = new[] { SelfieButton(shooter, "ShootButton", view.TakeShot) };
+		view.afterShootButtons = new[] { SelfieButton(shooter, "ShareButton", view.ShareSelfie), SelfieButton(shooter, "RetakeButton", view.RejectScreenshot) };
+		view.exitFromBraretraButton = SelfieButton(shooter, "ExitButton", view.GoBack);
 		view.swipeArea = Child(shooter, "SwipeArea");
 		view.loadingBG = Child(shooter, "LoadingBG").AddComponent<SpriteRenderer>();
 		view.loadingIcon = Child(shooter, "LoadingIcon").AddComponent<tk2dSprite>();
@@ -220,10 +221,11 @@ public static class EntryScene
 		view.baseSelfiePH = Child(shooter, "BaseSelfiePH").transform;
 	}
 
-	static Animator SelfieButton(GameObject parent, string name)
+	static Animator SelfieButton(GameObject parent, string name, UnityEngine.Events.UnityAction tap = null)
 	{
 		GameObject button = Child(parent, name);
-		button.AddComponent<UnityEngine.UI.Button>();
+		if (tap != null) button.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(tap);
+		else button.AddComponent<UnityEngine.UI.Button>();
 		return button.AddComponent<Animator>();
 	}
 
@@ -1324,10 +1326,15 @@ public static class EntryScene
 			view.SerpeZone = Child(panel, "SerpeZone");
 			view.GameplayZone = Child(panel, "GameplayZone");
 			view.DalravoZone = Child(panel, "DalravoZone");
-			Child(view.SerpeZone, "LevelProgressButton").AddComponent<UnityEngine.UI.Button>();
+			Child(view.SerpeZone, "LevelProgressButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.ShowLevelProgressGodPanel);
 			GodUtilsView utils = Child(panel, "GodUtils").AddComponent<GodUtilsView>();
 			utils.textSites = Child(utils.gameObject, "TextSites").AddComponent<UnityEngine.UI.Text>();
 			ExitButton(panel);
+		});
+		Resources.Register("DebugPurpose/GamePlayZoneContent", zone =>
+		{
+			GameObject easyWin = Child(zone, "EasyWinButton");
+			easyWin.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(easyWin.AddComponent<EasyWinScriptView>().onTap);
 		});
 		Resources.Register("DebugPurpose/LevelProgressGodPowersPanel", panel =>
 		{

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using HedgehogTeam.EasyTouch;
 using ObreMex.Utils.Networking;
 using Prime31;
 using strange.extensions.context.impl;
@@ -72,24 +71,26 @@ public class TrackingTests
 	}
 
 	[Fact]
-	public void GodPowersPanelOpensOnATwoFingerSwipeDownOnlyWhenGodPowersAreOn()
+	public void GodPowersPanelOpensOnShiftGOnlyWhenGodPowersAreOn()
 	{
-		GameWorld.Boot();
+		UserPath.BootAt(2);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
 		List<string> shown = new List<string>();
 		GameWorld.Get<ShowPanelSignal>().AddListener(shown.Add);
 
-		// The scene's shower has god powers off, as shipped; a developer's build switches them on.
-		Assert.False(Object.FindObjectOfType<GodPanelsShower>().ActiveGodPowers);
-		GodPanelsShower on = Place<GodPanelsShower>("UIBootRootGO");
-		on.ActiveGodPowers = true;
+		// On the map, the scene's shower has god powers off, as shipped: the keys open nothing.
+		GodPanelsShower shower = Object.FindObjectOfType<GodPanelsShower>();
+		Assert.False(shower.ActiveGodPowers);
+		Input.Press(KeyCode.LeftShift, KeyCode.G);
 		PlayerLoop.Run(2);
-
-		EasyTouch.RaiseSwipeEnd2Fingers(new Gesture { swipe = EasyTouch.SwipeDirection.Up });
 		Assert.Empty(shown);
-		EasyTouch.RaiseSwipeEnd2Fingers(new Gesture { swipe = EasyTouch.SwipeDirection.Down });
-		Assert.Equal(new[] { "DebugPurpose/GeneralGodPowersPanel" }, shown);
+		// A developer's build switches the flag on (the developer's switch on the scene's shower, no part added).
+		shower.ActiveGodPowers = true;
+		Input.Press(KeyCode.LeftShift, KeyCode.G);
 		PlayerLoop.Run(2);
-		GameObject.Find("GeneralGodPowersPanel").GetComponent<GodPanelView>().ShowLevelProgressGodPanel();
+		Assert.Equal(new[] { "DebugPurpose/GeneralGodPowersPanel" }, shown);
+		GameObject.Find("GeneralGodPowersPanel/SerpeZone/LevelProgressButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
 		Assert.NotNull(GameObject.Find("LevelProgressGodPowersPanel").GetComponent<LevelProgressGodPanelView>());
 	}
