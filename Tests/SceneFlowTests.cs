@@ -110,16 +110,21 @@ internal static class UserPath
 		PlayerLoop.RunFor(2f);
 	}
 
-	/// <summary>The level won as its developer wins it: god powers on (the developer's flag on the scene's shower),
-	/// Shift+G, the god panel's easy-win button; then the passed panel's Next, once its next button is in.</summary>
+	/// <summary>The level won as its developer wins it: the god panel's easy-win button; then the passed panel's Next, once its next button is in.</summary>
 	public static void WinLevel()
+	{
+		GodPanel().transform.Find("GameplayZone").GetComponentInChildren<EasyWinScriptView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(15f);
+		GameObject.Find("LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>().OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
+		PlayerLoop.RunFor(3f);
+	}
+
+	/// <summary>The god panel, as its developer opens it: god powers on (the developer's flag on the scene's shower), Shift+G.</summary>
+	public static GameObject GodPanel()
 	{
 		Object.FindObjectOfType<GodPanelsShower>().ActiveGodPowers = true;
 		Input.Press(KeyCode.LeftShift, KeyCode.G);
 		PlayerLoop.Run(5);
-		GameObject.Find("GeneralGodPowersPanel/GameplayZone").GetComponentInChildren<EasyWinScriptView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
-		PlayerLoop.RunFor(15f);
-		GameObject.Find("LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>().OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
-		PlayerLoop.RunFor(3f);
+		return GameObject.Find("GeneralGodPowersPanel");
 	}
 }

@@ -84,21 +84,36 @@ public class SelfieTests
 	}
 
 	[Fact]
-	public void SlotStaysLockedUntilProgressPassesTheBossLevel()
+	public void SlotStaysLockedUntilTheBossLevelIsWonAndShowsUnlockedWhenTheCollectionIsShownAgain()
 	{
-		GameWorld.Boot();
-		ToTheMap();
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(10, GameConstants.LevelProgressState.PLAYABLESTATE));
+		UserPath.BootAt(10);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
 		BraretraPreviewImageView slot = Slot(IDCharacters.MR_BEEN_EVIL);
 		Assert.True(slot.lucchettoImage.activeSelf);
 		Assert.False(slot.coloredBraretraImage.activeSelf);
-
-		// A tap on it tells which boss to defeat.
+		// A tap on it tells which boss to defeat; the panels' exit buttons close them.
 		slot.onTap();
 		PlayerLoop.Run(5);
-		Assert.NotNull(GameObject.Find("BRARETRA_LOCKED_SELFIE_PANEL"));
-	}
+		GameObject locked = GameObject.Find("BRARETRA_LOCKED_SELFIE_PANEL");
+		locked.GetComponentInChildren<ExitButtonCommonView>().onTap();
+		PlayerLoop.RunFor(1f);
+		Assert.Null(GameObject.Find("BRARETRA_LOCKED_SELFIE_PANEL"));
+		GameObject.Find("BRARETRA_COLLECTION_PANEL").GetComponentInChildren<ExitButtonCommonView>().onTap();
+		PlayerLoop.RunFor(1f);
+		Assert.False(slot.gameObject.activeInHierarchy);
 
+		// Mr Been's level won, his selfie panel's button, the shooter's exit: on the map the collection shows the slot unlocked.
+		UserPath.PlayFromMap(10);
+		UserPath.WinLevel();
+		GameObject.Find("BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraButtonInGpPanelView>().onTap();
+		PlayerLoop.RunFor(3f);
+		GameObject.Find("BraretraSelfieManagerGO/ExitButton").GetComponent<Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(2f);
+		Assert.Same(slot, Slot(IDCharacters.MR_BEEN_EVIL));
+		Assert.False(slot.lucchettoImage.activeSelf);
+		Assert.True(slot.grayBraretraImage.activeSelf);
+	}
 
 	static void ToTheMap()
 	{
