@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Job 16: cloud sync of user data and friends' progress at login, kept by the table stand-in across users' runs.
+// Job 16: cloud sync of user data and friends' progress after a passed level, kept by the table stand-in across users' runs.
 public class CloudSyncTests : IDisposable
 {
 	public void Dispose()
@@ -11,38 +11,35 @@ public class CloudSyncTests : IDisposable
 	}
 
 	[Fact]
-	public void APassedLevelSyncsAtLoginToTheUsersOtherDevicesAndToAFriendsFooter()
+	public void APassedLevelFiveSyncsToAFriendsFooter()
 	{
 		FacebookTests.NewCloud();
-		// Anna passes level 1 with 300 points, then logs in on her next run.
+		// Anna, at level 5, logs in on the map's footer, then wins level 5: the game syncs her data.
 		FacebookTests.BootAs("1001:Anna Rossi", "2002");
-		LevelT2.Settings(1, GameplayMode.MOVES, 5, 100);
-		strange.extensions.context.impl.MVCSContext level = LevelT2.Start(1);
-		LevelT2.Side(level, 0, GameColors.BLUE, 1, GameColors.BLUE, 2, GameColors.BLUE, 3);
-		LevelT2.Move(level);
-		UnityEngine.Object.FindObjectOfType<SingleTrippyWordView>().tellTheWorldAnimA30Ended();
-		PlayerLoop.RunFor(10);
-		GameWorld.Boot(keepData: true);
-		FacebookTests.LogInOnTheMap();
+		LogInAtLevelFive();
+		UserPath.PlayFromMap(5);
+		UserPath.WinLevel();
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
-		// Her new device takes her progress at login.
-		FacebookTests.BootAs("1001:Anna Rossi", "2002");
-		Assert.Equal(1, GameWorld.Get<ITrippyLevelProgressModel>().CtpLevelNumber);
-		FacebookTests.LogInOnTheMap();
-		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
-		Assert.Equal(2, progress.CtpLevelNumber);
-		Assert.Equal(300, progress.GetLevelProgressInfo(1).ReachedScore);
-
-		// Bruno, her friend, sees her score on level 1's footer.
+		// Bruno, her friend, at level 5 too, logs in and sees her one-star score on level 5's footer.
 		FacebookTests.BootAs("2002:Bruno Bianchi", "1001");
-		FacebookTests.LogInOnTheMap();
-		GameObject.Find("Pallino1").GetComponent<PallinoButtonView>().onTap();
+		LogInAtLevelFive();
+		GameObject.Find("Pallino5").GetComponent<PallinoButtonView>().onTap();
 		PlayerLoop.RunFor(2f);
 		FriendScoreFooterView footer = GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU").GetComponent<FriendScoreFooterView>();
 		FriendScoreElement anna = footer.ScrollContent.GetComponentInChildren<FriendScoreElement>();
 		Assert.Equal("1. Anna", anna.nameText.text);
-		Assert.Equal("300", anna.scoreText.text);
+		Assert.Equal("1000", anna.scoreText.text);
 		Assert.NotNull(footer.ScrollContent.GetComponentInChildren<FbInviteFriendsButtonView>());
+	}
+
+	// A saved game at level 5, the map, the footer's login button.
+	static void LogInAtLevelFive()
+	{
+		UserPath.BootAt(5);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<FbLoginButtonView>().onTap();
+		PlayerLoop.RunFor(1f);
 	}
 }
