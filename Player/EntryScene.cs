@@ -552,8 +552,9 @@ public static class EntryScene
 		GameObject clearBoard = Child(level, "ClearBoardPowerGO");
 		clearBoard.AddComponent<ClearBoardPowerView>().boardExplosionParticle = Child(clearBoard, "BoardExplosionParticle").AddComponent<ParticleSystem>();
 		Child(level, "ExtraMovesPowerGO").AddComponent<ExtraMovesPowerMView>();
-		Child(level, "CESTINO_CONTAINER_PH");
-		Child(level, "GUANTO_CONTAINER_PH");
+		// The bin comes in from the left and the glove from the right, each beside the gate once in (their usable x, 34 and -34).
+		Child(level, "CESTINO_CONTAINER_PH").transform.localPosition = new Vector3(-2f * BOX_SPACING - 34f, -2f * BOX_SPACING, 0f);
+		Child(level, "GUANTO_CONTAINER_PH").transform.localPosition = new Vector3(2f * BOX_SPACING + 34f, -2f * BOX_SPACING, 0f);
 		GameObject buttons = Child(level, "BoostersButtons");
 		buttons.AddComponent<CestinoUseBoosterUseButtonView>();
 		buttons.AddComponent<GuantoUsageBoosterUseButtonView>();
@@ -564,12 +565,18 @@ public static class EntryScene
 		clearBoardQuantity.AddComponent<ClearBoardBoosterQuantityView>();
 	}
 
-	// The level's shop bar: one placeholder per shop place, the manager of the video offers on its tools.
+	// The level's shop bar below the gate: one placeholder per shop place, side by side, the manager of the video offers on its tools.
 	static void ShopBar(GameObject level)
 	{
 		GameObject bar = Child(level, "UiInfShopBarGO");
 		MTShopCTRLPutterView putter = bar.AddComponent<MTShopCTRLPutterView>();
-		putter.booster_PH = new[] { Child(bar, "Booster_PH_1").transform, Child(bar, "Booster_PH_2").transform, Child(bar, "Booster_PH_3").transform };
+		putter.booster_PH = new Transform[3];
+		for (int place = 0; place < 3; place++)
+		{
+			putter.booster_PH[place] = Child(bar, "Booster_PH_" + (place + 1)).transform;
+			putter.booster_PH[place].localPosition = new Vector3((place - 1) * BOX_SPACING, 0f, 0f);
+		}
+		bar.transform.localPosition = new Vector3(0f, -3.5f * BOX_SPACING, 0f);
 		Child(bar, "VideoNotificationManagerGO").AddComponent<VideoNotificationManagerView>();
 	}
 
@@ -1003,11 +1010,13 @@ public static class EntryScene
 		AddyElementButtons(go, view).AddComponent<ShowBuyGuantoPanelView>();
 	}
 
+	// A place a dragged tool or number lands on: its tag, its collider on the drop layer.
 	static GameObject AddyElement(GameObject go, string tag)
 	{
 		GameObject element = Child(go, tag + "Element");
 		element.tag = tag;
-		element.AddComponent<BoxCollider2D>();
+		element.layer = Layers.DROP_PLACE;
+		element.AddComponent<BoxCollider2D>().size = new Vector2(BOX_SIZE, BOX_SIZE);
 		return element;
 	}
 
@@ -1016,7 +1025,7 @@ public static class EntryScene
 		GameObject quantity = Child(go, "Quantity");
 		view.QuantityUpdater = quantity.AddComponent<QuantityIntTextUpdaterSprite>();
 		view.QuantityUpdater.quantity_PH = Child(quantity, "Quantity_PH").transform;
-		view.InvisibleBuyButton = Child(go, "InvisibleBuyButton");
+		view.InvisibleBuyButton = AddyElement(go, view is CestinoManagerView ? "CestinoBuyButton" : "GuantoBuyButton");
 		return view.InvisibleBuyButton;
 	}
 

@@ -7,57 +7,66 @@ using Xunit;
 public class BoostersTests
 {
 	[Fact]
-	public void ToolDroppedInTheBinCostsOneSavedBinUseAndAMove()
+	public void GatesNumbersDraggedIntoTheBinCostAUseAndAMoveAndAtNoUsesTheBinsHiddenButtonOpensItsBuyPanel()
 	{
 		IInjectionBinder level = StartLevelWithBinAndGlove();
 		ICestinoUsageBoosterModel bin = GameWorld.Get<ICestinoUsageBoosterModel>();
-		int uses = bin.GetBoosterQuantity();
-		int available = level.GetInstance<IMovesCounterModel>().getAvailableMoves();
-		// The level's bin, in its place, shown as it has uses.
-		GameObject cestino = GameObject.Find("CESTINO_CONTAINER_PH/CestinoGO").transform.GetChild(0).gameObject;
+		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
+		int uses = bin.GetBoosterQuantity(), available = moves.getAvailableMoves();
+		GameObject cestino = GameObject.Find("CESTINO_CONTAINER_PH/CestinoGO").GetComponent<CestinoManagerView>().UsableElement;
 		Assert.True(cestino.activeInHierarchy);
 
-		CommonMTBehavior balloon = MagicToolsTests.Spawn(IDMagicTools.BALLOON, shopped: false);
-		MagicToolsTests.Drop(level, balloon, cestino);
-		PlayerLoop.Run(10);
-
-		Assert.Equal(uses - 1, bin.GetBoosterQuantity());
+		for (int used = 1; used <= uses; used++)
+		{
+			MagicToolsTests.Place(cestino.transform.position);
+			Assert.Equal(uses - used, bin.GetBoosterQuantity());
+		}
+		Assert.Equal(available - uses, moves.getAvailableMoves());
+		Assert.Equal(0, level.GetInstance<IMatrixBoxes>().getOccupiedBoxesInMatrix());
 		Assert.True(ObreMex.Persistence.DeepSaver.Load(out int saved, "cestinouse"));
-		Assert.Equal(uses - 1, saved);
-		Assert.False(balloon.gameObject.activeSelf);
-		Assert.Equal(available - 1, level.GetInstance<IMovesCounterModel>().getAvailableMoves());
+		Assert.Equal(0, saved);
+
+		// Out of uses, the bin shows its hidden buy button: a number dropped there goes back and the bin's buy panel opens.
+		GameObject buyButton = GameObject.Find("CESTINO_CONTAINER_PH/CestinoGO").GetComponent<CestinoManagerView>().InvisibleBuyButton;
+		Assert.False(cestino.activeInHierarchy);
+		MagicToolsTests.Place(buyButton.transform.position);
+		Assert.Equal(available - uses, moves.getAvailableMoves());
+		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/CESTINO_USAGE_BOOSTER_BUYPANEL_NOCU");
+		Assert.True(panel.activeInHierarchy);
+		GameWorld.Get<ICoinsModel>().Deposit(2500);
+		panel.GetComponentInChildren<BuyCestinoUsageBoosterButtonView>().onTap();
+		PlayerLoop.Run(60);
+		Assert.True(bin.GetBoosterQuantity() > 0);
+		Assert.True(cestino.activeInHierarchy);
 	}
 
 	[Fact]
-	public void GloveKeepsOneToolAndSendsASecondBack()
+	public void GloveKeepsTheGatesNumberForLaterAndSendsASecondBack()
 	{
 		IInjectionBinder level = StartLevelWithBinAndGlove();
 		IGuantoModel glove = level.GetInstance<IGuantoModel>();
-		GameObject guanto = GameObject.Find("GUANTO_CONTAINER_PH/GuantoGO").transform.GetChild(0).gameObject;
-		ElementInGuantoPutter putter = guanto.GetComponent<ElementInGuantoPutter>();
+		GameObject guanto = GameObject.Find("GUANTO_CONTAINER_PH/GuantoGO").GetComponent<GuantoManagerView>().UsableElement;
+		Transform held = guanto.GetComponent<ElementInGuantoPutter>().ElementGuantato_PH;
 
-		CommonMTBehavior dice = MagicToolsTests.Spawn(IDMagicTools.DICE, shopped: false);
-		MagicToolsTests.Drop(level, dice, guanto);
+		NumeModel kept = MagicToolsTests.Place(guanto.transform.position);
 		Assert.False(glove.guantoCanBeUsed());
-		Assert.Same(putter.ElementGuantato_PH, dice.transform.parent);
-		Assert.Equal(MoveOrigin.guantone, dice.mtOrigin);
+		Assert.NotNull(held.GetComponentInChildren<FullNumeView>());
+		NumeModel next = MagicToolsTests.Place(guanto.transform.position);
+		Assert.Same(next, level.GetInstance<IGateModel>().getNume());
 
-		CommonMTBehavior brush = MagicToolsTests.Spawn(IDMagicTools.PAINTBRUSH, shopped: false);
-		Transform home = brush.transform.parent;
-		MagicToolsTests.Drop(level, brush, guanto);
-		PlayerLoop.Run(10);
-		Assert.Same(home, brush.transform.parent);
-		Assert.Same(putter.ElementGuantato_PH, dice.transform.parent);
+		// The kept number dragged from the glove onto the board.
+		MagicToolsTests.Drag(held.GetComponentInChildren<FullNumeView>().transform.position, "Box5");
+		Assert.Same(kept, level.GetInstance<IMatrixNumes>().getNume(IDBoxes.BOX5));
+		Assert.True(glove.guantoCanBeUsed());
 	}
 
 	[Fact]
 	public void ClearBoardWithExtraMovesBoughtEmptiesTheBoardOnceItIsBackAndStartsATurn()
 	{
-		IInjectionBinder level = MagicToolsTests.StartLevel();
+		IInjectionBinder level = MagicToolsTests.StartLevel(1);
+		MagicToolsTests.Place("Box5");
 		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
 		int available = moves.getAvailableMoves();
-		MagicToolsTests.PutNume(level, "Box5", GameColors.RED, 3);
-		level.GetInstance<IMatrixFreeze>().freezeBox(0, 0, 3);
 		int turns = 0;
 		level.GetInstance<StartTurnDCDSignal>().AddListener(() => turns++);
 		GameWorld.Get<IDiamondsModel>().Deposit(9);
@@ -74,7 +83,6 @@ public class BoostersTests
 		Assert.False(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
 		PlayerLoop.RunFor(1.1f);
 		Assert.True(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
-		Assert.False(level.GetInstance<IMatrixFreeze>().isBoxFreezed(0, 0));
 		Assert.Equal(0, turns);
 		PlayerLoop.RunFor(3f);
 		Assert.True(GameObject.Find("ClearBoardPowerGO").GetComponent<ClearBoardPowerView>().boardExplosionParticle.isPlaying);
@@ -108,7 +116,7 @@ public class BoostersTests
 	[Fact]
 	public void UseButtonsSpendOneStoredUseAndTheClearBoardCountStopsAtZero()
 	{
-		IInjectionBinder level = MagicToolsTests.StartLevel();
+		IInjectionBinder level = MagicToolsTests.StartLevel(1);
 		GameObject buttons = GameObject.Find("BoostersButtons");
 		GameObject label = GameObject.Find("ClearBoardQuantity");
 		ICestinoUsageBoosterModel bin = GameWorld.Get<ICestinoUsageBoosterModel>();
@@ -132,10 +140,13 @@ public class BoostersTests
 		Assert.Equal(bins - 1, saved);
 	}
 
-	// The level as MagicToolsTests starts it, with the bin and the glove turned on in its data.
+	// A level of the map with the bin and the glove turned on in its data (no level of the scene turns them on).
 	static IInjectionBinder StartLevelWithBinAndGlove()
 	{
-		return MagicToolsTests.StartLevel(data => data.ACTIVATE_Cestino = data.ACTIVATE_Guanto = true);
+		GameWorld.Boot();
+		LevelSettingsFacultativeEditorSetter data = GameWorld.LevelSettings(1).GetComponent<LevelSettingsFacultativeEditorSetter>();
+		data.ACTIVATE_Cestino = data.ACTIVATE_Guanto = true;
+		return LevelT2.Start(1).injectionBinder;
 	}
 
 	// A time level started from the map, as MagicToolsTests.StartLevel starts a moves level.

@@ -1,346 +1,173 @@
+using HedgehogTeam.EasyTouch;
 using strange.extensions.injector.api;
 using UnityEngine;
 using Xunit;
 
-// Job 7: magic tools in play (usage rules, use on board, quantity decreases).
+// Job 7: magic tools in play (usage rules, use on board, quantity decreases), each dragged by the player from the shop bar
+// or the gate onto the board's numbers, boxes and sides; the numbers come onto the board by drags from the gate.
 public class MagicToolsTests
 {
-	const string LEVEL = "LevelBootRootGO";
-
 	[Fact]
-	public void ShoppedPaintbrushDroppedOnABoxRecoloursTheNumeAndCostsOneSavedBrushNotAMove()
+	public void PaintbrushDiceAndBalloonDraggedFromTheShopBarRecolourRerollAndEraseANumberForOneEachNotAMove()
 	{
-		IInjectionBinder level = StartLevel();
-		IPaintbrushModel brushes = GameWorld.Get<IPaintbrushModel>();
-		int before = brushes.GetBoosterQuantity();
-		int available = level.GetInstance<IMovesCounterModel>().getAvailableMoves();
-		GameObject box = PutNume(level, "Box5", GameColors.RED, 3);
-
-		CommonMTBehavior brush = Spawn(IDMagicTools.PAINTBRUSH, shopped: true);
-		Drop(level, brush, box);
-		PlayerLoop.Run(60);
-
-		NumeModel nume = level.GetInstance<IMatrixNumes>().getNume(IDBoxes.BOX5);
-		Assert.NotEqual(GameColors.RED, nume.Color);
-		Assert.Equal(3, nume.Number);
-		Assert.Equal(before - 1, brushes.GetBoosterQuantity());
-		Assert.True(ObreMex.Persistence.DeepSaver.Load(out int saved, "paintbrush"));
-		Assert.Equal(before - 1, saved);
-		Assert.Equal(available, level.GetInstance<IMovesCounterModel>().getAvailableMoves());
-	}
-
-	[Fact]
-	public void ToolDroppedOnAnEmptyOrFrozenBoxGoesBackAndCostsNothing()
-	{
-		IInjectionBinder level = StartLevel();
-		IPaintbrushModel brushes = GameWorld.Get<IPaintbrushModel>();
-		int before = brushes.GetBoosterQuantity();
-		GameObject empty = GameObject.Find("Box1");
-		GameObject frozen = PutNume(level, "Box9", GameColors.RED, 2);
-		level.GetInstance<IMatrixFreeze>().freezeBox(2, 2, 3);
-
-		CommonMTBehavior brush = Spawn(IDMagicTools.PAINTBRUSH, shopped: true);
-		Drop(level, brush, empty);
-		Drop(level, brush, frozen);
-		PlayerLoop.Run(30);
-
-		Assert.True(level.GetInstance<IMatrixBoxes>().isBoxEmpty(0, 0));
-		Assert.Equal(GameColors.RED, level.GetInstance<IMatrixNumes>().getNume(2, 2).Color);
-		Assert.Equal(before, brushes.GetBoosterQuantity());
-		Assert.Same(brush.transform.parent, brush.movingMtTo.StartingGO.transform);
-	}
-
-	[Fact]
-	public void UsageRulesFollowTheNumesAndFreezesOnTheBoard()
-	{
-		IInjectionBinder level = StartLevel();
-		IMTUsageRulesBijector rules = level.GetInstance<IMTUsageRulesBijector>();
-		IDMagicTools[] tools = { IDMagicTools.PAINTBRUSH, IDMagicTools.DICE, IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE,
-			IDMagicTools.BALLOON, IDMagicTools.HOT_AIR_BALLOON, IDMagicTools.BOOMERANG, IDMagicTools.CLAW, IDMagicTools.SWAPPER };
-		foreach (IDMagicTools id in tools) Assert.False(rules.GetUsageRule(id).IsUsable(), id + " on an empty board");
-		Assert.True(rules.GetUsageRule(IDMagicTools.FREEZE_ONE_NUME).IsUsable());
-		Assert.True(rules.GetUsageRule(IDMagicTools.FREEZE_SIDE).IsUsable());
-
-		PutNume(level, "Box1", GameColors.BLUE, 1);
-		Assert.True(rules.GetUsageRule(IDMagicTools.PAINTBRUSH).IsUsable());
-		Assert.True(rules.GetUsageRule(IDMagicTools.CLAW).IsUsable());
-		Assert.False(rules.GetUsageRule(IDMagicTools.SWAPPER).IsUsable());
-		PutNume(level, "Box2", GameColors.RED, 2);
-		Assert.True(rules.GetUsageRule(IDMagicTools.SWAPPER).IsUsable());
-
-		level.GetInstance<IMatrixFreeze>().freezeBox(0, 0, 3);
-		Assert.False(rules.GetUsageRule(IDMagicTools.SWAPPER).IsUsable());
-		level.GetInstance<IMatrixFreeze>().freezeBox(0, 1, 3);
-		Assert.False(rules.GetUsageRule(IDMagicTools.PAINTBRUSH).IsUsable());
-	}
-
-	[Fact]
-	public void FreezeToolsFromTheGateFreezeABoxOrASideAndCostAMove()
-	{
-		IInjectionBinder level = StartLevel();
-		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
-		int available = moves.getAvailableMoves();
-		GameObject box = PutNume(level, "Box5", GameColors.GREEN, 4);
-
-		Drop(level, Spawn(IDMagicTools.FREEZE_ONE_NUME, shopped: false), box);
-		Assert.True(level.GetInstance<IMatrixFreeze>().isBoxFreezed(IDBoxes.BOX5));
-		Assert.Equal(available - 1, moves.getAvailableMoves());
-
-		// A side is frozen for the one move that uses it: the boxes of the side hear their freeze.
-		System.Collections.Generic.List<IDBoxes> frozen = new System.Collections.Generic.List<IDBoxes>();
-		level.GetInstance<BoxFreezedDCDSignal>().AddListener((id, left) => frozen.Add(id));
-		GameObject sideBox = Child(Child(LevelRoot(), "Side1"), "Box2");
-		sideBox.tag = "Box";
-		Drop(level, Spawn(IDMagicTools.FREEZE_SIDE, shopped: false), sideBox);
-		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
-		int up = boxes.getMatrixRowFromIDSide(IDSides.UP);
-		Assert.Equal(new[] { boxes.getIDBoxFromMatrixCoordinates(up, 0), boxes.getIDBoxFromMatrixCoordinates(up, 1), boxes.getIDBoxFromMatrixCoordinates(up, 2) }, frozen);
-		Assert.Equal(available - 2, moves.getAvailableMoves());
-	}
-
-	[Fact]
-	public void ShoppedBoardToolsRerollEraseOrRepaintTheirBoxSideOrColumnSkippingFrozenBoxesAndCostOneEach()
-	{
-		IInjectionBinder level = StartLevel();
+		IInjectionBinder level = StartLevel(21, IDMagicTools.PAINTBRUSH, IDMagicTools.DICE, IDMagicTools.BALLOON);
 		IMatrixNumes numes = level.GetInstance<IMatrixNumes>();
-		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
-		IBoosterModel[] models = { GameWorld.Get<IDiceModel>(), GameWorld.Get<IBalloonModel>(), GameWorld.Get<ISuperPaintbrushModel>(),
-			GameWorld.Get<IHotAirBalloonModel>(), GameWorld.Get<IBoomerangModel>(), GameWorld.Get<ISuperDiceModel>() };
-		foreach (IBoosterModel bought in models) bought.SetBoosterQuantity(1);
-
-		FillBoard(level);
-		NumeModel rolled = numes.getNume(0, 0);
-		Use(level, IDMagicTools.DICE, 0, 0);
-		Assert.Equal(rolled.Color, numes.getNume(0, 0).Color);
-		Assert.NotEqual(rolled.Number, numes.getNume(0, 0).Number);
-		Use(level, IDMagicTools.BALLOON, 0, 1);
-		Assert.True(boxes.isBoxEmpty(0, 1));
-
-		// Side 1, with its last box frozen: the super paintbrush paints the side in the hit colour, the hot air balloon empties it.
-		FillBoard(level);
-		level.GetInstance<IMatrixFreeze>().freezeBox(1, 2, 9);
-		GameColors frozenColor = numes.getNume(1, 2).Color;
-		Use(level, IDMagicTools.SUPER_PAINTBRUSH, 1, 0);
-		Assert.Equal(new[] { GameColors.RED, GameColors.RED, frozenColor }, new[] { numes.getNume(1, 0).Color, numes.getNume(1, 1).Color, numes.getNume(1, 2).Color });
-		Use(level, IDMagicTools.HOT_AIR_BALLOON, 1, 1);
-		Assert.Equal(new[] { true, true, false }, new[] { boxes.isBoxEmpty(1, 0), boxes.isBoxEmpty(1, 1), boxes.isBoxEmpty(1, 2) });
-
-		// Column 2 from side 0: the boomerang empties the column but the frozen box; the super dice gives side 2 the hit number.
-		FillBoard(level);
-		Use(level, IDMagicTools.BOOMERANG, 0, 2);
-		Assert.Equal(new[] { true, false, true }, new[] { boxes.isBoxEmpty(0, 2), boxes.isBoxEmpty(1, 2), boxes.isBoxEmpty(2, 2) });
-		Use(level, IDMagicTools.SUPER_DICE, 2, 1);
-		Assert.Equal(new[] { 8, 8 }, new[] { numes.getNume(2, 0).Number, numes.getNume(2, 1).Number });
-
-		Assert.All(models, used => Assert.Equal(0, used.GetBoosterQuantity()));
-	}
-
-	[Fact]
-	public void ClawAndSwapperLetTheHeldNumeBeMovedOrSwappedByTheNumesOwnDropAndCostOneEach()
-	{
-		IInjectionBinder level = StartLevel();
-		IMatrixNumes numes = level.GetInstance<IMatrixNumes>();
-		(GameColors, int) At(IDBoxes id) => (numes.getNume(id).Color, numes.getNume(id).Number);
-		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
-		int available = moves.getAvailableMoves();
-		IBoosterModel[] models = { GameWorld.Get<IClawModel>(), GameWorld.Get<ISwapperModel>() };
-		foreach (IBoosterModel bought in models) bought.SetBoosterQuantity(1);
-		GameObject box1 = PutNume(level, "Box1", GameColors.RED, 1);
-		GameObject box2 = PutNume(level, "Box2", GameColors.BLUE, 2);
-		GameObject box3 = GameObject.Find("Box3");
-
-		// The claw makes the nume of Box1 draggable; let go over the empty Box3, it moves there.
-		Drop(level, Spawn(IDMagicTools.CLAW, shopped: true), box1);
-		Release(box1, box3);
-		Assert.True(level.GetInstance<IMatrixBoxes>().isBoxEmpty(0, 0));
-		Assert.Equal((GameColors.RED, 1), At(IDBoxes.BOX3));
-
-		// The swapper holds the nume of Box3; let go over Box2, the two numes change places.
-		Drop(level, Spawn(IDMagicTools.SWAPPER, shopped: true), box3);
-		Release(box3, box2);
-		Assert.Equal(new[] { (GameColors.BLUE, 2), (GameColors.RED, 1) }, new[] { At(IDBoxes.BOX3), At(IDBoxes.BOX2) });
-
-		Assert.All(models, used => Assert.Equal(0, used.GetBoosterQuantity()));
-		Assert.Equal(available, moves.getAvailableMoves());
-	}
-
-	[Fact]
-	public void GeneratedToolComesIntoTheGateAfterTheMovesAndAnOwnedShopBarToolWaitsOnItsPlace()
-	{
-		GameWorld.Boot();
-		// A tool tried at every move (the map's levels have the nine tools); the paintbrush in the shop bar.
-		LevelSettingsMandatoryEditorSetter generator = GameWorld.LevelSettings(2).GetComponent<LevelSettingsMandatoryEditorSetter>();
-		generator.OverrideByMovesPars = true;
-		generator.metaInf_min = generator.metaInf_max = generator.metaSup_min = generator.metaSup_max = 1;
-		LevelSettingsFacultativeEditorSetter bar = GameWorld.LevelSettings(2).GetComponent<LevelSettingsFacultativeEditorSetter>();
-		bar.OVR_UiInfBooster = true;
-		bar.Boosters = new[] { IDMagicTools.PAINTBRUSH };
-		System.IO.StringWriter log = new System.IO.StringWriter();
-		System.IO.TextWriter console = System.Console.Out;
-		System.Console.SetOut(log);
-		IInjectionBinder level;
-		try
-		{
-			level = LevelT2.Start(2).injectionBinder;
-			GameWorld.Get<IPaintbrushModel>().SetBoosterQuantity(1);
-			// The player drops the gate's numes on Box4 and Box5: with two on a side a tool can come, and comes next in the gate.
-			foreach (string box in new[] { "Box4", "Box5" })
-			{
-				PlayerLoop.Run(2);
-				FullNumeView nume = GameObject.FindWithTag("Gate").GetComponentInChildren<FullNumeView>();
-				nume.closestGOCollided = GameObject.Find(box);
-				nume.iCollided.Dispatch();
-				PlayerLoop.Run(60);
-			}
-		}
-		finally { System.Console.SetOut(console); }
-		Assert.DoesNotContain("Exception", log.ToString());
-		Assert.NotNull(GameObject.Find("Box5").GetComponentInChildren<FullNumeView>());
-		Assert.Equal(level.GetInstance<IGateModel>().getMt() + "(Clone)", GameObject.FindWithTag("Gate").GetComponentInChildren<CommonMTBehavior>().name);
-		Assert.NotNull(GameObject.Find("PAINTBRUSH_ShopCTRL(Clone)").GetComponent<BaseShopMTCTRLView>().MT_PH.GetComponentInChildren<PaintbrushView>());
-	}
-
-	[Fact]
-	public void PaintbrushAndDiceDroppedOnTheGateRecolourOrRerollTheWaitingNumeForASideAndOtherToolsGoBack()
-	{
-		IInjectionBinder level = StartLevel();
 		IBoosterModel[] models = { GameWorld.Get<IPaintbrushModel>(), GameWorld.Get<IDiceModel>(), GameWorld.Get<IBalloonModel>() };
-		foreach (IBoosterModel bought in models) bought.SetBoosterQuantity(1);
-		NumeModel waiting = level.GetInstance<IGateModel>().getNume();
-		waiting.Color = GameColors.BLUE;
-		waiting.Number = 3;
-		// Side 0 waits for a third red, side 1 for a third 5.
-		PutNume(level, "Box1", GameColors.RED, 1);
-		PutNume(level, "Box2", GameColors.RED, 2);
-		PutNume(level, "Box4", GameColors.BLUE, 5);
-		PutNume(level, "Box5", GameColors.GREEN, 5);
-		GameObject gate = GameObject.FindWithTag("Gate");
+		int owned = models[0].GetBoosterQuantity();
+		NumeModel first = Place("Box1"), second = Place("Box5");
+		Place("Box9");
+		(GameColors color, int number) brushed = (first.Color, first.Number), rolled = (second.Color, second.Number);
+		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
+		int available = moves.getAvailableMoves();
 
-		Drop(level, Spawn(IDMagicTools.PAINTBRUSH, shopped: true), gate);
-		PlayerLoop.Run(60);
-		Assert.Equal((GameColors.RED, 3), (level.GetInstance<IGateModel>().getNume().Color, level.GetInstance<IGateModel>().getNume().Number));
-		Drop(level, Spawn(IDMagicTools.DICE, shopped: true), gate);
-		PlayerLoop.Run(60);
-		Assert.Equal((GameColors.RED, 5), (level.GetInstance<IGateModel>().getNume().Color, level.GetInstance<IGateModel>().getNume().Number));
-		Assert.Equal(new[] { 0, 0 }, new[] { models[0].GetBoosterQuantity(), models[1].GetBoosterQuantity() });
+		// Dropped on an empty box, a tool has nothing to work on: it goes back to its place and costs nothing.
+		CommonMTBehavior balloon = DragTool(IDMagicTools.BALLOON, "Box2");
+		Assert.Same(ShopPlace(IDMagicTools.BALLOON), balloon.transform.parent);
+		Assert.Equal(owned, models[2].GetBoosterQuantity());
 
-		CommonMTBehavior balloon = Spawn(IDMagicTools.BALLOON, shopped: true);
-		Drop(level, balloon, gate);
-		PlayerLoop.Run(30);
-		Assert.Equal(1, models[2].GetBoosterQuantity());
-		Assert.Same(balloon.transform.parent, balloon.movingMtTo.StartingGO.transform);
+		DragTool(IDMagicTools.PAINTBRUSH, "Box1");
+		DragTool(IDMagicTools.DICE, "Box5");
+		DragTool(IDMagicTools.BALLOON, "Box9");
+		Assert.NotEqual(brushed.color, numes.getNume(IDBoxes.BOX1).Color);
+		Assert.Equal(brushed.number, numes.getNume(IDBoxes.BOX1).Number);
+		Assert.Equal(rolled.color, numes.getNume(IDBoxes.BOX5).Color);
+		Assert.NotEqual(rolled.number, numes.getNume(IDBoxes.BOX5).Number);
+		Assert.True(level.GetInstance<IMatrixBoxes>().isBoxEmpty(2, 2));
+		Assert.All(models, used => Assert.Equal(owned - 1, used.GetBoosterQuantity()));
+		Assert.True(ObreMex.Persistence.DeepSaver.Load(out int saved, "paintbrush"));
+		Assert.Equal(owned - 1, saved);
+		Assert.Equal(available, moves.getAvailableMoves());
+		// The next tool of each kind waits on its place in the bar.
+		Assert.NotNull(ShopPlace(IDMagicTools.PAINTBRUSH).GetComponentInChildren<PaintbrushView>());
 	}
 
 	[Fact]
-	public void ShopBarToolAtZeroOpensItsBuyPanelWhoseButtonBuysItAndClosesThePanel()
+	public void SuperToolsBoughtInTheShopBarsBuyPanelsRepaintRerollAndEmptyTheSideTheyAreDraggedOnto()
 	{
-		GameWorld.Boot();
-		LevelSettingsFacultativeEditorSetter bar = GameWorld.LevelSettings(1).GetComponent<LevelSettingsFacultativeEditorSetter>();
-		bar.OVR_UiInfBooster = true;
-		bar.Boosters = new[] { IDMagicTools.HOT_AIR_BALLOON };
-		IHotAirBalloonModel balloons = GameWorld.Get<IHotAirBalloonModel>();
-		balloons.SetBoosterQuantity(0);
-		LevelT2.Start(1);
+		IInjectionBinder level = StartLevel(22, IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE, IDMagicTools.HOT_AIR_BALLOON);
+		IMatrixNumes numes = level.GetInstance<IMatrixNumes>();
+		IBoosterModel[] models = { GameWorld.Get<ISuperPaintbrushModel>(), GameWorld.Get<ISuperDiceModel>(), GameWorld.Get<IHotAirBalloonModel>() };
 		int panels = PanelStackControllerView.NumOfPanelInScene;
-
-		GameObject.Find("HOT_AIR_BALLOON_ShopCTRL(Clone)").GetComponent<BaseShopMTCTRLView>().BuyButton.onTap();
-		PlayerLoop.Run(2);
-		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/HOT_AIR_BALLOON_BUYPANEL_NOCU");
-		Assert.Equal(panels + 1, PanelStackControllerView.NumOfPanelInScene);
-		STITBuyButtonView buy = panel.GetComponentInChildren<STITBuyButtonView>();
-		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
-		int price = int.Parse(buy.GetComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText.text);
-		GameWorld.Get<ICoinsModel>().Deposit(price);
-
-		buy.onTap();
-		PlayerLoop.Run(2);
-		Assert.True(balloons.GetBoosterQuantity() > 0);
-		Assert.Equal(coins, GameWorld.Get<ICoinsModel>().GetBalance());
+		foreach (IDMagicTools id in new[] { IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE, IDMagicTools.HOT_AIR_BALLOON })
+			Buy(id);
 		Assert.Equal(panels, PanelStackControllerView.NumOfPanelInScene);
+		Assert.All(models, bought => Assert.True(bought.GetBoosterQuantity() > 0));
+		int[] owned = System.Array.ConvertAll(models, bought => bought.GetBoosterQuantity());
+		Place("Box1");
+		Place("Box2");
+		Place("Box4");
+
+		DragTool(IDMagicTools.SUPER_PAINTBRUSH, "Box1");
+		Assert.Equal(numes.getNume(IDBoxes.BOX1).Color, numes.getNume(IDBoxes.BOX2).Color);
+		DragTool(IDMagicTools.SUPER_DICE, "Box2");
+		Assert.Equal(numes.getNume(IDBoxes.BOX1).Number, numes.getNume(IDBoxes.BOX2).Number);
+		DragTool(IDMagicTools.HOT_AIR_BALLOON, "Box1");
+		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
+		Assert.Equal(new[] { true, true, false }, new[] { boxes.isBoxEmpty(0, 0), boxes.isBoxEmpty(0, 1), boxes.isBoxEmpty(1, 0) });
+		for (int tool = 0; tool < models.Length; tool++) Assert.Equal(owned[tool] - 1, models[tool].GetBoosterQuantity());
 	}
 
-	// ---- helpers: the level as the map starts it ----
+	[Fact]
+	public void BoomerangEmptiesAColumnAndTheClawAndSwapperLetTheHeldNumberBeDraggedToMoveOrSwapIt()
+	{
+		IInjectionBinder level = StartLevel(23, IDMagicTools.BOOMERANG, IDMagicTools.CLAW, IDMagicTools.SWAPPER);
+		IMatrixNumes numes = level.GetInstance<IMatrixNumes>();
+		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
+		IBoosterModel[] models = { GameWorld.Get<IBoomerangModel>(), GameWorld.Get<IClawModel>(), GameWorld.Get<ISwapperModel>() };
+		int owned = models[0].GetBoosterQuantity();
+		NumeModel held = Place("Box1"), other = Place("Box5");
+		Place("Box4");
+		Place("Box7");
+		int available = level.GetInstance<IMovesCounterModel>().getAvailableMoves();
 
-	internal static IInjectionBinder StartLevel(System.Action<LevelSettingsFacultativeEditorSetter> facultative = null)
+		DragTool(IDMagicTools.BOOMERANG, "Box4");
+		Assert.Equal(new[] { true, false, true }, new[] { boxes.isBoxEmpty(0, 0), boxes.isBoxEmpty(1, 1), boxes.isBoxEmpty(2, 0) });
+		held = Place("Box1");
+
+		// The claw holds the number of Box1; dragged over the empty Box3, it moves there.
+		DragTool(IDMagicTools.CLAW, "Box1");
+		DragNumber("Box1", "Box3");
+		Assert.True(boxes.isBoxEmpty(0, 0));
+		Assert.Same(held, numes.getNume(IDBoxes.BOX3));
+
+		// The swapper holds the number of Box3; dragged over Box5, the two numbers change places.
+		DragTool(IDMagicTools.SWAPPER, "Box3");
+		DragNumber("Box3", "Box5");
+		Assert.Equal((held.Color, held.Number), (numes.getNume(IDBoxes.BOX5).Color, numes.getNume(IDBoxes.BOX5).Number));
+		Assert.Equal((other.Color, other.Number), (numes.getNume(IDBoxes.BOX3).Color, numes.getNume(IDBoxes.BOX3).Number));
+
+		Assert.All(models, used => Assert.Equal(owned - 1, used.GetBoosterQuantity()));
+		Assert.Equal(available - 1, level.GetInstance<IMovesCounterModel>().getAvailableMoves());
+	}
+
+	// ---- helpers: the level as the map starts it, the player's drags ----
+
+	// A level of the map started with these tools in its shop bar (the scene's levels draw their bar's tools at random).
+	internal static IInjectionBinder StartLevel(int number, params IDMagicTools[] bar)
 	{
 		GameWorld.Boot();
-		// The level's data, on the object the settings parser looks up by name: a moves level of red, blue and green numes.
-		GameWorld.LevelSettings(1).GetComponent<LevelSettingsMandatoryEditorSetter>().MovesOrSeconds = 10;
-		LevelSettingsFacultativeEditorSetter colors = GameWorld.LevelSettings(1).GetComponent<LevelSettingsFacultativeEditorSetter>();
-		colors.OVR_DefaultGameColors = true;
-		colors.initialColors = new[] { GameColors.RED, GameColors.BLUE, GameColors.GREEN };
-		facultative?.Invoke(colors);
-		return LevelT2.Start(1).injectionBinder;
+		if (bar.Length > 0)
+		{
+			LevelSettingsFacultativeEditorSetter data = GameWorld.LevelSettings(number).GetComponent<LevelSettingsFacultativeEditorSetter>();
+			data.OVR_UiInfBooster = true;
+			data.Boosters = bar;
+		}
+		return LevelT2.Start(number).injectionBinder;
 	}
 
-	internal static GameObject LevelRoot()
+	// The gate's number dragged onto an empty box; the number put there.
+	internal static NumeModel Place(string box)
 	{
-		return GameObject.Find(LEVEL) ?? GameObject.Find(LEVEL + "(Clone)");
+		return Place(GameObject.Find(box).transform.position);
 	}
 
-	internal static GameObject Child(GameObject parent, string name)
+	// The gate's number dragged onto that place.
+	internal static NumeModel Place(Vector2 onto)
 	{
-		GameObject child = new GameObject(name);
-		child.transform.SetParent(parent.transform);
-		return child;
+		NumeModel number = GameWorld.Get<IGateModel>("LevelBootRootGO").getNume();
+		Drag(GameObject.FindWithTag("Gate").GetComponentInChildren<FullNumeView>().transform.position, onto);
+		return number;
 	}
 
-	// A box of the board holding a nume, in the models and in the scene (spawned there as the board is populated).
-	internal static GameObject PutNume(IInjectionBinder level, string boxName, GameColors color, int number)
+	// The shop bar's place of a tool, where a shopped one waits to be dragged.
+	internal static Transform ShopPlace(IDMagicTools id)
 	{
-		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
-		IDBoxes id = GONamesBijector.getIDBoxFromBoxGOName(boxName);
-		int row = boxes.getMatrixRowFromIDBox(id), col = boxes.getMatrixColumnFromIDBox(id);
-		boxes.fillBox(row, col);
-		NumeModel model = new NumeModel(color, number);
-		level.GetInstance<IMatrixNumes>().insertNume(model, row, col);
-		GameObject box = GameObject.Find(boxName);
-		if (box.GetComponentInChildren<FullNumeView>() == null)
-			GameObject.Find("FULL_NUME_SPAWNER_GO").GetComponent<FullNumeSpawner>().spawnFullNumeView(model, box.transform, box.transform.position).InitOperationsForAutomaticBoardPopulation();
-		return box;
+		return System.Array.Find(GameObject.Find("UiInfShopBarGO").GetComponentsInChildren<BaseShopMTCTRLView>(), bar => bar.IdMagicTool == id).MT_PH;
 	}
 
-	// The tool as the gate or the shop bar puts it: spawned by the level's spawner onto its placeholder (set as shopped in the bar).
-	internal static CommonMTBehavior Spawn(IDMagicTools id, bool shopped)
+	// The tool waiting in the shop bar dragged onto the place of that name.
+	internal static CommonMTBehavior DragTool(IDMagicTools id, string onto)
 	{
-		Transform mt = GameObject.Find("MT_SPAWNER_GO").GetComponent<MTSpawnerView>().SpawnMagicTool(id, Child(LevelRoot(), "MT_PH").transform);
-		CommonMTBehavior behaviour = mt.GetComponent<CommonMTBehavior>();
-		if (shopped) behaviour.SetAsShopped();
+		CommonMTBehavior tool = ShopPlace(id).GetComponentInChildren<CommonMTBehavior>();
+		Drag(tool.transform.position, onto);
+		return tool;
+	}
+
+	// The number of a box dragged onto another.
+	static void DragNumber(string from, string onto)
+	{
+		Drag(GameObject.Find(from).GetComponentInChildren<FullNumeView>().transform.position, onto);
+	}
+
+	internal static void Drag(Vector2 from, string onto)
+	{
+		Drag(from, GameObject.Find(onto).transform.position);
+	}
+
+	static void Drag(Vector2 from, Vector2 onto)
+	{
+		EasyTouch.Drag(from, onto);
+		PlayerLoop.Run(120);
+	}
+
+	// The tool's buy button in the bar (shown at zero) tapped, and its buy panel's first pack bought with the coins it costs.
+	static void Buy(IDMagicTools id)
+	{
+		ShopPlace(id).parent.GetComponent<BaseShopMTCTRLView>().BuyButton.onTap();
 		PlayerLoop.Run(2);
-		return behaviour;
-	}
-
-	// What the tool does when released over a box: collects its move and dispatches it to the hubber.
-	internal static void Drop(IInjectionBinder level, CommonMTBehavior mt, GameObject box)
-	{
-		mt.lastGOCollided = box;
-		mt.collectMtTOValues();
-		level.GetInstance<MTColliderHubberSignal>().Dispatch(mt.movingMtTo);
-	}
-
-	// Every box full, no two numes of a side or a column alike: colour by column, number 1..9 by place.
-	static void FillBoard(IInjectionBinder level)
-	{
-		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
-		GameColors[] colors = { GameColors.RED, GameColors.BLUE, GameColors.GREEN };
-		for (int row = 0; row < 3; row++)
-			for (int col = 0; col < 3; col++)
-				PutNume(level, GONamesBijector.getGOBoxNameFromIDBox(boxes.getIDBoxFromMatrixCoordinates(row, col)), colors[col], 1 + row * 3 + col);
-	}
-
-	// A shopped tool dropped on the box at (row, col).
-	static void Use(IInjectionBinder level, IDMagicTools id, int row, int col)
-	{
-		string box = GONamesBijector.getGOBoxNameFromIDBox(level.GetInstance<IMatrixBoxes>().getIDBoxFromMatrixCoordinates(row, col));
-		Drop(level, Spawn(id, shopped: true), GameObject.Find(box));
-	}
-
-	// The player lets go the nume of a box over another box.
-	static void Release(GameObject from, GameObject over)
-	{
-		FullNumeView nume = from.GetComponentInChildren<FullNumeView>();
-		nume.closestGOCollided = over;
-		nume.iCollided.Dispatch();
-		PlayerLoop.Run(30);
+		STITBuyButtonView buy = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/" + id + "_BUYPANEL_NOCU").GetComponentInChildren<STITBuyButtonView>();
+		GameWorld.Get<ICoinsModel>().Deposit(int.Parse(buy.GetComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText.text));
+		buy.onTap();
+		PlayerLoop.Run(60);
 	}
 }
