@@ -103,7 +103,8 @@ public static class EntryScene
 		backButton.AddComponent<AndroidBackButtonListenerView>();
 		Child(ui, "GodPanelsShowerGO").AddComponent<GodPanelsShower>();
 		Pond(ui, "CommonPanelsPond", Prefab("PREPLAY_PANEL_NOCU", PrePlayPanel), Prefab("LIVES_PANEL_FB_NOCU", LivesPanel), Prefab("COINS_SHOP_PANEL_NOCU", CoinsShopPanel), Prefab("DIAMOND_SHOP_PANEL_NOCU", DiamondShopPanel));
-		Pond(ui, "DigitsPond", System.Array.ConvertAll(PooledObjects.WhiteDigits, digit => Prefab(digit, go => { go.AddComponent<MeshRenderer>(); go.AddComponent<tk2dSprite>(); })));
+		// The digits, and the plus a booster's count shows at zero.
+		Pond(ui, "DigitsPond", System.Array.ConvertAll(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Append(PooledObjects.WhiteDigits, "Plus")), digit => Prefab(digit, go => { go.AddComponent<MeshRenderer>(); go.AddComponent<tk2dSprite>(); })));
 		GameObject numbers = Child(ui, "NumberGOsCreator");
 		numbers.AddComponent<SortingLayerChanger>();
 		numbers.AddComponent<NumberGOsCreator>().OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;

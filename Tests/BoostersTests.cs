@@ -146,7 +146,10 @@ public class BoostersTests
 		GameWorld.Boot();
 		LevelSettingsFacultativeEditorSetter data = GameWorld.LevelSettings(1).GetComponent<LevelSettingsFacultativeEditorSetter>();
 		data.ACTIVATE_Cestino = data.ACTIVATE_Guanto = true;
-		return LevelT2.Start(1).injectionBinder;
+		IInjectionBinder level = LevelT2.Start(1).injectionBinder;
+		// The bin and the glove slide in beside the gate.
+		PlayerLoop.RunFor(1f);
+		return level;
 	}
 
 	// A time level started from the map, as MagicToolsTests.StartLevel starts a moves level.
