@@ -891,13 +891,13 @@ public static class EntryScene
 		panel.AddComponent<SureWannaExitGPPanelView>();
 	}
 
-	// A buy button that finds its item by its name ("<item>_BuyButtonGO") and shows its price.
+	// A buy button that finds its item by its name ("<item>_BuyButtonGO") and shows its price; a click buys it.
 	static GameObject StitButton(GameObject parent, string stit)
 	{
 		GameObject button = Child(parent, stit + "_BuyButtonGO");
-		button.AddComponent<UnityEngine.UI.Button>();
+		UnityEngine.UI.Button tap = button.AddComponent<UnityEngine.UI.Button>();
 		button.AddComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText = Child(button, "PriceText").AddComponent<UnityEngine.UI.Text>();
-		button.AddComponent<STITBuyButtonView>();
+		tap.onClick.AddListener(button.AddComponent<STITBuyButtonView>().onTap);
 		return button;
 	}
 

@@ -90,6 +90,30 @@ public class BoostersTests
 	}
 
 	[Fact]
+	public void MovesRunOutPanelsExtraMovesButtonBuysFifteenMovesAndThePlayGoesOn()
+	{
+		GameWorld.Boot();
+		// A level of one move (the scene's levels have 20).
+		GameWorld.LevelSettings(1).GetComponent<LevelSettingsMandatoryEditorSetter>().MovesOrSeconds = 1;
+		IInjectionBinder level = LevelT2.Start(1).injectionBinder;
+		MagicToolsTests.Place("Box5");
+		PlayerLoop.RunFor(2f);
+		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
+		Assert.Equal(0, moves.getAvailableMoves());
+		Assert.True(PanelStackControllerView.NumOfPanelInScene > 0);
+		STITBuyButtonView buy = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/MOVES_RUN_OUT_PANEL_V3").GetComponentInChildren<STITBuyButtonView>();
+		GameWorld.Get<IDiamondsModel>().Deposit(int.Parse(buy.GetComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText.text));
+
+		buy.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(2f);
+		Assert.Equal(15, moves.getAvailableMoves());
+		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
+		MagicToolsTests.Place("Box1");
+		Assert.Equal(14, moves.getAvailableMoves());
+	}
+
+	[Fact]
 	public void TimeRunOutPanelsExtraTimeNeedsItsDiamondsThenAddsTwentySecondsAndATurn()
 	{
 		IInjectionBinder level = StartTimeLevel(3);
