@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -31,6 +32,26 @@ public class CloudSyncTests : IDisposable
 		Assert.Equal("1. Anna", anna.nameText.text);
 		Assert.Equal("1000", anna.scoreText.text);
 		Assert.NotNull(footer.ScrollContent.GetComponentInChildren<FbInviteFriendsButtonView>());
+	}
+
+	[Fact]
+	public void APassedLevelFiveLoggedOutLeavesTheSyncToTheViewsLoginCheck()
+	{
+		FacebookTests.NewCloud();
+		UserPath.BootAt(5);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		StringWriter log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		try
+		{
+			UserPath.PlayFromMap(5);
+			UserPath.WinLevel();
+		}
+		finally { Console.SetOut(console); }
+		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		Assert.DoesNotContain("NullReferenceException", log.ToString());
 	}
 
 	// A saved game at level 5, the map, the footer's login button.

@@ -72,8 +72,14 @@ namespace UnityEngine
 		void Advance()
 		{
 			bool live = Live;
-			if (live && !wasLive && playing == null) Start(StringToHash(RuntimeAnimatorController.DEFAULT_STATE), null);
+			bool cameLive = live && !wasLive;
 			wasLive = live;
+			// The default clip of an object that just came in plays from the next frame, once the object has started.
+			if (cameLive && playing == null)
+			{
+				Start(StringToHash(RuntimeAnimatorController.DEFAULT_STATE), null);
+				return;
+			}
 			if (!live || playing == null) return;
 			clipTime += Time.deltaTime * speed;
 			AnimationClip clip = playing;
