@@ -768,8 +768,13 @@ public static class EntryScene
 		view.brokenHeartLineImage = Child(view.heartPH4Vibration.gameObject, "BrokenHeartLineImage").transform;
 		view.brokenHeartLineImage.gameObject.SetActive(false);
 		view.samanthaAnimatorCtrl = Child(panel, "Samantha").AddComponent<Animator>();
-		Child(panel, "RetryButton").AddComponent<LevelFailedPanelRetryButtonView>();
-		Child(panel, "ExitButton").AddComponent<LevelFailedPanelExitButtonView>();
+		// Retry sends the panel up, exit sends it down, each besides its view's tap.
+		UnityEngine.UI.Button retry = Child(panel, "RetryButton").AddComponent<UnityEngine.UI.Button>();
+		retry.onClick.AddListener(retry.gameObject.AddComponent<LevelFailedPanelRetryButtonView>().onTap);
+		retry.onClick.AddListener(view.exitGoingUp);
+		UnityEngine.UI.Button exit = Child(panel, "ExitButton").AddComponent<UnityEngine.UI.Button>();
+		exit.onClick.AddListener(exit.gameObject.AddComponent<LevelFailedPanelExitButtonView>().onTap);
+		exit.onClick.AddListener(view.exitGoingDown);
 	}
 
 	// The level's end: the panels' spawn structure and the place the win word shows.
@@ -842,6 +847,7 @@ public static class EntryScene
 	{
 		MovesRunOutPanelView view = EndPanel<MovesRunOutPanelView>(panel);
 		(view.videoNumePH, view.giveUpButtonPH, view.fallingNumeAnim, view.buttonsAnim) = RunOutParts(panel, "FallingNume");
+		view.giveUpButtonPH.GetComponentInChildren<UnityEngine.UI.Button>().onClick.AddListener(view.exitFromSceneCozGiveUp);
 		StitButton(view.buttonsAnim.gameObject, "STIT_EXTRAMOVES_5");
 	}
 
@@ -853,13 +859,14 @@ public static class EntryScene
 		view.timeContinueButton = StitButton(view.buttonsAnimator.gameObject, "STIT_CLEAR_BOARD_5_COLORS_2_SPECIAL_ITEM_ET");
 		view.normalContinueWVideoButton = Child(view.buttonsAnimator.gameObject, "NormalContinueWithVideoButton");
 		view.timeContinueWVideoButton = Child(view.buttonsAnimator.gameObject, "TimeContinueWithVideoButton");
-		GiveUpButton(panel);
+		GiveUpButton(panel).GetComponentInChildren<UnityEngine.UI.Button>().onClick.AddListener(view.onGiveUpTap);
 	}
 
 	static void TimeRunOutPanel(GameObject panel)
 	{
 		TimeRunOutPanelView view = EndPanel<TimeRunOutPanelView>(panel);
 		(view.videoNumePH, view.giveUpButtonPH, view.scaryNumeAnimator, view.buttonsAnimator) = RunOutParts(panel, "ScaryNume");
+		view.giveUpButtonPH.GetComponentInChildren<UnityEngine.UI.Button>().onClick.AddListener(view.exitFromSceneCozGiveUp);
 		Child(view.buttonsAnimator.gameObject, "ExtraTimeButton").AddComponent<BuyExtraTimeBoosterButtonView>();
 	}
 
@@ -869,10 +876,12 @@ public static class EntryScene
 		return (Child(panel, "VideoNumePH").transform, GiveUpButton(panel), Child(panel, nume).AddComponent<Animator>(), Child(panel, "Buttons").AddComponent<Animator>());
 	}
 
+	// The give-up button: it fails the level, and its panel's view sends the panel down (wired by the panel).
 	static Transform GiveUpButton(GameObject panel)
 	{
 		GameObject place = Child(panel, "GiveUpButtonPH");
-		Child(place, "GiveUpButton").AddComponent<GiveUpButtonView>();
+		UnityEngine.UI.Button button = Child(place, "GiveUpButton").AddComponent<UnityEngine.UI.Button>();
+		button.onClick.AddListener(button.gameObject.AddComponent<GiveUpButtonView>().onTap);
 		return place.transform;
 	}
 

@@ -7,39 +7,33 @@ using Xunit;
 public class LevelEndTests
 {
 	[Fact]
-	public void ScoreTargetReachedPassesTheLevelWithStarsProgressCoinsAndThePassedPanel()
+	public void ALevelWonByDragsPassesWithStarsProgressCoinsAndThePassedPanelWhoseNextLeadsOn()
 	{
-		// Level 3 to play: its win leads on to level 4 (levels that unlock a reward show that first).
+		// Level 3 to play (20 moves, 1000 points a star): the gate's numbers dropped where they make trips.
 		GameWorld.Boot();
-		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
-		progress.SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.PASSED));
-		progress.SetLevelProgressInfo(new LevelResultInfo(3, GameConstants.LevelProgressState.CTP));
-		LevelT2.Settings(3, GameplayMode.MOVES, 5, 100);
 		MVCSContext level = LevelT2.Start(3);
 		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
-		Assert.False(LevelT2.Get<IGPGoalChecker>(level).check());
-
-		// A colour trip of 300 points reaches the third star: the goal is reached at the end of the move.
-		LevelT2.Side(level, 0, GameColors.BLUE, 1, GameColors.BLUE, 2, GameColors.BLUE, 3);
-		LevelT2.Move(level);
+		LevelT2.Play(level, tripFrom: 0);
 		Assert.Equal(GameEventsFlags.GP_GOAL_ACHIEVED, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
-		Assert.Equal(3, LevelT2.Get<IStarsState>(level).GetNumberOfAchivedStars());
+		Assert.True(LevelT2.Get<IGPGoalChecker>(level).check());
+		int stars = LevelT2.Get<IStarsState>(level).GetNumberOfAchivedStars();
+		Assert.Equal(1, stars);
 
-		// The win word's clip ends, then the fireworks; the board's exit clip ends and the passed panel comes.
+		// The win word's clip ends, then the fireworks; the board's exit clip ends and the passed panel comes, its stars hidden.
 		Assert.NotNull(Object.FindObjectOfType<SingleTrippyWordView>());
-		PlayerLoop.RunFor(10);
+		for (int frame = 0; frame < 1000 && GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL") == null; frame++) PlayerLoop.Step();
+		LevelPassedPanelView passed = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>();
 		Assert.Null(Object.FindObjectOfType<SingleTrippyWordView>());
-		// 3 stars on a level played for the first time pay 300 coins.
-		Assert.Equal(coins + 300, GameWorld.Get<ICoinsModel>().GetBalance());
-		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL");
-		LevelPassedPanelView passed = panel.GetComponent<LevelPassedPanelView>();
-		Assert.Equal("300", passed.scoreText.text);
-		Assert.True(passed.numeLeft.gameObject.activeSelf && passed.numeCenter.gameObject.activeSelf && passed.numeRight.gameObject.activeSelf);
 		Assert.DoesNotContain(passed.starsAnimatorManager.stars, star => star.activeSelf);
-		// Once in (its enter clip's end), its three stars land one by one and the coins count up to the stars' coins; the next button pops in.
-		PlayerLoop.RunFor(4);
-		Assert.True(passed.starsAnimatorManager.stars[2].activeSelf);
-		Assert.Equal("300", passed.coinsText.text);
+		int score = LevelT2.Get<IScoreCounter>(level).getCurrentScore();
+		Assert.Equal(score.ToString(), passed.scoreText.text);
+		// Once in (its enter clip's end), its star lands and the coins count up to the star's coins; the next button pops in.
+		PlayerLoop.RunFor(6);
+		Assert.True(passed.starsAnimatorManager.stars[0].activeSelf);
+		Assert.False(passed.starsAnimatorManager.stars[1].activeSelf);
+		int earned = GameWorld.Get<ICoinsModel>().GetBalance() - coins;
+		Assert.True(earned > 0);
+		Assert.Equal(earned.ToString(), passed.coinsText.text);
 		Assert.Equal(1f, passed.OnlyNexButtonPH.localScale.x);
 
 		// Next: back on the map, the pin goes on to level 4 and its pre-play panel comes.
@@ -50,41 +44,41 @@ public class LevelEndTests
 
 		// Saved on disk: the level passed with its stars and score, the next one to play.
 		GameWorld.Boot(keepData: true);
-		progress = GameWorld.Get<ITrippyLevelProgressModel>();
+		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
 		Assert.Equal(GameConstants.LevelProgressState.PASSED, progress.GetLevelProgressInfo(3).LevelState);
-		Assert.Equal(3, progress.GetLevelProgressInfo(3).AchievedStars);
-		Assert.Equal(300, progress.GetLevelProgressInfo(3).ReachedScore);
+		Assert.Equal(stars, progress.GetLevelProgressInfo(3).AchievedStars);
+		Assert.Equal(score, progress.GetLevelProgressInfo(3).ReachedScore);
 		Assert.Equal(GameConstants.LevelProgressState.CURRENT_TO_PLAY, progress.GetLevelProgressInfo(4).LevelState);
 	}
 
+	static void Tap(Component control) => control.GetComponentInChildren<UnityEngine.UI.Button>().OnPointerClick(null);
+
 	[Fact]
-	public void LastMoveWithoutTheTargetShowsMovesRunOutWhoseGiveUpFailsTheLevelThenRetryAndExitLeaveTheFailedPanel()
+	public void MovesRunOutShowsItsPanelWhoseGiveUpFailsTheLevelThenRetryAndExitLeaveTheFailedPanel()
 	{
+		// A level of one move (the scene's levels have 20, which a drag player trips past or fills the board with: its data set here).
 		GameWorld.Boot();
 		LevelT2.Settings(14, GameplayMode.MOVES, 1, 1000);
 		MVCSContext level = LevelT2.Start(14);
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").AddListener(name => panels.Add(name));
-		LevelT2.Put(level, 1, 0, GameColors.RED, 1);
-		LevelT2.Move(level);
+		LevelT2.Play(level, tripFrom: 0);
+		Assert.Equal(GameEventsFlags.MOVES_RUN_OUT, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
 		Assert.Equal(0, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 		Assert.False(LevelT2.Get<IGPGoalChecker>(level).check());
 		Assert.Equal(new[] { "MOVES_RUN_OUT_PANEL_V3" }, panels);
-		Assert.NotNull(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/MOVES_RUN_OUT_PANEL_V3").GetComponent<MovesRunOutPanelView>());
+		Assert.Equal(1, PanelStackControllerView.NumOfPanelInScene);
 
 		// The give-up button: the level fails and the panel leaves for the failed panel.
-		GameObject movesRunOut = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/MOVES_RUN_OUT_PANEL_V3");
-		movesRunOut.GetComponentInChildren<GiveUpButtonView>().onTap();
-		movesRunOut.GetComponent<MovesRunOutPanelView>().exitFromSceneCozGiveUp();
+		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/MOVES_RUN_OUT_PANEL_V3").GetComponentInChildren<GiveUpButtonView>());
 		PlayerLoop.Run(30);
 		LevelFailedPanelView failed = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponent<LevelFailedPanelView>();
-		Assert.Equal("0", failed.levelScore.text);
+		Assert.Equal(LevelT2.Get<IScoreCounter>(level).getCurrentScore().ToString(), failed.levelScore.text);
 		Assert.Equal(1, PanelStackControllerView.NumOfPanelInScene);
 		Assert.NotEqual(GameConstants.LevelProgressState.PASSED, GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(14).LevelState);
 
-		// Retry (the button also sends the panel up): the level starts again with its moves and no panel left.
-		failed.GetComponentInChildren<LevelFailedPanelRetryButtonView>().onTap();
-		failed.exitGoingUp();
+		// Retry: the level starts again with its moves and no panel left.
+		Tap(failed.GetComponentInChildren<LevelFailedPanelRetryButtonView>());
 		PlayerLoop.RunFor(5);
 		level = GameWorld.Context("LevelBootRootGO");
 		Assert.Equal(1, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
@@ -96,27 +90,22 @@ public class LevelEndTests
 		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/SURE_WANNA_EXIT_GP_PANEL_NOCU").GetComponent<SureWannaExitGPPanelView>().onTapOK();
 		PlayerLoop.Run(30);
 		Assert.Equal(GameEventsFlags.PLAYER_SURREND, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
-		failed = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponent<LevelFailedPanelView>();
-		failed.GetComponentInChildren<LevelFailedPanelExitButtonView>().onTap();
-		failed.exitGoingDown();
+		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponentInChildren<LevelFailedPanelExitButtonView>());
 		PlayerLoop.RunFor(5);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 	}
 
 	[Fact]
-	public void FullBoardAndTimeRunOutShowTheirPanelsAndTheBoardFullBuyButtonGoesOn()
+	public void ABoardFilledByDragsShowsItsPanelWhoseBuyButtonGoesOnAndATimeLevelsEndShowsTheTimePanel()
 	{
 		GameWorld.Boot();
-		LevelT2.Settings(17, GameplayMode.MOVES, 10, 1000);
 		MVCSContext level = LevelT2.Start(17);
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").AddListener(name => panels.Add(name));
-		// Nine numes and no trip: the board is full, it falls away and its panel comes.
-		LevelT2.Side(level, 0, GameColors.RED, 1, GameColors.BLUE, 2, GameColors.RED, 3);
-		LevelT2.Side(level, 1, GameColors.BLUE, 1, GameColors.RED, 2, GameColors.BLUE, 3);
-		LevelT2.Side(level, 2, GameColors.RED, 1, GameColors.BLUE, 2, GameColors.RED, 3);
-		LevelT2.Move(level);
+		// Numbers dropped where they trip nothing: the board is full, it falls away and its panel comes.
+		LevelT2.Play(level, tripFrom: 10);
 		Assert.Equal(GameEventsFlags.BOARD_IS_FULL, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
+		Assert.True(LevelT2.Get<IMatrixBoxes>(level).isMatrixFull());
 		Assert.Equal(new[] { "BOARD_FULL_PANEL_V2" }, panels);
 		// Its buy button (diamonds in hand) buys the clear board with extra moves.
 		GameObject boardFull = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/BOARD_FULL_PANEL_V2");
@@ -127,7 +116,7 @@ public class LevelEndTests
 		Assert.Equal(moves + 15, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
 
-		// A time level: the clock starts when the start info panel leaves, and its end shows the time panel.
+		// A time level (the scene holds none: its data set here): the clock starts when the start info panel leaves, and its end shows the time panel.
 		GameWorld.Boot();
 		LevelT2.Settings(18, GameplayMode.TIME, 3, 1000);
 		level = LevelT2.Start(18);

@@ -121,12 +121,26 @@ internal static class LevelT2
 		return settings;
 	}
 
-	// The map's choice of a level: the level is built and its intro runs (start info panel in, out on its timeout)
-	// until the first turn has started.
+	// The level played as its user plays it: the pin on the map (the main screen's play first; a locked level is made
+	// the one to play, as a saved game would have it), the pre-play panel's Play, then the intro runs (start info panel
+	// in, out on its timeout) until the first turn has started.
 	public static MVCSContext Start(int level)
 	{
-		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(level);
-		for (int frame = 0; frame < 60 && GameObject.Find("LevelBootRootGO(Clone)") == null; frame++) PlayerLoop.Step();
+		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
+		if (level > 1 && progress.GetLevelProgressInfo(level).LevelState == GameConstants.LevelProgressState.BLOCKED)
+		{
+			progress.SetLevelProgressInfo(new LevelResultInfo(level - 1, GameConstants.LevelProgressState.PASSED));
+			progress.SetLevelProgressInfo(new LevelResultInfo(level, GameConstants.LevelProgressState.CTP));
+		}
+		if (GameWorld.Get<IGameFlowModel>().CurrentScene != SceneType.SERPE)
+		{
+			GameWorld.TapPlay();
+			PlayerLoop.RunFor(2f);
+		}
+		GameObject.Find("Pallino" + level).GetComponent<PallinoButtonView>().onTap();
+		PlayerLoop.Run(2);
+		GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
+		for (int frame = 0; frame < 60 && GameWorld.Get<IGameFlowModel>().CurrentScene != SceneType.S3_LEVEL_SCENE; frame++) PlayerLoop.Step();
 		MVCSContext context = GameWorld.Context("LevelBootRootGO");
 		bool started = false;
 		Get<LevelStartedDDDSignal>(context).AddOnce(() => started = true);
@@ -134,10 +148,61 @@ internal static class LevelT2
 		return context;
 	}
 
-
 	public static T Get<T>(MVCSContext level)
 	{
 		return level.injectionBinder.GetInstance<T>();
+	}
+
+	// The gate's number (or magic tool) dragged by the finger onto a box (1-9), and the move played out.
+	public static void Drop(int box, int frames = 60)
+	{
+		GameObject gateGO = GameObject.FindWithTag("Gate");
+		Vector2 gate = ((Component)gateGO.GetComponentInChildren<FullNumeView>() ?? gateGO.GetComponentInChildren<CommonMTBehavior>()).transform.position;
+		EasyTouch.Drag(gate, GameObject.Find("Box" + box).transform.position);
+		PlayerLoop.Run(frames);
+	}
+
+	// Where the gate's element goes, read off the board as the player sees it (side s holds boxes 3s+1..3s+3). A number
+	// to trip: the free box of the side where it joins most numbers of its colour or its number (two make a trip); else
+	// one where it trips nothing, among numbers it matches least. A magic tool: the side whose numbers match least.
+	public static int Aim(MVCSContext level, bool trip)
+	{
+		IGateModel gate = Get<IGateModel>(level);
+		NumeModel nume = gate.getNume();
+		IMatrixNumes numes = Get<IMatrixNumes>(level);
+		IMatrixBoxes boxes = Get<IMatrixBoxes>(level);
+		int best = 0, bestRank = int.MinValue;
+		for (int side = 0; side < 3; side++)
+		{
+			int free = -1, taken = -1, filled = 0;
+			bool colour = true, number = true;
+			for (int box = 0; box < 3; box++)
+			{
+				if (boxes.isBoxEmpty(side, box)) { if (free < 0) free = box; continue; }
+				NumeModel there = numes.getNume(side, box);
+				taken = box;
+				filled++;
+				if (nume == null) nume = there;
+				colour &= there.Color == nume.Color;
+				number &= there.Number == nume.Number;
+			}
+			int kin = colour || number ? filled : -filled;
+			int rank, at;
+			if (!gate.isThereNume()) (rank, at) = (-kin * 10 + filled, taken);
+			else (rank, at) = (trip ? kin : kin == 2 ? -10 : filled - kin, free);
+			if (at >= 0 && rank > bestRank) (bestRank, best) = (rank, side * 3 + at + 1);
+			if (!gate.isThereNume()) nume = null;
+		}
+		return best;
+	}
+
+	// Moves played by drags until the level ends (or the moves given are made), each where Aim puts it: out for trips
+	// once the board holds tripFrom numbers (0: always, to win; 10: never, to fill the board).
+	public static void Play(MVCSContext level, int tripFrom, int moves = 30)
+	{
+		ICurrentLevelInfoModel info = Get<ICurrentLevelInfoModel>(level);
+		for (int move = 0; move < moves && info.CurrentGameEvent == GameEventsFlags.NO_EVENT_HAPPENED; move++)
+			Drop(Aim(level, Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix() >= tripFrom));
 	}
 
 	// Numbers boxed in a side as NumeWannaBeBoxedCommand boxes them: box filled, number in the box.
