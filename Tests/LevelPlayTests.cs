@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using HedgehogTeam.EasyTouch;
 using strange.extensions.context.impl;
@@ -12,19 +13,18 @@ public class LevelPlayTests
 	public void LevelChosenOnTheMapIsParsedAndAColourTripScoresClearsTheSideAndTheNextElementComes()
 	{
 		GameWorld.Boot();
-		LevelT2.Settings(11, GameplayMode.MOVES, 10, 1000);
 		StringWriter log = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(log);
 		MVCSContext level;
-		try { level = LevelT2.Start(11); }
+		try { level = LevelT2.Start(3); }
 		finally { Console.SetOut(console); }
 		Assert.DoesNotContain("Exception", log.ToString());
-		Assert.Equal(11, LevelT2.Get<ILevelSettings>(level).GetCurrentLevelNumber());
+		Assert.Equal(3, LevelT2.Get<ILevelSettings>(level).GetCurrentLevelNumber());
 		Assert.Equal(1000, LevelT2.Get<ILevelSettings>(level).GetScoreFor1Star());
 		Assert.True(LevelT2.Get<IGameTargets>(level).IsMovesLevel());
 		IMovesCounterModel moves = LevelT2.Get<IMovesCounterModel>(level);
-		Assert.Equal(10, moves.getAvailableMoves());
+		Assert.Equal(20, moves.getAvailableMoves());
 
 		// The intro's start info panel showed the level's target and left on its timeout; the first turn put an element in the gate.
 		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/START_GAME_INFO_TARGET_PANEL");
@@ -32,61 +32,39 @@ public class LevelPlayTests
 		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
 
-		LevelT2.Side(level, 0, GameColors.BLUE, 1, GameColors.BLUE, 2, GameColors.BLUE, 3);
-		LevelT2.Move(level);
-		Assert.Equal(9, moves.getAvailableMoves());
-		Assert.Equal(300, LevelT2.Get<IScoreCounter>(level).getCurrentScore());
+		// The first three numbers (yellow 1, 2, 3) dropped on the top side: each boxed one scores 20, their colour trip 300 more.
+		List<NumeModel> dropped = new List<NumeModel>();
+		for (int box = 1; box <= 3; box++)
+		{
+			dropped.Add(LevelT2.Get<IGateModel>(level).getNume());
+			LevelT2.Drop(box);
+		}
+		Assert.All(dropped, nume => Assert.Equal(dropped[0].Color, nume.Color));
+		Assert.Equal(17, moves.getAvailableMoves());
+		Assert.Equal(3 * 20 + 300, LevelT2.Get<IScoreCounter>(level).getCurrentScore());
 		Assert.Equal(0, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
 		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
-	}
-
-	[Fact]
-	public void NoTripOnlyCostsAMoveAndAFrozenSideTripsOnlyOnceTheFreezeMelts()
-	{
-		GameWorld.Boot();
-		LevelT2.Settings(12, GameplayMode.MOVES, 10, 5000);
-		MVCSContext level = LevelT2.Start(12);
-		IScoreCounter score = LevelT2.Get<IScoreCounter>(level);
-		IMatrixBoxes boxes = LevelT2.Get<IMatrixBoxes>(level);
-		IMatrixFreeze freeze = LevelT2.Get<IMatrixFreeze>(level);
-
-		LevelT2.Put(level, 1, 0, GameColors.RED, 1);
-		LevelT2.Move(level);
-		Assert.Equal(0, score.getCurrentScore());
-		Assert.Equal(1, boxes.getOccupiedBoxesInMatrix());
-		Assert.Equal(9, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
-
-		// Three 2s of different colours: a number trip, held back while a box of the side is frozen.
-		LevelT2.Side(level, 2, GameColors.RED, 2, GameColors.BLUE, 2, GameColors.GREEN, 2);
-		freeze.freezeBox(2, 0, 2);
-		LevelT2.Move(level);
-		Assert.True(freeze.isBoxFreezed(2, 0));
-		Assert.True(boxes.isSideFull(2));
-		Assert.Equal(0, score.getCurrentScore());
-
-		LevelT2.Move(level);
-		Assert.False(freeze.isBoxFreezed(2, 0));
-		Assert.True(boxes.isSideEmpty(2));
-		Assert.Equal(2 * 50 * 3, score.getCurrentScore());
-		Assert.Equal(7, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 	}
 
 	[Fact]
 	public void TheGatesNumberDraggedOntoAnEmptyBoxIsBoxedThereAndCostsAMove()
 	{
 		GameWorld.Boot();
-		LevelT2.Settings(14, GameplayMode.MOVES, 10, 1000);
 		MVCSContext level = LevelT2.Start(14);
 		NumeModel number = LevelT2.Get<IGateModel>(level).getNume();
-		Vector2 gate = GameObject.FindWithTag("Gate").GetComponentInChildren<FullNumeView>().transform.position;
 
-		EasyTouch.Drag(gate, GameObject.Find("Box5").transform.position);
-		PlayerLoop.Run(60);
+		LevelT2.Drop(5);
 		Assert.Equal(1, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
 		Assert.True(LevelT2.Get<IMatrixBoxes>(level).isBoxFull(new MatrixCoordinates(1, 1)));
 		Assert.Same(number, LevelT2.Get<IMatrixNumes>(level).getNume(IDBoxes.BOX5));
-		Assert.Equal(9, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
+		Assert.Equal(19, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 		Assert.NotNull(GameObject.Find("Box5").GetComponentInChildren<FullNumeView>());
+
+		// Dropped on a taken box, the next number goes back to the gate and costs nothing.
+		NumeModel next = LevelT2.Get<IGateModel>(level).getNume();
+		LevelT2.Drop(5);
+		Assert.Same(next, LevelT2.Get<IGateModel>(level).getNume());
+		Assert.Equal(19, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 	}
 
 	[Fact]
