@@ -71,6 +71,18 @@ public static class AnimatorClips
 		return new RuntimeAnimatorController().Starts("Use", Clip((0.5f, "DestroyMe")));
 	}
 
+	// A level's character (the bosses and the kindly ones, by their general animator views): its entry tells the walls
+	// when it starts and ends, a boss's fury after a hit and its death tell theirs.
+	public static RuntimeAnimatorController Character()
+	{
+		RuntimeAnimatorController controller = new RuntimeAnimatorController();
+		foreach (string entry in new[] { "EntryType1", "EntryType2", "EntryType3", "FoxyEntry" })
+			controller.Starts(entry, Clip((0f, "tellTheWorldAnimA18Started"), (1f, "tellTheWorldAnimA18Ended")));
+		foreach (string fury in new[] { "PostTakeAttackType1", "PostTakeAttackType2", "PostTakeAttackType3" })
+			controller.Starts(fury, Clip((0f, "tellTheWorldAnimA15Started"), (1f, "tellTheWorldAnimA15Ended")));
+		return controller.Starts("StartDefeated", Clip((0f, "tellTheWorldAnimA19Started"), (1f, "tellTheWorldAnimA19Ended")));
+	}
+
 	static AnimationClip Clip(params (float time, string method)[] events)
 	{
 		AnimationClip clip = new AnimationClip();

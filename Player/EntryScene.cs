@@ -126,7 +126,7 @@ public static class EntryScene
 	// The data of the map's levels, on the objects the settings parser looks up by name: each a moves level with a plain
 	// number of moves and ascending star scores, the nine magic tools its setter names as the default set; generator,
 	// numbers and goal (the score) are the parser's defaults. A selfie's boss is the character and the target of its
-	// level; the levels of the tutorials the code names (16, 26) are tutorial levels.
+	// level, with a power the game has rules for (the parser's default powers have none); the levels of the tutorials the code names (16, 26) are tutorial levels.
 	static void LevelsSettings()
 	{
 		GameObject levels = new GameObject("LevelsSettingsGO");
@@ -151,6 +151,8 @@ public static class EntryScene
 					facultative.CharacterInScene = boss;
 					goal.GOAL_DefeatBoss = true;
 					goal.BossEnergy = 1000;
+					goal.OVR_BossPowers = true;
+					goal.BossPowers = new[] { IDMagicTools.FREEZE_ONE_NUME };
 				}
 		}
 	}
@@ -960,6 +962,7 @@ public static class EntryScene
 				if (evil) go.tag = "EvilBoss";
 				BossCommonView common = go.AddComponent<BossCommonView>();
 				common.mainAnimator = go.AddComponent<Animator>();
+				common.mainAnimator.runtimeAnimatorController = AnimatorClips.Character();
 				common.hatAnimator = Child(go, "Hat").AddComponent<Animator>();
 				Child(go, "AnimationsAllowed").AddComponent<AnimationsAllowedEditorSetter>().isBuono = !evil;
 				go.AddComponent(view);

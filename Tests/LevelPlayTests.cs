@@ -99,8 +99,9 @@ internal static class LevelT2
 		return settings;
 	}
 
-	// The level played as its user plays it: the pin on the map (the main screen's play first; a locked level is made
-	// the one to play, as a saved game would have it), the pre-play panel's Play, then the intro runs (start info panel
+	// The level played as its user plays it: the pin on the map (the main screen's play first, which on a first launch
+	// plays level 1 itself; a locked level is made the one to play, as a saved game would have it), the pre-play
+	// panel's Play, then the intro runs (start info panel
 	// in, out on its timeout) until the first turn has started.
 	public static MVCSContext Start(int level)
 	{
@@ -110,15 +111,22 @@ internal static class LevelT2
 			progress.SetLevelProgressInfo(new LevelResultInfo(level - 1, GameConstants.LevelProgressState.PASSED));
 			progress.SetLevelProgressInfo(new LevelResultInfo(level, GameConstants.LevelProgressState.CTP));
 		}
-		if (GameWorld.Get<IGameFlowModel>().CurrentScene != SceneType.SERPE)
+		IGameFlowModel flow = GameWorld.Get<IGameFlowModel>();
+		// A first launch plays level 1 straight from the main screen's play.
+		if (flow.CurrentScene != SceneType.SERPE)
 		{
 			GameWorld.TapPlay();
-			PlayerLoop.RunFor(2f);
+			for (int frame = 0; frame < 300 && flow.CurrentScene != SceneType.SERPE && flow.CurrentScene != SceneType.S3_LEVEL_SCENE; frame++) PlayerLoop.Step();
 		}
-		GameObject.Find("Pallino" + level).GetComponent<PallinoButtonView>().onTap();
-		PlayerLoop.Run(2);
-		GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
-		for (int frame = 0; frame < 60 && GameWorld.Get<IGameFlowModel>().CurrentScene != SceneType.S3_LEVEL_SCENE; frame++) PlayerLoop.Step();
+		if (flow.CurrentScene == SceneType.SERPE)
+		{
+			PlayerLoop.RunFor(1f);
+			GameObject.Find("Pallino" + level).GetComponent<PallinoButtonView>().onTap();
+			PlayerLoop.Run(2);
+			GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
+			for (int frame = 0; frame < 60 && flow.CurrentScene != SceneType.S3_LEVEL_SCENE; frame++) PlayerLoop.Step();
+		}
+		for (int frame = 0; frame < 60 && GameObject.Find("LevelBootRootGO(Clone)") == null; frame++) PlayerLoop.Step();
 		MVCSContext context = GameWorld.Context("LevelBootRootGO");
 		bool started = false;
 		Get<LevelStartedDDDSignal>(context).AddOnce(() => started = true);
@@ -180,7 +188,11 @@ internal static class LevelT2
 	{
 		ICurrentLevelInfoModel info = Get<ICurrentLevelInfoModel>(level);
 		for (int move = 0; move < moves && info.CurrentGameEvent == GameEventsFlags.NO_EVENT_HAPPENED; move++)
+		{
+			// A boss's turn plays out first.
+			for (int frame = 0; frame < 1000 && (Get<IGateModel>(level).isGateEmpty() || Get<ICurrentTurnInfoModel>(level).CurrentPlayer != IDTurner.PLAYER); frame++) PlayerLoop.Step();
 			Drop(Aim(level, Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix() >= tripFrom));
+		}
 	}
 
 	// Numbers boxed in a side as NumeWannaBeBoxedCommand boxes them: box filled, number in the box.
