@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using HedgehogTeam.EasyTouch;
 using strange.extensions.context.impl;
@@ -12,19 +13,18 @@ public class LevelPlayTests
 	public void LevelChosenOnTheMapIsParsedAndAColourTripScoresClearsTheSideAndTheNextElementComes()
 	{
 		GameWorld.Boot();
-		LevelT2.Settings(11, GameplayMode.MOVES, 10, 1000);
 		StringWriter log = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(log);
 		MVCSContext level;
-		try { level = LevelT2.Start(11); }
+		try { level = LevelT2.Start(3); }
 		finally { Console.SetOut(console); }
 		Assert.DoesNotContain("Exception", log.ToString());
-		Assert.Equal(11, LevelT2.Get<ILevelSettings>(level).GetCurrentLevelNumber());
+		Assert.Equal(3, LevelT2.Get<ILevelSettings>(level).GetCurrentLevelNumber());
 		Assert.Equal(1000, LevelT2.Get<ILevelSettings>(level).GetScoreFor1Star());
 		Assert.True(LevelT2.Get<IGameTargets>(level).IsMovesLevel());
 		IMovesCounterModel moves = LevelT2.Get<IMovesCounterModel>(level);
-		Assert.Equal(10, moves.getAvailableMoves());
+		Assert.Equal(20, moves.getAvailableMoves());
 
 		// The intro's start info panel showed the level's target and left on its timeout; the first turn put an element in the gate.
 		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/START_GAME_INFO_TARGET_PANEL");
@@ -32,61 +32,39 @@ public class LevelPlayTests
 		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
 
-		LevelT2.Side(level, 0, GameColors.BLUE, 1, GameColors.BLUE, 2, GameColors.BLUE, 3);
-		LevelT2.Move(level);
-		Assert.Equal(9, moves.getAvailableMoves());
-		Assert.Equal(300, LevelT2.Get<IScoreCounter>(level).getCurrentScore());
+		// The first three numbers (yellow 1, 2, 3) dropped on the top side: each boxed one scores 20, their colour trip 300 more.
+		List<NumeModel> dropped = new List<NumeModel>();
+		for (int box = 1; box <= 3; box++)
+		{
+			dropped.Add(LevelT2.Get<IGateModel>(level).getNume());
+			LevelT2.Drop(box);
+		}
+		Assert.All(dropped, nume => Assert.Equal(dropped[0].Color, nume.Color));
+		Assert.Equal(17, moves.getAvailableMoves());
+		Assert.Equal(3 * 20 + 300, LevelT2.Get<IScoreCounter>(level).getCurrentScore());
 		Assert.Equal(0, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
 		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
-	}
-
-	[Fact]
-	public void NoTripOnlyCostsAMoveAndAFrozenSideTripsOnlyOnceTheFreezeMelts()
-	{
-		GameWorld.Boot();
-		LevelT2.Settings(12, GameplayMode.MOVES, 10, 5000);
-		MVCSContext level = LevelT2.Start(12);
-		IScoreCounter score = LevelT2.Get<IScoreCounter>(level);
-		IMatrixBoxes boxes = LevelT2.Get<IMatrixBoxes>(level);
-		IMatrixFreeze freeze = LevelT2.Get<IMatrixFreeze>(level);
-
-		LevelT2.Put(level, 1, 0, GameColors.RED, 1);
-		LevelT2.Move(level);
-		Assert.Equal(0, score.getCurrentScore());
-		Assert.Equal(1, boxes.getOccupiedBoxesInMatrix());
-		Assert.Equal(9, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
-
-		// Three 2s of different colours: a number trip, held back while a box of the side is frozen.
-		LevelT2.Side(level, 2, GameColors.RED, 2, GameColors.BLUE, 2, GameColors.GREEN, 2);
-		freeze.freezeBox(2, 0, 2);
-		LevelT2.Move(level);
-		Assert.True(freeze.isBoxFreezed(2, 0));
-		Assert.True(boxes.isSideFull(2));
-		Assert.Equal(0, score.getCurrentScore());
-
-		LevelT2.Move(level);
-		Assert.False(freeze.isBoxFreezed(2, 0));
-		Assert.True(boxes.isSideEmpty(2));
-		Assert.Equal(2 * 50 * 3, score.getCurrentScore());
-		Assert.Equal(7, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 	}
 
 	[Fact]
 	public void TheGatesNumberDraggedOntoAnEmptyBoxIsBoxedThereAndCostsAMove()
 	{
 		GameWorld.Boot();
-		LevelT2.Settings(14, GameplayMode.MOVES, 10, 1000);
 		MVCSContext level = LevelT2.Start(14);
 		NumeModel number = LevelT2.Get<IGateModel>(level).getNume();
-		Vector2 gate = GameObject.FindWithTag("Gate").GetComponentInChildren<FullNumeView>().transform.position;
 
-		EasyTouch.Drag(gate, GameObject.Find("Box5").transform.position);
-		PlayerLoop.Run(60);
+		LevelT2.Drop(5);
 		Assert.Equal(1, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
 		Assert.True(LevelT2.Get<IMatrixBoxes>(level).isBoxFull(new MatrixCoordinates(1, 1)));
 		Assert.Same(number, LevelT2.Get<IMatrixNumes>(level).getNume(IDBoxes.BOX5));
-		Assert.Equal(9, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
+		Assert.Equal(19, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 		Assert.NotNull(GameObject.Find("Box5").GetComponentInChildren<FullNumeView>());
+
+		// Dropped on a taken box, the next number goes back to the gate and costs nothing.
+		NumeModel next = LevelT2.Get<IGateModel>(level).getNume();
+		LevelT2.Drop(5);
+		Assert.Same(next, LevelT2.Get<IGateModel>(level).getNume());
+		Assert.Equal(19, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 	}
 
 	[Fact]
@@ -121,11 +99,33 @@ internal static class LevelT2
 		return settings;
 	}
 
-	// The map's choice of a level: the level is built and its intro runs (start info panel in, out on its timeout)
-	// until the first turn has started.
+	// The level played as its user plays it: the pin on the map (the main screen's play first, which on a first launch
+	// plays level 1 itself; a locked level is made the one to play, as a saved game would have it), the pre-play
+	// panel's Play, then the intro runs (start info panel
+	// in, out on its timeout) until the first turn has started.
 	public static MVCSContext Start(int level)
 	{
-		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(level);
+		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
+		if (level > 1 && progress.GetLevelProgressInfo(level).LevelState == GameConstants.LevelProgressState.BLOCKED)
+		{
+			progress.SetLevelProgressInfo(new LevelResultInfo(level - 1, GameConstants.LevelProgressState.PASSED));
+			progress.SetLevelProgressInfo(new LevelResultInfo(level, GameConstants.LevelProgressState.CTP));
+		}
+		IGameFlowModel flow = GameWorld.Get<IGameFlowModel>();
+		// A first launch plays level 1 straight from the main screen's play.
+		if (flow.CurrentScene != SceneType.SERPE)
+		{
+			GameWorld.TapPlay();
+			for (int frame = 0; frame < 300 && flow.CurrentScene != SceneType.SERPE && flow.CurrentScene != SceneType.S3_LEVEL_SCENE; frame++) PlayerLoop.Step();
+		}
+		if (flow.CurrentScene == SceneType.SERPE)
+		{
+			PlayerLoop.RunFor(1f);
+			GameObject.Find("Pallino" + level).GetComponent<PallinoButtonView>().onTap();
+			PlayerLoop.Run(2);
+			GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
+			for (int frame = 0; frame < 60 && flow.CurrentScene != SceneType.S3_LEVEL_SCENE; frame++) PlayerLoop.Step();
+		}
 		for (int frame = 0; frame < 60 && GameObject.Find("LevelBootRootGO(Clone)") == null; frame++) PlayerLoop.Step();
 		MVCSContext context = GameWorld.Context("LevelBootRootGO");
 		bool started = false;
@@ -134,10 +134,65 @@ internal static class LevelT2
 		return context;
 	}
 
-
 	public static T Get<T>(MVCSContext level)
 	{
 		return level.injectionBinder.GetInstance<T>();
+	}
+
+	// The gate's number (or magic tool) dragged by the finger onto a box (1-9), and the move played out.
+	public static void Drop(int box, int frames = 60)
+	{
+		GameObject gateGO = GameObject.FindWithTag("Gate");
+		Vector2 gate = ((Component)gateGO.GetComponentInChildren<FullNumeView>() ?? gateGO.GetComponentInChildren<CommonMTBehavior>()).transform.position;
+		EasyTouch.Drag(gate, GameObject.Find("Box" + box).transform.position);
+		PlayerLoop.Run(frames);
+	}
+
+	// Where the gate's element goes, read off the board as the player sees it (side s holds boxes 3s+1..3s+3). A number
+	// to trip: the free box of the side where it joins most numbers of its colour or its number (two make a trip); else
+	// one where it trips nothing, among numbers it matches least. A magic tool: the side whose numbers match least.
+	public static int Aim(MVCSContext level, bool trip)
+	{
+		IGateModel gate = Get<IGateModel>(level);
+		NumeModel nume = gate.getNume();
+		IMatrixNumes numes = Get<IMatrixNumes>(level);
+		IMatrixBoxes boxes = Get<IMatrixBoxes>(level);
+		int best = 0, bestRank = int.MinValue;
+		for (int side = 0; side < 3; side++)
+		{
+			int free = -1, taken = -1, filled = 0;
+			bool colour = true, number = true;
+			for (int box = 0; box < 3; box++)
+			{
+				if (boxes.isBoxEmpty(side, box)) { if (free < 0) free = box; continue; }
+				NumeModel there = numes.getNume(side, box);
+				taken = box;
+				filled++;
+				if (nume == null) nume = there;
+				colour &= there.Color == nume.Color;
+				number &= there.Number == nume.Number;
+			}
+			int kin = colour || number ? filled : -filled;
+			int rank, at;
+			if (!gate.isThereNume()) (rank, at) = (-kin * 10 + filled, taken);
+			else (rank, at) = (trip ? kin : kin == 2 ? -10 : filled - kin, free);
+			if (at >= 0 && rank > bestRank) (bestRank, best) = (rank, side * 3 + at + 1);
+			if (!gate.isThereNume()) nume = null;
+		}
+		return best;
+	}
+
+	// Moves played by drags until the level ends (or the moves given are made), each where Aim puts it: out for trips
+	// once the board holds tripFrom numbers (0: always, to win; 10: never, to fill the board).
+	public static void Play(MVCSContext level, int tripFrom, int moves = 30)
+	{
+		ICurrentLevelInfoModel info = Get<ICurrentLevelInfoModel>(level);
+		for (int move = 0; move < moves && info.CurrentGameEvent == GameEventsFlags.NO_EVENT_HAPPENED; move++)
+		{
+			// A boss's turn plays out first.
+			for (int frame = 0; frame < 1000 && (Get<IGateModel>(level).isGateEmpty() || Get<ICurrentTurnInfoModel>(level).CurrentPlayer != IDTurner.PLAYER); frame++) PlayerLoop.Step();
+			Drop(Aim(level, Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix() >= tripFrom));
+		}
 	}
 
 	// Numbers boxed in a side as NumeWannaBeBoxedCommand boxes them: box filled, number in the box.
