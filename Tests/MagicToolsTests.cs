@@ -100,12 +100,85 @@ public class MagicToolsTests
 		Assert.Equal(available - 1, level.GetInstance<IMovesCounterModel>().getAvailableMoves());
 	}
 
+	[Fact]
+	public void FreezeOneNumberFromTheGateFreezesItsBoxForThreeMovesWhereTheShopBarsPaintbrushGoesBackCostingNothing()
+	{
+		IInjectionBinder level = StartLevel(24, new[] { IDMagicTools.FREEZE_ONE_NUME }, IDMagicTools.PAINTBRUSH);
+		IMatrixFreeze freeze = level.GetInstance<IMatrixFreeze>();
+		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
+		NumeModel frozen = Place("Box5");
+		GameColors color = frozen.Color;
+		int available = moves.getAvailableMoves(), owned = GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity();
+
+		// The gate's second element is the freeze: dragged onto Box5 it freezes the box for three moves, this one the first, and its clip throws it away.
+		CommonMTBehavior tool = DragGateTool("Box5");
+		Assert.True(freeze.isBoxFreezed(IDBoxes.BOX5));
+		Assert.Equal(available - 1, moves.getAvailableMoves());
+		Assert.False(tool.gameObject.activeSelf);
+
+		CommonMTBehavior brush = DragTool(IDMagicTools.PAINTBRUSH, "Box5");
+		Assert.Same(ShopPlace(IDMagicTools.PAINTBRUSH), brush.transform.parent);
+		Assert.Equal(color, frozen.Color);
+		Assert.Equal(owned, GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity());
+
+		// The freeze melts with the moves that follow: a number, then the gate's next freeze dragged onto Box9.
+		Place("Box1");
+		Assert.True(freeze.isBoxFreezed(IDBoxes.BOX5));
+		DragGateTool("Box9");
+		Assert.Equal(new[] { IDBoxes.BOX9 }, freeze.GetFreezedBoxes());
+	}
+
+	[Fact]
+	public void FreezeSideFromTheGateFreezesItsSideForTheMoveItIsUsedInAndThePaintbrushAndDiceRecolourAndRerollTheGatesNumber()
+	{
+		IInjectionBinder level = StartLevel(27, new[] { IDMagicTools.FREEZE_SIDE }, IDMagicTools.PAINTBRUSH, IDMagicTools.DICE);
+		IMatrixFreeze freeze = level.GetInstance<IMatrixFreeze>();
+		IGateModel gate = level.GetInstance<IGateModel>();
+		int owned = GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity();
+		Place("Box1");
+
+		System.Collections.Generic.List<(IDBoxes, int)> heard = new System.Collections.Generic.List<(IDBoxes, int)>();
+		level.GetInstance<BoxFreezedDCDSignal>().AddListener((box, left) => heard.Add((box, left)));
+		int available = level.GetInstance<IMovesCounterModel>().getAvailableMoves();
+
+		// Dragged onto Box2, the freeze freezes side 1 for the move it is used in: its boxes show no move left, and melt.
+		CommonMTBehavior tool = DragGateTool("Box2");
+		Assert.Equal(new[] { (IDBoxes.BOX1, 0), (IDBoxes.BOX2, 0), (IDBoxes.BOX3, 0) }, heard);
+		Assert.Empty(freeze.GetFreezedBoxes());
+		Assert.Equal(available - 1, level.GetInstance<IMovesCounterModel>().getAvailableMoves());
+		Assert.False(tool.gameObject.activeSelf);
+
+		// The paintbrush and dice of the shop bar dragged onto the gate's next number.
+		(GameColors color, int number) was = (gate.getNume().Color, gate.getNume().Number);
+		DragTool(IDMagicTools.PAINTBRUSH, GameObject.FindWithTag("Gate").transform.position);
+		Assert.NotEqual(was.color, gate.getNume().Color);
+		Assert.Equal(was.number, gate.getNume().Number);
+		was = (gate.getNume().Color, gate.getNume().Number);
+		DragTool(IDMagicTools.DICE, GameObject.FindWithTag("Gate").transform.position);
+		Assert.Equal(was.color, gate.getNume().Color);
+		Assert.NotEqual(was.number, gate.getNume().Number);
+		Assert.Equal(new[] { owned - 1, owned - 1 }, new[] { GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity(), GameWorld.Get<IDiceModel>().GetBoosterQuantity() });
+	}
+
 	// ---- helpers: the level as the map starts it, the player's drags ----
 
 	// A level of the map started with these tools in its shop bar (the scene's levels draw their bar's tools at random).
 	internal static IInjectionBinder StartLevel(int number, params IDMagicTools[] bar)
 	{
+		return StartLevel(number, null, bar);
+	}
+
+	// A level with these tools in its gate as well, the gate giving a tool as its second element and every second after.
+	static IInjectionBinder StartLevel(int number, IDMagicTools[] gate, params IDMagicTools[] bar)
+	{
 		GameWorld.Boot();
+		if (gate != null)
+		{
+			LevelSettingsMandatoryEditorSetter generator = GameWorld.LevelSettings(number).GetComponent<LevelSettingsMandatoryEditorSetter>();
+			generator.magicToolsInGP = gate;
+			generator.OverrideByMovesPars = true;
+			generator.metaInf_min = generator.metaInf_max = generator.metaSup_min = generator.metaSup_max = 2;
+		}
 		if (bar.Length > 0)
 		{
 			LevelSettingsFacultativeEditorSetter data = GameWorld.LevelSettings(number).GetComponent<LevelSettingsFacultativeEditorSetter>();
@@ -138,7 +211,22 @@ public class MagicToolsTests
 	// The tool waiting in the shop bar dragged onto the place of that name.
 	internal static CommonMTBehavior DragTool(IDMagicTools id, string onto)
 	{
-		CommonMTBehavior tool = ShopPlace(id).GetComponentInChildren<CommonMTBehavior>();
+		return DragTool(id, GameObject.Find(onto).transform.position);
+	}
+
+	static CommonMTBehavior DragTool(IDMagicTools id, Vector2 onto)
+	{
+		return DragTool(ShopPlace(id).GetComponentInChildren<CommonMTBehavior>(), onto);
+	}
+
+	// The tool waiting in the gate dragged onto the box of that name.
+	static CommonMTBehavior DragGateTool(string onto)
+	{
+		return DragTool(GameObject.FindWithTag("Gate").GetComponentInChildren<CommonMTBehavior>(), GameObject.Find(onto).transform.position);
+	}
+
+	static CommonMTBehavior DragTool(CommonMTBehavior tool, Vector2 onto)
+	{
 		Drag(tool.transform.position, onto);
 		return tool;
 	}
