@@ -160,6 +160,29 @@ public class MagicToolsTests
 		Assert.Equal(new[] { owned - 1, owned - 1 }, new[] { GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity(), GameWorld.Get<IDiceModel>().GetBoosterQuantity() });
 	}
 
+	[Fact]
+	public void TheGatesSwapperGoesBackFromAnEmptyBoxForNoMoveAndIsTakenFromTheGateWhenTheBoardNoLongerHasTwoNumbersForIt()
+	{
+		IInjectionBinder level = StartLevel(28, new[] { IDMagicTools.SWAPPER }, IDMagicTools.BALLOON);
+		IGateModel gate = level.GetInstance<IGateModel>();
+		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
+		Place("Box1");
+		Place("Box4");
+		Assert.Equal(IDMagicTools.SWAPPER, gate.getMt());
+		int available = moves.getAvailableMoves();
+
+		CommonMTBehavior swapper = DragGateTool("Box3");
+		Assert.Same(GameObject.FindWithTag("Gate"), swapper.transform.parent.parent.gameObject);
+		Assert.Equal(IDMagicTools.SWAPPER, gate.getMt());
+		Assert.Equal(available, moves.getAvailableMoves());
+
+		// The shop bar's balloon erases Box4: with one number left the swapper can't be used, and the gate gives a number.
+		DragTool(IDMagicTools.BALLOON, "Box4");
+		Assert.True(gate.isThereNume());
+		Assert.False(swapper.gameObject.activeSelf);
+		Assert.Equal(available, moves.getAvailableMoves());
+	}
+
 	// ---- helpers: the level as the map starts it, the player's drags ----
 
 	// A level of the map started with these tools in its shop bar (the scene's levels draw their bar's tools at random).
