@@ -47,12 +47,13 @@ public static class AnimatorClips
 			.Starts("ExitFromScene", Clip((0f, "disabilitaInsideButtonsNow"), (0.5f, "setAnimationStateToCompleted")));
 	}
 
-	// A side of the board (SideView): each kind of trip's clip ends the trip animation.
+	// A side of the board (SideView): each kind of trip's clip takes the side's numbers away midway and ends the trip
+	// animation.
 	public static RuntimeAnimatorController Side()
 	{
 		RuntimeAnimatorController controller = new RuntimeAnimatorController();
 		foreach (string trip in new[] { "ColorTris", "NumberTris", "ColorNumberTris" })
-			controller.Starts(trip, Clip((1f, "TripAnimEndedRightNow")));
+			controller.Starts(trip, Clip((0.5f, "destroyNumesInSideNow"), (1f, "TripAnimEndedRightNow")));
 		return controller;
 	}
 

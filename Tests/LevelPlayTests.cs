@@ -43,6 +43,7 @@ public class LevelPlayTests
 		Assert.Equal(17, moves.getAvailableMoves());
 		Assert.Equal(3 * 20 + 300, LevelT2.Get<IScoreCounter>(level).getCurrentScore());
 		Assert.Equal(0, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
+		Assert.Null(GameObject.Find("Side1").GetComponentInChildren<FullNumeView>());
 		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
 	}
 
