@@ -38,6 +38,12 @@ public static class AnimatorClips
 			.Starts("ResumeInScene", Clip((0f, "boardResumeAnimationStartedNow"), (1f, "boardResumeAnimationEndedNow")));
 	}
 
+	// The main screen's play button (PlayButtonView): the press is told once the release clip ends.
+	public static RuntimeAnimatorController PlayButton()
+	{
+		return new RuntimeAnimatorController().Starts("Normal", Clip((0.2f, "ButtonReleasedAnimationEnded")));
+	}
+
 	// The options panel on the map (UnicoOptionPanelView): its buttons work once it is in and stop as it goes out, and
 	// it takes the next open or close once its clip ends.
 	public static RuntimeAnimatorController OptionPanel()

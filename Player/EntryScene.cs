@@ -1150,7 +1150,9 @@ public static class EntryScene
 	static void MainScreen(GameObject root)
 	{
 		root.AddComponent<MainScreenBootRoot>();
-		Child(root, "PlayButton").AddComponent<UnityEngine.UI.Button>().gameObject.AddComponent<PlayButtonView>();
+		GameObject play = Child(root, "PlayButton");
+		play.AddComponent<Animator>().runtimeAnimatorController = AnimatorClips.PlayButton();
+		play.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(play.AddComponent<PlayButtonView>().onTap);
 		CurrencyButtons(root);
 		MainScreenFacebook(root);
 		GameObject spawnStructure = Child(root, "PANELS_SPAWN_STRUCTURE_MAIN_SCREEN");

@@ -74,12 +74,10 @@ public static class GameWorld
 		return Context(rootName).injectionBinder.GetInstance<T>();
 	}
 
-	/// <summary>The main screen's play button tapped; the press counts once its release animation ends (its animation event).</summary>
+	/// <summary>The main screen's play button tapped; the press counts once its release clip ends.</summary>
 	public static void TapPlay()
 	{
-		PlayButtonView play = UnityEngine.Object.FindObjectOfType<PlayButtonView>();
-		play.onTap();
-		play.ButtonReleasedAnimationEnded();
+		UnityEngine.Object.FindObjectOfType<PlayButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 	}
 
 	/// <summary>The scene's data object of that level (the settings parser looks it up by name), else a new one with the three setters.</summary>

@@ -11,10 +11,18 @@ namespace UnityEngine.UI
 
 		public ButtonClickedEvent onClick = new ButtonClickedEvent();
 
-		// As the engine's pointer click: only an active, interactable button answers.
+		// As the engine's pointer click: only an active, interactable button answers; a button animated by its Animator
+		// gets the transition's triggers, pressed on the finger's down and normal on its release.
 		public virtual void OnPointerClick(PointerEventData eventData)
 		{
-			if (isActiveAndEnabled && interactable) onClick.Invoke();
+			if (!isActiveAndEnabled || !interactable) return;
+			Animator transition = GetComponent<Animator>();
+			if (transition != null)
+			{
+				transition.SetTrigger("Pressed");
+				transition.SetTrigger("Normal");
+			}
+			onClick.Invoke();
 		}
 	}
 }
