@@ -16,7 +16,7 @@ public class AchievementsTests
 	public void PassingLevel11RescuesBluenyReportsItOnceAndUpdatesTheStarsLeaderboard()
 	{
 		GameWorld.Boot();
-		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		GameWorld.TapPlay();
 		PlayerLoop.RunFor(1f);
 		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
 		progress.SetLevelProgressInfo(new LevelResultInfo(1, GameConstants.LevelProgressState.PASSED) { AchievedStars = 3 });

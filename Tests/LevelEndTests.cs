@@ -146,7 +146,7 @@ public class LevelEndTests
 		goal.BoardState_Side = new[] { IDSides.UP };
 		goal.BoardState_Color = new[] { GameColors.RED };
 		goal.BoardState_Factor = new[] { 2 };
-		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
+		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().onTap();
 		PlayerLoop.Run(2);

@@ -89,16 +89,14 @@ public class MapTests
 	[Fact]
 	public void AfterALevelPassedForTheFirstTimeThePinMovesOnItsRewardShowsAndItsContinueOffersTheNextLevel()
 	{
-		BootOnTheMap(starsOfLevelOne: 1);
-		for (int level = 2; level <= 4; level++) Progress.SetLevelProgressInfo(new LevelResultInfo(level, GameConstants.LevelProgressState.PASSED) { AchievedStars = 3 });
-		Progress.SetLevelProgressInfo(new LevelResultInfo(5, GameConstants.LevelProgressState.CTP));
-		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(4);
+		UserPath.BootAt(4);
+		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
-
-		GameWorld.Get<GoToNextLevelButtonPressedDDDSignal>().Dispatch(new LevelPlayedProgressInfoTO(true, 4, true, GameConstants.LevelProgressState.PASSED_AND_CTP));
-		PlayerLoop.RunFor(3f);
+		UserPath.PlayFromMap(4);
+		UserPath.WinLevel();
+		// Level 4 passed with one star (a grey outline), level 5 the one to play.
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
-		Assert.Equal((Color)new Color32(250, 189, 43, 255), Outline(4).color);
+		Assert.Equal((Color)new Color32(200, 200, 200, 255), Outline(4).color);
 		Assert.Equal(Color.red, Outline(5).color);
 		Assert.False(Star(80, 1).activeSelf);
 		Assert.Equal("PinLevel_PH_0005", GameObject.Find("PinLevel").transform.parent.name);
