@@ -922,7 +922,7 @@ public static class EntryScene
 	}
 
 	// The prefabs a level loads by path: its characters, the collect effects' pool, the bin and the glove, the bosses'
-	// selfie panels, the tutorial levels' moments.
+	// selfie panels (their selfie and next buttons), the tutorial levels' moments.
 	static void LevelResources()
 	{
 		Characters();
@@ -931,7 +931,7 @@ public static class EntryScene
 		Resources.Register("Additional_Elements/CestinoGO", Cestino);
 		Resources.Register("Additional_Elements/GuantoGO", Guanto);
 		foreach (string boss in new[] { "BRARETRA1_BEEN", "BRARETRA2_MOONIEMAN", "BRARETRA3_VAMPYMAN", "BRARETRA4_JOHN", "BRARETRA5_JUSTY" })
-			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); Child(panel, "BraretraButton").AddComponent<BraretraButtonInGpPanelView>(); });
+			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); Child(panel, "BraretraButton").AddComponent<BraretraButtonInGpPanelView>(); Child(panel, "NextButton").AddComponent<BraretraNextButtonView>(); });
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV1", go => TutorialLevel(go, GameplayElement.BOX1, null));
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV16", go => TutorialLevel(go, GameplayElement.CESTINO, typeof(TutLev16SpecificOperationView)));
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV26", go => TutorialLevel(go, GameplayElement.GUANTO, typeof(TutLev26SpecificOperationView)));
@@ -1304,6 +1304,9 @@ public static class EntryScene
 		}
 		panel.AddComponent<BraretraNotificaitonCleaner>().notification = Child(panel, "Notification");
 		ExitButton(panel);
+		// Kept inactive: the pool activates its copy once placed under the map's spawn structure, so the slots are
+		// injected by the map's context before their OnEnable.
+		panel.SetActive(false);
 	}
 
 	// The panels the map, its buttons and the level's end show by their path: the locked selfie (the boss to defeat),

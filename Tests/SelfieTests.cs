@@ -103,13 +103,13 @@ public class SelfieTests
 		PlayerLoop.RunFor(1f);
 		Assert.False(slot.gameObject.activeInHierarchy);
 
-		// Mr Been's level won, his selfie panel's button, the shooter's exit: on the map the collection shows the slot unlocked.
+		// Mr Been's level won, his selfie panel's Next (not the shooter): the collection, shown again from its button, shows
+		// the slot unlocked (its OnEnable on the pooled panel).
 		UserPath.PlayFromMap(10);
 		UserPath.WinLevel();
-		GameObject.Find("BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraButtonInGpPanelView>().onTap();
+		GameObject.Find("BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraNextButtonView>().onTap();
 		PlayerLoop.RunFor(3f);
-		GameObject.Find("BraretraSelfieManagerGO/ExitButton").GetComponent<Button>().OnPointerClick(null);
-		PlayerLoop.RunFor(2f);
+		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Same(slot, Slot(IDCharacters.MR_BEEN_EVIL));
 		Assert.False(slot.lucchettoImage.activeSelf);
 		Assert.True(slot.grayBraretraImage.activeSelf);
