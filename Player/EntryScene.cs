@@ -295,9 +295,9 @@ public static class EntryScene
 		ask.AddComponent<UnityEngine.UI.Button>();
 		ask.AddComponent<FbAskLivesButtonView>();
 		GameObject exit = Child(panel, "ExitButton");
-		exit.AddComponent<UnityEngine.UI.Button>();
-		exit.AddComponent<ExitButtonCommonView>();
-		exit.AddComponent<LivesPanelExitButtonView>();
+		UnityEngine.UI.Button button = exit.AddComponent<UnityEngine.UI.Button>();
+		button.onClick.AddListener(exit.AddComponent<ExitButtonCommonView>().onTap);
+		button.onClick.AddListener(exit.AddComponent<LivesPanelExitButtonView>().onTap);
 	}
 
 	// The main screen's Facebook buttons: login (with and without the first-login gift) when logged out, logout when logged in.
@@ -1183,8 +1183,7 @@ public static class EntryScene
 	static GameObject ExitButton(GameObject panel)
 	{
 		GameObject exit = Child(panel, "ExitButton");
-		exit.AddComponent<UnityEngine.UI.Button>();
-		exit.AddComponent<ExitButtonCommonView>();
+		exit.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(exit.AddComponent<ExitButtonCommonView>().onTap);
 		return exit;
 	}
 
@@ -1243,7 +1242,9 @@ public static class EntryScene
 		view.coriandoli = Particles(panel, "Coriandoli");
 		view.digitSpawnEffect = Particles(panel, "DigitSpawnEffect");
 		view.buyButton = BuyButton(panel, IDStit.STIT_LIFT_LIVES.ToString());
-		view.buyButton.gameObject.AddComponent<LiftLivesLifetimeBuyButtonView>();
+		// The panel leaves by itself once its count ends.
+		view.buyButton.exitWhenPurchased = false;
+		view.buyButton.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(view.buyButton.gameObject.AddComponent<LiftLivesLifetimeBuyButtonView>().onTap);
 		view.exitButton = ExitButton(panel).transform;
 	}
 

@@ -163,16 +163,27 @@ public class LivesTests
 		Assert.Equal("", panel.timeText.text);
 		Assert.False(panel.refillLivesButtonGO.activeSelf);
 
-		// The lift-lives heart opens the lift panel, whose buy button lifts the cap: the heart then goes.
+		// The lift-lives heart opens the lift panel, whose buy button lifts the cap once (a second tap charges nothing):
+		// the heart then goes.
 		panel.livesLifterHeartRigidbody2D.GetComponent<LiftLivesShowPanelButton>().onTap();
 		PlayerLoop.RunFor(1f);
-		GameObject.Find("LIFT_LIVES_PANEL_NOCU").GetComponentInChildren<LiftLivesLifetimeBuyButtonView>().onTap();
+		Button lift = GameObject.Find("LIFT_LIVES_PANEL_NOCU").GetComponentInChildren<LiftLivesLifetimeBuyButtonView>().GetComponent<Button>();
+		lift.OnPointerClick(null);
+		PlayerLoop.Run(20);
+		lift.OnPointerClick(null);
 		PlayerLoop.Run(20);
 		Assert.Equal(8, Lives.getMaxLives());
 		Assert.Equal(12, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal("8", HeartNumber.text);
 		Assert.Equal("Cifra_8", LivesNumberOnPanel);
 		Assert.False(panel.livesLifterHeartRigidbody2D.gameObject.activeSelf);
+
+		// The lift panel leaves once its count ends; the lives panel's close button, then its exit clip.
+		PlayerLoop.RunFor(6f);
+		Assert.Null(GameObject.Find("LIFT_LIVES_PANEL_NOCU"));
+		panel.transform.Find("ExitButton").GetComponent<Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(2f);
+		Assert.Null(LivesPanel);
 	}
 
 	[Fact]
