@@ -257,7 +257,7 @@ public static class EntryScene
 		canvas.AddComponent<BraretraCanvasView>().braretraViewerSwitcherView = view;
 	}
 
-	// The lives panel: hearts, particles, texts, the lives number, the refill button and the lift-lives heart.
+	// The lives panel: hearts, particles, texts, the lives number, the refill and watch-video buttons and the lift-lives heart.
 	static void LivesPanel(GameObject panel)
 	{
 		BarePanel(panel);
@@ -278,6 +278,8 @@ public static class EntryScene
 		setter.descriptionText = setter.descriptionTextGO.AddComponent<UnityEngine.UI.Text>();
 		setter.livesQuantityPH = Child(panel, "LivesQuantityPH").transform;
 		setter.watchVideoButtonPH = Child(panel, "WatchVideoButtonPH").transform;
+		GameObject video = Child(setter.watchVideoButtonPH.gameObject, IDStit.STIT_LIFE_REFILL_VIDEO + "_BuyButtonWithVideoGO");
+		video.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(video.AddComponent<STITBuyButtonWithVideoView>().onTap);
 		setter.refillLivesButtonGO = Child(panel, "RefillLivesButton");
 		setter.refillLivesButtonGO.AddComponent<RefillLivesButtonView>().animatorController = animatorController;
 		GameObject liftLivesButton = Child(panel, "LiftLivesButton");

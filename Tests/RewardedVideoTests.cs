@@ -6,7 +6,8 @@ using Xunit;
 // Job 12: rewarded video for lives or doubled coins (the ad stand-in fills no ad).
 public class RewardedVideoTests
 {
-	// A "watch a video" button as a panel holds it: named after the item it gives, under the UI root.
+	// A "watch a video" button as the passed panel would hold it (its place is the level end's, which holds none yet):
+	// named after the item it gives, under the UI root.
 	static STITBuyButtonWithVideoView VideoButton(string stitName)
 	{
 		GameObject go = new GameObject(stitName + "_BuyButtonWithVideoGO");
@@ -20,16 +21,20 @@ public class RewardedVideoTests
 	[Fact]
 	public void LivesVideoWithNoAdGivesNothingAndShowsNoConnectionPanel()
 	{
-		GameWorld.Boot();
+		// On the map (leaving the main screen starts the ads service), a life lost, the map's heart: the lives panel.
+		UserPath.BootAt(2);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
 		GameWorld.Get<DecreaseLivesDDDSignal>().Dispatch();
-		PlayerLoop.Run(1);
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
+		PlayerLoop.Run(5);
 		int lives = GameWorld.Get<ILivesModel>().getCurrentLives();
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
 		List<IDStit> gifted = new List<IDStit>();
 		GameWorld.Get<STITGiftedDDDSignal>().AddListener(gifted.Add);
 
-		VideoButton("STIT_LIFE_REFILL_VIDEO").onTap();
+		GameObject.Find("LIVES_PANEL_FB_NOCU").GetComponent<LivesPanel_FB_VisualModeSetter>().watchVideoButtonPH.GetComponentInChildren<Button>().OnPointerClick(null);
 		PlayerLoop.Run(5);
 
 		Assert.False(RewardedVideosManager.IsVideoAvailable());
