@@ -320,8 +320,7 @@ public static class EntryScene
 		GameObject login = Child(parent, "FbLoginButton");
 		Child(login, "WithGiftState");
 		Child(login, "NoGiftState");
-		login.AddComponent<UnityEngine.UI.Button>();
-		login.AddComponent<FbLoginButtonView>();
+		login.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(login.AddComponent<FbLoginButtonView>().onTap);
 	}
 
 	// The map's message centre button with its badge (the number of messages), and the login button in the friends'
@@ -517,7 +516,7 @@ public static class EntryScene
 		view.loadingState = Child(panel, "LoadingState");
 		view.successState = Child(panel, "SuccessState");
 		view.failedState = Child(panel, "FailedState");
-		view.exitButton = Child(panel, "ExitButton");
+		view.exitButton = ExitButton(panel);
 	}
 
 	// The messages panel: the container of the message rows and the no-messages placeholder.

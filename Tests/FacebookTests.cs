@@ -88,11 +88,18 @@ public class FacebookTests : IDisposable
 		LogInOnTheMap();
 		BootAs("1001:Anna Rossi", "2002,3003");
 		int diamonds = GameWorld.Get<IDiamondsModel>().GetBalance();
-		LogInOnTheMap();
+		// The main screen's login button.
+		GameObject.Find("FbButtonShowerGO/NotLoggedState/FbLoginButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(1f);
 
-		Assert.True(GameObject.Find("FB_CONNECTION_PANEL_NOCU").GetComponent<FbConnectionPanelView>().successState.activeSelf);
+		GameObject connection = GameObject.Find("FB_CONNECTION_PANEL_NOCU");
+		Assert.Equal("PANELS_SPAWN_STRUCTURE_MAIN_SCREEN", connection.transform.parent.name);
+		Assert.True(connection.GetComponent<FbConnectionPanelView>().successState.activeSelf);
 		Assert.Equal(diamonds + 20, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal("Anna", FbManager.LoggedUser.FirstName);
+		connection.GetComponentInChildren<ExitButtonCommonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(1f);
+		ToTheMap();
 		// The lives panel's ask button: the ask-lives panel lists the setting's friends who use the app.
 		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
 		PlayerLoop.Run(2);
