@@ -1161,8 +1161,8 @@ public static class EntryScene
 		counter.AddComponent<T>();
 	}
 
-	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge;
-	// what offers the next level once a reward panel is left.
+	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge, the
+	// coins shop; what offers the next level once a reward panel is left.
 	static void MapButtons(GameObject stuff)
 	{
 		CurrencyButtons(stuff);
@@ -1178,6 +1178,20 @@ public static class EntryScene
 		GameObject badge = Child(collection, "Badge");
 		badge.SetActive(false);
 		collection.AddComponent<BraretraNotificationShower>().notification = badge;
+		MapShop(stuff);
+	}
+
+	// The map's coins shop: the magic tools bundle's buy button, the side upgrade's buy button, its price and its level bar.
+	static void MapShop(GameObject stuff)
+	{
+		GameObject shop = Child(stuff, "MapShop");
+		STITBuyButtonView bundle = BuyButton(shop, IDStit.STIT_MAGICTOOLS_S01.ToString());
+		bundle.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(bundle.onTap);
+		GameObject upgrade = Child(shop, "Parti01LatoUpgradeBuyButton");
+		upgrade.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(upgrade.AddComponent<Parti01LatoUpgradeBuyButtonView>().onTap);
+		Counter<Parti01LatoUpgradePriceView>(upgrade, "Parti01LatoUpgradePrice");
+		GameObject bar = Child(upgrade, "Parti01LatoLevelBar");
+		bar.AddComponent<Parti01LatoLevelBarView>().bars = new[] { Child(bar, "Bar1"), Child(bar, "Bar2"), Child(bar, "Bar3") };
 	}
 
 	// A panel's exit button, which closes the top panel.

@@ -74,38 +74,6 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void BundleGivesEveryGoodAndUpgradeAtTopLevelIsReset()
-	{
-		GameWorld.Boot();
-		GameWorld.Get<ICoinsModel>().Deposit(60);
-		int paintbrushes = GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity();
-		int dice = GameWorld.Get<IDiceModel>().GetBoosterQuantity();
-		STITBuyButtonView bundle = BuyButton("STIT_MAGICTOOLS_S01");
-		Assert.Equal("50", bundle.GetComponent<Text>().text);
-		bundle.onTap();
-		PlayerLoop.Run(1);
-		Assert.Equal(paintbrushes + 10, GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity());
-		Assert.Equal(dice + 10, GameWorld.Get<IDiceModel>().GetBoosterQuantity());
-		Assert.Equal(10, GameWorld.Get<ICoinsModel>().GetBalance());
-
-		// Upgrade prices go by level; at the top level a tap resets the level and charges nothing.
-		IParti01LatoUpgradeSTIT upgrade = GameWorld.Get<IParti01LatoUpgradeSTIT>();
-		Assert.Equal(11, upgrade.GetPrice());
-		GameWorld.Get<IParti01LatoUpgradeModel>().setPowerLevel(2);
-		Assert.Equal(13, upgrade.GetPrice());
-		GameWorld.Get<IParti01LatoUpgradeModel>().setPowerLevel(3);
-		GameObject go = new GameObject("Parti01LatoUpgradeBuyButtonGO");
-		go.transform.SetParent(GameObject.Find("UIBootRootGO").transform);
-		Parti01LatoUpgradeBuyButtonView upgradeButton = go.AddComponent<Parti01LatoUpgradeBuyButtonView>();
-		PlayerLoop.Run(1);
-		upgradeButton.onTap();
-		Assert.Equal(0, GameWorld.Get<IParti01LatoUpgradeModel>().getPowerLevel());
-		Assert.Equal(10, GameWorld.Get<ICoinsModel>().GetBalance());
-		Assert.True(DeepSaver.Load(out int savedLevel, "upparti01lato", "defaultregion"));
-		Assert.Equal(0, savedLevel);
-	}
-
-	[Fact]
 	public void LevelShopBarPutsAControllerPerChosenToolAndLocksTheRest()
 	{
 		GameWorld.Boot();
@@ -143,50 +111,49 @@ public class ShopTests
 		Assert.Contains(digits.quantity_PH.GetComponentsInChildren<Transform>(), t => t.name.StartsWith("Cifra_3"));
 	}
 
-	// A label as the map's upper bar holds it: a text with its updater and the view.
-	static T Label<T>(string name) where T : Component
-	{
-		GameObject go = new GameObject(name);
-		go.transform.SetParent(GameObject.Find("ALL_SERPE_STUFF").transform);
-		go.AddComponent<Text>();
-		go.AddComponent<QuantityIntTextUpdater>();
-		return go.AddComponent<T>();
-	}
-
 	[Fact]
-	public void MapCountersFollowTheBalanceAndTheUpgradeLevelWhoseBuyingIsLeftUnfinished()
+	public void MapShopSellsTheBundleAndTheUpgradeWhoseBuyingIsLeftUnfinishedWithCountersThatFollow()
 	{
-		GameWorld.Boot();
-		// Level 1 passed, so the play button leads to the map.
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
+		UserPath.BootAt(2);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		Text coins = GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU/CoinsQuantity").GetComponent<Text>();
 		Text diamonds = GameObject.Find("ALL_SERPE_STUFF/DIAMONDS_BAR_IN_SERPE_PH_NOCU/DiamondsQuantity").GetComponent<Text>();
-		Text price = Label<Parti01LatoUpgradePriceView>("Parti01LatoUpgradePrice").GetComponent<Text>();
-		GameObject barGO = new GameObject("Parti01LatoLevelBar");
-		barGO.SetActive(false);
-		barGO.transform.SetParent(price.transform.parent);
-		Parti01LatoLevelBarView bar = barGO.AddComponent<Parti01LatoLevelBarView>();
-		bar.bars = new[] { new GameObject("Bar1"), new GameObject("Bar2"), new GameObject("Bar3") };
-		barGO.SetActive(true);
-		PlayerLoop.Run(1);
+		Transform shop = GameObject.Find("ALL_SERPE_STUFF/MapShop").transform;
+		Button upgrade = shop.Find("Parti01LatoUpgradeBuyButton").GetComponent<Button>();
+		Text price = upgrade.transform.Find("Parti01LatoUpgradePrice").GetComponent<Text>();
+		GameObject[] bars = upgrade.GetComponentInChildren<Parti01LatoLevelBarView>().bars;
 		Assert.Equal(new[] { "0", "0", "11" }, new[] { coins.text, diamonds.text, price.text });
-		Assert.False(bar.bars[0].activeSelf);
-
+		Assert.False(bars[0].activeSelf);
 		GameWorld.Get<ICoinsModel>().Deposit(100);
 		GameWorld.Get<IDiamondsModel>().Deposit(7);
 		Assert.Equal(new[] { "100", "7" }, new[] { coins.text, diamonds.text });
 
-		// The upgrade is paid and raised, then the purchase stops where its author left it.
-		Parti01LatoUpgradeBuyButtonView upgrade = price.gameObject.AddComponent<Parti01LatoUpgradeBuyButtonView>();
+		// The bundle gives ten of each tool for its coins.
+		int paintbrushes = GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity();
+		int dice = GameWorld.Get<IDiceModel>().GetBoosterQuantity();
+		Button bundle = shop.Find("STIT_MAGICTOOLS_S01_BuyButtonGO").GetComponent<Button>();
+		Assert.Equal("50", bundle.GetComponentInChildren<Text>().text);
+		bundle.OnPointerClick(null);
 		PlayerLoop.Run(1);
-		Assert.Throws<System.NotImplementedException>(() => upgrade.onTap());
-		Assert.Equal(new[] { "89", "12" }, new[] { coins.text, price.text });
-		Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(bar.bars, b => b.activeSelf));
+		Assert.Equal(paintbrushes + 10, GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity());
+		Assert.Equal(dice + 10, GameWorld.Get<IDiceModel>().GetBoosterQuantity());
+		Assert.Equal("50", coins.text);
 
-		GameWorld.Get<IParti01LatoUpgradeModel>().setPowerLevel(3);
+		// Each upgrade tap pays its level's price and raises it, then the purchase stops where its author left it;
+		// at the top level a tap resets the level and charges nothing.
+		foreach (int paid in new[] { 11, 12, 13 })
+		{
+			int before = GameWorld.Get<ICoinsModel>().GetBalance();
+			Assert.Throws<System.NotImplementedException>(() => upgrade.OnPointerClick(null));
+			Assert.Equal(before - paid, GameWorld.Get<ICoinsModel>().GetBalance());
+		}
 		Assert.Equal("0", price.text);
-		Assert.True(System.Array.TrueForAll(bar.bars, b => b.activeSelf));
+		Assert.True(System.Array.TrueForAll(bars, b => b.activeSelf));
+		upgrade.OnPointerClick(null);
+		Assert.Equal(0, GameWorld.Get<IParti01LatoUpgradeModel>().getPowerLevel());
+		Assert.Equal("14", coins.text);
+		Assert.True(DeepSaver.Load(out int savedLevel, "upparti01lato", "defaultregion"));
+		Assert.Equal(0, savedLevel);
 	}
 }
