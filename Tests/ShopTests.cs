@@ -7,70 +7,60 @@ using Xunit;
 // Job 9: the shop (items bought with coins or diamonds, not-enough panels, bundles, upgrades, magic tool shop controllers).
 public class ShopTests
 {
-	// A buy button as a shop panel holds it: named after the item it sells, under the UI root.
-	static STITBuyButtonView BuyButton(string stitName)
+	// On level 20 from the map, the shop bar's super paintbrush (none owned): its buy panel.
+	static GameObject SuperPaintbrushBuyPanel()
 	{
-		GameObject go = new GameObject(stitName + "_BuyButtonGO");
-		go.transform.SetParent(GameObject.Find("UIBootRootGO").transform);
-		go.AddComponent<Button>();
-		go.AddComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText = go.AddComponent<Text>();
-		STITBuyButtonView button = go.AddComponent<STITBuyButtonView>();
-		PlayerLoop.Run(1);
-		return button;
+		UserPath.BootAt(20);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		UserPath.PlayFromMap(20);
+		PlayerLoop.RunFor(3f);
+		BaseShopMTCTRLView controller = GameObject.Find("UiInfShopBarGO").GetComponentInChildren<BaseShopMTCTRLView>();
+		Assert.Equal(IDMagicTools.SUPER_PAINTBRUSH, controller.IdMagicTool);
+		controller.BuyButton.onTap();
+		PlayerLoop.Run(5);
+		return GameObject.Find("SUPER_PAINTBRUSH_BUYPANEL_NOCU");
 	}
 
 	[Fact]
-	public void BuyButtonBuysAMagicToolWithCoins()
+	public void BuyPanelsButtonOpensTheShopOfTheCurrencyItLacksThenBuysTheTool()
 	{
-		GameWorld.Boot();
-		GameWorld.Get<ICoinsModel>().Deposit(1000);
-		int paintbrushes = GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity();
+		GameObject buyPanel = SuperPaintbrushBuyPanel();
+		STITBuyButtonView button = buyPanel.transform.Find("BuyBoosterWithVideoShower/NormalSTITButtons/STIT_SUPERPAINTBRUSH_1_BuyButtonGO").GetComponent<STITBuyButtonView>();
+		Assert.Equal("600", button.GetComponentInChildren<Text>().text);
+		List<string> panels = new List<string>();
+		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
 		List<IDStit> bought = new List<IDStit>();
 		GameWorld.Get<STITPurchasedDDDSignal>().AddListener(bought.Add);
 
-		STITBuyButtonView button = BuyButton("STIT_PAINTBRUSH_1");
-		Assert.Equal("600", button.GetComponent<Text>().text);
+		// No coins: the coins shop, whose pack paid in diamonds, none owned, opens the diamonds shop.
 		button.onTap();
-		PlayerLoop.Run(1);
-
-		Assert.Equal(paintbrushes + 2, GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity());
-		Assert.Equal(400, GameWorld.Get<ICoinsModel>().GetBalance());
-		Assert.True(DeepSaver.Load(out int savedCoins, "coins"));
-		Assert.Equal(400, savedCoins);
-		Assert.Equal(new[] { IDStit.MT1_PAINTBRUSH }, bought);
-		Assert.False(button.GetComponent<Button>().enabled);
-	}
-
-	[Fact]
-	public void ShortCreditBuysNothingAndOpensThatCurrencyShop()
-	{
-		GameWorld.Boot();
-		List<string> panels = new List<string>();
-		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
-		int paintbrushes = GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity();
-
-		BuyButton("STIT_PAINTBRUSH_1").onTap();
 		PlayerLoop.Run(5);
-		// The coins shop's first pack.
 		STITBuyButtonView coinsPack = GameObject.Find("COINS_SHOP_PANEL_NOCU/COINS_001_PILA_BuyButtonGO").GetComponent<STITBuyButtonView>();
 		coinsPack.onTap();
-		PlayerLoop.Run(1);
+		PlayerLoop.Run(5);
 		Assert.Equal(new[] { "COINS_SHOP_PANEL_NOCU", "DIAMOND_SHOP_PANEL_NOCU" }, panels);
-		Assert.Equal(paintbrushes, GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity());
-		Assert.Equal(0, GameWorld.Get<ICoinsModel>().GetBalance());
+		Assert.Empty(bought);
 
-		// A coins pack is paid in diamonds; a price equal to the balance is enough.
+		// A price equal to the balance is enough (the coins shop leaves once its pack is bought); the diamonds shop's
+		// exit button leads back to the buy panel, whose button buys.
 		GameWorld.Get<IDiamondsModel>().Deposit(50);
 		coinsPack.onTap();
-		PlayerLoop.Run(1);
+		PlayerLoop.RunFor(1f);
 		Assert.Equal(5000, GameWorld.Get<ICoinsModel>().GetBalance());
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
-		Assert.Equal(2, panels.Count);
-
-		// The main screen's coins button opens the same shop.
-		GameObject.Find("COINS_SHOP_PANEL_NOCU").GetComponent<GeneralPanelAnimatorController>().exitFromSceneImmediately();
-		GameObject.Find("COINS_BAR_NOCU").GetComponent<CoinsButtonView>().onTap();
-		Assert.Equal("COINS_SHOP_PANEL_NOCU", panels[2]);
+		Assert.Null(GameObject.Find("COINS_SHOP_PANEL_NOCU"));
+		GameObject.Find("DIAMOND_SHOP_PANEL_NOCU/ExitButton").GetComponent<Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(1f);
+		int superPaintbrushes = GameWorld.Get<ISuperPaintbrushModel>().GetBoosterQuantity();
+		button.onTap();
+		PlayerLoop.Run(1);
+		Assert.Equal(superPaintbrushes + 2, GameWorld.Get<ISuperPaintbrushModel>().GetBoosterQuantity());
+		Assert.Equal(4400, GameWorld.Get<ICoinsModel>().GetBalance());
+		Assert.True(DeepSaver.Load(out int savedCoins, "coins"));
+		Assert.Equal(4400, savedCoins);
+		Assert.Equal(new[] { IDStit.COINS_PILA, IDStit.SUPER_PAINTBRUSH_STIT_1 }, bought);
+		Assert.False(button.GetComponent<Button>().enabled);
 	}
 
 	[Fact]
@@ -155,5 +145,10 @@ public class ShopTests
 		Assert.Equal("14", coins.text);
 		Assert.True(DeepSaver.Load(out int savedLevel, "upparti01lato", "defaultregion"));
 		Assert.Equal(0, savedLevel);
+
+		// The map's coins button opens the coins shop.
+		GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU").GetComponent<CoinsButtonView>().onTap();
+		PlayerLoop.Run(5);
+		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", GameObject.Find("COINS_SHOP_PANEL_NOCU").transform.parent.name);
 	}
 }
