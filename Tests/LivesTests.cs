@@ -153,11 +153,12 @@ public class LivesTests
 		Assert.Equal("Cifra_1", LivesNumberOnPanel);
 		Assert.True(panel.fullHeart.activeSelf);
 
-		GameWorld.Get<IDiamondsModel>().Deposit(120);
+		// Diamonds enough for two lifts: the second tap on the lift must not charge again.
+		GameWorld.Get<IDiamondsModel>().Deposit(220);
 		panel.refillLivesButtonGO.GetComponent<RefillLivesButtonView>().onTap();
 		PlayerLoop.Run(20);
 		Assert.Equal(5, Lives.getCurrentLives());
-		Assert.Equal(111, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Equal(211, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal("5", HeartNumber.text);
 		Assert.Equal("Cifra_5", LivesNumberOnPanel);
 		Assert.Equal("", panel.timeText.text);
@@ -173,7 +174,7 @@ public class LivesTests
 		lift.OnPointerClick(null);
 		PlayerLoop.Run(20);
 		Assert.Equal(8, Lives.getMaxLives());
-		Assert.Equal(12, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Equal(112, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal("8", HeartNumber.text);
 		Assert.Equal("Cifra_8", LivesNumberOnPanel);
 		Assert.False(panel.livesLifterHeartRigidbody2D.gameObject.activeSelf);
