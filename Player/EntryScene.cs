@@ -260,7 +260,7 @@ public static class EntryScene
 		canvas.AddComponent<BraretraCanvasView>().braretraViewerSwitcherView = view;
 	}
 
-	// The lives panel: hearts, particles, texts, the lives number, the refill button and the lift-lives heart.
+	// The lives panel: hearts, particles, texts, the lives number, the refill and watch-video buttons and the lift-lives heart.
 	static void LivesPanel(GameObject panel)
 	{
 		BarePanel(panel);
@@ -281,6 +281,8 @@ public static class EntryScene
 		setter.descriptionText = setter.descriptionTextGO.AddComponent<UnityEngine.UI.Text>();
 		setter.livesQuantityPH = Child(panel, "LivesQuantityPH").transform;
 		setter.watchVideoButtonPH = Child(panel, "WatchVideoButtonPH").transform;
+		GameObject video = Child(setter.watchVideoButtonPH.gameObject, IDStit.STIT_LIFE_REFILL_VIDEO + "_BuyButtonWithVideoGO");
+		video.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(video.AddComponent<STITBuyButtonWithVideoView>().onTap);
 		setter.refillLivesButtonGO = Child(panel, "RefillLivesButton");
 		setter.refillLivesButtonGO.AddComponent<RefillLivesButtonView>().animatorController = animatorController;
 		GameObject liftLivesButton = Child(panel, "LiftLivesButton");
@@ -298,9 +300,9 @@ public static class EntryScene
 		ask.AddComponent<UnityEngine.UI.Button>();
 		ask.AddComponent<FbAskLivesButtonView>();
 		GameObject exit = Child(panel, "ExitButton");
-		exit.AddComponent<UnityEngine.UI.Button>();
-		exit.AddComponent<ExitButtonCommonView>();
-		exit.AddComponent<LivesPanelExitButtonView>();
+		UnityEngine.UI.Button button = exit.AddComponent<UnityEngine.UI.Button>();
+		button.onClick.AddListener(exit.AddComponent<ExitButtonCommonView>().onTap);
+		button.onClick.AddListener(exit.AddComponent<LivesPanelExitButtonView>().onTap);
 	}
 
 	// The main screen's Facebook buttons: login (with and without the first-login gift) when logged out, logout when logged in.
@@ -321,8 +323,7 @@ public static class EntryScene
 		GameObject login = Child(parent, "FbLoginButton");
 		Child(login, "WithGiftState");
 		Child(login, "NoGiftState");
-		login.AddComponent<UnityEngine.UI.Button>();
-		login.AddComponent<FbLoginButtonView>();
+		login.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(login.AddComponent<FbLoginButtonView>().onTap);
 	}
 
 	// The map's message centre button with its badge (the number of messages), and the login button in the friends'
@@ -518,7 +519,7 @@ public static class EntryScene
 		view.loadingState = Child(panel, "LoadingState");
 		view.successState = Child(panel, "SuccessState");
 		view.failedState = Child(panel, "FailedState");
-		view.exitButton = Child(panel, "ExitButton");
+		view.exitButton = ExitButton(panel);
 	}
 
 	// The messages panel: the container of the message rows and the no-messages placeholder.
@@ -941,7 +942,7 @@ public static class EntryScene
 	}
 
 	// The prefabs a level loads by path: its characters, the collect effects' pool, the bin and the glove, the bosses'
-	// selfie panels, the tutorial levels' moments.
+	// selfie panels (their selfie and next buttons), the tutorial levels' moments.
 	static void LevelResources()
 	{
 		Characters();
@@ -950,7 +951,7 @@ public static class EntryScene
 		Resources.Register("Additional_Elements/CestinoGO", Cestino);
 		Resources.Register("Additional_Elements/GuantoGO", Guanto);
 		foreach (string boss in new[] { "BRARETRA1_BEEN", "BRARETRA2_MOONIEMAN", "BRARETRA3_VAMPYMAN", "BRARETRA4_JOHN", "BRARETRA5_JUSTY" })
-			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); Child(panel, "BraretraButton").AddComponent<BraretraButtonInGpPanelView>(); });
+			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); Child(panel, "BraretraButton").AddComponent<BraretraButtonInGpPanelView>(); Child(panel, "NextButton").AddComponent<BraretraNextButtonView>(); });
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV1", go => TutorialLevel(go, GameplayElement.BOX1, null));
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV16", go => TutorialLevel(go, GameplayElement.CESTINO, typeof(TutLev16SpecificOperationView)));
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV26", go => TutorialLevel(go, GameplayElement.GUANTO, typeof(TutLev26SpecificOperationView)));
@@ -1184,8 +1185,8 @@ public static class EntryScene
 		counter.AddComponent<T>();
 	}
 
-	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge;
-	// what offers the next level once a reward panel is left.
+	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge, the
+	// coins shop; what offers the next level once a reward panel is left.
 	static void MapButtons(GameObject stuff)
 	{
 		CurrencyButtons(stuff);
@@ -1201,14 +1202,27 @@ public static class EntryScene
 		GameObject badge = Child(collection, "Badge");
 		badge.SetActive(false);
 		collection.AddComponent<BraretraNotificationShower>().notification = badge;
+		MapShop(stuff);
+	}
+
+	// The map's coins shop: the magic tools bundle's buy button, the side upgrade's buy button, its price and its level bar.
+	static void MapShop(GameObject stuff)
+	{
+		GameObject shop = Child(stuff, "MapShop");
+		STITBuyButtonView bundle = BuyButton(shop, IDStit.STIT_MAGICTOOLS_S01.ToString());
+		bundle.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(bundle.onTap);
+		GameObject upgrade = Child(shop, "Parti01LatoUpgradeBuyButton");
+		upgrade.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(upgrade.AddComponent<Parti01LatoUpgradeBuyButtonView>().onTap);
+		Counter<Parti01LatoUpgradePriceView>(upgrade, "Parti01LatoUpgradePrice");
+		GameObject bar = Child(upgrade, "Parti01LatoLevelBar");
+		bar.AddComponent<Parti01LatoLevelBarView>().bars = new[] { Child(bar, "Bar1"), Child(bar, "Bar2"), Child(bar, "Bar3") };
 	}
 
 	// A panel's exit button, which closes the top panel.
 	static GameObject ExitButton(GameObject panel)
 	{
 		GameObject exit = Child(panel, "ExitButton");
-		exit.AddComponent<UnityEngine.UI.Button>();
-		exit.AddComponent<ExitButtonCommonView>();
+		exit.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(exit.AddComponent<ExitButtonCommonView>().onTap);
 		return exit;
 	}
 
@@ -1267,7 +1281,9 @@ public static class EntryScene
 		view.coriandoli = Particles(panel, "Coriandoli");
 		view.digitSpawnEffect = Particles(panel, "DigitSpawnEffect");
 		view.buyButton = BuyButton(panel, IDStit.STIT_LIFT_LIVES.ToString());
-		view.buyButton.gameObject.AddComponent<LiftLivesLifetimeBuyButtonView>();
+		// The panel leaves by itself once its count ends.
+		view.buyButton.exitWhenPurchased = false;
+		view.buyButton.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(view.buyButton.gameObject.AddComponent<LiftLivesLifetimeBuyButtonView>().onTap);
 		view.exitButton = ExitButton(panel).transform;
 	}
 
@@ -1328,6 +1344,9 @@ public static class EntryScene
 		}
 		panel.AddComponent<BraretraNotificaitonCleaner>().notification = Child(panel, "Notification");
 		ExitButton(panel);
+		// Kept inactive: the pool activates its copy once placed under the map's spawn structure, so the slots are
+		// injected by the map's context before their OnEnable.
+		panel.SetActive(false);
 	}
 
 	// The panels the map, its buttons and the level's end show by their path: the locked selfie (the boss to defeat),
