@@ -127,7 +127,8 @@ public static class EntryScene
 	// The data of the map's levels, on the objects the settings parser looks up by name: each a moves level with a plain
 	// number of moves and ascending star scores, the nine magic tools its setter names as the default set; generator,
 	// numbers and goal (the score) are the parser's defaults. A selfie's boss is the character and the target of its
-	// level, with a power the game has rules for (the parser's default powers have none); the levels of the tutorials the code names (16, 26) are tutorial levels.
+	// level, with a power the game has rules for (the parser's default powers have none) and a first star its first trips
+	// reach, so that his death ends the level (every level's goal holds its first star's score too); the levels of the tutorials the code names (16, 26) are tutorial levels.
 	static void LevelsSettings()
 	{
 		GameObject levels = new GameObject("LevelsSettingsGO");
@@ -154,6 +155,7 @@ public static class EntryScene
 					goal.BossEnergy = 1000;
 					goal.OVR_BossPowers = true;
 					goal.BossPowers = new[] { IDMagicTools.FREEZE_ONE_NUME };
+					mandatory.ScoreStar1 = 100;
 				}
 		}
 	}
@@ -409,7 +411,7 @@ public static class EntryScene
 			boss.MrBeenFace = boss.MoonieManFace = boss.VampyManFace = boss.JohnOneEyeFace = boss.JustyManFace = Prefab("BossFace", face => { });
 			boss.DescriptionText = Child(go, "DescriptionText").AddComponent<UnityEngine.UI.Text>();
 		});
-		putter.ThirdTargetTypeInPreplay = Prefab("ThirdTargetTypeInPreplay", ThirdTargets);
+		putter.ThirdTargetTypeInPreplay = Prefab("ThirdTargetTypeInPreplay", ThirdTargets<ThirdTargetTypeInPreplay>);
 		putter.SaveElementTargetInPreplay = Prefab("SaveElementTargetInPreplay", go =>
 		{
 			SaveElementTargetInPreplaySetter save = go.AddComponent<SaveElementTargetInPreplaySetter>();
@@ -423,10 +425,11 @@ public static class EntryScene
 	// The other targets of a level (trips, board and multiplier states, clear boards, numbers to reach, numes to collect):
 	// the one-target description, a layout of slots for one to four targets, each target's prefab as its view reads it
 	// (its text or number place first, the tick "SpuntaGO").
-	static void ThirdTargets(GameObject go)
+	static void ThirdTargets<T>(GameObject go) where T : ThirdTargetTypeInGpView
 	{
-		ThirdTargetTypeInPreplay view = go.AddComponent<ThirdTargetTypeInPreplay>();
-		view.SingleTargetDescription = Child(go, "SingleTargetDescription").AddComponent<UnityEngine.UI.Text>();
+		T view = go.AddComponent<T>();
+		if (view is ThirdTargetTypeInPreplay preplay) preplay.SingleTargetDescription = Child(go, "SingleTargetDescription").AddComponent<UnityEngine.UI.Text>();
+		view.CollectEffectManagerGO = Prefab("CollectEffectManagerGO", manager => manager.AddComponent<CollectAnimationManagerView>());
 		view.targets_PH = new GameObject[4];
 		for (int count = 1; count <= 4; count++)
 		{
@@ -814,6 +817,15 @@ public static class EntryScene
 		Child(level, "ATTACK_START_PH_NOCU");
 		Child(level, "POWERS_CONTAINER_NOCU");
 		Child(level, "BossPowersGO").AddComponent<BossPowersView>().powersContainerPrefab = Prefab("PowersContainerGO", go => go.AddComponent<PowersContainerView>()).transform;
+		GameObject target = Child(level, "TargetInGPManagerGO");
+		target.tag = "TargetBlock_PH";
+		target.transform.localPosition = new Vector3(0f, 3f * BOX_SPACING, 0f);
+		TargetInGPManagerView targets = target.AddComponent<TargetInGPManagerView>();
+		targets.ScoreTargetGo = Prefab("ScoreTargetInGP", go => { go.AddComponent<Animator>(); go.AddComponent<ScoreTargetInGPView>().targetScoreText = Child(go, "ScoreText").AddComponent<UnityEngine.UI.Text>(); });
+		targets.BossTargetGo = Prefab("BossTargetInGP", go => { Child(go, "BossNameText").AddComponent<UnityEngine.UI.Text>(); go.AddComponent<BossTargetInGpView>(); });
+		targets.ThirdTargetTypeGo = Prefab("ThirdTargetTypeInGP", ThirdTargets<ThirdTargetTypeInGpView>);
+		foreach (string attack in new[] { "Boss/AttackToBossAnimationManager", "Cage/AttackToCageAnimationManager" })
+			Resources.Register(attack, go => { go.AddComponent<AttackToBossAnimationManagerView>(); go.AddComponent<AttackToBossFeedbackHandlerView>(); });
 	}
 
 	// A panel that ends the level, lost or to go on: its animator and its view.

@@ -35,6 +35,7 @@ public class GeneralEvilCharacterAnimatorBijectorView : CommonBaseCharacterAnima
     public void Init()
     {
         InitializeBossSoundAttack();
+        GrabBossPosition();
 
         firstTimeAttack = true;
 
