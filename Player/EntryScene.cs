@@ -128,7 +128,8 @@ public static class EntryScene
 	// number of moves and ascending star scores, the nine magic tools its setter names as the default set; generator,
 	// numbers and goal (the score) are the parser's defaults. A selfie's boss is the character and the target of its
 	// level, with a power the game has rules for (the parser's default powers have none) and a first star its first trips
-	// reach, so that his death ends the level (every level's goal holds its first star's score too); the levels of the tutorials the code names (16, 26) are tutorial levels.
+	// reach, so that his death ends the level (every level's goal holds its first star's score too); the levels of the tutorials the code names (16, 26) are tutorial levels,
+	// of the bin and of the glove, which the levels have from theirs on.
 	static void LevelsSettings()
 	{
 		GameObject levels = new GameObject("LevelsSettingsGO");
@@ -146,6 +147,8 @@ public static class EntryScene
 				IDMagicTools.BALLOON, IDMagicTools.HOT_AIR_BALLOON, IDMagicTools.BOOMERANG, IDMagicTools.CLAW, IDMagicTools.SWAPPER };
 			LevelSettingsFacultativeEditorSetter facultative = settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
 			facultative.IsTutorialLevel = level == 16 || level == 26;
+			facultative.ACTIVATE_Cestino = level >= 16;
+			facultative.ACTIVATE_Guanto = level >= 26;
 			LevelSettingsGPGoalEditorSetter goal = settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
 			foreach (IDCharacters boss in new[] { IDCharacters.MR_BEEN_EVIL, IDCharacters.MOONIEMAN_EVIL, IDCharacters.VAMPY_MAN_EVIL, IDCharacters.JOHN_ONE_EYE_EVIL, IDCharacters.JUSTY_MAN_EVIL })
 				if (BraretraBijector.GetLevelNumberByBossID(boss) == level)
@@ -963,7 +966,6 @@ public static class EntryScene
 		Resources.Register("Additional_Elements/GuantoGO", Guanto);
 		foreach (string boss in new[] { "BRARETRA1_BEEN", "BRARETRA2_MOONIEMAN", "BRARETRA3_VAMPYMAN", "BRARETRA4_JOHN", "BRARETRA5_JUSTY" })
 			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); Child(panel, "BraretraButton").AddComponent<BraretraButtonInGpPanelView>(); });
-		Resources.Register("GP_Resos/TutLevs/TUT_LEV1", go => TutorialLevel(go, GameplayElement.BOX1, null));
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV16", go => TutorialLevel(go, GameplayElement.CESTINO, typeof(TutLev16SpecificOperationView)));
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV26", go => TutorialLevel(go, GameplayElement.GUANTO, typeof(TutLev26SpecificOperationView)));
 	}

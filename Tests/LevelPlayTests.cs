@@ -142,9 +142,15 @@ internal static class LevelT2
 	// The gate's number (or magic tool) dragged by the finger onto a box (1-9), and the move played out.
 	public static void Drop(int box, int frames = 60)
 	{
+		Drop(GameObject.Find("Box" + box).transform.position, frames);
+	}
+
+	// The gate's element dragged onto what is under the finger at a place.
+	public static void Drop(Vector2 at, int frames = 60)
+	{
 		GameObject gateGO = GameObject.FindWithTag("Gate");
 		Vector2 gate = ((Component)gateGO.GetComponentInChildren<FullNumeView>() ?? gateGO.GetComponentInChildren<CommonMTBehavior>()).transform.position;
-		EasyTouch.Drag(gate, GameObject.Find("Box" + box).transform.position);
+		EasyTouch.Drag(gate, at);
 		PlayerLoop.Run(frames);
 	}
 
@@ -193,26 +199,5 @@ internal static class LevelT2
 			for (int frame = 0; frame < 1000 && (Get<IGateModel>(level).isGateEmpty() || Get<ICurrentTurnInfoModel>(level).CurrentPlayer != IDTurner.PLAYER); frame++) PlayerLoop.Step();
 			Drop(Aim(level, Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix() >= tripFrom));
 		}
-	}
-
-	// Numbers boxed in a side as NumeWannaBeBoxedCommand boxes them: box filled, number in the box.
-	public static void Side(MVCSContext level, int side, GameColors c1, int n1, GameColors c2, int n2, GameColors c3, int n3)
-	{
-		Put(level, side, 0, c1, n1);
-		Put(level, side, 1, c2, n2);
-		Put(level, side, 2, c3, n3);
-	}
-
-	public static void Put(MVCSContext level, int side, int box, GameColors color, int number)
-	{
-		Get<IMatrixBoxes>(level).fillBox(side, box);
-		Get<IMatrixNumes>(level).insertNume(new NumeModel(color, number), side, box);
-	}
-
-	// The end of a move from the gate, as the boxing command goes on with the game.
-	public static void Move(MVCSContext level, int frames = 60)
-	{
-		Get<GoOnWithTheGameSignal>(level).Dispatch(new GoOnWithTheGameTO(MoveOrigin.FromGate));
-		PlayerLoop.Run(frames);
 	}
 }

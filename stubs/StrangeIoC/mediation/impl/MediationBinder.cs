@@ -1,4 +1,5 @@
-// Replacement of StrangeIoC: injects a view that registers with the context and gives it its mediators (components beside it, injected with the view, then OnRegister).
+// Replacement of StrangeIoC: injects a view that registers with the context and gives it its mediators (components beside it, injected with the view, then OnRegister);
+// as Strange's injectViewAndChildren, the views below it not yet registered (and under no other context) are registered first.
 using System;
 using System.Collections.Generic;
 using strange.extensions.injector.impl;
@@ -25,6 +26,13 @@ namespace strange.extensions.mediation.impl
 
 		internal void Register(View view)
 		{
+			View[] children = view.GetComponentsInChildren<View>();
+			for (int i = children.Length - 1; i >= 0; i--)
+				if (!children[i].registeredWithContext && UnderNoOtherContext(children[i], view))
+				{
+					children[i].registeredWithContext = true;
+					Register(children[i]);
+				}
 			injectionBinder.Inject(view);
 			MediationBinding binding;
 			if (!bindings.TryGetValue(view.GetType(), out binding)) return;
@@ -36,6 +44,13 @@ namespace strange.extensions.mediation.impl
 				view.mediators.Add(mediator);
 				mediator.OnRegister();
 			}
+		}
+
+		static bool UnderNoOtherContext(View child, View view)
+		{
+			for (UnityEngine.Transform t = child.transform; t != null && t != view.transform; t = t.parent)
+				if (t.GetComponent<strange.extensions.context.impl.ContextView>() != null) return false;
+			return true;
 		}
 	}
 }
