@@ -863,6 +863,8 @@ public static class EntryScene
 		view.NexButtonAFiancoDoubleCoinPH = Child(panel, "NextButtonBesideDoubleCoinPH").transform;
 		Child(view.NexButtonAFiancoDoubleCoinPH.gameObject, "NextButton").AddComponent<LevelPassedNextOrExitButtonView>();
 		view.DoubleCoinButtonPH = Child(panel, "DoubleCoinButtonPH").transform;
+		GameObject video = Child(view.DoubleCoinButtonPH.gameObject, IDStit.STIT_DOUBLE_GP_EARNED_COINS + "_BuyButtonWithVideoGO");
+		video.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(video.AddComponent<STITBuyButtonWithVideoView>().onTap);
 		GameObject stars = Child(panel, "Stars");
 		view.starsAnimatorManager = stars.AddComponent<StarsAnimatorManager>();
 		view.starsAnimatorManager.stars = new[] { Child(stars, "Star1"), Child(stars, "Star2"), Child(stars, "Star3") };

@@ -6,18 +6,6 @@ using Xunit;
 // Job 12: rewarded video for lives or doubled coins (the ad stand-in fills no ad).
 public class RewardedVideoTests
 {
-	// A "watch a video" button as the passed panel would hold it (its place is the level end's, which holds none yet):
-	// named after the item it gives, under the UI root.
-	static STITBuyButtonWithVideoView VideoButton(string stitName)
-	{
-		GameObject go = new GameObject(stitName + "_BuyButtonWithVideoGO");
-		go.transform.SetParent(GameObject.Find("UIBootRootGO").transform);
-		go.AddComponent<Button>();
-		STITBuyButtonWithVideoView button = go.AddComponent<STITBuyButtonWithVideoView>();
-		PlayerLoop.Run(1);
-		return button;
-	}
-
 	[Fact]
 	public void LivesVideoWithNoAdGivesNothingAndShowsNoConnectionPanel()
 	{
@@ -44,7 +32,7 @@ public class RewardedVideoTests
 	}
 
 	[Fact]
-	public void DoubledCoinsVideoGivesNothingOnceAdsAreStartedWithNoFill()
+	public void WithNoAdFilledAPassedLevelOffersNoDoubledCoinsVideo()
 	{
 		GameWorld.Boot();
 		// Leaving the main screen (on a first launch, straight into level 1) starts the ads service.
@@ -52,15 +40,17 @@ public class RewardedVideoTests
 		PlayerLoop.Run(60);
 		Assert.True(UnityEngine.Advertisements.Advertisement.isInitialized);
 		Assert.False(RewardedVideosManager.IsVideoAvailable());
-		int doubled = 0;
-		GameWorld.Get<DoubleGPEarnedCoinsDDDSignal>().AddListener(() => doubled++);
-		List<string> panels = new List<string>();
-		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
+		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
 
-		VideoButton("STIT_DOUBLE_GP_EARNED_COINS").onTap();
-		PlayerLoop.Run(5);
-
-		Assert.Equal(0, doubled);
-		Assert.Equal(new[] { "UnatantumPanels/OtherPanels/NO_INTERNET_CONNECTION_PANEL" }, panels);
+		// The level won: the passed panel pays its coins and, with no video to watch, pops in its lone Next button;
+		// the doubled-coins video button stays hidden in its place.
+		UserPath.GodPanel().transform.Find("GameplayZone").GetComponentInChildren<EasyWinScriptView>().GetComponent<Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(15f);
+		LevelPassedPanelView passed = GameObject.Find("LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>();
+		Assert.True(GameWorld.Get<ICoinsModel>().GetBalance() > coins);
+		Assert.Equal(1f, passed.OnlyNexButtonPH.localScale.x);
+		Assert.Equal(Vector3.zero, passed.DoubleCoinButtonPH.localScale);
+		Assert.Equal(Vector3.zero, passed.NexButtonAFiancoDoubleCoinPH.localScale);
+		Assert.NotNull(passed.DoubleCoinButtonPH.GetComponentInChildren<STITBuyButtonWithVideoView>());
 	}
 }
