@@ -23,7 +23,7 @@ public class CloudSyncTests : IDisposable
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
 		// Bruno, her friend, at level 5 too, logs in and sees her one-star score on level 5's footer.
-		FacebookTests.BootAs("2002:Bruno Bianchi", "1001");
+		FacebookTests.BootAs("2002:Bruno Bianchi", "1001,3003");
 		LogInAtLevelFive();
 		GameObject.Find("Pallino5").GetComponent<PallinoButtonView>().onTap();
 		PlayerLoop.RunFor(2f);
@@ -31,7 +31,14 @@ public class CloudSyncTests : IDisposable
 		FriendScoreElement anna = footer.ScrollContent.GetComponentInChildren<FriendScoreElement>();
 		Assert.Equal("1. Anna", anna.nameText.text);
 		Assert.Equal("1000", anna.scoreText.text);
-		Assert.NotNull(footer.ScrollContent.GetComponentInChildren<FbInviteFriendsButtonView>());
+
+		// The footer's invite button: Carla, his friend not yet in the app, gets the invite when she logs in.
+		footer.ScrollContent.GetComponentInChildren<FbInviteFriendsButtonView>().OnTap();
+		FacebookTests.BootAs("3003:Carla Verdi", "2002");
+		FacebookTests.LogInOnTheMap();
+		PlayerLoop.RunFor(2f);
+		Assert.True(ObreMex.Persistence.DeepSaver.Load(out System.Collections.Generic.Dictionary<string, Jalsaria.Social.AppRequest> requests, "fbapprequests", "fbregion"));
+		Assert.Equal("2002", Assert.Single(requests.Values).from.id);
 	}
 
 	[Fact]
