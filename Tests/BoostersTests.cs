@@ -164,13 +164,12 @@ public class BoostersTests
 		Assert.Equal(bins - 1, saved);
 	}
 
-	// A level of the map with the bin and the glove turned on in its data (no level of the scene turns them on).
+	// The map's first plain level with the bin and the glove (the scene's levels have the bin from 16, the glove from 26,
+	// whose tutorial leads its first move to the glove), played from a saved game.
 	static IInjectionBinder StartLevelWithBinAndGlove()
 	{
-		GameWorld.Boot();
-		LevelSettingsFacultativeEditorSetter data = GameWorld.LevelSettings(1).GetComponent<LevelSettingsFacultativeEditorSetter>();
-		data.ACTIVATE_Cestino = data.ACTIVATE_Guanto = true;
-		IInjectionBinder level = LevelT2.Start(1).injectionBinder;
+		UserPath.BootAt(27);
+		IInjectionBinder level = LevelT2.Start(27).injectionBinder;
 		// The bin and the glove slide in beside the gate.
 		PlayerLoop.RunFor(1f);
 		return level;
