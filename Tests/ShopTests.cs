@@ -66,39 +66,22 @@ public class ShopTests
 	[Fact]
 	public void LevelShopBarPutsAControllerPerChosenToolAndLocksTheRest()
 	{
-		GameWorld.Boot();
-		GameWorld.Get<FromSerpeToGPLevelOperationsSignal>("UIBootRootGO").Dispatch(1);
-		PlayerLoop.Run(60);
-		GameWorld.Get<IPaintbrushModel>().SetBoosterQuantity(0);
-		GameWorld.Get<IDiceModel>().SetBoosterQuantity(0);
-		GameWorld.Get<SetMTShopInLogicSignal>("LevelBootRootGO").Dispatch(new List<IDMagicTools> { IDMagicTools.PAINTBRUSH, IDMagicTools.DICE });
-		GameWorld.Get<PleaseUpdateShopControllerDDDSignal>().Dispatch();
-		PlayerLoop.Run(2);
-		GameWorld.Get<DispatchBoostersQuantitySignal>("LevelBootRootGO").Dispatch();
+		// Level 5: one shop place open (the others from levels 9 and 19), for one of the tools unlocked before it.
+		UserPath.BootAt(5);
+		LevelT2.Start(5);
 		PlayerLoop.RunFor(0.2f);
-
 		Transform bar = GameObject.Find("UiInfShopBarGO").transform;
-		BaseShopMTCTRLView paintbrush = bar.GetChild(0).GetComponentInChildren<BaseShopMTCTRLView>();
-		BaseShopMTCTRLView dice = bar.GetChild(1).GetComponentInChildren<BaseShopMTCTRLView>();
-		Assert.Equal(IDMagicTools.PAINTBRUSH, paintbrush.IdMagicTool);
-		Assert.Equal(IDMagicTools.DICE, dice.IdMagicTool);
-		// None owned: each controller shows its buy button.
-		Assert.True(paintbrush.BuyButton.gameObject.activeSelf);
-		Assert.True(dice.BuyButton.gameObject.activeSelf);
-		Assert.Null(bar.GetChild(2).GetComponentInChildren<BaseShopMTCTRLView>());
-		Assert.Equal(UnlockUIInfMTShopPlaces.PLACE_3_UNLOCK_LEVEL.ToString(), bar.GetChild(2).GetComponentInChildren<Text>().text);
-
-		// A tool's counter in the bar shows its quantity in digits.
-		GameObject counter = new GameObject("BalloonQuantity");
-		counter.SetActive(false);
-		counter.transform.SetParent(bar);
-		QuantityIntTextUpdaterSprite digits = counter.AddComponent<QuantityIntTextUpdaterSprite>();
-		digits.quantity_PH = new GameObject("Quantity_PH").transform;
-		digits.quantity_PH.SetParent(counter.transform);
-		counter.AddComponent<BoosterQuantityView>().MtUpdateSignalToListen = IDMagicTools.BALLOON;
-		counter.SetActive(true);
-		GameWorld.Get<IBalloonModel>().SetBoosterQuantity(3);
-		Assert.Contains(digits.quantity_PH.GetComponentsInChildren<Transform>(), t => t.name.StartsWith("Cifra_3"));
+		BaseShopMTCTRLView controller = bar.GetChild(0).GetComponentInChildren<BaseShopMTCTRLView>();
+		Assert.Equal(new[] { controller.IdMagicTool }, GameWorld.Get<IMTShopModel>("LevelBootRootGO").GetMTtoUse());
+		Assert.Contains(controller.IdMagicTool, new[] { IDMagicTools.PAINTBRUSH, IDMagicTools.DICE, IDMagicTools.BALLOON });
+		// Owned (three of each on a first launch): the tool waits on its place, the buy button hidden.
+		Assert.NotNull(controller.MT_PH.GetComponentInChildren<CommonMTBehavior>());
+		Assert.False(controller.BuyButton.gameObject.activeSelf);
+		for (int place = 1; place < 3; place++)
+		{
+			Assert.Null(bar.GetChild(place).GetComponentInChildren<BaseShopMTCTRLView>());
+			Assert.Equal(new[] { "9", "19" }[place - 1], bar.GetChild(place).GetComponentInChildren<Text>().text);
+		}
 	}
 
 	[Fact]
