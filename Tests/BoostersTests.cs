@@ -3,7 +3,7 @@ using strange.extensions.injector.api;
 using UnityEngine;
 using Xunit;
 
-// Job 8: other boosters in play (bin, glove, clear board, extra moves, extra time); the level and tools as MagicToolsTests builds them.
+// Job 8: other boosters in play (bin, glove, extra moves, extra time; the clear board bought on the board-full panel is in LevelEndTests); the level and tools as MagicToolsTests builds them.
 public class BoostersTests
 {
 	[Fact]
@@ -58,35 +58,6 @@ public class BoostersTests
 		MagicToolsTests.Drag(held.GetComponentInChildren<FullNumeView>().transform.position, "Box5");
 		Assert.Same(kept, level.GetInstance<IMatrixNumes>().getNume(IDBoxes.BOX5));
 		Assert.True(glove.guantoCanBeUsed());
-	}
-
-	[Fact]
-	public void ClearBoardWithExtraMovesBoughtEmptiesTheBoardOnceItIsBackAndStartsATurn()
-	{
-		IInjectionBinder level = MagicToolsTests.StartLevel(1);
-		MagicToolsTests.Place("Box5");
-		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
-		int available = moves.getAvailableMoves();
-		int turns = 0;
-		level.GetInstance<StartTurnDCDSignal>().AddListener(() => turns++);
-		GameWorld.Get<IDiamondsModel>().Deposit(9);
-
-		// As the board-full panel's buy button does.
-		GameWorld.Get<PurchaseSTITSignal>().Dispatch(GameWorld.Get<IClearBoardPlusExtraMovesBoosterSTIT>());
-		PlayerLoop.Run(1);
-		Assert.Equal(available + 15, moves.getAvailableMoves());
-		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
-		Assert.False(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
-
-		// The panel's exit animation ends, then the board's resume clip.
-		GameWorld.Get<WaitThisNotParallelDDDSignal>().Dispatch();
-		Assert.False(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
-		PlayerLoop.RunFor(1.1f);
-		Assert.True(level.GetInstance<IMatrixBoxes>().isBoxEmpty(1, 1));
-		Assert.Equal(0, turns);
-		PlayerLoop.RunFor(3f);
-		Assert.True(GameObject.Find("ClearBoardPowerGO").GetComponent<ClearBoardPowerView>().boardExplosionParticle.isPlaying);
-		Assert.Equal(1, turns);
 	}
 
 	[Fact]

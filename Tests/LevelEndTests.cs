@@ -115,6 +115,13 @@ public class LevelEndTests
 		boardFull.GetComponent<BoardFullPanelView>().normalContinueButton.GetComponent<STITBuyButtonView>().onTap();
 		Assert.Equal(moves + 15, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
+		// The panel goes out, the board comes back and clears with its explosion, and a new turn fills the gate.
+		Assert.True(LevelT2.Get<IMatrixBoxes>(level).isMatrixFull());
+		PlayerLoop.RunFor(6f);
+		Assert.Null(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/BOARD_FULL_PANEL_V2"));
+		Assert.Equal(0, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
+		Assert.True(GameObject.Find("ClearBoardPowerGO").GetComponent<ClearBoardPowerView>().boardExplosionParticle.isPlaying);
+		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
 
 		// A time level (the scene holds none: its data set here): the clock starts when the start info panel leaves, and its end shows the time panel.
 		GameWorld.Boot();
