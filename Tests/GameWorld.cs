@@ -80,16 +80,9 @@ public static class GameWorld
 		UnityEngine.Object.FindObjectOfType<PlayButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 	}
 
-	/// <summary>The scene's data object of that level (the settings parser looks it up by name), else a new one with the three setters.</summary>
+	/// <summary>The scene's data object of that level (the settings parser looks it up by name).</summary>
 	public static GameObject LevelSettings(int level)
 	{
-		string name = InfoLevelName.PREFIX_LEVEL_SETTINGS_NAME + LevelsNameBijector.GetLevelNumberInString(level);
-		GameObject settings = GameObject.Find(name);
-		if (settings != null) return settings;
-		settings = new GameObject(name);
-		settings.AddComponent<LevelSettingsMandatoryEditorSetter>();
-		settings.AddComponent<LevelSettingsFacultativeEditorSetter>();
-		settings.AddComponent<LevelSettingsGPGoalEditorSetter>();
-		return settings;
+		return GameObject.Find(InfoLevelName.PREFIX_LEVEL_SETTINGS_NAME + LevelsNameBijector.GetLevelNumberInString(level));
 	}
 }

@@ -221,7 +221,7 @@ public class MagicToolsTests
 	internal static NumeModel Place(Vector2 onto)
 	{
 		NumeModel number = GameWorld.Get<IGateModel>("LevelBootRootGO").getNume();
-		Drag(GameObject.FindWithTag("Gate").GetComponentInChildren<FullNumeView>().transform.position, onto);
+		LevelT2.Drop(onto, 120);
 		return number;
 	}
 
@@ -245,7 +245,9 @@ public class MagicToolsTests
 	// The tool waiting in the gate dragged onto the box of that name.
 	static CommonMTBehavior DragGateTool(string onto)
 	{
-		return DragTool(GameObject.FindWithTag("Gate").GetComponentInChildren<CommonMTBehavior>(), GameObject.Find(onto).transform.position);
+		CommonMTBehavior tool = GameObject.FindWithTag("Gate").GetComponentInChildren<CommonMTBehavior>();
+		LevelT2.Drop(GameObject.Find(onto).transform.position, 120);
+		return tool;
 	}
 
 	static CommonMTBehavior DragTool(CommonMTBehavior tool, Vector2 onto)
