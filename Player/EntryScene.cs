@@ -107,11 +107,20 @@ public static class EntryScene
 		Pond(ui, "DigitsPond", System.Array.ConvertAll(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Append(PooledObjects.WhiteDigits, "Plus")), digit => Prefab(digit, go => { go.AddComponent<MeshRenderer>(); go.AddComponent<tk2dSprite>(); })));
 		GameObject numbers = Child(ui, "NumberGOsCreator");
 		numbers.AddComponent<SortingLayerChanger>();
-		numbers.AddComponent<NumberGOsCreator>().OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;
+		NumberGOsCreator creator = numbers.AddComponent<NumberGOsCreator>();
+		creator.OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;
+		// The places of two and three digits (white and blue), a digit's place a child each, the first the leading digit.
+		(creator.TwoDigitsWhiteNumberStruct, creator.ThreeDigitsWhiteNumberStruct, creator.TwoDigitsBlueNumberStruct, creator.ThreeDigitsBlueNumberStruct) =
+			(DigitPlaces("TwoDigitsWhiteNumberStruct", 2), DigitPlaces("ThreeDigitsWhiteNumberStruct", 3), DigitPlaces("TwoDigitsBlueNumberStruct", 2), DigitPlaces("ThreeDigitsBlueNumberStruct", 3));
 		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel), Prefab("TRIPPY_WHEEL_PANEL_NOCU", WheelPanel), Prefab("BRARETRA_COLLECTION_PANEL", SelfieCollectionPanel));
 		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", MovesRunOutPanel), Prefab("BOARD_FULL_PANEL_V2", BoardFullPanel), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel), Prefab("SURE_WANNA_EXIT_GP_PANEL_NOCU", SureWannaExitGPPanel));
 		FacebookPonds(ui);
 		LevelsSettings();
+	}
+
+	static Transform DigitPlaces(string name, int digits)
+	{
+		return Prefab(name, go => { for (int digit = 1; digit <= digits; digit++) Child(go, "DigitPH" + digit); }).transform;
 	}
 
 	// The web checker's two addresses: the code's own, unless the setting INTERNET_CHECK_SITES names others ("site1,site2").
@@ -129,7 +138,56 @@ public static class EntryScene
 	// numbers and goal (the score) are the parser's defaults. A selfie's boss is the character and the target of its
 	// level, with a power the game has rules for (the parser's default powers have none) and a first star its first trips
 	// reach, so that his death ends the level (every level's goal holds its first star's score too); the levels of the tutorials the code names (16, 26) are tutorial levels,
-	// of the bin and of the glove, which the levels have from theirs on.
+	// of the bin and of the glove, which the levels have from theirs on. The levels of one kind each (LevelKinds):
+	//  6 time, 30 s              |  7 five moves, 1000 a star   |  8 use all moves (10), 100 a star
+	//  9 collect 3 red, 2 blue, board state: up ×2 red; colours red, blue, yellow | 11 the boss song
+	// 12 show a 6                 | 13 time, 30 s, use all time  | 15 trip exactly a yellow 3; trip at least a 4
+	// 18 clear the board once, the board starting with three numbers | 19 multipliers: left ×2 red, starting with up ×2 yellow
+	// 21–23 shop bar: paintbrush, dice, balloon / super paintbrush, super dice, hot air balloon / boomerang, claw, swapper
+	// 24 gate: freeze one number every second element, bar: paintbrush | 28 gate: swapper, bar: balloon
+	// 29 gate: freeze side, bar: paintbrush, dice | 30 save the green number from its cage | 31 Mr Been in number and colour armour
+	// 32 foxy Mr Been, 100 a star | 33 colour and number bars | 34 numbers 1–3, two colours of the four chosen at random
+	static readonly (int level, System.Action<LevelSettingsMandatoryEditorSetter, LevelSettingsFacultativeEditorSetter, LevelSettingsGPGoalEditorSetter> set)[] LevelKinds =
+	{
+		(6, (m, f, g) => { m.GPMode = GameplayMode.TIME; m.MovesOrSeconds = 30; }),
+		(7, (m, f, g) => m.MovesOrSeconds = 5),
+		(8, (m, f, g) => { m.MovesOrSeconds = 10; m.ScoreStar1 = 100; g.GOAL_UseAllMoves = true; }),
+		(9, (m, f, g) => { f.OVR_DefaultGameColors = true; f.initialColors = new[] { GameColors.RED, GameColors.BLUE, GameColors.YELLOW }; g.GOAL_CollectNumes = true;
+			g.ColorsToCollect = new[] { GameColors.RED, GameColors.BLUE }; g.QuanityToCollect = new[] { 3, 2 }; g.GOAL_MatchThisBoardState = true;
+			g.BoardState_Side = new[] { IDSides.UP }; g.BoardState_Color = new[] { GameColors.RED }; g.BoardState_Factor = new[] { 2 }; }),
+		(11, (m, f, g) => m.GpMusicTheme = GPTheme.BossSong),
+		(12, (m, f, g) => { g.GOAL_ShowAtLeastThisNumber = true; g.NumeNumberToShow = 6; }),
+		(13, (m, f, g) => { m.GPMode = GameplayMode.TIME; m.MovesOrSeconds = 30; m.ScoreStar1 = 100; g.GOAL_UseAllTime = true; }),
+		(15, (m, f, g) => { g.GOAL_TripExactlyTheseNumbers = true; g.numeNumbersExactlyToTrip = new[] { 3 }; g.numeColorsExactlyToTrip = new[] { GameColors.YELLOW };
+			g.GOAL_TripAtLeastThisNumber = true; g.numeNumberAtLeastToTrip = 4; }),
+		(18, (m, f, g) => { g.GOAL_ClearBoard = true; g.NeededClearBoard = 1; f.SET_InitialBoardState = true; f.IdBoxes = new[] { IDBoxes.BOX1, IDBoxes.BOX5, IDBoxes.BOX9 };
+			f.NumeColor = new[] { GameColors.RED, GameColors.VIOLET, GameColors.YELLOW }; f.NumeNumber = new[] { 1, 2, 3 }; }),
+		(19, (m, f, g) => { f.SET_InitialMultiplierState = true; f.MultiplierSides = new[] { IDSides.UP }; f.MultiplierColors = new[] { GameColors.YELLOW }; f.MultiplierFactors = new[] { 2 };
+			g.GOAL_MatchMultipliers = true; g.MultState_Side = new[] { IDSides.LEFT }; g.MultState_Color = new[] { GameColors.RED }; g.MultState_Factor = new[] { 2 }; }),
+		(21, (m, f, g) => ShopBarTools(f, IDMagicTools.PAINTBRUSH, IDMagicTools.DICE, IDMagicTools.BALLOON)),
+		(22, (m, f, g) => ShopBarTools(f, IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE, IDMagicTools.HOT_AIR_BALLOON)),
+		(23, (m, f, g) => ShopBarTools(f, IDMagicTools.BOOMERANG, IDMagicTools.CLAW, IDMagicTools.SWAPPER)),
+		(24, (m, f, g) => { GateTools(m, IDMagicTools.FREEZE_ONE_NUME); ShopBarTools(f, IDMagicTools.PAINTBRUSH); }),
+		(28, (m, f, g) => { GateTools(m, IDMagicTools.SWAPPER); ShopBarTools(f, IDMagicTools.BALLOON); }),
+		(29, (m, f, g) => { GateTools(m, IDMagicTools.FREEZE_SIDE); ShopBarTools(f, IDMagicTools.PAINTBRUSH, IDMagicTools.DICE); }),
+		(30, (m, f, g) => { f.CharacterInScene = IDCharacters.CAGE; g.GOAL_SaveElement = true; g.ElementToSave = CageElement.GREEN_NUME; g.CageEnergy = 1000; m.ScoreStar1 = 100; }),
+		(31, (m, f, g) => { f.CharacterInScene = IDCharacters.MR_BEEN_EVIL; g.GOAL_DefeatBoss = true; g.BossEnergy = 1000; g.BossNumberArmor = 2;
+			g.BossColorsArmor = new[] { GameColors.YELLOW }; g.OVR_BossPowers = true; g.BossPowers = new[] { IDMagicTools.FREEZE_ONE_NUME }; m.ScoreStar1 = 100; }),
+		(32, (m, f, g) => { f.ACTIVATE_FoxyBoss = true; f.FoxyBossId = IDCharacters.MR_BEEN_EVIL; f.OVR_BossPowers = true; f.BossPowers = new[] { IDMagicTools.FREEZE_ONE_NUME }; m.ScoreStar1 = 100; }),
+		(33, (m, f, g) => { f.ACTIVE_ColorBar = true; f.ColorBarGoodMovesToFill = 3; f.ColorBarBadMovesToUnFill = 3; f.ACTIVE_NumberBar = true; f.NumberBarGoodMovesToFill = 3; f.NumberBarBadMovesToUnFill = 3; }),
+		(34, (m, f, g) => { f.OVR_DefaultNumbers = true; f.NumberSequence = new[] { 1, 2, 3 }; f.OVR_DefaultGameColors = true; f.ChooseRandomColors = true;
+			f.QuantityToChooseFrom4RandomColors = 2; f.initialColors = new[] { GameColors.RED, GameColors.BLUE, GameColors.YELLOW, GameColors.GREEN }; }),
+	};
+
+	// The shop bar's tools a level sets; the tools its gate gives, one every second element.
+	static void ShopBarTools(LevelSettingsFacultativeEditorSetter facultative, params IDMagicTools[] tools) { facultative.OVR_UiInfBooster = true; facultative.Boosters = tools; }
+	static void GateTools(LevelSettingsMandatoryEditorSetter mandatory, IDMagicTools tool)
+	{
+		mandatory.magicToolsInGP = new[] { tool };
+		mandatory.OverrideByMovesPars = true;
+		mandatory.metaInf_min = mandatory.metaInf_max = mandatory.metaSup_min = mandatory.metaSup_max = 2;
+	}
+
 	static void LevelsSettings()
 	{
 		GameObject levels = new GameObject("LevelsSettingsGO");
@@ -160,6 +218,8 @@ public static class EntryScene
 					goal.BossPowers = new[] { IDMagicTools.FREEZE_ONE_NUME };
 					mandatory.ScoreStar1 = 100;
 				}
+			foreach ((int kind, var set) in LevelKinds)
+				if (kind == level) set(mandatory, facultative, goal);
 		}
 	}
 
@@ -713,6 +773,13 @@ public static class EntryScene
 		nume.AddComponent<Rigidbody2D>();
 		nume.AddComponent<DragElement>();
 		Child(nume, "BodyPH").AddComponent<NumeBodyPlacer>();
+		NumberPlaces(nume);
+		nume.AddComponent<FullNumeView>();
+	}
+
+	// A nume's number: the places of its one, two or three digits.
+	static void NumberPlaces(GameObject nume)
+	{
 		GameObject number = Child(nume, "NumberPH");
 		NumeNumberPlacer digits = number.AddComponent<NumeNumberPlacer>();
 		digits.cifra_1_1_PH = Child(number, "Cifra_1_1_PH").transform;
@@ -721,7 +788,6 @@ public static class EntryScene
 		digits.cifra_3_1_PH = Child(number, "Cifra_3_1_PH").transform;
 		digits.cifra_3_2_PH = Child(number, "Cifra_3_2_PH").transform;
 		digits.cifra_3_3_PH = Child(number, "Cifra_3_3_PH").transform;
-		nume.AddComponent<FullNumeView>();
 	}
 
 	// A nume's body of one colour, named as the body placer asks for it, with its face's animator.
@@ -828,8 +894,34 @@ public static class EntryScene
 		targets.ScoreTargetGo = Prefab("ScoreTargetInGP", go => { go.AddComponent<Animator>(); go.AddComponent<ScoreTargetInGPView>().targetScoreText = Child(go, "ScoreText").AddComponent<UnityEngine.UI.Text>(); });
 		targets.BossTargetGo = Prefab("BossTargetInGP", go => { Child(go, "BossNameText").AddComponent<UnityEngine.UI.Text>(); go.AddComponent<BossTargetInGpView>(); });
 		targets.ThirdTargetTypeGo = Prefab("ThirdTargetTypeInGP", ThirdTargets<ThirdTargetTypeInGpView>);
+		targets.SaveElementTargetGo = Prefab("SaveElementTargetInGP", go => { Child(go, "ElementSprite").AddComponent<tk2dSprite>(); go.AddComponent<SaveElementTargetInGpView>(); });
+		EnergyBars(level);
 		foreach (string attack in new[] { "Boss/AttackToBossAnimationManager", "Cage/AttackToCageAnimationManager" })
 			Resources.Register(attack, go => { go.AddComponent<AttackToBossAnimationManagerView>(); go.AddComponent<AttackToBossFeedbackHandlerView>(); });
+	}
+
+	// The colour and number bars above the board, hidden with the border for them until a level's bar comes alive.
+	static void EnergyBars(GameObject level)
+	{
+		GameObject bars = Child(level, "EnergyBarsGO");
+		EnergyBarsUIcontrollerView view = bars.AddComponent<EnergyBarsUIcontrollerView>();
+		view.bordoWithoutBars = Child(bars, "BordoWithoutBars");
+		view.bordoWithBars = Child(bars, "BordoWithBars");
+		(view.colorEnergyBarGO, view.colorEnergyBarWHITEGO) = EnergyBar<ColorEnergyBarView>(bars, "ColorEnergyBar");
+		(view.numberEnergyBarGO, view.numberEnergyBarWHITEGO) = EnergyBar<NumberEnergyBarView>(bars, "NumberEnergyBar");
+		foreach (GameObject hidden in new[] { view.bordoWithBars, view.colorEnergyBarGO, view.colorEnergyBarWHITEGO, view.numberEnergyBarGO, view.numberEnergyBarWHITEGO }) hidden.SetActive(false);
+	}
+
+	// A bar: its image with its foam, and its white image that fills.
+	static (GameObject, GameObject) EnergyBar<T>(GameObject bars, string name) where T : CommonBarsWithSchiumaEffectView
+	{
+		GameObject bar = Child(bars, name);
+		bar.AddComponent<UnityEngine.UI.Image>();
+		GameObject white = Child(bars, name + "WHITE");
+		T view = bar.AddComponent<T>();
+		view.energyBarWHITEImg = white.AddComponent<UnityEngine.UI.Image>();
+		view.BarSchiumaEffect = Child(bar, "BarSchiumaEffect");
+		return (bar, white);
 	}
 
 	// A panel that ends the level, lost or to go on: its animator and its view.
@@ -1002,6 +1094,13 @@ public static class EntryScene
 			go.AddComponent<NumeInCageView>().mainAnimator = go.AddComponent<Animator>();
 			go.GetComponent<NumeInCageView>().BracciaGo = new[] { Child(go, "BraccioSx").AddComponent<MeshRenderer>(), Child(go, "BraccioDx").AddComponent<MeshRenderer>() };
 			go.AddComponent<GeneralNumeInCageAnimatorBijectorView>();
+			// The element the level saves, behind the bars, with the level's number on it.
+			GameObject bars = Child(go, "BossCage");
+			bars.AddComponent<SortingLayerChanger>();
+			BossCageView cage = bars.AddComponent<BossCageView>();
+			(cage.GreenNumeInCage, cage.BlueNumeInCage, cage.OrangeNumeInCage) = (CagedNume("GreenNumeInCage"), CagedNume("BlueNumeInCage"), CagedNume("OrangeNumeInCage"));
+			cage.CestinoInCage = Prefab("CestinoInCage", element => element.AddComponent<MeshRenderer>());
+			GameObject CagedNume(string name) => Prefab(name, nume => { nume.AddComponent<MeshRenderer>(); NumberPlaces(nume); });
 		});
 	}
 

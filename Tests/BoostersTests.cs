@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using strange.extensions.context.impl;
 using strange.extensions.injector.api;
 using UnityEngine;
 using Xunit;
@@ -9,7 +10,7 @@ public class BoostersTests
 	[Fact]
 	public void GatesNumbersDraggedIntoTheBinCostAUseAndAMoveAndAtNoUsesTheBinsHiddenButtonOpensItsBuyPanel()
 	{
-		IInjectionBinder level = StartLevelWithBinAndGlove();
+		IInjectionBinder level = StartLevelWithBinAndGlove(coins: 2500);
 		ICestinoUsageBoosterModel bin = GameWorld.Get<ICestinoUsageBoosterModel>();
 		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
 		int uses = bin.GetBoosterQuantity(), available = moves.getAvailableMoves();
@@ -33,7 +34,6 @@ public class BoostersTests
 		Assert.Equal(available - uses, moves.getAvailableMoves());
 		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/CESTINO_USAGE_BOOSTER_BUYPANEL_NOCU");
 		Assert.True(panel.activeInHierarchy);
-		GameWorld.Get<ICoinsModel>().Deposit(2500);
 		panel.GetComponentInChildren<BuyCestinoUsageBoosterButtonView>().onTap();
 		PlayerLoop.Run(60);
 		Assert.True(bin.GetBoosterQuantity() > 0);
@@ -63,63 +63,55 @@ public class BoostersTests
 	[Fact]
 	public void MovesRunOutPanelsExtraMovesButtonBuysFifteenMovesAndThePlayGoesOn()
 	{
-		GameWorld.Boot();
-		// A level of one move (the scene's levels have 20).
-		GameWorld.LevelSettings(1).GetComponent<LevelSettingsMandatoryEditorSetter>().MovesOrSeconds = 1;
-		IInjectionBinder level = LevelT2.Start(1).injectionBinder;
-		MagicToolsTests.Place("Box5");
+		// Level 7, of five moves, from a saved game with diamonds.
+		LevelT2.BootAt(7, diamonds: 100);
+		MVCSContext context = LevelT2.Start(7);
+		LevelT2.Play(context, tripFrom: 0);
 		PlayerLoop.RunFor(2f);
-		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
+		IMovesCounterModel moves = LevelT2.Get<IMovesCounterModel>(context);
 		Assert.Equal(0, moves.getAvailableMoves());
 		Assert.True(PanelStackControllerView.NumOfPanelInScene > 0);
 		STITBuyButtonView buy = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/MOVES_RUN_OUT_PANEL_V3").GetComponentInChildren<STITBuyButtonView>();
-		GameWorld.Get<IDiamondsModel>().Deposit(int.Parse(buy.GetComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText.text));
+		int price = int.Parse(buy.GetComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText.text);
 
 		buy.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(2f);
 		Assert.Equal(15, moves.getAvailableMoves());
-		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Equal(100 - price, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
-		MagicToolsTests.Place("Box1");
+		LevelT2.Drop(LevelT2.Aim(context, trip: true));
 		Assert.Equal(14, moves.getAvailableMoves());
 	}
 
 	[Fact]
 	public void TimeRunOutPanelsExtraTimeNeedsItsDiamondsThenAddsTwentySecondsAndATurn()
 	{
-		IInjectionBinder level = StartTimeLevel(3);
-		ITimeModel timer = level.GetInstance<ITimeModel>();
-		PlayerLoop.RunFor(4);
-		Assert.True(timer.IsTimeOver());
-		List<string> panels = new List<string>();
-		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
-		int turns = 0;
-		level.GetInstance<StartTurnDCDSignal>().AddListener(() => turns++);
-		BuyExtraTimeBoosterButtonView buy = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponentInChildren<BuyExtraTimeBoosterButtonView>();
-
-		buy.onTap();
+		// With no diamonds, the button opens the diamond shop.
+		(ITimeModel timer, List<string> panels, int[] turns) = BuyExtraTime(diamonds: 0);
 		Assert.Equal(new[] { "DIAMOND_SHOP_PANEL_NOCU" }, panels);
 		Assert.Equal(0, timer.getCurrentSeconds());
 
-		GameWorld.Get<IDiamondsModel>().Deposit(9);
-		buy.onTap();
+		// With its nine in the saved game, it buys them.
+		(timer, panels, turns) = BuyExtraTime(diamonds: 9);
+		Assert.Empty(panels);
 		Assert.Equal(20, timer.getCurrentSeconds());
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
-		Assert.Equal(1, turns);
+		Assert.Equal(1, turns[0]);
 	}
 
 	[Fact]
 	public void UseButtonsSpendOneStoredUseAndTheClearBoardCountStopsAtZero()
 	{
-		IInjectionBinder level = MagicToolsTests.StartLevel(1);
+		// Level 1 from a saved game with a clear board.
+		LevelT2.BootAt(1, clearBoards: 1);
+		LevelT2.Start(1);
 		GameObject buttons = GameObject.Find("BoostersButtons");
 		GameObject label = GameObject.Find("ClearBoardQuantity");
 		ICestinoUsageBoosterModel bin = GameWorld.Get<ICestinoUsageBoosterModel>();
 		IGuantoUsageBoosterModel glove = GameWorld.Get<IGuantoUsageBoosterModel>();
 		IClearBoardBoosterModel clearBoard = GameWorld.Get<IClearBoardBoosterModel>();
 		int bins = bin.GetBoosterQuantity(), gloves = glove.GetBoosterQuantity();
-		clearBoard.SetBoosterQuantity(1);
-		PlayerLoop.Run(1);
+		Assert.Equal(1, clearBoard.GetBoosterQuantity());
 
 		buttons.GetComponent<CestinoUseBoosterUseButtonView>().onTap();
 		buttons.GetComponent<GuantoUsageBoosterUseButtonView>().onTap();
@@ -137,22 +129,29 @@ public class BoostersTests
 
 	// The map's first plain level with the bin and the glove (the scene's levels have the bin from 16, the glove from 26,
 	// whose tutorial leads its first move to the glove), played from a saved game.
-	static IInjectionBinder StartLevelWithBinAndGlove()
+	static IInjectionBinder StartLevelWithBinAndGlove(int coins = 0)
 	{
-		UserPath.BootAt(27);
+		LevelT2.BootAt(27, coins);
 		IInjectionBinder level = LevelT2.Start(27).injectionBinder;
 		// The bin and the glove slide in beside the gate.
 		PlayerLoop.RunFor(1f);
 		return level;
 	}
 
-	// A time level started from the map, as MagicToolsTests.StartLevel starts a moves level.
-	static IInjectionBinder StartTimeLevel(int seconds)
+	// The time level (6, 30 s) from a saved game with these diamonds, its time run out and its panel's extra-time button
+	// tapped: the time left, the panels shown and the turns started since.
+	static (ITimeModel, List<string>, int[]) BuyExtraTime(int diamonds)
 	{
-		GameWorld.Boot();
-		LevelSettingsMandatoryEditorSetter mandatory = GameWorld.LevelSettings(1).GetComponent<LevelSettingsMandatoryEditorSetter>();
-		mandatory.GPMode = GameplayMode.TIME;
-		mandatory.MovesOrSeconds = seconds;
-		return LevelT2.Start(1).injectionBinder;
+		LevelT2.BootAt(6, diamonds: diamonds);
+		IInjectionBinder level = LevelT2.Start(6).injectionBinder;
+		ITimeModel timer = level.GetInstance<ITimeModel>();
+		PlayerLoop.RunFor(31);
+		Assert.True(timer.IsTimeOver());
+		List<string> panels = new List<string>();
+		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
+		int[] turns = { 0 };
+		level.GetInstance<StartTurnDCDSignal>().AddListener(() => turns[0]++);
+		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponentInChildren<BuyExtraTimeBoosterButtonView>().onTap();
+		return (timer, panels, turns);
 	}
 }

@@ -9,7 +9,7 @@ public class BossTests
 	[Fact]
 	public void MrBeenBeatenByDragsDiesAndHisLevelLeadsFromThePassedPanelToHisSelfiePanelAndTheShooter()
 	{
-		GameWorld.Boot();
+		UserPath.BootAt(10);
 		MVCSContext level = LevelT2.Start(10);
 		// The level's boss comes in with the life of its level data.
 		Assert.NotNull(Object.FindObjectOfType<BossOffensiveView>());

@@ -10,7 +10,7 @@ public class LevelEndTests
 	public void ALevelWonByDragsPassesWithStarsProgressCoinsAndThePassedPanelWhoseNextLeadsOn()
 	{
 		// Level 3 to play (20 moves, 1000 points a star): the gate's numbers dropped where they make trips.
-		GameWorld.Boot();
+		UserPath.BootAt(3);
 		MVCSContext level = LevelT2.Start(3);
 		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
 		LevelT2.Play(level, tripFrom: 0);
@@ -56,10 +56,9 @@ public class LevelEndTests
 	[Fact]
 	public void MovesRunOutShowsItsPanelWhoseGiveUpFailsTheLevelThenRetryAndExitLeaveTheFailedPanel()
 	{
-		// A level of one move (the scene's levels have 20, which a drag player trips past or fills the board with: its data set here).
-		GameWorld.Boot();
-		LevelT2.Settings(14, GameplayMode.MOVES, 1, 1000);
-		MVCSContext level = LevelT2.Start(14);
+		// Level 7, of five moves and 1000 points a star, which five trips don't reach.
+		UserPath.BootAt(7);
+		MVCSContext level = LevelT2.Start(7);
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").AddListener(name => panels.Add(name));
 		LevelT2.Play(level, tripFrom: 0);
@@ -75,13 +74,13 @@ public class LevelEndTests
 		LevelFailedPanelView failed = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponent<LevelFailedPanelView>();
 		Assert.Equal(LevelT2.Get<IScoreCounter>(level).getCurrentScore().ToString(), failed.levelScore.text);
 		Assert.Equal(1, PanelStackControllerView.NumOfPanelInScene);
-		Assert.NotEqual(GameConstants.LevelProgressState.PASSED, GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(14).LevelState);
+		Assert.NotEqual(GameConstants.LevelProgressState.PASSED, GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(7).LevelState);
 
 		// Retry: the level starts again with its moves and no panel left.
 		Tap(failed.GetComponentInChildren<LevelFailedPanelRetryButtonView>());
 		PlayerLoop.RunFor(5);
 		level = GameWorld.Context("LevelBootRootGO");
-		Assert.Equal(1, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
+		Assert.Equal(5, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 
 		// The options' back button in a level asks to leave: OK gives up; the failed panel's exit leads to the map.
@@ -98,7 +97,8 @@ public class LevelEndTests
 	[Fact]
 	public void ABoardFilledByDragsShowsItsPanelWhoseBuyButtonGoesOnAndATimeLevelsEndShowsTheTimePanel()
 	{
-		GameWorld.Boot();
+		// Level 17 from a saved game with the nine diamonds the board-full panel's buy button asks.
+		LevelT2.BootAt(17, diamonds: 9);
 		MVCSContext level = LevelT2.Start(17);
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").AddListener(name => panels.Add(name));
@@ -111,7 +111,6 @@ public class LevelEndTests
 		GameObject boardFull = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/BOARD_FULL_PANEL_V2");
 		PlayerLoop.Run(1);
 		int moves = LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves();
-		GameWorld.Get<IDiamondsModel>().Deposit(9);
 		boardFull.GetComponent<BoardFullPanelView>().normalContinueButton.GetComponent<STITBuyButtonView>().onTap();
 		Assert.Equal(moves + 15, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
@@ -123,13 +122,12 @@ public class LevelEndTests
 		Assert.True(GameObject.Find("ClearBoardPowerGO").GetComponent<ClearBoardPowerView>().boardExplosionParticle.isPlaying);
 		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
 
-		// A time level (the scene holds none: its data set here): the clock starts when the start info panel leaves, and its end shows the time panel.
-		GameWorld.Boot();
-		LevelT2.Settings(18, GameplayMode.TIME, 3, 1000);
-		level = LevelT2.Start(18);
+		// The time level (6, 30 s): the clock starts when the start info panel leaves, and its end shows the time panel.
+		UserPath.BootAt(6);
+		level = LevelT2.Start(6);
 		panels.Clear();
 		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").AddListener(name => panels.Add(name));
-		PlayerLoop.RunFor(2);
+		PlayerLoop.RunFor(29);
 		Assert.False(LevelT2.Get<ITimeModel>(level).IsTimeOver());
 		Assert.Empty(panels);
 		PlayerLoop.RunFor(2);
@@ -142,20 +140,11 @@ public class LevelEndTests
 	[Fact]
 	public void CollectAndBoardStateTargetsShowOnThePinsPrePlayPanelAndTheLevelStarts()
 	{
-		GameWorld.Boot();
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(1, GameConstants.LevelProgressState.PASSED));
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
-		LevelSettingsGPGoalEditorSetter goal = LevelT2.Settings(2, GameplayMode.MOVES, 5, 100).GetComponent<LevelSettingsGPGoalEditorSetter>();
-		goal.GOAL_CollectNumes = true;
-		goal.ColorsToCollect = new[] { GameColors.RED, GameColors.BLUE };
-		goal.QuanityToCollect = new[] { 3, 2 };
-		goal.GOAL_MatchThisBoardState = true;
-		goal.BoardState_Side = new[] { IDSides.UP };
-		goal.BoardState_Color = new[] { GameColors.RED };
-		goal.BoardState_Factor = new[] { 2 };
+		// Level 9: collect 3 red and 2 blue numbers, and a red ×2 multiplier on the top side.
+		UserPath.BootAt(9);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
-		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().onTap();
+		GameObject.Find("Pallino9").GetComponent<PallinoButtonView>().onTap();
 		PlayerLoop.Run(2);
 
 		// Three targets in the three-slot layout: the two colours to collect with their counts, the board state.

@@ -12,7 +12,7 @@ public class LevelPlayTests
 	[Fact]
 	public void LevelChosenOnTheMapIsParsedAndAColourTripScoresClearsTheSideAndTheNextElementComes()
 	{
-		GameWorld.Boot();
+		UserPath.BootAt(3);
 		StringWriter log = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(log);
@@ -50,7 +50,7 @@ public class LevelPlayTests
 	[Fact]
 	public void TheGatesNumberDraggedOntoAnEmptyBoxIsBoxedThereAndCostsAMove()
 	{
-		GameWorld.Boot();
+		UserPath.BootAt(14);
 		MVCSContext level = LevelT2.Start(14);
 		NumeModel number = LevelT2.Get<IGateModel>(level).getNume();
 
@@ -71,13 +71,13 @@ public class LevelPlayTests
 	[Fact]
 	public void TimeLevelIsParsedAsTimeAndItsSettingsRefuseAMovesRequest()
 	{
-		GameWorld.Boot();
-		LevelT2.Settings(13, GameplayMode.TIME, 60, 1000);
-		MVCSContext level = LevelT2.Start(13);
+		// Level 6, the map's time level (30 s).
+		UserPath.BootAt(6);
+		MVCSContext level = LevelT2.Start(6);
 		Assert.True(LevelT2.Get<IGameTargets>(level).IsTimeLevel());
 		Assert.False(LevelT2.Get<IGameTargets>(level).IsMovesLevel());
-		Assert.Equal(60, LevelT2.Get<ITimeModel>(level).GetInitialSecondsAmount());
-		Assert.Throws<ParseException>(() => LevelSettingsDataBanker.GetMoves(13));
+		Assert.Equal(30, LevelT2.Get<ITimeModel>(level).GetInitialSecondsAmount());
+		Assert.Throws<ParseException>(() => LevelSettingsDataBanker.GetMoves(6));
 	}
 }
 
@@ -101,17 +101,11 @@ internal static class LevelT2
 	}
 
 	// The level played as its user plays it: the pin on the map (the main screen's play first, which on a first launch
-	// plays level 1 itself; a locked level is made the one to play, as a saved game would have it), the pre-play
+	// plays level 1 itself; a later level is open in the saved game the test booted from), the pre-play
 	// panel's Play, then the intro runs (start info panel
 	// in, out on its timeout) until the first turn has started.
 	public static MVCSContext Start(int level)
 	{
-		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
-		if (level > 1 && progress.GetLevelProgressInfo(level).LevelState == GameConstants.LevelProgressState.BLOCKED)
-		{
-			progress.SetLevelProgressInfo(new LevelResultInfo(level - 1, GameConstants.LevelProgressState.PASSED));
-			progress.SetLevelProgressInfo(new LevelResultInfo(level, GameConstants.LevelProgressState.CTP));
-		}
 		IGameFlowModel flow = GameWorld.Get<IGameFlowModel>();
 		// A first launch plays level 1 straight from the main screen's play.
 		if (flow.CurrentScene != SceneType.SERPE)
@@ -135,6 +129,19 @@ internal static class LevelT2
 		return context;
 	}
 
+	// A saved game at that level (UserPath.BootAt) whose wallet and clear boards also hold these, each stored by its
+	// model's own saving code before the boot.
+	public static void BootAt(int level, int coins = 0, int diamonds = 0, int clearBoards = 0)
+	{
+		UserPath.BootAt(level);
+		GameWorld.Get<ICoinsModel>().Deposit(coins);
+		GameWorld.Get<IDiamondsModel>().Deposit(diamonds);
+		GameWorld.Get<IClearBoardBoosterModel>().IncreaseBoosterQuantity(clearBoards);
+		foreach (ITrippySerializable model in new ITrippySerializable[] { GameWorld.Get<ICoinsModel>(), GameWorld.Get<IDiamondsModel>(), GameWorld.Get<IClearBoardBoosterModel>() })
+			model.StoreChanges();
+		GameWorld.Boot(keepData: true);
+	}
+
 	public static T Get<T>(MVCSContext level)
 	{
 		return level.injectionBinder.GetInstance<T>();
@@ -155,7 +162,7 @@ internal static class LevelT2
 		PlayerLoop.Run(frames);
 	}
 
-	// Where the gate's element goes, read off the board as the player sees it (side s holds boxes 3s+1..3s+3). A number
+	// Where the gate's element goes, read off the board as the player sees it (side s holds boxes 3s+1..3s+3; a frozen box takes nothing). A number
 	// to trip: the free box of the side where it joins most numbers of its colour or its number (two make a trip); else
 	// one where it trips nothing, among numbers it matches least. A magic tool: the side whose numbers match least.
 	public static int Aim(MVCSContext level, bool trip)
@@ -171,7 +178,7 @@ internal static class LevelT2
 			bool colour = true, number = true;
 			for (int box = 0; box < 3; box++)
 			{
-				if (boxes.isBoxEmpty(side, box)) { if (free < 0) free = box; continue; }
+				if (boxes.isBoxEmpty(side, box)) { if (free < 0 && !Get<IMatrixFreeze>(level).isBoxFreezed((IDBoxes)(side * 3 + box + 1))) free = box; continue; }
 				NumeModel there = numes.getNume(side, box);
 				taken = box;
 				filled++;
@@ -198,7 +205,14 @@ internal static class LevelT2
 		{
 			// A boss's turn plays out first.
 			for (int frame = 0; frame < 1000 && (Get<IGateModel>(level).isGateEmpty() || Get<ICurrentTurnInfoModel>(level).CurrentPlayer != IDTurner.PLAYER); frame++) PlayerLoop.Step();
-			Drop(Aim(level, Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix() >= tripFrom));
+			IGateModel gate = Get<IGateModel>(level);
+			bool holds = !gate.isThereNume() && (gate.getMt() == IDMagicTools.CLAW || gate.getMt() == IDMagicTools.SWAPPER);
+			int box = Aim(level, Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix() >= tripFrom);
+			Drop(box);
+			// The claw and the swapper hold the number they were dropped on: it is dragged on, onto the first free box or other number.
+			int onto = System.Array.Find(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, other => other != box && Get<IMatrixBoxes>(level).isBoxEmpty((other - 1) / 3, (other - 1) % 3) == (gate.getMt() == IDMagicTools.CLAW));
+			FullNumeView held = GameObject.Find("Box" + box).GetComponentInChildren<FullNumeView>();
+			if (holds && onto > 0 && held != null) { EasyTouch.Drag(held.transform.position, GameObject.Find("Box" + onto).transform.position); PlayerLoop.Run(60); }
 		}
 	}
 }

@@ -10,7 +10,7 @@ public class MagicToolsTests
 	[Fact]
 	public void PaintbrushDiceAndBalloonDraggedFromTheShopBarRecolourRerollAndEraseANumberForOneEachNotAMove()
 	{
-		IInjectionBinder level = StartLevel(21, IDMagicTools.PAINTBRUSH, IDMagicTools.DICE, IDMagicTools.BALLOON);
+		IInjectionBinder level = StartLevel(21);
 		IMatrixNumes numes = level.GetInstance<IMatrixNumes>();
 		IBoosterModel[] models = { GameWorld.Get<IPaintbrushModel>(), GameWorld.Get<IDiceModel>(), GameWorld.Get<IBalloonModel>() };
 		int owned = models[0].GetBoosterQuantity();
@@ -44,7 +44,7 @@ public class MagicToolsTests
 	[Fact]
 	public void SuperToolsBoughtInTheShopBarsBuyPanelsRepaintRerollAndEmptyTheSideTheyAreDraggedOnto()
 	{
-		IInjectionBinder level = StartLevel(22, IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE, IDMagicTools.HOT_AIR_BALLOON);
+		IInjectionBinder level = StartLevel(22, coins: 10000);
 		IMatrixNumes numes = level.GetInstance<IMatrixNumes>();
 		IBoosterModel[] models = { GameWorld.Get<ISuperPaintbrushModel>(), GameWorld.Get<ISuperDiceModel>(), GameWorld.Get<IHotAirBalloonModel>() };
 		int panels = PanelStackControllerView.NumOfPanelInScene;
@@ -70,7 +70,7 @@ public class MagicToolsTests
 	[Fact]
 	public void BoomerangEmptiesAColumnAndTheClawAndSwapperLetTheHeldNumberBeDraggedToMoveOrSwapIt()
 	{
-		IInjectionBinder level = StartLevel(23, IDMagicTools.BOOMERANG, IDMagicTools.CLAW, IDMagicTools.SWAPPER);
+		IInjectionBinder level = StartLevel(23);
 		IMatrixNumes numes = level.GetInstance<IMatrixNumes>();
 		IMatrixBoxes boxes = level.GetInstance<IMatrixBoxes>();
 		IBoosterModel[] models = { GameWorld.Get<IBoomerangModel>(), GameWorld.Get<IClawModel>(), GameWorld.Get<ISwapperModel>() };
@@ -103,7 +103,7 @@ public class MagicToolsTests
 	[Fact]
 	public void FreezeOneNumberFromTheGateFreezesItsBoxForThreeMovesWhereTheShopBarsPaintbrushGoesBackCostingNothing()
 	{
-		IInjectionBinder level = StartLevel(24, new[] { IDMagicTools.FREEZE_ONE_NUME }, IDMagicTools.PAINTBRUSH);
+		IInjectionBinder level = StartLevel(24);
 		IMatrixFreeze freeze = level.GetInstance<IMatrixFreeze>();
 		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
 		NumeModel frozen = Place("Box5");
@@ -131,7 +131,7 @@ public class MagicToolsTests
 	[Fact]
 	public void FreezeSideFromTheGateFreezesItsSideForTheMoveItIsUsedInAndThePaintbrushAndDiceRecolourAndRerollTheGatesNumber()
 	{
-		IInjectionBinder level = StartLevel(27, new[] { IDMagicTools.FREEZE_SIDE }, IDMagicTools.PAINTBRUSH, IDMagicTools.DICE);
+		IInjectionBinder level = StartLevel(29);
 		IMatrixFreeze freeze = level.GetInstance<IMatrixFreeze>();
 		IGateModel gate = level.GetInstance<IGateModel>();
 		int owned = GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity();
@@ -163,7 +163,7 @@ public class MagicToolsTests
 	[Fact]
 	public void TheGatesSwapperGoesBackFromAnEmptyBoxForNoMoveAndIsTakenFromTheGateWhenTheBoardNoLongerHasTwoNumbersForIt()
 	{
-		IInjectionBinder level = StartLevel(28, new[] { IDMagicTools.SWAPPER }, IDMagicTools.BALLOON);
+		IInjectionBinder level = StartLevel(28);
 		IGateModel gate = level.GetInstance<IGateModel>();
 		IMovesCounterModel moves = level.GetInstance<IMovesCounterModel>();
 		Place("Box1");
@@ -185,29 +185,11 @@ public class MagicToolsTests
 
 	// ---- helpers: the level as the map starts it, the player's drags ----
 
-	// A level of the map started with these tools in its shop bar (the scene's levels draw their bar's tools at random).
-	internal static IInjectionBinder StartLevel(int number, params IDMagicTools[] bar)
+	// A level of the map whose data sets its shop bar's tools (21–24, 28, 29; 24, 28 and 29 give a tool of theirs as the
+	// gate's second element and every second after), from a saved game with these coins.
+	static IInjectionBinder StartLevel(int number, int coins = 0)
 	{
-		return StartLevel(number, null, bar);
-	}
-
-	// A level with these tools in its gate as well, the gate giving a tool as its second element and every second after.
-	static IInjectionBinder StartLevel(int number, IDMagicTools[] gate, params IDMagicTools[] bar)
-	{
-		GameWorld.Boot();
-		if (gate != null)
-		{
-			LevelSettingsMandatoryEditorSetter generator = GameWorld.LevelSettings(number).GetComponent<LevelSettingsMandatoryEditorSetter>();
-			generator.magicToolsInGP = gate;
-			generator.OverrideByMovesPars = true;
-			generator.metaInf_min = generator.metaInf_max = generator.metaSup_min = generator.metaSup_max = 2;
-		}
-		if (bar.Length > 0)
-		{
-			LevelSettingsFacultativeEditorSetter data = GameWorld.LevelSettings(number).GetComponent<LevelSettingsFacultativeEditorSetter>();
-			data.OVR_UiInfBooster = true;
-			data.Boosters = bar;
-		}
+		LevelT2.BootAt(number, coins);
 		return LevelT2.Start(number).injectionBinder;
 	}
 
@@ -273,13 +255,12 @@ public class MagicToolsTests
 		PlayerLoop.Run(120);
 	}
 
-	// The tool's buy button in the bar (shown at zero) tapped, and its buy panel's first pack bought with the coins it costs.
+	// The tool's buy button in the bar (shown at zero) tapped, and its buy panel's first pack bought with coins.
 	static void Buy(IDMagicTools id)
 	{
 		ShopPlace(id).parent.GetComponent<BaseShopMTCTRLView>().BuyButton.onTap();
 		PlayerLoop.Run(2);
 		STITBuyButtonView buy = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/" + id + "_BUYPANEL_NOCU").GetComponentInChildren<STITBuyButtonView>();
-		GameWorld.Get<ICoinsModel>().Deposit(int.Parse(buy.GetComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText.text));
 		buy.onTap();
 		PlayerLoop.Run(60);
 	}

@@ -38,9 +38,8 @@ public class SoundsTests
 	[Fact]
 	public void ALevelPlaysItsThemeAndBackOnTheMapTheSiglaPlaysAgain()
 	{
-		GameWorld.Boot();
-		LevelT2.Settings(11, GameplayMode.MOVES, 10, 1000).GetComponent<LevelSettingsMandatoryEditorSetter>().GpMusicTheme = GPTheme.BossSong;
-		// The level's intro plays its theme.
+		// Level 11, of the boss song: the level's intro plays its theme.
+		UserPath.BootAt(11);
 		LevelT2.Start(11);
 		AudioSource music = GameObject.Find("GPThemeControllerGO").GetComponentInChildren<Bgm>().GetComponent<AudioSource>();
 		Assert.Equal("BossSong", music.name);

@@ -11,7 +11,7 @@ public class TutorialTests
 	public void TheTutorialsHandLeadsTheFirstMoveWhichTheNextTurnsMomentResets()
 	{
 		// Level 16, the bin's tutorial: its first moment shows the hand and the arrow on the gate and limits touch to them.
-		GameWorld.Boot();
+		UserPath.BootAt(16);
 		MVCSContext level = LevelT2.Start(16);
 		ManoTutorialView hand = GameObject.Find("ManoTutorialPutterGO").transform.GetChild(0).GetComponent<ManoTutorialView>();
 		Transform arrow = GameObject.Find("HighlightArrowPutterGO").transform.GetChild(0).GetChild(0);
