@@ -145,7 +145,7 @@ public static class EntryScene
 	// 18 clear the board once, the board starting with three numbers | 19 multipliers: left ×2 red, starting with up ×2 yellow
 	// 21–23 shop bar: paintbrush, dice, balloon / super paintbrush, super dice, hot air balloon / boomerang, claw, swapper
 	// 24 gate: freeze one number every second element, bar: paintbrush | 28 gate: swapper, bar: balloon
-	// 29 gate: freeze side, bar: paintbrush, dice | 30 save the green number from its cage | 31 Mr Been in number and colour armour
+	// 29 gate: freeze side, bar: paintbrush, dice | 30 save the green number from its cage | 31 Mr Been in armour (1s, yellow), numbers 1–2
 	// 32 foxy Mr Been, 100 a star | 33 colour and number bars | 34 numbers 1–3, two colours of the four chosen at random
 	static readonly (int level, System.Action<LevelSettingsMandatoryEditorSetter, LevelSettingsFacultativeEditorSetter, LevelSettingsGPGoalEditorSetter> set)[] LevelKinds =
 	{
@@ -171,7 +171,7 @@ public static class EntryScene
 		(28, (m, f, g) => { GateTools(m, IDMagicTools.SWAPPER); ShopBarTools(f, IDMagicTools.BALLOON); }),
 		(29, (m, f, g) => { GateTools(m, IDMagicTools.FREEZE_SIDE); ShopBarTools(f, IDMagicTools.PAINTBRUSH, IDMagicTools.DICE); }),
 		(30, (m, f, g) => { f.CharacterInScene = IDCharacters.CAGE; g.GOAL_SaveElement = true; g.ElementToSave = CageElement.GREEN_NUME; g.CageEnergy = 1000; m.ScoreStar1 = 100; }),
-		(31, (m, f, g) => { f.CharacterInScene = IDCharacters.MR_BEEN_EVIL; g.GOAL_DefeatBoss = true; g.BossEnergy = 1000; g.BossNumberArmor = 2;
+		(31, (m, f, g) => { f.CharacterInScene = IDCharacters.MR_BEEN_EVIL; f.OVR_DefaultNumbers = true; f.NumberSequence = new[] { 1, 2 }; g.GOAL_DefeatBoss = true; g.BossEnergy = 1000; g.BossNumberArmor = 1;
 			g.BossColorsArmor = new[] { GameColors.YELLOW }; g.OVR_BossPowers = true; g.BossPowers = new[] { IDMagicTools.FREEZE_ONE_NUME }; m.ScoreStar1 = 100; }),
 		(32, (m, f, g) => { f.ACTIVATE_FoxyBoss = true; f.FoxyBossId = IDCharacters.MR_BEEN_EVIL; f.OVR_BossPowers = true; f.BossPowers = new[] { IDMagicTools.FREEZE_ONE_NUME }; m.ScoreStar1 = 100; }),
 		(33, (m, f, g) => { f.ACTIVE_ColorBar = true; f.ColorBarGoodMovesToFill = 3; f.ColorBarBadMovesToUnFill = 3; f.ACTIVE_NumberBar = true; f.NumberBarGoodMovesToFill = 3; f.NumberBarBadMovesToUnFill = 3; }),

@@ -138,6 +138,25 @@ public class LevelEndTests
 	}
 
 	[Fact]
+	public void UseAllMovesAndUseAllTimeLevelsPassOnceTheirMovesOrTimeAreSpentNotAtTheirScore()
+	{
+		// Level 8: 100 points a star and ten moves, all to be used; level 13: 100 points a star and 30 s, all to be used.
+		foreach (int number in new[] { 8, 13 })
+		{
+			UserPath.BootAt(number);
+			MVCSContext level = LevelT2.Start(number);
+			ICurrentLevelInfoModel info = LevelT2.Get<ICurrentLevelInfoModel>(level);
+			LevelT2.Play(level, tripFrom: 0, moves: 6);
+			Assert.True(LevelT2.Get<IScoreCounter>(level).getCurrentScore() >= 100);
+			Assert.Equal(GameEventsFlags.NO_EVENT_HAPPENED, info.CurrentGameEvent);
+			LevelT2.Play(level, tripFrom: 0);
+			PlayerLoop.RunFor(30);
+			Assert.Equal(GameEventsFlags.GP_GOAL_ACHIEVED, info.CurrentGameEvent);
+			Assert.True(number == 8 ? LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves() == 0 : LevelT2.Get<ITimeModel>(level).IsTimeOver());
+		}
+	}
+
+	[Fact]
 	public void CollectAndBoardStateTargetsShowOnThePinsPrePlayPanelAndTheLevelStarts()
 	{
 		// Level 9: collect 3 red and 2 blue numbers, and a red ×2 multiplier on the top side.

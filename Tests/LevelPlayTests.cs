@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using HedgehogTeam.EasyTouch;
 using strange.extensions.context.impl;
 using UnityEngine;
@@ -78,6 +79,64 @@ public class LevelPlayTests
 		Assert.False(LevelT2.Get<IGameTargets>(level).IsMovesLevel());
 		Assert.Equal(30, LevelT2.Get<ITimeModel>(level).GetInitialSecondsAmount());
 		Assert.Throws<ParseException>(() => LevelSettingsDataBanker.GetMoves(6));
+	}
+
+	// The map's levels of one kind each, started from their pins: what their data sets up is in play.
+	[Theory]
+	[InlineData(12)] [InlineData(15)] [InlineData(18)] [InlineData(19)] [InlineData(30)] [InlineData(31)] [InlineData(32)] [InlineData(33)] [InlineData(34)]
+	public void ALevelsDataSetsUpItsTargetsBoardCharactersAndBars(int number)
+	{
+		UserPath.BootAt(number);
+		MVCSContext level = LevelT2.Start(number);
+		GameObject targets = GameObject.Find("TargetInGPManagerGO");
+		IBossLifeModel life = LevelT2.Get<IBossLifeModel>(level);
+		List<BossAttackParam> attacks = new List<BossAttackParam>();
+		LevelT2.Get<BossAttackInGraphicNowDDDSignal>(level).AddListener(attacks.AddRange);
+		switch (number)
+		{
+			case 12: Assert.NotNull(targets.GetComponentInChildren<ReachAtLeastThisNumberView>()); break;
+			case 15: Assert.NotNull(targets.GetComponentInChildren<TripExactlyThisNumberView>()); Assert.NotNull(targets.GetComponentInChildren<TripAtLeastThisNumberView>()); break;
+			case 18:
+				// The board starts with its three numbers; the clear-board target shows.
+				Assert.Equal((GameColors.VIOLET, 2), (LevelT2.Get<IMatrixNumes>(level).getNume(IDBoxes.BOX5).Color, LevelT2.Get<IMatrixNumes>(level).getNume(IDBoxes.BOX5).Number));
+				Assert.Equal(3, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
+				Assert.NotNull(targets.GetComponentInChildren<ClearBoardTargetView>());
+				break;
+			case 19:
+				Assert.Equal((2, GameColors.YELLOW), (LevelT2.Get<IMatrixMultiplier>(level).getMultiplierFactor(IDSides.UP), LevelT2.Get<IMatrixMultiplier>(level).getMultiplierColor(0)));
+				Assert.NotNull(targets.GetComponentInChildren<MultiplierStateTargetView>());
+				break;
+			case 30:
+				// The green number in its cage, whose life trips take.
+				Assert.NotNull(GameObject.Find("CharacterPutterGO").GetComponentInChildren<BossCageView>().transform.Find("GreenNumeInCage(Clone)"));
+				Assert.NotNull(targets.GetComponentInChildren<SaveElementTargetInGpView>());
+				LevelT2.Play(level, 0, 8);
+				Assert.True(life.getCurrentBossLifeValue() < 1000);
+				break;
+			case 31:
+				// Mr Been's armour: the yellow numbers of a trip and the 1s hurt him not.
+				List<AttackToBossInfo> hits = new List<AttackToBossInfo>();
+				LevelT2.Get<ExecuteAttackToBossAnimationDDDSignal>(level).AddListener(hits.AddRange);
+				for (int move = 0; move < 20 && hits.Count < 6; move++) LevelT2.Play(level, 0, 1);
+				Assert.Contains(hits, hit => hit.NumeColor == GameColors.YELLOW && hit.NumeNumber > 1);
+				Assert.Contains(hits, hit => hit.Damage > 0);
+				Assert.All(hits, hit => Assert.Equal(hit.NumeColor == GameColors.YELLOW || hit.NumeNumber <= 1, hit.Damage == 0));
+				break;
+			case 32:
+				// The foxy boss jumps in on his turns and throws his power, with no life to take.
+				LevelT2.Play(level, 0, 6);
+				Assert.NotEmpty(attacks);
+				Assert.All(attacks, attack => Assert.Equal(IDMagicTools.FREEZE_ONE_NUME, attack.Power));
+				break;
+			case 33: Assert.All(new[] { "BordoWithBars", "ColorEnergyBar", "NumberEnergyBar" }, bar => Assert.True(GameObject.Find("EnergyBarsGO").transform.Find(bar).gameObject.activeSelf)); break;
+			case 34:
+				// The gate gives numbers 1–3 in two of the level's four colours.
+				List<NumeModel> numbers = new List<NumeModel>();
+				for (int move = 0; move < 8; move++) { if (LevelT2.Get<IGateModel>(level).isThereNume()) numbers.Add(LevelT2.Get<IGateModel>(level).getNume()); LevelT2.Play(level, 0, 1); }
+				Assert.All(numbers, nume => Assert.InRange(nume.Number, 1, 3));
+				Assert.Equal(2, numbers.Select(nume => nume.Color).Distinct().Count());
+				break;
+		}
 	}
 }
 
