@@ -144,7 +144,7 @@ public static class EntryScene
 	// 12 show a 6                 | 13 time, 30 s, use all time  | 15 trip exactly a yellow 3; trip at least a 4
 	// 18 clear the board once, the board starting with three numbers | 19 multipliers: left ×2 red, starting with up ×2 yellow
 	// 21–23 shop bar: paintbrush, dice, balloon / super paintbrush, super dice, hot air balloon / boomerang, claw, swapper
-	// 24 gate: freeze one number every second element, bar: paintbrush | 28 gate: swapper, bar: balloon
+	// 24 gate: freeze one number (its tool every second element, as 28, 29), bar: paintbrush | 28 gate: swapper, bar: balloon
 	// 29 gate: freeze side, bar: paintbrush, dice | 30 save the green number from its cage | 31 Mr Been in armour (1s, yellow), numbers 1–2
 	// 32 foxy Mr Been, 100 a star | 33 colour and number bars | 34 numbers 1–3, two colours of the four chosen at random
 	static readonly (int level, System.Action<LevelSettingsMandatoryEditorSetter, LevelSettingsFacultativeEditorSetter, LevelSettingsGPGoalEditorSetter> set)[] LevelKinds =

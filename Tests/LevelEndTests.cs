@@ -150,7 +150,6 @@ public class LevelEndTests
 			Assert.True(LevelT2.Get<IScoreCounter>(level).getCurrentScore() >= 100);
 			Assert.Equal(GameEventsFlags.NO_EVENT_HAPPENED, info.CurrentGameEvent);
 			LevelT2.Play(level, tripFrom: 0);
-			PlayerLoop.RunFor(30);
 			Assert.Equal(GameEventsFlags.GP_GOAL_ACHIEVED, info.CurrentGameEvent);
 			Assert.True(number == 8 ? LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves() == 0 : LevelT2.Get<ITimeModel>(level).IsTimeOver());
 		}
