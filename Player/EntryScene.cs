@@ -147,6 +147,7 @@ public static class EntryScene
 	// 24 gate: freeze one number (its tool every second element, as 28, 29), bar: paintbrush | 28 gate: swapper, bar: balloon
 	// 29 gate: freeze side, bar: paintbrush, dice | 30 save the green number from its cage | 31 Mr Been in armour (1s, yellow), numbers 1–2
 	// 32 foxy Mr Been, 100 a star | 33 colour and number bars | 34 numbers 1–3, two colours of the four chosen at random
+	// 35 elements by rate (a tool half the time)
 	static readonly (int level, System.Action<LevelSettingsMandatoryEditorSetter, LevelSettingsFacultativeEditorSetter, LevelSettingsGPGoalEditorSetter> set)[] LevelKinds =
 	{
 		(6, (m, f, g) => { m.GPMode = GameplayMode.TIME; m.MovesOrSeconds = 30; }),
@@ -177,6 +178,7 @@ public static class EntryScene
 		(33, (m, f, g) => { f.ACTIVE_ColorBar = true; f.ColorBarGoodMovesToFill = 3; f.ColorBarBadMovesToUnFill = 3; f.ACTIVE_NumberBar = true; f.NumberBarGoodMovesToFill = 3; f.NumberBarBadMovesToUnFill = 3; }),
 		(34, (m, f, g) => { f.OVR_DefaultNumbers = true; f.NumberSequence = new[] { 1, 2, 3 }; f.OVR_DefaultGameColors = true; f.ChooseRandomColors = true;
 			f.QuantityToChooseFrom4RandomColors = 2; f.initialColors = new[] { GameColors.RED, GameColors.BLUE, GameColors.YELLOW, GameColors.GREEN }; }),
+		(35, (m, f, g) => { m.OverrideElementGeneratorType = true; m.generatorType = GeneratorType.BY_RATE; m.OverrideGlobalMtDefaultRate = true; m.mtGlobalSpawnRate = 0.5f; }),
 	};
 
 	// The shop bar's tools a level sets; the tools its gate gives, one every second element.
