@@ -111,7 +111,7 @@ public class LevelEndTests
 		GameObject boardFull = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/BOARD_FULL_PANEL_V2");
 		PlayerLoop.Run(1);
 		int moves = LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves();
-		boardFull.GetComponent<BoardFullPanelView>().normalContinueButton.GetComponent<STITBuyButtonView>().onTap();
+		boardFull.GetComponent<BoardFullPanelView>().normalContinueButton.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		Assert.Equal(moves + 15, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
 		// The panel goes out, the board comes back and clears with its explosion, and a new turn fills the gate.

@@ -260,8 +260,7 @@ public class MagicToolsTests
 	{
 		ShopPlace(id).parent.GetComponent<BaseShopMTCTRLView>().BuyButton.onTap();
 		PlayerLoop.Run(2);
-		STITBuyButtonView buy = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/" + id + "_BUYPANEL_NOCU").GetComponentInChildren<STITBuyButtonView>();
-		buy.onTap();
+		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/" + id + "_BUYPANEL_NOCU").GetComponentInChildren<STITBuyButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(60);
 	}
 }
