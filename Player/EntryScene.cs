@@ -183,14 +183,14 @@ public static class EntryScene
 			GameObject stars = Child(states, "Stelline");
 			for (int star = 1; star <= 3; star++) Child(stars, "Stellina" + star).SetActive(false);
 			Child(pallino, "LevelNumber").AddComponent<UnityEngine.UI.Text>().text = level.ToString();
-			pallino.AddComponent<PallinoButtonView>();
+			pallino.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(pallino.AddComponent<PallinoButtonView>().onTap);
 		}
 		Child(longScreen, "PinLevel").AddComponent<PinLevelView>();
 		GameObject spawnStructure = Child(stuff, "PANELS_SPAWN_STRUCTURE_SERPE");
 		spawnStructure.tag = "PanelSpawnStructure";
 		spawnStructure.AddComponent<CommonPanelSpawnerView>();
 		GameObject livesHeart = Child(stuff, "LIVES_HEART_NOCU");
-		livesHeart.AddComponent<LivesButtonView>();
+		livesHeart.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(livesHeart.AddComponent<LivesButtonView>().onTap);
 		GameObject livesQuantity = Child(livesHeart, "LivesQuantity");
 		livesQuantity.AddComponent<UnityEngine.UI.Text>();
 		livesQuantity.AddComponent<QuantityIntTextUpdater>();
@@ -257,8 +257,9 @@ public static class EntryScene
 		GameObject switcher = Child(canvas, "BraretraViewerSwitcherGO");
 		GameObject viewer = Child(switcher, "BraretraViewerGO");
 		Animator exit = SelfieButton(viewer, "ExitButton");
-		exit.gameObject.AddComponent<BraretraViewerExitButtonView>();
-		viewer.AddComponent<BraretraViewer>().uiButtons = new[] { SelfieButton(viewer, "RetakeButton"), SelfieButton(viewer, "ShareButton"), exit };
+		exit.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(exit.gameObject.AddComponent<BraretraViewerExitButtonView>().onTap);
+		BraretraViewer viewerView = viewer.AddComponent<BraretraViewer>();
+		viewerView.uiButtons = new[] { SelfieButton(viewer, "RetakeButton", viewerView.RetakeSelfie), SelfieButton(viewer, "ShareButton", viewerView.ShareSelfie), exit };
 		BraretraViewerSwitcherView view = switcher.AddComponent<BraretraViewerSwitcherView>();
 		view.transitionImage = Child(switcher, "TransitionImage").AddComponent<UnityEngine.UI.RawImage>();
 		view.braretraViewerGo = viewer;
@@ -289,10 +290,12 @@ public static class EntryScene
 		GameObject video = Child(setter.watchVideoButtonPH.gameObject, IDStit.STIT_LIFE_REFILL_VIDEO + "_BuyButtonWithVideoGO");
 		video.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(video.AddComponent<STITBuyButtonWithVideoView>().onTap);
 		setter.refillLivesButtonGO = Child(panel, "RefillLivesButton");
-		setter.refillLivesButtonGO.AddComponent<RefillLivesButtonView>().animatorController = animatorController;
+		RefillLivesButtonView refill = setter.refillLivesButtonGO.AddComponent<RefillLivesButtonView>();
+		refill.animatorController = animatorController;
+		setter.refillLivesButtonGO.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(refill.onTap);
 		GameObject liftLivesButton = Child(panel, "LiftLivesButton");
 		setter.livesLifterHeartRigidbody2D = liftLivesButton.AddComponent<Rigidbody2D>();
-		liftLivesButton.AddComponent<LiftLivesShowPanelButton>();
+		liftLivesButton.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(liftLivesButton.AddComponent<LiftLivesShowPanelButton>().onTap);
 		panel.AddComponent<LiftLivesButtonShowerLogicView>().liftLivesButtonGO = liftLivesButton;
 		panel.AddComponent<LivesPanel_FB_View>();
 		LivesPanelAskAndCloseButtons(panel);
@@ -302,8 +305,7 @@ public static class EntryScene
 	static void LivesPanelAskAndCloseButtons(GameObject panel)
 	{
 		GameObject ask = Child(panel, "AskLivesButton");
-		ask.AddComponent<UnityEngine.UI.Button>();
-		ask.AddComponent<FbAskLivesButtonView>();
+		ask.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(ask.AddComponent<FbAskLivesButtonView>().onTap);
 		GameObject exit = Child(panel, "ExitButton");
 		UnityEngine.UI.Button button = exit.AddComponent<UnityEngine.UI.Button>();
 		button.onClick.AddListener(exit.AddComponent<ExitButtonCommonView>().onTap);
@@ -319,8 +321,7 @@ public static class EntryScene
 		FbLoginButton(view.NotLoggedState);
 		view.LoggedState = Child(shower, "LoggedState");
 		GameObject logout = Child(view.LoggedState, "FbLogoutButton");
-		logout.AddComponent<UnityEngine.UI.Button>();
-		logout.AddComponent<FbLogoutButtonView>();
+		logout.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(logout.AddComponent<FbLogoutButtonView>().onTap);
 	}
 
 	static void FbLoginButton(GameObject parent)
@@ -336,8 +337,7 @@ public static class EntryScene
 	static void MapMessagesAndFacebook(GameObject stuff)
 	{
 		GameObject button = Child(stuff, "MessageCenterButton");
-		button.AddComponent<UnityEngine.UI.Button>();
-		button.AddComponent<MessageCenterButtonView>();
+		button.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(button.AddComponent<MessageCenterButtonView>().onTap);
 		GameObject badge = Child(button, "MessagesNotificationGO");
 		MessagesNotificationPutterView putter = badge.AddComponent<MessagesNotificationPutterView>();
 		putter.notificationGO = Child(badge, "Notification");
@@ -356,7 +356,7 @@ public static class EntryScene
 			element.nameText = Child(go, "NameText").AddComponent<UnityEngine.UI.Text>();
 			element.scoreText = Child(go, "ScoreText").AddComponent<UnityEngine.UI.Text>();
 			element.pictureImage = Child(go, "Picture").AddComponent<UnityEngine.UI.RawImage>();
-		}), Prefab("InviteFriendElement_NOCU", go => { go.AddComponent<UnityEngine.UI.Button>(); go.AddComponent<FbInviteFriendsButtonView>(); }), Prefab("FriendGridElement_NOCU", go =>
+		}), Prefab("InviteFriendElement_NOCU", go => go.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(go.AddComponent<FbInviteFriendsButtonView>().OnTap)), Prefab("FriendGridElement_NOCU", go =>
 		{
 			go.AddComponent<UnityEngine.UI.Button>();
 			FriendElementView element = go.AddComponent<FriendElementView>();
@@ -373,9 +373,9 @@ public static class EntryScene
 		AskLivesPanelView view = panel.AddComponent<AskLivesPanelView>();
 		view.FriendsContainer = Child(panel, "FriendsContainer").transform;
 		GameObject selectAll = Child(panel, "SelectAllToggle");
-		selectAll.AddComponent<UnityEngine.UI.Button>();
+		selectAll.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.OnSelectAllToggleTap);
 		view.SelectAllTickGo = Child(selectAll, "Tick");
-		Child(panel, "ConfirmButton").AddComponent<UnityEngine.UI.Button>();
+		Child(panel, "ConfirmButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.OnConfirmButtonTap);
 		GameObject exit = Child(panel, "ExitButton");
 		exit.AddComponent<UnityEngine.UI.Button>();
 		exit.AddComponent<ExitButtonCommonView>();
@@ -392,6 +392,7 @@ public static class EntryScene
 		GameObject stars = Child(panel, "ActiveStars");
 		view.ActiveStars = new[] { Child(stars, "Star1"), Child(stars, "Star2"), Child(stars, "Star3") };
 		view.prePlayePanelPlayLevelButtonView = Child(panel, "PlayButton").AddComponent<PrePlayePanelPlayLevelButtonView>();
+		view.prePlayePanelPlayLevelButtonView.gameObject.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.prePlayePanelPlayLevelButtonView.onTap);
 		view.prePlayePanelPlayLevelButtonView.generalPanelAnimatorController = animatorController;
 		view.targetInPreplayPutter = TargetPutter(panel);
 		view.showTargetInfoPanelButtonInPreplay = Child(panel, "TargetInfoButton").AddComponent<ShowTargetInfoPanelButtonInPreplay>();
@@ -542,6 +543,7 @@ public static class EntryScene
 	{
 		row.AddComponent<UnityEngine.UI.LayoutElement>().preferredHeight = 100;
 		T view = row.AddComponent<T>();
+		row.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.onTap);
 		view.msgText = Child(row, "MsgText").AddComponent<UnityEngine.UI.Text>();
 		view.profileImage = Child(row, "ProfileImage").AddComponent<UnityEngine.UI.RawImage>();
 		return view;
@@ -859,9 +861,9 @@ public static class EntryScene
 		view.coinsShowerMedium = Particles(panel, "CoinsShowerMedium");
 		view.coinsShowerBig = Particles(panel, "CoinsShowerBig");
 		view.OnlyNexButtonPH = Child(panel, "OnlyNextButtonPH").transform;
-		Child(view.OnlyNexButtonPH.gameObject, "NextButton").AddComponent<LevelPassedNextOrExitButtonView>();
+		NextButton(view.OnlyNexButtonPH, panel);
 		view.NexButtonAFiancoDoubleCoinPH = Child(panel, "NextButtonBesideDoubleCoinPH").transform;
-		Child(view.NexButtonAFiancoDoubleCoinPH.gameObject, "NextButton").AddComponent<LevelPassedNextOrExitButtonView>();
+		NextButton(view.NexButtonAFiancoDoubleCoinPH, panel);
 		view.DoubleCoinButtonPH = Child(panel, "DoubleCoinButtonPH").transform;
 		GameObject video = Child(view.DoubleCoinButtonPH.gameObject, IDStit.STIT_DOUBLE_GP_EARNED_COINS + "_BuyButtonWithVideoGO");
 		video.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(video.AddComponent<STITBuyButtonWithVideoView>().onTap);
@@ -869,6 +871,14 @@ public static class EntryScene
 		view.starsAnimatorManager = stars.AddComponent<StarsAnimatorManager>();
 		view.starsAnimatorManager.stars = new[] { Child(stars, "Star1"), Child(stars, "Star2"), Child(stars, "Star3") };
 		foreach (GameObject star in view.starsAnimatorManager.stars) star.SetActive(false);
+	}
+
+	// The passed panel's Next: its view's next step, and the panel sent out, besides.
+	static void NextButton(Transform place, GameObject panel)
+	{
+		UnityEngine.UI.Button next = Child(place.gameObject, "NextButton").AddComponent<UnityEngine.UI.Button>();
+		next.onClick.AddListener(next.gameObject.AddComponent<LevelPassedNextOrExitButtonView>().onTapNextButton);
+		next.onClick.AddListener(panel.GetComponent<GeneralPanelAnimatorController>().exitFromScene);
 	}
 
 	// The panels that ask to go on when the moves, the board or the time run out: each with its buy button named after
@@ -919,7 +929,7 @@ public static class EntryScene
 	static void SureWannaExitGPPanel(GameObject panel)
 	{
 		BarePanel(panel);
-		panel.AddComponent<SureWannaExitGPPanelView>();
+		Child(panel, "OKButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(panel.AddComponent<SureWannaExitGPPanelView>().onTapOK);
 	}
 
 	// A buy button that finds its item by its name ("<item>_BuyButtonGO") and shows its price; a click buys it.
@@ -968,7 +978,7 @@ public static class EntryScene
 		Resources.Register("Additional_Elements/CestinoGO", Cestino);
 		Resources.Register("Additional_Elements/GuantoGO", Guanto);
 		foreach (string boss in new[] { "BRARETRA1_BEEN", "BRARETRA2_MOONIEMAN", "BRARETRA3_VAMPYMAN", "BRARETRA4_JOHN", "BRARETRA5_JUSTY" })
-			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); Child(panel, "BraretraButton").AddComponent<BraretraButtonInGpPanelView>(); Child(panel, "NextButton").AddComponent<BraretraNextButtonView>(); });
+			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); GameObject selfie = Child(panel, "BraretraButton"); selfie.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(selfie.AddComponent<BraretraButtonInGpPanelView>().onTap); Child(panel, "NextButton").AddComponent<BraretraNextButtonView>(); });
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV16", go => TutorialLevel(go, GameplayElement.CESTINO, typeof(TutLev16SpecificOperationView)));
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV26", go => TutorialLevel(go, GameplayElement.GUANTO, typeof(TutLev26SpecificOperationView)));
 	}
@@ -1101,6 +1111,8 @@ public static class EntryScene
 		controller.IdMagicTool = mt;
 		controller.MT_PH = Child(go, "MT_PH").transform;
 		controller.BuyButton = Child(go, "BuyButton").AddComponent<MTButtonInGPView>();
+		controller.BuyButton.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(BOX_SIZE, BOX_SIZE);
+		controller.BuyButton.gameObject.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(controller.BuyButton.onTap);
 		controller.BuyButton.mtBoosterID = BoosterIDsBijector.GetIdBoosterFromIDMagicTools(mt);
 		Child(go, "VideoNotificationIcon").AddComponent<MeshRenderer>().gameObject.AddComponent<VideoNotificationIcon>();
 	}
@@ -1137,29 +1149,35 @@ public static class EntryScene
 	// their off bars, the inner gear that closes it, the back button and a button for each language the game switches to.
 	static void OptionsPanel(GameObject parent)
 	{
-		Child(parent, "UnicoOptionGearOutsideButton").AddComponent<UnicoOptionGearOutsideButtonMView>();
+		GameObject gear = Child(parent, "UnicoOptionGearOutsideButton");
+		gear.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(gear.AddComponent<UnicoOptionGearOutsideButtonMView>().onTap);
 		GameObject layer = Child(parent, "UnicoLayerUnderPanels");
 		layer.AddComponent<Animator>();
 		layer.AddComponent<UnityEngine.UI.Image>();
-		layer.AddComponent<UnityEngine.UI.Button>();
-		layer.AddComponent<UnicoLayerUnderPanelsView>().myImage4Button = Child(layer, "Image4Touch").AddComponent<UnityEngine.UI.Image>();
+		layer.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(layer.AddComponent<UnicoLayerUnderPanelsView>().onTap);
+		layer.GetComponent<UnicoLayerUnderPanelsView>().myImage4Button = Child(layer, "Image4Touch").AddComponent<UnityEngine.UI.Image>();
 		GameObject panel = Child(parent, "UnicoOptionPanel");
 		panel.AddComponent<Animator>().runtimeAnimatorController = AnimatorClips.OptionPanel();
 		UnicoOptionPanelView view = panel.AddComponent<UnicoOptionPanelView>();
 		GameObject bgm = Child(panel, "BGM_ICON_ACTIVE");
-		bgm.AddComponent<BgmChangeVolumeActiveStateButtonMView>();
 		Child(bgm, "BgmDeactivationBar").AddComponent<BgmDeactivationBarView>();
 		view.BGM_ICON_ACTIVE = bgm.AddComponent<UnityEngine.UI.Button>();
+		view.BGM_ICON_ACTIVE.onClick.AddListener(bgm.AddComponent<BgmChangeVolumeActiveStateButtonMView>().onTap);
 		GameObject fx = Child(panel, "FX_ICON_ACTIVE");
-		fx.AddComponent<SoundFxChangeVolumeActiveStateButtonMView>();
 		Child(fx, "SoundFxDeactivationBar").AddComponent<SoundFxDeactivationBarView>();
 		view.FX_ICON_ACTIVE = fx.AddComponent<UnityEngine.UI.Button>();
+		view.FX_ICON_ACTIVE.onClick.AddListener(fx.AddComponent<SoundFxChangeVolumeActiveStateButtonMView>().onTap);
 		GameObject back = Child(panel, "SettingsButton");
-		back.AddComponent<UnicoOptionBackButtonMView>();
 		view.SettingsButtonGO = back.AddComponent<UnityEngine.UI.Button>();
-		Child(panel, "GearInsideButton").AddComponent<UnicoOptionGearInsideButtonMView>();
+		view.SettingsButtonGO.onClick.AddListener(back.AddComponent<UnicoOptionBackButtonMView>().onTap);
+		GameObject gearInside = Child(panel, "GearInsideButton");
+		gearInside.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(gearInside.AddComponent<UnicoOptionGearInsideButtonMView>().onTap);
 		foreach (string language in new[] { Loc_IDCurrentLanguages.English, Loc_IDCurrentLanguages.Italian, Loc_IDCurrentLanguages.French, Loc_IDCurrentLanguages.German, Loc_IDCurrentLanguages.Spanish })
-			Child(panel, language + "Button").AddComponent<I2.Loc.SetLanguage>()._Language = language;
+		{
+			I2.Loc.SetLanguage setLanguage = Child(panel, language + "Button").AddComponent<I2.Loc.SetLanguage>();
+			setLanguage._Language = language;
+			setLanguage.gameObject.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(setLanguage.ApplyLanguage);
+		}
 	}
 
 	// The main screen: its context root, the play button, the coins and diamonds buttons with their counters and the
@@ -1183,12 +1201,10 @@ public static class EntryScene
 	static void CurrencyButtons(GameObject parent)
 	{
 		GameObject coins = Child(parent, "COINS_BAR_NOCU");
-		coins.AddComponent<UnityEngine.UI.Button>();
-		coins.AddComponent<CoinsButtonView>();
+		coins.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(coins.AddComponent<CoinsButtonView>().onTap);
 		Counter<CoinsQuantityView>(coins, "CoinsQuantity");
 		GameObject diamonds = Child(parent, "DIAMONDS_BAR_IN_SERPE_PH_NOCU");
-		diamonds.AddComponent<UnityEngine.UI.Button>();
-		diamonds.AddComponent<DiamondButtonView>();
+		diamonds.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(diamonds.AddComponent<DiamondButtonView>().onTap);
 		Child(diamonds, "DiamondImageInSerpe_NOCU");
 		Counter<DiamondsQuantityView>(diamonds, "DiamondsQuantity");
 	}
@@ -1208,13 +1224,11 @@ public static class EntryScene
 		CurrencyButtons(stuff);
 		Child(stuff, "PanelShowerAfterRPGO").AddComponent<PanelShowerAfterRPView>();
 		GameObject wheel = Child(stuff, "TrippyWheelSerpeButton");
-		wheel.AddComponent<UnityEngine.UI.Button>();
-		wheel.AddComponent<TrippyWheelSerpeButtonView>();
+		wheel.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(wheel.AddComponent<TrippyWheelSerpeButtonView>().onTap);
 		GameObject wheelNotification = Child(wheel, "Notification");
 		wheel.AddComponent<TrippyWheelNotificationView>().notificationGO = wheelNotification;
 		GameObject collection = Child(stuff, "BraretraCollectionButton");
-		collection.AddComponent<UnityEngine.UI.Button>();
-		collection.AddComponent<BraretraCollectionButtonView>();
+		collection.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(collection.AddComponent<BraretraCollectionButtonView>().onTap);
 		GameObject badge = Child(collection, "Badge");
 		badge.SetActive(false);
 		collection.AddComponent<BraretraNotificationShower>().notification = badge;
@@ -1256,7 +1270,10 @@ public static class EntryScene
 	{
 		BarePanel(panel);
 		foreach (IDStit pack in new[] { IDStit.COINS_001_PILA, IDStit.COINS_002_PORTAMONETE, IDStit.COINS_003_MALLOPPO, IDStit.COINS_004_SCRIGNO, IDStit.COINS_005_CASSAFORTE, IDStit.COINS_006_PISCINA })
-			BuyButton(panel, pack.ToString());
+		{
+			STITBuyButtonView buy = BuyButton(panel, pack.ToString());
+			buy.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(buy.onTap);
+		}
 		ExitButton(panel);
 	}
 
@@ -1277,9 +1294,10 @@ public static class EntryScene
 	static DiamondBuyButtonBaseView DiamondButton<T>(GameObject panel) where T : DiamondBuyButtonBaseView
 	{
 		GameObject button = Child(panel, typeof(T).Name.Replace("View", "GO"));
-		button.AddComponent<UnityEngine.UI.Button>();
 		Child(button, "Price").AddComponent<UnityEngine.UI.Text>();
-		return button.AddComponent<T>();
+		T view = button.AddComponent<T>();
+		button.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.onTap);
+		return view;
 	}
 
 	// The lift-lives panel: the heart that pulses, the places of the lives' digits, the confetti, the lifetime buy
@@ -1311,10 +1329,10 @@ public static class EntryScene
 		TrippyWheelPanelView view = panel.AddComponent<TrippyWheelPanelView>();
 		view.panelBackgroundStreatcher = Child(panel, "Background").AddComponent<tk2dSlicedSprite>().gameObject.AddComponent<PanelBackgroundStreatcher>();
 		view.spinButtonGO = Child(panel, "SpinButton");
-		view.spinButtonGO.AddComponent<UnityEngine.UI.Button>();
+		view.spinButtonGO.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.SpinButtonTapped);
 		view.deactivatedSpinButtonGO = Child(panel, "DeactivatedSpinButton");
 		view.claimButtonGO = Child(panel, "ClaimButton");
-		view.claimButtonGO.AddComponent<UnityEngine.UI.Button>();
+		view.claimButtonGO.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.ClaimButtonTapped);
 		view.ombraRuotaDisattivataGO = Child(panel, "OmbraRuotaDisattivata");
 		view.ombraRuotaDisattivataGO.AddComponent<tk2dSprite>();
 		view.spinNotAvailableText = Child(panel, "SpinNotAvailableText");
@@ -1341,6 +1359,7 @@ public static class EntryScene
 		}
 		view.grantGiftParticleSystem = Particles(panel, "GrantGiftParticleSystem");
 		view.baglioreGiftGO = Child(panel, "BaglioreGift");
+		ExitButton(panel);
 	}
 
 	// The selfie collection: a slot for each boss (grey, padlock and coloured pictures), the notification it cleans.
@@ -1354,6 +1373,7 @@ public static class EntryScene
 			BraretraPreviewImageView slot = slotGO.AddComponent<BraretraPreviewImageView>();
 			slot.bossId = boss;
 			slot.button = slotGO.AddComponent<UnityEngine.UI.Button>();
+			slot.button.onClick.AddListener(slot.onTap);
 			slot.grayBraretraImage = Child(slotGO, "Gray");
 			slot.lucchettoImage = Child(slotGO, "Lucchetto");
 			slot.coloredBraretraImage = Child(slotGO, "Colored");
@@ -1403,16 +1423,19 @@ public static class EntryScene
 			for (int star = 1; star <= 3; star++) Child(Child(stars, "Star" + star), "Full");
 			view.StarsManager = stars.AddComponent<StarsManagerInGodPanel>();
 			view.LevProgressManager = panel.AddComponent<LevelProgressTestView>();
+			Child(panel, "LevelUpButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(() => view.LevelUp(1));
+			Child(panel, "ResetButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.ResetProgress);
 			ExitButton(panel);
 		});
 	}
 
 	// An unlock reward panel, by its kind (its folder): the view that plays its animation, with the parts it moves,
-	// and the button that goes on to the next level's panel.
+	// and the button that goes on to the next level's panel and sends this one out.
 	static void RewardPanel(GameObject panel)
 	{
 		BarePanel(panel);
-		Transform button = Child(panel, "ContinueButton").transform;
+		UnityEngine.UI.Button tap = Child(panel, "ContinueButton").AddComponent<UnityEngine.UI.Button>();
+		Transform button = tap.transform;
 		if (panel.name.StartsWith("NUME_"))
 		{
 			NumeRewardPanelView nume = panel.AddComponent<NumeRewardPanelView>();
@@ -1425,7 +1448,7 @@ public static class EntryScene
 			nume.coriandoliLeft = Particles(panel, "CoriandoliLeft");
 			nume.coriandoliRight = Particles(panel, "CoriandoliRight");
 			nume.okButton = button;
-			button.gameObject.AddComponent<UnityEngine.UI.Button>();
+			tap.onClick.AddListener(nume.ShowNextPanel);
 		}
 		else if (panel.name.StartsWith("ITEM_"))
 		{
@@ -1438,7 +1461,7 @@ public static class EntryScene
 			cuscino.boosterIconPH = Child(cuscino.boosterPH.gameObject, "BoosterIconPH").transform;
 			cuscino.sfonfoArancioneBooster = Child(cuscino.boosterPH.gameObject, "SfondoArancioneBooster").transform;
 			cuscino.continueButtonPH = button;
-			button.gameObject.AddComponent<UnityEngine.UI.Button>();
+			tap.onClick.AddListener(cuscino.ShowNextPanel);
 		}
 		else if (panel.name.EndsWith("_M"))
 		{
@@ -1462,7 +1485,7 @@ public static class EntryScene
 			mentore.bodyPH = Child(panel, "BodyPH").transform;
 			mentore.coriandoli = Particles(panel, "Coriandoli");
 			mentore.continueButton = button;
-			button.gameObject.AddComponent<UnityEngine.UI.Button>();
+			tap.onClick.AddListener(mentore.ShowNextPanel);
 		}
 		else
 		{
@@ -1477,8 +1500,9 @@ public static class EntryScene
 			type1.coriandoli = Particles(panel, "Coriandoli");
 			type1.happyNumes = new[] { Child(panel, "HappyNume").transform };
 			type1.continueButton = button;
-			button.gameObject.AddComponent<UnityEngine.UI.Button>();
+			tap.onClick.AddListener(type1.ShowNextPanel);
 		}
+		tap.onClick.AddListener(panel.GetComponent<GeneralPanelAnimatorController>().exitFromScene);
 	}
 
 	// Particles come with their renderer, as the engine adds it.

@@ -80,9 +80,12 @@ public class CrossCStuffContext : UberContext
 		injectionBinder.Bind<SyncUserDataNowDDDSignal>().ToSingleton().CrossContext();
 		injectionBinder.Bind<FbFriendsDataSynchedDDDSignal>().ToSingleton().CrossContext();
 		// These command bindings are local to this context, so only signals dispatched within it
-		// trigger these commands.
+		// trigger these commands; the pin's and the reset's signals are shared, as the level-progress
+		// god panel, spawned under the UI, dispatches them.
 		commandBinder.Bind<UpdateSerpeCauseDataSynchedSignal>().To<UpdateSerpeCauseDataSynchedCommand>();
+		injectionBinder.Bind<UpdatePinLevelPositionSignal>().ToSingleton().CrossContext();
 		commandBinder.Bind<UpdatePinLevelPositionSignal>().To<UpdatePinLevelPositionCommand>();
+		injectionBinder.Bind<ResetLevelProgressSignal>().ToSingleton().CrossContext();
 		commandBinder.Bind<ResetLevelProgressSignal>().To<ResetLevelProgressCommand>();
 		commandBinder.Bind<ResetGameDataSignal>().To<ResetGameDataCommand>();
 		injectionBinder.Bind<ITrippyComponentsTogglerModel>().To<TrippyComponentsTogglerModel>().ToSingleton().CrossContext();
