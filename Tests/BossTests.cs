@@ -31,9 +31,9 @@ public class BossTests
 		// panel, whose button takes a selfie with him.
 		PlayerLoop.RunFor(10);
 		LevelPassedPanelView passed = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>();
-		passed.OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
+		passed.OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
-		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraButtonInGpPanelView>().onTap();
+		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraButtonInGpPanelView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(5);
 		Assert.Equal(SceneType.S4_DALRAVO_SHOOTER, GameWorld.Get<IGameFlowModel>().CurrentScene);
 	}

@@ -25,7 +25,7 @@ public class CloudSyncTests : IDisposable
 		// Bruno, her friend, at level 5 too, logs in and sees her one-star score on level 5's footer.
 		FacebookTests.BootAs("2002:Bruno Bianchi", "1001,3003");
 		LogInAtLevelFive();
-		GameObject.Find("Pallino5").GetComponent<PallinoButtonView>().onTap();
+		GameObject.Find("Pallino5").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(2f);
 		FriendScoreFooterView footer = GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU").GetComponent<FriendScoreFooterView>();
 		FriendScoreElement anna = footer.ScrollContent.GetComponentInChildren<FriendScoreElement>();
@@ -33,7 +33,7 @@ public class CloudSyncTests : IDisposable
 		Assert.Equal("1000", anna.scoreText.text);
 
 		// The footer's invite button: Carla, his friend not yet in the app, gets the invite when she logs in.
-		footer.ScrollContent.GetComponentInChildren<FbInviteFriendsButtonView>().OnTap();
+		footer.ScrollContent.GetComponentInChildren<FbInviteFriendsButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		FacebookTests.BootAs("3003:Carla Verdi", "2002");
 		FacebookTests.LogInOnTheMap();
 		PlayerLoop.RunFor(2f);

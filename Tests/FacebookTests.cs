@@ -73,9 +73,9 @@ public class FacebookTests : IDisposable
 		Assert.Equal(diamonds, GameWorld.Get<IDiamondsModel>().GetBalance());
 
 		// The lives panel's ask button, logged out: the Facebook benefits panel.
-		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
-		GameObject.Find("LIVES_PANEL_FB_NOCU/AskLivesButton").GetComponent<FbAskLivesButtonView>().onTap();
+		GameObject.Find("LIVES_PANEL_FB_NOCU/AskLivesButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
 		Assert.NotNull(GameObject.Find("FB_BENEFITS_PANEL_NOCU"));
 	}
@@ -101,9 +101,9 @@ public class FacebookTests : IDisposable
 		PlayerLoop.RunFor(1f);
 		ToTheMap();
 		// The lives panel's ask button: the ask-lives panel lists the setting's friends who use the app.
-		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
-		GameObject.Find("LIVES_PANEL_FB_NOCU/AskLivesButton").GetComponent<FbAskLivesButtonView>().onTap();
+		GameObject.Find("LIVES_PANEL_FB_NOCU/AskLivesButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
 		FriendElementView[] friends = GameObject.Find("ASK_LIVES_PANEL").GetComponent<AskLivesPanelView>().FriendsContainer.GetComponentsInChildren<FriendElementView>();
 		Assert.Equal(new[] { "Bruno Bianchi" }, Array.ConvertAll(friends, f => f.Name.text));
@@ -112,7 +112,7 @@ public class FacebookTests : IDisposable
 		GameWorld.Boot(keepData: true);
 		Assert.True(FbManager.IsLogged() && FbManager.UserDataFetched);
 		Assert.True(GameObject.Find("FbButtonShowerGO/LoggedState").activeSelf);
-		GameObject.Find("FbButtonShowerGO/LoggedState/FbLogoutButton").GetComponent<FbLogoutButtonView>().onTap();
+		GameObject.Find("FbButtonShowerGO/LoggedState/FbLogoutButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		Assert.False(FbManager.IsLogged());
 		Assert.True(GameObject.Find("FbButtonShowerGO/NotLoggedState").activeSelf);
 		GameWorld.Boot(keepData: true);

@@ -37,7 +37,7 @@ public class LevelEndTests
 		Assert.Equal(1f, passed.OnlyNexButtonPH.localScale.x);
 
 		// Next: back on the map, the pin goes on to level 4 and its pre-play panel comes.
-		passed.OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
+		passed.OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(5);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.EndsWith(" 4", GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().levelNumberText.text);
@@ -87,7 +87,7 @@ public class LevelEndTests
 		// The options' back button in a level asks to leave: OK gives up; the failed panel's exit leads to the map.
 		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").Dispatch("SURE_WANNA_EXIT_GP_PANEL_NOCU");
 		PlayerLoop.Run(2);
-		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/SURE_WANNA_EXIT_GP_PANEL_NOCU").GetComponent<SureWannaExitGPPanelView>().onTapOK();
+		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/SURE_WANNA_EXIT_GP_PANEL_NOCU").GetComponentInChildren<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(30);
 		Assert.Equal(GameEventsFlags.PLAYER_SURREND, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
 		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponentInChildren<LevelFailedPanelExitButtonView>());
@@ -155,7 +155,7 @@ public class LevelEndTests
 		goal.BoardState_Factor = new[] { 2 };
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
-		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().onTap();
+		GameObject.Find("Pallino2").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
 
 		// Three targets in the three-slot layout: the two colours to collect with their counts, the board state.
@@ -164,7 +164,7 @@ public class LevelEndTests
 		Assert.Equal(3, targets.targets_PH[2].GetComponentsInChildren<TargetInGpView>().Length);
 		Assert.True(targets.GetComponentInChildren<BoardStateTargetView>().MultiplierGo[(int)IDSides.UP].activeSelf);
 
-		GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
+		GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(3);
 		// The level's start info panel shows them too.
 		Assert.Equal(SceneType.S3_LEVEL_SCENE, GameWorld.Get<IGameFlowModel>().CurrentScene);

@@ -122,9 +122,9 @@ internal static class LevelT2
 		if (flow.CurrentScene == SceneType.SERPE)
 		{
 			PlayerLoop.RunFor(1f);
-			GameObject.Find("Pallino" + level).GetComponent<PallinoButtonView>().onTap();
+			GameObject.Find("Pallino" + level).GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 			PlayerLoop.Run(2);
-			GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
+			GameObject.Find("PREPLAY_PANEL_NOCU").transform.Find("PlayButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 			for (int frame = 0; frame < 60 && flow.CurrentScene != SceneType.S3_LEVEL_SCENE; frame++) PlayerLoop.Step();
 		}
 		for (int frame = 0; frame < 60 && GameObject.Find("LevelBootRootGO(Clone)") == null; frame++) PlayerLoop.Step();

@@ -276,7 +276,7 @@ public class MagicToolsTests
 	// The tool's buy button in the bar (shown at zero) tapped, and its buy panel's first pack bought with the coins it costs.
 	static void Buy(IDMagicTools id)
 	{
-		ShopPlace(id).parent.GetComponent<BaseShopMTCTRLView>().BuyButton.onTap();
+		ShopPlace(id).parent.GetComponent<BaseShopMTCTRLView>().BuyButton.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
 		STITBuyButtonView buy = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/" + id + "_BUYPANEL_NOCU").GetComponentInChildren<STITBuyButtonView>();
 		GameWorld.Get<ICoinsModel>().Deposit(int.Parse(buy.GetComponent<BuyButtonVisualTextPriceSetter>().buyButtonPriceText.text));

@@ -21,7 +21,7 @@ public class MapTests
 	}
 
 
-	static PallinoButtonView Pin(int level) => GameObject.Find("Pallino" + level).GetComponent<PallinoButtonView>();
+	static Button Pin(int level) => GameObject.Find("Pallino" + level).GetComponent<Button>();
 
 	static tk2dSprite Outline(int level) => GameObject.Find("Pallino" + level).transform.GetChild(0).GetChild(0).GetComponent<tk2dSprite>();
 
@@ -40,10 +40,10 @@ public class MapTests
 		Assert.Equal("PinLevel_PH_0002", GameObject.Find("PinLevel").transform.parent.name);
 
 		// A blocked level ignores the tap.
-		Pin(3).onTap();
+		Pin(3).OnPointerClick(null);
 		Assert.Null(PrePlayPanel);
 
-		Pin(1).onTap();
+		Pin(1).OnPointerClick(null);
 		GameObject panel = PrePlayPanel;
 		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", panel.transform.parent.name);
 		PreplayPanelView view = panel.GetComponent<PreplayPanelView>();
@@ -57,10 +57,10 @@ public class MapTests
 
 		// While the panel is open the other pins ignore taps.
 		PlayerLoop.Run(5);
-		Pin(2).onTap();
+		Pin(2).OnPointerClick(null);
 		Assert.EndsWith(" 1", view.levelNumberText.text);
 
-		view.prePlayePanelPlayLevelButtonView.onTap();
+		view.prePlayePanelPlayLevelButtonView.GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(2f);
 		Assert.False(panel.activeSelf);
 		Assert.Equal("CommonPanelsPond", panel.transform.parent.name);
@@ -72,7 +72,7 @@ public class MapTests
 	public void AFooterWaitsForALoginStartedAndLeavesWithThePanel()
 	{
 		BootOnTheMap(starsOfLevelOne: 3);
-		Pin(2).onTap();
+		Pin(2).OnPointerClick(null);
 		PlayerLoop.Run(5);
 		GameWorld.Get<FbLoginStartedDDDSignal>().Dispatch();
 		Assert.True(GameObject.Find("LoadingState").activeSelf);
@@ -82,7 +82,7 @@ public class MapTests
 		PrePlayPanel.GetComponent<GeneralPanelAnimatorController>().exitFromSceneImmediately();
 		PlayerLoop.Run(5);
 		Assert.Null(PrePlayPanel);
-		Pin(1).onTap();
+		Pin(1).OnPointerClick(null);
 		Assert.Equal(3, System.Array.FindAll(PrePlayPanel.GetComponent<PreplayPanelView>().ActiveStars, s => s.activeSelf).Length);
 	}
 
@@ -105,7 +105,7 @@ public class MapTests
 		GameObject reward = GameObject.Find("BALLOON_Unlocked_Panel");
 		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", reward.transform.parent.name);
 		Assert.Null(PrePlayPanel);
-		reward.GetComponent<IRPView_Type1>().ShowNextPanel();
+		reward.transform.Find("ContinueButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		Assert.EndsWith(" 5", PrePlayPanel.GetComponent<PreplayPanelView>().levelNumberText.text);
 	}

@@ -11,7 +11,7 @@ public class PurchaseTests
 	// The map's diamonds button opens the diamond shop, whose first pack is the pile.
 	static D1_PilaBuyButtonView PileButton()
 	{
-		GameObject.Find("DIAMONDS_BAR_IN_SERPE_PH_NOCU").GetComponent<DiamondButtonView>().onTap();
+		GameObject.Find("DIAMONDS_BAR_IN_SERPE_PH_NOCU").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(5);
 		return GameObject.Find("DIAMOND_SHOP_PANEL_NOCU").GetComponentInChildren<D1_PilaBuyButtonView>();
 	}
@@ -42,7 +42,7 @@ public class PurchaseTests
 		int succeeded = 0;
 		GameWorld.Get<IAPPPurchaseSucceededDDDSignal>().AddListener(() => succeeded++);
 		IAP.approveNextPurchase("diamonds_tier1");
-		button.onTap();
+		button.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(1);
 
 		Assert.Equal(new[] { "diamonds_tier1" }, IAP.purchaseAttempts);
@@ -66,7 +66,7 @@ public class PurchaseTests
 		GameWorld.Get<IAPPPurchaseFailedDDDSignal>().AddListener(() => failed++);
 		GameWorld.Get<IAPPPurchaseSucceededDDDSignal>().AddListener(() => succeeded++);
 
-		pile.onTap();
+		pile.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(1);
 
 		Assert.Equal(new[] { "diamonds_tier1" }, IAP.purchaseAttempts);

@@ -14,7 +14,7 @@ public class RewardedVideoTests
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		GameWorld.Get<DecreaseLivesDDDSignal>().Dispatch();
-		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(5);
 		int lives = GameWorld.Get<ILivesModel>().getCurrentLives();
 		List<string> panels = new List<string>();

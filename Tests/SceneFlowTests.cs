@@ -104,9 +104,9 @@ internal static class UserPath
 	/// <summary>The map's pin of that level tapped, then its pre-play panel's Play.</summary>
 	public static void PlayFromMap(int level)
 	{
-		GameObject.Find("Pallino" + level).GetComponent<PallinoButtonView>().onTap();
+		GameObject.Find("Pallino" + level).GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(5);
-		GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
+		GameObject.Find("PREPLAY_PANEL_NOCU").transform.Find("PlayButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(2f);
 	}
 

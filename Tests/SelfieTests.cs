@@ -16,7 +16,7 @@ public class SelfieTests
 		Assert.False(slot.lucchettoImage.activeSelf);
 		Assert.True(slot.grayBraretraImage.activeSelf);
 
-		slot.onTap();
+		slot.button.OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		Assert.Equal(SceneType.DALRAVO, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Equal(IDCharacters.MR_BEEN_EVIL, GameWorld.Get<IBraretraInfoModel>().SelfieBoss);
@@ -36,17 +36,18 @@ public class SelfieTests
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Null(GameObject.Find("DalravoRootGO(Clone)"));
 
-		// In the collection the slot now shows the selfie and opens the viewer with it; its share button shares the stored
+		// In the collection, opened again, the slot now shows the selfie and opens the viewer with it; its share button shares the stored
 		// selfie, its exit button closes it.
+		slot = Slot(IDCharacters.MR_BEEN_EVIL);
 		Assert.True(slot.coloredBraretraImage.activeSelf);
-		slot.onTap();
+		slot.button.OnPointerClick(null);
 		PlayerLoop.RunFor(0.5f);
 		Assert.Equal(SceneType.BRARETRA_PICTURE_VIEWER, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.NotNull(GameObject.Find("BraretraViewerSwitcherGO").GetComponent<BraretraViewerSwitcherView>().transitionImage.texture);
 		Prime31.EtceteraAndroid.sharedItems.Clear();
-		GameObject.Find("BraretraViewerGO").GetComponent<BraretraViewer>().ShareSelfie();
+		GameObject.Find("BraretraViewerGO/ShareButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		Assert.Equal(BraretraStorageKeysBijector.GetStoragePath(IDCharacters.MR_BEEN_EVIL), Assert.Single(Prime31.EtceteraAndroid.sharedItems).imagePath);
-		GameObject.Find("BraretraViewerGO").GetComponentInChildren<BraretraViewerExitButtonView>().onTap();
+		GameObject.Find("BraretraViewerGO").GetComponentInChildren<BraretraViewerExitButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(0.5f);
 		Assert.Equal(SceneType.MAP, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Null(GameObject.Find("BraretraViewerSwitcherGO"));
@@ -93,13 +94,13 @@ public class SelfieTests
 		Assert.True(slot.lucchettoImage.activeSelf);
 		Assert.False(slot.coloredBraretraImage.activeSelf);
 		// A tap on it tells which boss to defeat; the panels' exit buttons close them.
-		slot.onTap();
+		slot.button.OnPointerClick(null);
 		PlayerLoop.Run(5);
 		GameObject locked = GameObject.Find("BRARETRA_LOCKED_SELFIE_PANEL");
 		locked.GetComponentInChildren<ExitButtonCommonView>().onTap();
 		PlayerLoop.RunFor(1f);
 		Assert.Null(GameObject.Find("BRARETRA_LOCKED_SELFIE_PANEL"));
-		GameObject.Find("BRARETRA_COLLECTION_PANEL").GetComponentInChildren<ExitButtonCommonView>().onTap();
+		GameObject.Find("BRARETRA_COLLECTION_PANEL").GetComponentInChildren<ExitButtonCommonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		Assert.False(slot.gameObject.activeInHierarchy);
 
@@ -124,7 +125,7 @@ public class SelfieTests
 	// The map's collection button opens the selfie collection; the boss's slot in it.
 	static BraretraPreviewImageView Slot(IDCharacters boss)
 	{
-		GameObject.Find("BraretraCollectionButton").GetComponent<BraretraCollectionButtonView>().onTap();
+		GameObject.Find("BraretraCollectionButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(5);
 		return GameObject.Find("BRARETRA_COLLECTION_PANEL/BraretraPreview_" + boss).GetComponent<BraretraPreviewImageView>();
 	}
