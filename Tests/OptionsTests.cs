@@ -8,12 +8,13 @@ public class OptionsTests
 	// A player past level 1 goes from the main screen to the map.
 	static void ToTheMap()
 	{
-		GameWorld.Boot();
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
+		UserPath.BootAt(2);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 	}
+
+	static void Tap(string control) => GameObject.Find(control).GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 
 	[Fact]
 	public void OnTheMapTheGearOpensTheOptionsWhoseButtonsSwitchTheMusicAndWhoseBackLeadsToTheMainScreen()
@@ -26,29 +27,38 @@ public class OptionsTests
 		Assert.False(musicOffBar.activeSelf);
 		Assert.False(effectsOffBar.activeSelf);
 
-		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
+		Tap("UnicoOptionGearOutsideButton");
 		Assert.True(panel.IsOpened);
 		Assert.True(layer.myImage4Button.enabled);
 		Assert.True(GameObject.Find("OptionPanelEnter").GetComponent<AudioSource>().isPlaying);
 
 		// The music button switches the music off and shows its bar; the effects stay on.
-		panel.BGM_ICON_ACTIVE.GetComponent<BgmChangeVolumeActiveStateButtonMView>().onTap();
+		panel.BGM_ICON_ACTIVE.OnPointerClick(null);
 		Assert.True(musicOffBar.activeSelf);
 		Assert.False(effectsOffBar.activeSelf);
 		Assert.False(GameObject.Find("Sigla").GetComponent<AudioSource>().isPlaying);
 
 		// Once its enter clip has ended, a tap on the layer under it closes the panel.
 		PlayerLoop.RunFor(0.5f);
-		layer.onTap();
+		Tap("UnicoLayerUnderPanels");
 		Assert.False(panel.IsOpened);
 		Assert.False(layer.myImage4Button.enabled);
 
+		// The effects button switches the effects off; the gear inside the panel closes it.
+		PlayerLoop.RunFor(0.5f);
+		Tap("UnicoOptionGearOutsideButton");
+		PlayerLoop.RunFor(0.5f);
+		panel.FX_ICON_ACTIVE.OnPointerClick(null);
+		Assert.True(effectsOffBar.activeSelf);
+		Tap("UnicoOptionPanel/GearInsideButton");
+		Assert.False(panel.IsOpened);
+
 		// The panel's back button on the map goes back to the main screen.
 		PlayerLoop.RunFor(0.5f);
-		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
+		Tap("UnicoOptionGearOutsideButton");
 		Assert.True(panel.IsOpened);
 		PlayerLoop.RunFor(0.5f);
-		panel.SettingsButtonGO.GetComponent<UnicoOptionBackButtonMView>().onTap();
+		panel.SettingsButtonGO.OnPointerClick(null);
 		Assert.False(panel.IsOpened);
 		PlayerLoop.RunFor(2f);
 		Assert.Equal(SceneType.MAIN_SCREEN, GameWorld.Get<IGameFlowModel>().CurrentScene);
@@ -79,9 +89,11 @@ public class OptionsTests
 	public void TheOptionsLanguageButtonsSwitchTheLanguage()
 	{
 		ToTheMap();
-		GameObject.Find("UnicoOptionPanel/ItalianButton").GetComponent<SetLanguage>().ApplyLanguage();
+		Tap("UnicoOptionGearOutsideButton");
+		PlayerLoop.RunFor(0.5f);
+		Tap("UnicoOptionPanel/ItalianButton");
 		Assert.Equal("Italian", LocalizationManager.CurrentLanguage);
-		GameObject.Find("UnicoOptionPanel/EnglishButton").GetComponent<SetLanguage>().ApplyLanguage();
+		Tap("UnicoOptionPanel/EnglishButton");
 		Assert.Equal("English", LocalizationManager.CurrentLanguage);
 	}
 }

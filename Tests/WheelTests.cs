@@ -9,21 +9,18 @@ public class WheelTests
 	[Fact]
 	public void SpinChoosesAGiftClaimGrantsItAndTheNextSpinWaits()
 	{
-		GameWorld.Boot();
 		// The wheel is reached at level 26.
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(TrippyWheelSettings.AVAILABLE_AT_CTP, GameConstants.LevelProgressState.CTP));
+		UserPath.BootAt(TrippyWheelSettings.AVAILABLE_AT_CTP);
 		ToTheMap();
 		ITrippyWheelModel wheel = GameWorld.Get<ITrippyWheelModel>();
 		Assert.True(wheel.IsSpinAvailable());
 
 		IDWheelGift? chosen = null;
 		GameWorld.Get<WheelGiftChoosedDDDSignal>("SerpeRootGO").AddListener(gift => chosen = gift);
-		// The map's wheel button opens the wheel; its spin button spins it.
-		GameObject.Find("TrippyWheelSerpeButton").GetComponent<TrippyWheelSerpeButtonView>().onTap();
-		PlayerLoop.RunFor(2f);
-		TrippyWheelPanelView panel = GameObject.Find("TRIPPY_WHEEL_PANEL_NOCU").GetComponent<TrippyWheelPanelView>();
+		// The wheel's spin button spins it.
+		TrippyWheelPanelView panel = OpenTheWheel();
 		Assert.True(panel.spinButtonGO.activeSelf);
-		panel.SpinButtonTapped();
+		Tap(panel.spinButtonGO);
 		Assert.NotNull(chosen);
 		Assert.False(wheel.IsSpinAvailable());
 		Assert.True(ObreMex.Persistence.DeepSaver.Load(out DateTime next, "trippywheelnewspindate", "defaultregion"));
@@ -35,15 +32,25 @@ public class WheelTests
 		PlayerLoop.RunFor(10f);
 		Assert.Equal(new[] { chosen.Value }, claimed);
 		Assert.True(panel.claimButtonGO.activeSelf);
-		panel.ClaimButtonTapped();
+		Tap(panel.claimButtonGO);
 		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 	}
 
 	[Fact]
 	public void SavedWaitIsCountedDownAcrossRunsAndTheWheelIsLockedBeforeLevel26()
 	{
-		GameWorld.Boot();
+		// Before level 26 the wheel opens locked; its exit button closes it.
+		UserPath.BootAt(2);
+		ToTheMap();
 		Assert.True(GameWorld.Get<ITrippyWheelModel>().IsWheelLocked());
+		TrippyWheelPanelView panel = OpenTheWheel();
+		Assert.True(panel.trippyWheelLockedText.activeSelf);
+		Assert.False(panel.spinButtonGO.activeSelf);
+		Tap(panel.transform.Find("ExitButton").gameObject);
+		PlayerLoop.RunFor(1f);
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
+		Assert.Null(GameObject.Find("TRIPPY_WHEEL_PANEL_NOCU"));
+
 		// The next spin is ten seconds away when the game starts again.
 		ObreMex.Persistence.DeepSaver.Save<DateTime>(DateTime.Now.AddSeconds(10), "trippywheelnewspindate", "defaultregion");
 		GameWorld.Boot(keepData: true);
@@ -57,7 +64,17 @@ public class WheelTests
 
 	static void ToTheMap()
 	{
-		GameObject.Find("FlowControllerGO").GetComponent<FlowControllerView>().fromMainScreenToSerpe();
+		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 	}
+
+	// The map's wheel button opens the wheel.
+	static TrippyWheelPanelView OpenTheWheel()
+	{
+		Tap(GameObject.Find("TrippyWheelSerpeButton"));
+		PlayerLoop.RunFor(2f);
+		return GameObject.Find("TRIPPY_WHEEL_PANEL_NOCU").GetComponent<TrippyWheelPanelView>();
+	}
+
+	static void Tap(GameObject control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 }
