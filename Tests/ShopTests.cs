@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using HedgehogTeam.EasyTouch;
 using ObreMex.Persistence;
+using Prime31;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -10,6 +12,7 @@ public class ShopTests
 	// On level 20 from the map, the shop bar's super paintbrush (none owned): its buy panel.
 	static GameObject SuperPaintbrushBuyPanel()
 	{
+		IAP.reset();
 		UserPath.BootAt(20);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
@@ -17,7 +20,8 @@ public class ShopTests
 		PlayerLoop.RunFor(3f);
 		BaseShopMTCTRLView controller = GameObject.Find("UiInfShopBarGO").GetComponentInChildren<BaseShopMTCTRLView>();
 		Assert.Equal(IDMagicTools.SUPER_PAINTBRUSH, controller.IdMagicTool);
-		controller.BuyButton.onTap();
+		// The finger drags from its buy button (shown at zero).
+		EasyTouch.Drag(controller.BuyButton.transform.position, Vector2.zero);
 		PlayerLoop.Run(5);
 		return GameObject.Find("SUPER_PAINTBRUSH_BUYPANEL_NOCU");
 	}
@@ -26,7 +30,7 @@ public class ShopTests
 	public void BuyPanelsButtonOpensTheShopOfTheCurrencyItLacksThenBuysTheTool()
 	{
 		GameObject buyPanel = SuperPaintbrushBuyPanel();
-		STITBuyButtonView button = buyPanel.transform.Find("BuyBoosterWithVideoShower/NormalSTITButtons/STIT_SUPERPAINTBRUSH_1_BuyButtonGO").GetComponent<STITBuyButtonView>();
+		Button button = buyPanel.transform.Find("BuyBoosterWithVideoShower/NormalSTITButtons/STIT_SUPERPAINTBRUSH_1_BuyButtonGO").GetComponent<Button>();
 		Assert.Equal("600", button.GetComponentInChildren<Text>().text);
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
@@ -34,32 +38,37 @@ public class ShopTests
 		GameWorld.Get<STITPurchasedDDDSignal>().AddListener(bought.Add);
 
 		// No coins: the coins shop, whose pack paid in diamonds, none owned, opens the diamonds shop.
-		button.onTap();
+		button.OnPointerClick(null);
 		PlayerLoop.Run(5);
-		STITBuyButtonView coinsPack = GameObject.Find("COINS_SHOP_PANEL_NOCU/COINS_001_PILA_BuyButtonGO").GetComponent<STITBuyButtonView>();
-		coinsPack.onTap();
+		Button coinsPack = GameObject.Find("COINS_SHOP_PANEL_NOCU/COINS_001_PILA_BuyButtonGO").GetComponent<Button>();
+		coinsPack.OnPointerClick(null);
 		PlayerLoop.Run(5);
 		Assert.Equal(new[] { "COINS_SHOP_PANEL_NOCU", "DIAMOND_SHOP_PANEL_NOCU" }, panels);
 		Assert.Empty(bought);
 
-		// A price equal to the balance is enough (the coins shop leaves once its pack is bought); the diamonds shop's
-		// exit button leads back to the buy panel, whose button buys.
-		GameWorld.Get<IDiamondsModel>().Deposit(50);
-		coinsPack.onTap();
+		// A satellite of 55 diamonds, approved in the store; its purchase panel and the diamonds shop closed by their exit
+		// buttons, the coins shop's pack buys (the coins shop leaves once its pack is bought); the buy panel's button buys.
+		IAP.approveNextPurchase("diamonds_tier2");
+		GameObject.Find("DIAMOND_SHOP_PANEL_NOCU").GetComponentInChildren<D2_SatelliteBuyButtonView>().GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
-		Assert.Equal(5000, GameWorld.Get<ICoinsModel>().GetBalance());
-		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
-		Assert.Null(GameObject.Find("COINS_SHOP_PANEL_NOCU"));
+		Assert.Equal(55, GameWorld.Get<IDiamondsModel>().GetBalance());
+		GameObject.Find("PURCHASE_DIAMONDS_PANEL/ExitButton").GetComponent<Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(1f);
 		GameObject.Find("DIAMOND_SHOP_PANEL_NOCU/ExitButton").GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
+		coinsPack.OnPointerClick(null);
+		PlayerLoop.RunFor(1f);
+		Assert.Equal(5000, GameWorld.Get<ICoinsModel>().GetBalance());
+		Assert.Equal(5, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Null(GameObject.Find("COINS_SHOP_PANEL_NOCU"));
 		int superPaintbrushes = GameWorld.Get<ISuperPaintbrushModel>().GetBoosterQuantity();
-		button.onTap();
+		button.OnPointerClick(null);
 		PlayerLoop.Run(1);
 		Assert.Equal(superPaintbrushes + 2, GameWorld.Get<ISuperPaintbrushModel>().GetBoosterQuantity());
 		Assert.Equal(4400, GameWorld.Get<ICoinsModel>().GetBalance());
 		Assert.True(DeepSaver.Load(out int savedCoins, "coins"));
 		Assert.Equal(4400, savedCoins);
-		Assert.Equal(new[] { IDStit.COINS_PILA, IDStit.SUPER_PAINTBRUSH_STIT_1 }, bought);
+		Assert.Equal(new[] { IDStit.DIAMONDS_SATELLITE, IDStit.COINS_PILA, IDStit.SUPER_PAINTBRUSH_STIT_1 }, bought);
 		Assert.False(button.GetComponent<Button>().enabled);
 	}
 
@@ -87,7 +96,10 @@ public class ShopTests
 	[Fact]
 	public void MapShopSellsTheBundleAndTheUpgradeWhoseBuyingIsLeftUnfinishedWithCountersThatFollow()
 	{
+		// A saved game with 100 coins, saved by the coins model before the boot.
 		UserPath.BootAt(2);
+		GameWorld.Get<ICoinsModel>().Deposit(100);
+		GameWorld.Boot(keepData: true);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		Text coins = GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU/CoinsQuantity").GetComponent<Text>();
@@ -96,11 +108,8 @@ public class ShopTests
 		Button upgrade = shop.Find("Parti01LatoUpgradeBuyButton").GetComponent<Button>();
 		Text price = upgrade.transform.Find("Parti01LatoUpgradePrice").GetComponent<Text>();
 		GameObject[] bars = upgrade.GetComponentInChildren<Parti01LatoLevelBarView>().bars;
-		Assert.Equal(new[] { "0", "0", "11" }, new[] { coins.text, diamonds.text, price.text });
+		Assert.Equal(new[] { "100", "0", "11" }, new[] { coins.text, diamonds.text, price.text });
 		Assert.False(bars[0].activeSelf);
-		GameWorld.Get<ICoinsModel>().Deposit(100);
-		GameWorld.Get<IDiamondsModel>().Deposit(7);
-		Assert.Equal(new[] { "100", "7" }, new[] { coins.text, diamonds.text });
 
 		// The bundle gives ten of each tool for its coins.
 		int paintbrushes = GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity();
@@ -130,7 +139,7 @@ public class ShopTests
 		Assert.Equal(0, savedLevel);
 
 		// The map's coins button opens the coins shop.
-		GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU").GetComponent<CoinsButtonView>().onTap();
+		GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU").GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.Run(5);
 		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", GameObject.Find("COINS_SHOP_PANEL_NOCU").transform.parent.name);
 	}
