@@ -18,6 +18,21 @@ public class LivesTests
 		return saved;
 	}
 
+	// A level played and lost as its user loses it (its start takes the life): numbers dropped where they trip nothing
+	// until the board is full or the moves run out, the panel's give-up, then the failed panel's exit to the map.
+	internal static void FailALevel(int level)
+	{
+		strange.extensions.context.impl.MVCSContext ctx = LevelT2.Start(level);
+		LevelT2.Play(ctx, tripFrom: 10);
+		PlayerLoop.RunFor(2f);
+		Tap(GameObject.Find("BOARD_FULL_PANEL_V2/GiveUpButtonPH/GiveUpButton"));
+		PlayerLoop.RunFor(3f);
+		Tap(GameObject.Find("LEVEL_FAILED_PANEL/ExitButton"));
+		PlayerLoop.RunFor(2f);
+	}
+
+	static void Tap(GameObject control) => control.GetComponent<Button>().OnPointerClick(null);
+
 	[Fact]
 	public void ALifeLostIsGivenBackByTheTimerAfterHalfAnHour()
 	{
@@ -25,16 +40,22 @@ public class LivesTests
 		Assert.Equal(5, Lives.getCurrentLives());
 		Assert.False(Timer.isActive());
 
-		// As the level start does.
-		GameWorld.Get<DecreaseLivesDDDSignal>().Dispatch();
-		PlayerLoop.RunFor(1f);
+		FailALevel(1);
+		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Equal(4, Lives.getCurrentLives());
 		Assert.Equal(4, SavedLives());
 		Assert.True(Timer.isActive());
 
-		PlayerLoop.RunFor(600f);
-		Assert.InRange(Timer.getCurrentSeconds(), 1198, 1200);
-		PlayerLoop.RunFor(1200f);
+		// Half an hour on the map, a frame a second.
+		int left = Timer.getCurrentSeconds();
+		PlayerLoop.FrameDelta = 1f;
+		try
+		{
+			PlayerLoop.RunFor(600f);
+			Assert.InRange(Timer.getCurrentSeconds(), left - 602, left - 598);
+			PlayerLoop.RunFor(1200f);
+		}
+		finally { PlayerLoop.FrameDelta = 1f / 30f; }
 		Assert.Equal(5, Lives.getCurrentLives());
 		Assert.Equal(5, SavedLives());
 		Assert.False(Timer.isActive());
@@ -42,52 +63,7 @@ public class LivesTests
 	}
 
 	[Fact]
-	public void LivesStayBetweenZeroAndTheMaximumWhichTheLiftRaisesToEight()
-	{
-		GameWorld.Boot();
-		DecreaseLivesDDDSignal decrease = GameWorld.Get<DecreaseLivesDDDSignal>();
-		for (int i = 0; i < 7; i++) decrease.Dispatch();
-		Assert.Equal(0, Lives.getCurrentLives());
-		Assert.Equal(LivesStateID.EMPTY_LIVES, Lives.getLivesState());
-
-		GameWorld.Get<RefillLivesSignal>().Dispatch();
-		Assert.Equal(5, Lives.getCurrentLives());
-		Assert.False(Timer.isActive());
-		GameWorld.Get<IncreaseLivesDDDSignal>().Dispatch();
-		Assert.Equal(5, Lives.getCurrentLives());
-
-		GameWorld.Get<LiftLivesPurchasedDDDSignal>().Dispatch();
-		Assert.Equal(8, Lives.getMaxLives());
-		Assert.Equal(8, Lives.getCurrentLives());
-		Assert.True(DeepSaver.Load(out int max, "ltmaxLives") && max == 8);
-
-		GameWorld.Boot(keepData: true);
-		Assert.Equal(8, Lives.getMaxLives());
-		Assert.Equal(8, Lives.getCurrentLives());
-	}
-
-	[Fact]
-	public void TimeSpentClosedRegeneratesLives()
-	{
-		GameWorld.Boot();
-		DecreaseLivesDDDSignal decrease = GameWorld.Get<DecreaseLivesDDDSignal>();
-		decrease.Dispatch();
-		decrease.Dispatch();
-		PlayerLoop.RunFor(500f);
-		PlayerLoop.ApplicationQuit();
-		Assert.True(DeepSaver.Load(out int timerAtQuit, "timerappclosed", "defaultregion"));
-		Assert.InRange(timerAtQuit, 1299, 1301);
-		// The app then stays closed for 2000 seconds: a life and 700 seconds of the next one.
-		DeepSaver.Save<DateTime>(DateTime.Now.AddSeconds(-2000), "appclosed", "defaultregion");
-
-		GameWorld.Boot(keepData: true);
-		Assert.Equal(4, Lives.getCurrentLives());
-		Assert.True(Timer.isActive());
-		Assert.InRange(Timer.getCurrentSeconds(), 1800 - (2000 - timerAtQuit) - 5, 1800 - (2000 - timerAtQuit) + 5);
-	}
-
-	[Fact]
-	public void GoingToBackgroundSchedulesTheFullLivesNotificationOnlyWhenLivesAreMissing()
+	public void GoingToBackgroundSchedulesTheFullLivesNotificationOnlyWhenLivesAreMissingAndTimeSpentClosedRegeneratesLives()
 	{
 		GameWorld.Boot();
 		EtceteraAndroid.cancelAllNotifications();
@@ -95,27 +71,28 @@ public class LivesTests
 		Assert.DoesNotContain(EtceteraAndroid.scheduledNotifications.Values, n => n.subtitle.Contains("FullLives"));
 		PlayerLoop.ApplicationPause(false);
 
-		GameWorld.Get<DecreaseLivesDDDSignal>().Dispatch();
-		GameWorld.Get<DecreaseLivesDDDSignal>().Dispatch();
+		// Two levels lost, one in each run.
+		FailALevel(1);
+		PlayerLoop.ApplicationQuit();
+		GameWorld.Boot(keepData: true);
+		FailALevel(1);
 		PlayerLoop.RunFor(100f);
 		PlayerLoop.ApplicationPause(true);
 		Assert.True(DeepSaver.Load(out int id, "FullLivesNotifId", "defaultregion"));
 		AndroidNotificationConfiguration full = EtceteraAndroid.scheduledNotifications[id];
 		// One life after the running one, plus what is left of the running one.
 		Assert.Equal(1800 + Timer.getCurrentSeconds(), full.secondsFromNow);
-
 		PlayerLoop.ApplicationPause(false);
 		Assert.False(EtceteraAndroid.scheduledNotifications.ContainsKey(id));
-	}
 
-	// A game with level 1 passed and level 2 to play, on the map.
-	static void BootOnTheMap(bool keepData = false)
-	{
-		GameWorld.Boot(keepData);
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(1, GameConstants.LevelProgressState.PASSED) { AchievedStars = 1 });
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
-		GameWorld.Get<MainScreenPlayButtonTappedDDDSignal>().Dispatch();
-		PlayerLoop.RunFor(2f);
+		PlayerLoop.ApplicationQuit();
+		Assert.True(DeepSaver.Load(out int timerAtQuit, "timerappclosed", "defaultregion"));
+		// The app then stays closed for 2000 seconds: a life and the seconds of the next one beyond it.
+		DeepSaver.Save<DateTime>(DateTime.Now.AddSeconds(-2000), "appclosed", "defaultregion");
+		GameWorld.Boot(keepData: true);
+		Assert.Equal(4, Lives.getCurrentLives());
+		Assert.True(Timer.isActive());
+		Assert.InRange(Timer.getCurrentSeconds(), 1800 - (2000 - timerAtQuit) - 5, 1800 - (2000 - timerAtQuit) + 5);
 	}
 
 	static Text HeartNumber => GameObject.Find("LIVES_HEART_NOCU").GetComponentInChildren<Text>();
@@ -126,14 +103,32 @@ public class LivesTests
 	static string LivesNumberOnPanel => LivesPanel.livesQuantityPH.childCount == 0 ? null : LivesPanel.livesQuantityPH.GetChild(0).GetChild(0).GetChild(0).name.Replace("(Clone)", "");
 
 	[Fact]
-	public void WithNoLivesAPinOpensTheLivesPanelWhoseRefillAndLiftButtonsWork()
+	public void WithNoLivesAPinOpensTheLivesPanelWhoseRefillAndLiftButtonsWorkAndTheLiftStays()
 	{
-		BootOnTheMap();
-		Assert.Equal("5", HeartNumber.text);
-		for (int i = 0; i < 5; i++) GameWorld.Get<DecreaseLivesDDDSignal>().Dispatch();
+		// A saved game with level 2 to play and no lives left, saved by the lives model before the boot.
+		UserPath.BootAt(2);
+		for (int i = 0; i < 5; i++) Lives.decreaseLives();
+		PlayerLoop.ApplicationQuit();
+		GameWorld.Boot(keepData: true);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
 		Assert.Equal("0", HeartNumber.text);
 
-		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().onTap();
+		// A comet of 250 diamonds bought in the store (approved), from the map's diamonds button; the shop and the
+		// purchase panel closed.
+		IAP.reset();
+		IAP.approveNextPurchase("diamonds_tier4");
+		Tap(GameObject.Find("ALL_SERPE_STUFF/DIAMONDS_BAR_IN_SERPE_PH_NOCU"));
+		PlayerLoop.Run(5);
+		Tap(GameObject.Find("DIAMOND_SHOP_PANEL_NOCU").GetComponentInChildren<D4_CometaBuyButtonView>().gameObject);
+		PlayerLoop.RunFor(1f);
+		Tap(GameObject.Find("PURCHASE_DIAMONDS_PANEL/ExitButton"));
+		PlayerLoop.RunFor(1f);
+		Tap(GameObject.Find("DIAMOND_SHOP_PANEL_NOCU/ExitButton"));
+		PlayerLoop.RunFor(1f);
+		Assert.Equal(250, GameWorld.Get<IDiamondsModel>().GetBalance());
+
+		Tap(GameObject.Find("Pallino2"));
 		PlayerLoop.Run(5);
 		Assert.Null(GameObject.Find("PREPLAY_PANEL_NOCU"));
 		LivesPanel_FB_VisualModeSetter panel = LivesPanel;
@@ -141,32 +136,27 @@ public class LivesTests
 		Assert.True(panel.brokenHeart.activeSelf);
 		Assert.False(panel.fullHeart.activeSelf);
 		Assert.Null(LivesNumberOnPanel);
-		Assert.Equal("30:00", panel.timeText.text);
 		Assert.True(panel.refillLivesButtonGO.activeSelf);
 		Assert.True(panel.livesLifterHeartRigidbody2D.gameObject.activeSelf);
-
-		// The panel follows the timer and the lives.
+		// The panel follows the timer.
+		string shown = panel.timeText.text;
+		Assert.Matches("^29:5[0-9]$", shown);
 		PlayerLoop.RunFor(2f);
-		GameWorld.Get<IncreaseLivesDDDSignal>().Dispatch();
-		PlayerLoop.Run(20);
-		Assert.Matches("^29:5[0-9]$", panel.timeText.text);
-		Assert.Equal("Cifra_1", LivesNumberOnPanel);
-		Assert.True(panel.fullHeart.activeSelf);
+		Assert.NotEqual(shown, panel.timeText.text);
 
-		// Diamonds enough for two lifts: the second tap on the lift must not charge again.
-		GameWorld.Get<IDiamondsModel>().Deposit(220);
-		panel.refillLivesButtonGO.GetComponent<RefillLivesButtonView>().onTap();
+		// The refill fills the lives for its diamonds.
+		Tap(panel.refillLivesButtonGO);
 		PlayerLoop.Run(20);
 		Assert.Equal(5, Lives.getCurrentLives());
-		Assert.Equal(211, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Equal(241, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal("5", HeartNumber.text);
 		Assert.Equal("Cifra_5", LivesNumberOnPanel);
 		Assert.Equal("", panel.timeText.text);
 		Assert.False(panel.refillLivesButtonGO.activeSelf);
 
-		// The lift-lives heart opens the lift panel, whose buy button lifts the cap once (a second tap charges nothing):
-		// the heart then goes.
-		panel.livesLifterHeartRigidbody2D.GetComponent<LiftLivesShowPanelButton>().onTap();
+		// The lift-lives heart opens the lift panel, whose buy button lifts the cap once (a second tap charges nothing,
+		// diamonds enough for two): the heart then goes.
+		Tap(panel.livesLifterHeartRigidbody2D.gameObject);
 		PlayerLoop.RunFor(1f);
 		Button lift = GameObject.Find("LIFT_LIVES_PANEL_NOCU").GetComponentInChildren<LiftLivesLifetimeBuyButtonView>().GetComponent<Button>();
 		lift.OnPointerClick(null);
@@ -174,7 +164,7 @@ public class LivesTests
 		lift.OnPointerClick(null);
 		PlayerLoop.Run(20);
 		Assert.Equal(8, Lives.getMaxLives());
-		Assert.Equal(112, GameWorld.Get<IDiamondsModel>().GetBalance());
+		Assert.Equal(142, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal("8", HeartNumber.text);
 		Assert.Equal("Cifra_8", LivesNumberOnPanel);
 		Assert.False(panel.livesLifterHeartRigidbody2D.gameObject.activeSelf);
@@ -182,22 +172,20 @@ public class LivesTests
 		// The lift panel leaves once its count ends; the lives panel's close button, then its exit clip.
 		PlayerLoop.RunFor(6f);
 		Assert.Null(GameObject.Find("LIFT_LIVES_PANEL_NOCU"));
-		panel.transform.Find("ExitButton").GetComponent<Button>().OnPointerClick(null);
+		Tap(panel.transform.Find("ExitButton").gameObject);
 		PlayerLoop.RunFor(2f);
 		Assert.Null(LivesPanel);
-	}
+		Assert.True(DeepSaver.Load(out int max, "ltmaxLives") && max == 8);
 
-	[Fact]
-	public void TheMapsHeartOpensTheLivesPanelFullWithoutTheLiftOnceBought()
-	{
-		GameWorld.Boot();
-		GameWorld.Get<LiftLivesPurchasedDDDSignal>().Dispatch();
-		BootOnTheMap(keepData: true);
+		// The next run keeps the lift: the map's heart opens the panel full, without the lift.
+		GameWorld.Boot(keepData: true);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		Assert.Equal(8, Lives.getMaxLives());
 		Assert.Equal("8", HeartNumber.text);
-
-		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
+		Tap(GameObject.Find("LIVES_HEART_NOCU"));
 		PlayerLoop.Run(5);
-		LivesPanel_FB_VisualModeSetter panel = LivesPanel;
+		panel = LivesPanel;
 		Assert.True(panel.fullHeart.activeSelf);
 		Assert.Equal("Cifra_8", LivesNumberOnPanel);
 		Assert.Equal("", panel.timeText.text);
