@@ -1423,10 +1423,16 @@ public static class EntryScene
 			for (int star = 1; star <= 3; star++) Child(Child(stars, "Star" + star), "Full");
 			view.StarsManager = stars.AddComponent<StarsManagerInGodPanel>();
 			view.LevProgressManager = panel.AddComponent<LevelProgressTestView>();
-			Child(panel, "LevelUpButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(() => view.LevelUp(1));
+			// LevelUp passes one level: the call bound to the panel's view (a closure would call the prefab's).
+			Child(panel, "LevelUpButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener((UnityEngine.Events.UnityAction)System.Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), view, typeof(EntryScene).GetMethod(nameof(LevelUpOne), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)));
 			Child(panel, "ResetButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.ResetProgress);
 			ExitButton(panel);
 		});
+	}
+
+	static void LevelUpOne(LevelProgressGodPanelView view)
+	{
+		view.LevelUp(1);
 	}
 
 	// An unlock reward panel, by its kind (its folder): the view that plays its animation, with the parts it moves,
