@@ -358,8 +358,8 @@ public static class EntryScene
 			element.pictureImage = Child(go, "Picture").AddComponent<UnityEngine.UI.RawImage>();
 		}), Prefab("InviteFriendElement_NOCU", go => go.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(go.AddComponent<FbInviteFriendsButtonView>().OnTap)), Prefab("FriendGridElement_NOCU", go =>
 		{
-			go.AddComponent<UnityEngine.UI.Button>();
 			FriendElementView element = go.AddComponent<FriendElementView>();
+			go.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(element.ToggleTick);
 			element.Picture = Child(go, "Picture").AddComponent<UnityEngine.UI.RawImage>();
 			element.TickImage = Child(go, "TickImage");
 			element.Name = Child(go, "Name").AddComponent<UnityEngine.UI.Text>();
@@ -376,9 +376,7 @@ public static class EntryScene
 		selectAll.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.OnSelectAllToggleTap);
 		view.SelectAllTickGo = Child(selectAll, "Tick");
 		Child(panel, "ConfirmButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.OnConfirmButtonTap);
-		GameObject exit = Child(panel, "ExitButton");
-		exit.AddComponent<UnityEngine.UI.Button>();
-		exit.AddComponent<ExitButtonCommonView>();
+		ExitButton(panel);
 	}
 
 	// The pre-play panel: level title, stars, score target, play and target-info buttons.
@@ -978,7 +976,7 @@ public static class EntryScene
 		Resources.Register("Additional_Elements/CestinoGO", Cestino);
 		Resources.Register("Additional_Elements/GuantoGO", Guanto);
 		foreach (string boss in new[] { "BRARETRA1_BEEN", "BRARETRA2_MOONIEMAN", "BRARETRA3_VAMPYMAN", "BRARETRA4_JOHN", "BRARETRA5_JUSTY" })
-			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); GameObject selfie = Child(panel, "BraretraButton"); selfie.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(selfie.AddComponent<BraretraButtonInGpPanelView>().onTap); Child(panel, "NextButton").AddComponent<BraretraNextButtonView>(); });
+			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); GameObject selfie = Child(panel, "BraretraButton"); selfie.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(selfie.AddComponent<BraretraButtonInGpPanelView>().onTap); GameObject next = Child(panel, "NextButton"); next.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(next.AddComponent<BraretraNextButtonView>().onTap); });
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV16", go => TutorialLevel(go, GameplayElement.CESTINO, typeof(TutLev16SpecificOperationView)));
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV26", go => TutorialLevel(go, GameplayElement.GUANTO, typeof(TutLev26SpecificOperationView)));
 	}

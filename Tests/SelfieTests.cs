@@ -108,7 +108,7 @@ public class SelfieTests
 		// the slot unlocked (its OnEnable on the pooled panel).
 		UserPath.PlayFromMap(10);
 		UserPath.WinLevel();
-		GameObject.Find("BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraNextButtonView>().onTap();
+		GameObject.Find("BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraNextButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(3f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Same(slot, Slot(IDCharacters.MR_BEEN_EVIL));
