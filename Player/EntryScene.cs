@@ -1320,7 +1320,7 @@ public static class EntryScene
 	}
 
 	// The wheel panel: background, spin, claim and spin-off buttons, texts, the shadow, the outer pegs, the eight gifts
-	// named by their id, the rotator, the particles and the glow.
+	// named by their id, the rotator, the particles and the glow, the exit button.
 	static void WheelPanel(GameObject panel)
 	{
 		BarePanel(panel);
