@@ -27,7 +27,7 @@ public class SceneFlowTests
 
 		// The map's pin and the pre-play panel's Play: the loading overlay covers the way into the level, then goes.
 		GameObject overlay = GameObject.Find("CanvasLoadingGO").transform.Find("FadingBackground").gameObject;
-		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().onTap();
+		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().OnPointerClick(null);
 		PlayerLoop.Run(5);
 		GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
 		bool covered = false;
@@ -104,9 +104,9 @@ internal static class UserPath
 	/// <summary>The map's pin of that level tapped, then its pre-play panel's Play.</summary>
 	public static void PlayFromMap(int level)
 	{
-		GameObject.Find("Pallino" + level).GetComponent<PallinoButtonView>().onTap();
+		GameObject.Find("Pallino" + level).GetComponent<PallinoButtonView>().OnPointerClick(null);
 		PlayerLoop.Run(5);
-		GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
+		GameObject.Find("PREPLAY_PANEL_NOCU").transform.Find("PlayButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(2f);
 	}
 
