@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 // Job 1: the start.
@@ -17,5 +18,23 @@ public class StartTests
 		Assert.Equal(saved, GameWorld.Get<ICoinsModel>().GetBalance());
 		Assert.True(ObreMex.Persistence.DeepSaver.Load(out firstOpening, "firstappopening", "defaultregion"));
 		Assert.False(firstOpening);
+	}
+
+	[Fact]
+	public void TheSideUpgradeBoughtOnTheMapIsReadFromDiskAtTheNextLaunch()
+	{
+		// A saved game with the coins for two levels of it.
+		GameWorld.Boot();
+		GameWorld.Get<ICoinsModel>().Deposit(23);
+		GameWorld.Boot(keepData: true);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		UnityEngine.UI.Button upgrade = GameObject.Find("ALL_SERPE_STUFF/MapShop/Parti01LatoUpgradeBuyButton").GetComponent<UnityEngine.UI.Button>();
+		// Each tap pays and raises the level, then stops where the purchase's author left it.
+		for (int tap = 0; tap < 2; tap++) Assert.Throws<System.NotImplementedException>(() => upgrade.OnPointerClick(null));
+
+		GameWorld.Boot(keepData: true);
+		Assert.Equal(2, GameWorld.Get<IParti01LatoUpgradeModel>().getPowerLevel());
+		Assert.Equal(0, GameWorld.Get<ICoinsModel>().GetBalance());
 	}
 }
