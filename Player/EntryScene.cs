@@ -220,6 +220,7 @@ public static class EntryScene
 		view.afterShootButtons = new[] { SelfieButton(shooter, "ShareButton", view.ShareSelfie), SelfieButton(shooter, "RetakeButton", view.RejectScreenshot) };
 		view.exitFromBraretraButton = SelfieButton(shooter, "ExitButton", view.GoBack);
 		view.swipeArea = Child(shooter, "SwipeArea");
+		view.swipeArea.AddComponent<HedgehogTeam.EasyTouch.QuickSwipe>().onSwipeAction.AddListener(view.OnTappoSwipe);
 		view.loadingBG = Child(shooter, "LoadingBG").AddComponent<SpriteRenderer>();
 		view.loadingIcon = Child(shooter, "LoadingIcon").AddComponent<tk2dSprite>();
 		view.dummyImageGO = Child(shooter, "DummyImage");

@@ -12,25 +12,26 @@ public class CloudSyncTests : IDisposable
 	}
 
 	[Fact]
-	public void APassedLevelFiveSyncsToAFriendsFooter()
+	public void APassedLevelTenSyncsToAFriendsFooter()
 	{
 		FacebookTests.NewCloud();
-		// Anna, at level 5, logs in on the map's footer, then wins level 5: the game syncs her data.
+		// Anna, at level 10, logs in on the map's footer, then wins level 10 by play: the game syncs her data (after level 5
+		// and from 10 on).
 		FacebookTests.BootAs("1001:Anna Rossi", "2002");
-		LogInAtLevelFive();
-		UserPath.PlayFromMap(5);
-		UserPath.WinLevel();
+		LogInAtLevelTen();
+		SelfieTests.WinFromMap(10);
+		int score = GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(10).ReachedScore;
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
-		// Bruno, her friend, at level 5 too, logs in and sees her one-star score on level 5's footer.
+		// Bruno, her friend, at level 10 too, logs in and sees her score on level 10's footer.
 		FacebookTests.BootAs("2002:Bruno Bianchi", "1001,3003");
-		LogInAtLevelFive();
-		GameObject.Find("Pallino5").GetComponent<PallinoButtonView>().onTap();
+		LogInAtLevelTen();
+		GameObject.Find("Pallino10").GetComponent<PallinoButtonView>().onTap();
 		PlayerLoop.RunFor(2f);
 		FriendScoreFooterView footer = GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU").GetComponent<FriendScoreFooterView>();
 		FriendScoreElement anna = footer.ScrollContent.GetComponentInChildren<FriendScoreElement>();
 		Assert.Equal("1. Anna", anna.nameText.text);
-		Assert.Equal("1000", anna.scoreText.text);
+		Assert.Equal(score.ToString(), anna.scoreText.text);
 
 		// The footer's invite button: Carla, his friend not yet in the app, gets the invite when she logs in.
 		footer.ScrollContent.GetComponentInChildren<FbInviteFriendsButtonView>().OnTap();
@@ -42,10 +43,10 @@ public class CloudSyncTests : IDisposable
 	}
 
 	[Fact]
-	public void APassedLevelFiveLoggedOutLeavesTheSyncToTheViewsLoginCheck()
+	public void APassedLevelTenLoggedOutLeavesTheSyncToTheViewsLoginCheck()
 	{
 		FacebookTests.NewCloud();
-		UserPath.BootAt(5);
+		UserPath.BootAt(10);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		StringWriter log = new StringWriter();
@@ -53,18 +54,18 @@ public class CloudSyncTests : IDisposable
 		Console.SetOut(log);
 		try
 		{
-			UserPath.PlayFromMap(5);
-			UserPath.WinLevel();
+			SelfieTests.WinFromMap(10);
 		}
 		finally { Console.SetOut(console); }
-		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
-		Assert.DoesNotContain("NullReferenceException", log.ToString());
+		// The passed panel's Next went on to Mr Been's selfie panel.
+		Assert.NotNull(GameObject.Find("BRARETRA1_BEEN_PANEL"));
+		Assert.Contains("Unable to sync user data, user not logged", log.ToString());
 	}
 
-	// A saved game at level 5, the map, the footer's login button.
-	static void LogInAtLevelFive()
+	// A saved game at level 10, the map, the footer's login button.
+	static void LogInAtLevelTen()
 	{
-		UserPath.BootAt(5);
+		UserPath.BootAt(10);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<FbLoginButtonView>().onTap();

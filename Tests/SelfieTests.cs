@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using HedgehogTeam.EasyTouch;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -8,10 +10,8 @@ public class SelfieTests
 	[Fact]
 	public void UnlockedSlotOpensTheShooterAndTheShotJoinsTheCollection()
 	{
-		GameWorld.Boot();
-		ToTheMap();
-		// Past level 10, Mr Been's level.
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(11, GameConstants.LevelProgressState.PLAYABLESTATE));
+		// A saved game past level 10, Mr Been's level.
+		ToTheMapAt(11);
 		BraretraPreviewImageView slot = Slot(IDCharacters.MR_BEEN_EVIL);
 		Assert.False(slot.lucchettoImage.activeSelf);
 		Assert.True(slot.grayBraretraImage.activeSelf);
@@ -23,8 +23,17 @@ public class SelfieTests
 		WebCamTexture webcam = (WebCamTexture)GameObject.Find("Webcam").GetComponent<RawImage>().texture;
 		Assert.True(webcam.isPlaying);
 
+		// A swipe to the left on the swipe area shows his next pose, one to the right his first again.
+		BossSelfie boss = GameObject.Find("BraretraSelfieManagerGO").GetComponentInChildren<BossSelfie>();
+		ISelfieState first = boss.GetCurrentState();
+		Vector2 area = GameObject.Find("BraretraSelfieManagerGO/SwipeArea").transform.position;
+		EasyTouch.Drag(area, area + new Vector2(-60f, 0f));
+		Assert.NotSame(first, boss.GetCurrentState());
+		EasyTouch.Drag(area, area + new Vector2(60f, 0f));
+		Assert.Same(first, boss.GetCurrentState());
+
 		// The shoot button.
-		GameObject.Find("BraretraSelfieManagerGO").GetComponent<BraretraSelfieManagerView>().TakeShot();
+		GameObject.Find("BraretraSelfieManagerGO/ShootButton").GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(2f);
 		Assert.False(webcam.isPlaying);
 		Assert.True(BraretraStorator.ExistSelfie(IDCharacters.MR_BEEN_EVIL));
@@ -55,40 +64,35 @@ public class SelfieTests
 	[Fact]
 	public void FromABossLevelToTheShooterAndBackShowsTheLevelProgressOnTheMap()
 	{
-		GameWorld.Boot();
-		ToTheMap();
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(11, GameConstants.LevelProgressState.PLAYABLESTATE));
-		GameWorld.Get<PlayLevelButtonPressedDDDSignal>().Dispatch(10);
-		PlayerLoop.RunFor(2f);
-		Assert.NotNull(GameObject.Find("LevelBootRootGO(Clone)"));
-		int updatedPin = 0;
-		GameWorld.Get<UpdatePallinoVisualStateDDDSignal>("UIBootRootGO").AddListener(level => updatedPin = level);
+		ToTheMapAt(10);
+		List<int> updatedPins = new List<int>();
+		GameWorld.Get<UpdatePallinoVisualStateDDDSignal>("UIBootRootGO").AddListener(updatedPins.Add);
 
-		// The level passed panel's selfie button, after replaying the boss level.
-		GameWorld.Get<BraretraButtonInGPPressedDDDSignal>().Dispatch(IDCharacters.MR_BEEN_EVIL, new LevelPlayedProgressInfoTO(true, 10, true, GameConstants.LevelProgressState.PASSED));
+		// Mr Been's level won, his selfie panel's selfie button.
+		WinFromMap(10);
+		GameObject.Find("BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraButtonInGpPanelView>().onTap();
 		PlayerLoop.RunFor(1f);
 		Assert.Null(GameObject.Find("LevelBootRootGO(Clone)"));
 		Assert.Equal(SceneType.DALRAVO, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		WebCamTexture webcam = (WebCamTexture)GameObject.Find("Webcam").GetComponent<RawImage>().texture;
 		Assert.True(webcam.isPlaying);
 
-		// The back button before a shot leaves the scene; nothing is stored, the level's progress shows on the map.
-		GameWorld.Get<BraretraShooterGoBackDDDSignal>().Dispatch();
+		// The back key before a shot leaves the scene; nothing is stored, the level's progress shows on the map (its pin
+		// passed, the next one's open).
+		Input.Press(KeyCode.Escape);
 		PlayerLoop.RunFor(1f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Null(GameObject.Find("DalravoRootGO(Clone)"));
 		Assert.False(webcam.isPlaying);
 		Assert.False(BraretraStorator.ExistSelfie(IDCharacters.MR_BEEN_EVIL));
-		Assert.Equal(10, updatedPin);
+		Assert.Equal(new[] { 10, 11 }, updatedPins);
 		Assert.Equal(IDCharacters.NoneCharacter, GameWorld.Get<IBraretraInfoModel>().SelfieBoss);
 	}
 
 	[Fact]
 	public void SlotStaysLockedUntilTheBossLevelIsWonAndShowsUnlockedWhenTheCollectionIsShownAgain()
 	{
-		UserPath.BootAt(10);
-		GameWorld.TapPlay();
-		PlayerLoop.RunFor(2f);
+		ToTheMapAt(10);
 		BraretraPreviewImageView slot = Slot(IDCharacters.MR_BEEN_EVIL);
 		Assert.True(slot.lucchettoImage.activeSelf);
 		Assert.False(slot.coloredBraretraImage.activeSelf);
@@ -105,8 +109,7 @@ public class SelfieTests
 
 		// Mr Been's level won, his selfie panel's Next (not the shooter): the collection, shown again from its button, shows
 		// the slot unlocked (its OnEnable on the pooled panel).
-		UserPath.PlayFromMap(10);
-		UserPath.WinLevel();
+		WinFromMap(10);
 		GameObject.Find("BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraNextButtonView>().onTap();
 		PlayerLoop.RunFor(3f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
@@ -115,10 +118,21 @@ public class SelfieTests
 		Assert.True(slot.grayBraretraImage.activeSelf);
 	}
 
-	static void ToTheMap()
+	// A saved game at that level, the main screen's play button.
+	static void ToTheMapAt(int level)
 	{
-		GameObject.Find("FlowControllerGO").GetComponent<FlowControllerView>().fromMainScreenToSerpe();
+		UserPath.BootAt(level);
+		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
+	}
+
+	// The level played from the map and won by drags, then the passed panel's Next.
+	internal static void WinFromMap(int level)
+	{
+		LevelT2.Play(LevelT2.Start(level), 0);
+		PlayerLoop.RunFor(15f);
+		GameObject.Find("LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>().OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
+		PlayerLoop.RunFor(3f);
 	}
 
 	// The map's collection button opens the selfie collection; the boss's slot in it.
