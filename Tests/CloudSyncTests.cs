@@ -17,15 +17,15 @@ public class CloudSyncTests : IDisposable
 		FacebookTests.NewCloud();
 		// Anna, at level 10, logs in on the map's footer, then wins level 10 by play: the game syncs her data (after level 5
 		// and from 10 on).
-		FacebookTests.BootAs("1001:Anna Rossi", "2002");
-		LogInAtLevelTen();
+		FacebookTests.BootAs("1001:Anna Rossi", "2002", 10);
+		FacebookTests.LogInOnTheMap();
 		SelfieTests.WinFromMap(10);
 		int score = GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(10).ReachedScore;
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
 		// Bruno, her friend, at level 10 too, logs in and sees her score on level 10's footer.
-		FacebookTests.BootAs("2002:Bruno Bianchi", "1001,3003");
-		LogInAtLevelTen();
+		FacebookTests.BootAs("2002:Bruno Bianchi", "1001,3003", 10);
+		FacebookTests.LogInOnTheMap();
 		GameObject.Find("Pallino10").GetComponent<PallinoButtonView>().onTap();
 		PlayerLoop.RunFor(2f);
 		FriendScoreFooterView footer = GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU").GetComponent<FriendScoreFooterView>();
@@ -46,9 +46,8 @@ public class CloudSyncTests : IDisposable
 	public void APassedLevelTenLoggedOutLeavesTheSyncToTheViewsLoginCheck()
 	{
 		FacebookTests.NewCloud();
-		UserPath.BootAt(10);
-		GameWorld.TapPlay();
-		PlayerLoop.RunFor(2f);
+		FacebookTests.BootAs(null, "", 10);
+		FacebookTests.ToTheMap();
 		StringWriter log = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(log);
@@ -60,15 +59,5 @@ public class CloudSyncTests : IDisposable
 		// The passed panel's Next went on to Mr Been's selfie panel.
 		Assert.NotNull(GameObject.Find("BRARETRA1_BEEN_PANEL"));
 		Assert.Contains("Unable to sync user data, user not logged", log.ToString());
-	}
-
-	// A saved game at level 10, the map, the footer's login button.
-	static void LogInAtLevelTen()
-	{
-		UserPath.BootAt(10);
-		GameWorld.TapPlay();
-		PlayerLoop.RunFor(2f);
-		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<FbLoginButtonView>().onTap();
-		PlayerLoop.RunFor(1f);
 	}
 }

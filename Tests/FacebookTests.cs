@@ -17,12 +17,12 @@ public class FacebookTests : IDisposable
 		Environment.SetEnvironmentVariable("AWS_TABLES_PATH", Path.Combine(Cloud, "Tables"));
 	}
 
-	// A fresh device of the user the setting names ("id:name"; null: nobody), booted on the main screen.
-	internal static void BootAs(string user, string friends = "")
+	// A device of the user the setting names ("id:name"; null: nobody), with a saved game at that level, on the main screen.
+	internal static void BootAs(string user, string friends = "", int level = 2)
 	{
 		Environment.SetEnvironmentVariable("FB_USER", user);
 		Environment.SetEnvironmentVariable("FB_FRIENDS", friends);
-		GameWorld.Boot();
+		UserPath.BootAt(level);
 	}
 
 	// On the map, the friends' footer's login button, then the login's half-second wait and the fetches and syncs that follow it.
@@ -33,9 +33,10 @@ public class FacebookTests : IDisposable
 		PlayerLoop.RunFor(1f);
 	}
 
+	// The main screen's play button.
 	internal static void ToTheMap()
 	{
-		GameObject.Find("FlowControllerGO").GetComponent<FlowControllerView>().fromMainScreenToSerpe();
+		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 	}
 
@@ -86,7 +87,9 @@ public class FacebookTests : IDisposable
 		NewCloud();
 		BootAs("2002:Bruno Bianchi", "1001");
 		LogInOnTheMap();
-		BootAs("1001:Anna Rossi", "2002,3003");
+		BootAs("3003:Carla Verdi");
+		LogInOnTheMap();
+		BootAs("1001:Anna Rossi", "2002,4004");
 		int diamonds = GameWorld.Get<IDiamondsModel>().GetBalance();
 		// The main screen's login button.
 		GameObject.Find("FbButtonShowerGO/NotLoggedState/FbLoginButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
@@ -97,6 +100,8 @@ public class FacebookTests : IDisposable
 		Assert.True(connection.GetComponent<FbConnectionPanelView>().successState.activeSelf);
 		Assert.Equal(diamonds + 20, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal("Anna", FbManager.LoggedUser.FirstName);
+		// Her profile's picture (Graph's silhouette) downloaded and cached.
+		Assert.True(Jalsaria.Utility.PictureCacher.IsPictureCached("1001"));
 		connection.GetComponentInChildren<ExitButtonCommonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		ToTheMap();
@@ -108,9 +113,12 @@ public class FacebookTests : IDisposable
 		FriendElementView[] friends = GameObject.Find("ASK_LIVES_PANEL").GetComponent<AskLivesPanelView>().FriendsContainer.GetComponentsInChildren<FriendElementView>();
 		Assert.Equal(new[] { "Bruno Bianchi" }, Array.ConvertAll(friends, f => f.Name.text));
 
-		// The next run is logged in by the kept session, until the logout button.
+		// Carla, in the app, her friend since: the next run is logged in by the kept session (Carla's picture downloaded),
+		// until the logout button.
+		Environment.SetEnvironmentVariable("FB_FRIENDS", "2002,3003,4004");
 		GameWorld.Boot(keepData: true);
 		Assert.True(FbManager.IsLogged() && FbManager.UserDataFetched);
+		Assert.True(Jalsaria.Utility.PictureCacher.IsPictureCached("3003"));
 		Assert.True(GameObject.Find("FbButtonShowerGO/LoggedState").activeSelf);
 		GameObject.Find("FbButtonShowerGO/LoggedState/FbLogoutButton").GetComponent<FbLogoutButtonView>().onTap();
 		Assert.False(FbManager.IsLogged());

@@ -54,6 +54,7 @@ public static class GameWorld
 		typeof(FbManager).GetProperty("LoggedUser").SetValue(null, null);
 		typeof(FbManager).GetField("_isLogged", flags).SetValue(null, false);
 		typeof(FbManager).GetField("UserDataFetchComplete", flags).SetValue(null, (Action)(() => { }));
+		typeof(ImageDownloader).GetField("_istance", flags).SetValue(null, null);
 		typeof(TrippyUserDataSyncherView).GetProperty("SyncState").SetValue(null, SyncDataState.Idle);
 		((IDictionary)typeof(BgmManagerView).GetField("Bgms", flags).GetValue(null)).Clear();
 		((IDictionary)typeof(SoundFxManagerView).GetField("Players", flags).GetValue(null)).Clear();

@@ -1,13 +1,15 @@
 // Stand-in for Prime31 Facebook (the Facebook service): logs in the user that FB_USER names ("id:name"), whose
 // friends are the ids FB_FRIENDS lists ("id1,id2") among those who have logged in to the app; keeps the users'
-// profiles and their game requests in files in the folder FB_DATA_PATH names (default: "Facebook" beside the
-// game's data folder), so a friend reads on their own run what was sent to them. The session is kept on the
+// profiles (with the silhouette pictures Graph gives a user who set none) and their game requests in files in the
+// folder FB_DATA_PATH names (default: "Facebook" beside the game's data folder), so a friend reads on their own run
+// what was sent to them. The session is kept on the
 // device (a file in the game's data folder), as the SDK keeps its token. No FB_USER: nobody can log in.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 
 namespace Prime31
 {
@@ -93,10 +95,12 @@ namespace Prime31
 				return null;
 			string[] parts = path.Split('?')[0].Split('/');
 			string id = parts[0] == "me" ? me : parts[0];
+			Match width = Regex.Match(path, @"picture\.width\((\d+)\)");
+			int pictureWidth = width.Success ? int.Parse(width.Groups[1].Value) : 50;
 			if (parts.Length == 1 && (id == me || Friends(me).Contains(id)))
-				return Profile(id).ToJsonString();
+				return Profile(id, pictureWidth).ToJsonString();
 			if (parts.Length == 2 && id == me && parts[1] == "friends")
-				return List(Friends(me).ConvertAll(friend => (JsonNode)Profile(friend)));
+				return List(Friends(me).ConvertAll(friend => (JsonNode)Profile(friend, pictureWidth)));
 			if (parts.Length == 2 && id == me && parts[1] == "apprequests")
 				return List(new List<JsonNode>(Requests(me).Values));
 			error = "Unsupported get request: " + path;
@@ -163,16 +167,28 @@ namespace Prime31
 			return SettingFriends().FindAll(id => id != me && File.Exists(UserFile(id)));
 		}
 
-		/// <summary>The user's kept profile as Graph gives it; no picture was ever set, so the picture's address is empty.</summary>
-		private static JsonObject Profile(string id)
+		/// <summary>The user's kept profile as Graph gives it; no picture was ever set, so its picture is the silhouette.</summary>
+		private static JsonObject Profile(string id, int pictureWidth = 50)
 		{
 			JsonObject profile = ReadFile(UserFile(id)).AsObject();
 			string name = profile["name"].GetValue<string>();
 			int space = name.IndexOf(' ');
 			profile["first_name"] = space < 0 ? name : name.Substring(0, space);
 			profile["last_name"] = space < 0 ? string.Empty : name.Substring(space + 1);
-			profile["picture"] = new JsonObject { ["data"] = new JsonObject { ["is_silhouette"] = true, ["url"] = string.Empty } };
+			profile["picture"] = new JsonObject { ["data"] = new JsonObject { ["is_silhouette"] = true, ["url"] = Silhouette(pictureWidth) } };
 			return profile;
+		}
+
+		/// <summary>The address of the silhouette as wide as asked (Graph's default 50): a blank square picture kept with the profiles.</summary>
+		private static string Silhouette(int width)
+		{
+			string file = Path.GetFullPath(Path.Combine(Folder, "pictures", "silhouette_" + width + ".png"));
+			if (!File.Exists(file))
+			{
+				Directory.CreateDirectory(Path.GetDirectoryName(file));
+				File.WriteAllBytes(file, new UnityEngine.Texture2D(width, width).EncodeToPNG());
+			}
+			return new Uri(file).AbsoluteUri;
 		}
 
 		private static SortedDictionary<string, JsonNode> Requests(string me)

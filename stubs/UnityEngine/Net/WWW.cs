@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: WWW, a real HTTP request (GET, or POST when there is a body) to the address given; a coroutine yielding on it waits until it is done.
+// Stand-in for the Unity engine: WWW, a real HTTP request (GET, or POST when there is a body) to the address given, or
+// the read of a local file for a file:// address, as the engine's; a coroutine yielding on it waits until it is done.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -24,6 +25,11 @@ namespace UnityEngine
 
 		public WWW(string url, byte[] postData, Dictionary<string, string> headers)
 		{
+			if (url != null && url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
+			{
+				Task.Run(() => Read(new Uri(url).LocalPath));
+				return;
+			}
 			HttpRequestMessage request;
 			try
 			{
@@ -59,6 +65,18 @@ namespace UnityEngine
 			catch (Exception e)
 			{
 				Finish(null, null, e.InnerException != null ? e.InnerException.Message : e.Message);
+			}
+		}
+
+		void Read(string file)
+		{
+			try
+			{
+				Finish(System.IO.File.ReadAllBytes(file), null, null);
+			}
+			catch (Exception e)
+			{
+				Finish(null, null, e.Message);
 			}
 		}
 
