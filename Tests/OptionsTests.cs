@@ -84,4 +84,17 @@ public class OptionsTests
 		GameObject.Find("UnicoOptionPanel/EnglishButton").GetComponent<SetLanguage>().ApplyLanguage();
 		Assert.Equal("English", LocalizationManager.CurrentLanguage);
 	}
+
+	[Fact]
+	public void TheChosenLanguageIsKeptAndAppliedAtTheNextLaunch()
+	{
+		ToTheMap();
+		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
+		GameObject.Find("UnicoOptionPanel/ItalianButton").GetComponent<SetLanguage>().ApplyLanguage();
+
+		// The next launch is in Italian: the loading label shows its Italian sprite.
+		GameWorld.Boot(keepData: true);
+		Assert.Equal("Italian", LocalizationManager.CurrentLanguage);
+		Assert.Equal(8, Object.FindObjectOfType<CanvasLoadingView>().LoadingImgTxt.spriteId);
+	}
 }

@@ -1,7 +1,9 @@
 // Stand-in for I2 Localization (the manager): a small in-memory term source. It holds the
 // languages the game switches on and no terms. A term with no translation in the current
-// language comes back null.
+// language comes back null. As I2, it keeps the chosen language in PlayerPrefs ("I2 Language")
+// and starts a run in it.
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace I2.Loc
 {
@@ -17,16 +19,32 @@ namespace I2.Loc
 			{ "Spanish", new Dictionary<string, string>() },
 		};
 
-		private static string currentLanguage = "English";
+		/// <summary>null until the run first asks for it; a new run of the engine starts again from the kept one.</summary>
+		private static string currentLanguage;
+
+		static LocalizationManager()
+		{
+			PlayerLoop.OnReset += () => currentLanguage = null;
+		}
 
 		public static List<ILocalizationParamsManager> ParamManagers = new List<ILocalizationParamsManager>();
 
 		public static string CurrentLanguage
 		{
-			get { return currentLanguage; }
+			get
+			{
+				// As I2 at start: the language kept from the last run, else the first one (no device language here).
+				if (currentLanguage == null)
+				{
+					string kept = PlayerPrefs.GetString("I2 Language", string.Empty);
+					currentLanguage = terms.ContainsKey(kept) ? kept : "English";
+				}
+				return currentLanguage;
+			}
 			set
 			{
 				currentLanguage = value;
+				PlayerPrefs.SetString("I2 Language", value);
 				LocalizeAll(true);
 			}
 		}
@@ -64,7 +82,7 @@ namespace I2.Loc
 		{
 			Dictionary<string, string> languageTerms;
 			string translation;
-			if (Term != null && currentLanguage != null && terms.TryGetValue(currentLanguage, out languageTerms) && languageTerms.TryGetValue(Term, out translation))
+			if (Term != null && CurrentLanguage != null && terms.TryGetValue(CurrentLanguage, out languageTerms) && languageTerms.TryGetValue(Term, out translation))
 				return translation;
 			return null;
 		}
