@@ -29,7 +29,7 @@ public class FacebookTests : IDisposable
 	internal static void LogInOnTheMap()
 	{
 		ToTheMap();
-		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<FbLoginButtonView>().onTap();
+		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 	}
 

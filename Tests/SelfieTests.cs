@@ -100,10 +100,10 @@ public class SelfieTests
 		slot.onTap();
 		PlayerLoop.Run(5);
 		GameObject locked = GameObject.Find("BRARETRA_LOCKED_SELFIE_PANEL");
-		locked.GetComponentInChildren<ExitButtonCommonView>().onTap();
+		locked.GetComponentInChildren<ExitButtonCommonView>().GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		Assert.Null(GameObject.Find("BRARETRA_LOCKED_SELFIE_PANEL"));
-		GameObject.Find("BRARETRA_COLLECTION_PANEL").GetComponentInChildren<ExitButtonCommonView>().onTap();
+		GameObject.Find("BRARETRA_COLLECTION_PANEL").GetComponentInChildren<ExitButtonCommonView>().GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		Assert.False(slot.gameObject.activeInHierarchy);
 

@@ -10,6 +10,7 @@ public class StartTests
 		GameWorld.Boot();
 		Assert.True(ObreMex.Persistence.DeepSaver.Load(out bool firstOpening, "firstappopening", "defaultregion"));
 		Assert.True(firstOpening);
+		// Coins saved by the game's own code: the saved game the next launch reads.
 		ICoinsModel coins = GameWorld.Get<ICoinsModel>();
 		coins.Deposit(40);
 		int saved = coins.GetBalance();
