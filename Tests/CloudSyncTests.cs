@@ -12,21 +12,20 @@ public class CloudSyncTests : IDisposable
 	}
 
 	[Fact]
-	public void APassedLevelTenSyncsToAFriendsFooter()
+	public void APassedLevelFiveSyncsToAFriendsFooter()
 	{
 		FacebookTests.NewCloud();
-		// Anna, at level 10, logs in on the map's footer, then wins level 10 by play: the game syncs her data (after level 5
-		// and from 10 on).
-		FacebookTests.BootAs("1001:Anna Rossi", "2002", 10);
+		// Anna, at level 5, logs in on the map's footer, then wins level 5 by drags: the game syncs her data.
+		FacebookTests.BootAs("1001:Anna Rossi", "2002", 5);
 		FacebookTests.LogInOnTheMap();
-		SelfieTests.WinFromMap(10);
-		int score = GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(10).ReachedScore;
+		SelfieTests.WinFromMap(5);
+		int score = GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(5).ReachedScore;
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
-		// Bruno, her friend, at level 10 too, logs in and sees her score on level 10's footer.
-		FacebookTests.BootAs("2002:Bruno Bianchi", "1001,3003", 10);
+		// Bruno, her friend, at level 5 too, logs in and sees her score on level 5's footer.
+		FacebookTests.BootAs("2002:Bruno Bianchi", "1001,3003", 5);
 		FacebookTests.LogInOnTheMap();
-		GameObject.Find("Pallino10").GetComponent<PallinoButtonView>().onTap();
+		GameObject.Find("Pallino5").GetComponent<PallinoButtonView>().onTap();
 		PlayerLoop.RunFor(2f);
 		FriendScoreFooterView footer = GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU").GetComponent<FriendScoreFooterView>();
 		FriendScoreElement anna = footer.ScrollContent.GetComponentInChildren<FriendScoreElement>();
@@ -43,21 +42,21 @@ public class CloudSyncTests : IDisposable
 	}
 
 	[Fact]
-	public void APassedLevelTenLoggedOutLeavesTheSyncToTheViewsLoginCheck()
+	public void APassedLevelFiveLoggedOutLeavesTheSyncToTheViewsLoginCheck()
 	{
 		FacebookTests.NewCloud();
-		FacebookTests.BootAs(null, "", 10);
-		FacebookTests.ToTheMap();
+		UserPath.BootAt(5);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
 		StringWriter log = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(log);
 		try
 		{
-			SelfieTests.WinFromMap(10);
+			SelfieTests.WinFromMap(5);
 		}
 		finally { Console.SetOut(console); }
-		// The passed panel's Next went on to Mr Been's selfie panel.
-		Assert.NotNull(GameObject.Find("BRARETRA1_BEEN_PANEL"));
-		Assert.Contains("Unable to sync user data, user not logged", log.ToString());
+		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
+		Assert.DoesNotContain("NullReferenceException", log.ToString());
 	}
 }

@@ -103,7 +103,7 @@ public class SelfieTests
 		locked.GetComponentInChildren<ExitButtonCommonView>().GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		Assert.Null(GameObject.Find("BRARETRA_LOCKED_SELFIE_PANEL"));
-		GameObject.Find("BRARETRA_COLLECTION_PANEL").GetComponentInChildren<ExitButtonCommonView>().GetComponent<Button>().OnPointerClick(null);
+		GameObject.Find("BRARETRA_COLLECTION_PANEL").GetComponentInChildren<ExitButtonCommonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		Assert.False(slot.gameObject.activeInHierarchy);
 

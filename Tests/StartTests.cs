@@ -25,9 +25,7 @@ public class StartTests
 	public void TheSideUpgradeBoughtOnTheMapIsReadFromDiskAtTheNextLaunch()
 	{
 		// A saved game with the coins for two levels of it.
-		GameWorld.Boot();
-		GameWorld.Get<ICoinsModel>().Deposit(23);
-		GameWorld.Boot(keepData: true);
+		LevelT2.BootAt(2, coins: 23);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		UnityEngine.UI.Button upgrade = GameObject.Find("ALL_SERPE_STUFF/MapShop/Parti01LatoUpgradeBuyButton").GetComponent<UnityEngine.UI.Button>();
