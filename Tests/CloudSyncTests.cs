@@ -16,15 +16,15 @@ public class CloudSyncTests : IDisposable
 	{
 		FacebookTests.NewCloud();
 		// Anna, at level 5, logs in on the map's footer, then wins level 5 by drags: the game syncs her data.
-		FacebookTests.BootAs("1001:Anna Rossi", "2002", 5);
-		FacebookTests.LogInOnTheMap();
+		FacebookTests.BootAs("1001:Anna Rossi", "2002");
+		LogInAtLevelFive();
 		SelfieTests.WinFromMap(5);
 		int score = GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(5).ReachedScore;
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
-		// Bruno, her friend, at level 5 too, logs in and sees her score on level 5's footer.
-		FacebookTests.BootAs("2002:Bruno Bianchi", "1001,3003", 5);
-		FacebookTests.LogInOnTheMap();
+		// Bruno, her friend, at level 5 too, logs in and sees her one-star score on level 5's footer.
+		FacebookTests.BootAs("2002:Bruno Bianchi", "1001,3003");
+		LogInAtLevelFive();
 		GameObject.Find("Pallino5").GetComponent<PallinoButtonView>().onTap();
 		PlayerLoop.RunFor(2f);
 		FriendScoreFooterView footer = GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU").GetComponent<FriendScoreFooterView>();
@@ -58,5 +58,15 @@ public class CloudSyncTests : IDisposable
 		finally { Console.SetOut(console); }
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.DoesNotContain("NullReferenceException", log.ToString());
+	}
+
+	// A saved game at level 5, the map, the footer's login button.
+	static void LogInAtLevelFive()
+	{
+		UserPath.BootAt(5);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<FbLoginButtonView>().onTap();
+		PlayerLoop.RunFor(1f);
 	}
 }
