@@ -66,7 +66,7 @@ public class CloudSyncTests : IDisposable
 		UserPath.BootAt(5);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
-		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<FbLoginButtonView>().onTap();
+		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 	}
 }

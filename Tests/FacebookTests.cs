@@ -17,12 +17,12 @@ public class FacebookTests : IDisposable
 		Environment.SetEnvironmentVariable("AWS_TABLES_PATH", Path.Combine(Cloud, "Tables"));
 	}
 
-	// A device of the user the setting names ("id:name"; null: nobody), with a saved game at that level, on the main screen.
-	internal static void BootAs(string user, string friends = "", int level = 2)
+	// A device of the user the setting names ("id:name"; null: nobody), with a saved game past level 1, on the main screen.
+	internal static void BootAs(string user, string friends = "")
 	{
 		Environment.SetEnvironmentVariable("FB_USER", user);
 		Environment.SetEnvironmentVariable("FB_FRIENDS", friends);
-		UserPath.BootAt(level);
+		UserPath.BootAt(2);
 	}
 
 	// On the map, the friends' footer's login button, then the login's half-second wait and the fetches and syncs that follow it.
