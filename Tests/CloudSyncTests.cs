@@ -15,11 +15,11 @@ public class CloudSyncTests : IDisposable
 	public void APassedLevelFiveSyncsToAFriendsFooter()
 	{
 		FacebookTests.NewCloud();
-		// Anna, at level 5, logs in on the map's footer, then wins level 5: the game syncs her data.
+		// Anna, at level 5, logs in on the map's footer, then wins level 5 by drags: the game syncs her data.
 		FacebookTests.BootAs("1001:Anna Rossi", "2002");
 		LogInAtLevelFive();
-		UserPath.PlayFromMap(5);
-		UserPath.WinLevel();
+		SelfieTests.WinFromMap(5);
+		int score = GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(5).ReachedScore;
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
 		// Bruno, her friend, at level 5 too, logs in and sees her one-star score on level 5's footer.
@@ -30,7 +30,7 @@ public class CloudSyncTests : IDisposable
 		FriendScoreFooterView footer = GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU").GetComponent<FriendScoreFooterView>();
 		FriendScoreElement anna = footer.ScrollContent.GetComponentInChildren<FriendScoreElement>();
 		Assert.Equal("1. Anna", anna.nameText.text);
-		Assert.Equal("1000", anna.scoreText.text);
+		Assert.Equal(score.ToString(), anna.scoreText.text);
 
 		// The footer's invite button: Carla, his friend not yet in the app, gets the invite when she logs in.
 		footer.ScrollContent.GetComponentInChildren<FbInviteFriendsButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
@@ -53,8 +53,7 @@ public class CloudSyncTests : IDisposable
 		Console.SetOut(log);
 		try
 		{
-			UserPath.PlayFromMap(5);
-			UserPath.WinLevel();
+			SelfieTests.WinFromMap(5);
 		}
 		finally { Console.SetOut(console); }
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
@@ -67,7 +66,7 @@ public class CloudSyncTests : IDisposable
 		UserPath.BootAt(5);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
-		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<FbLoginButtonView>().onTap();
+		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 	}
 }
