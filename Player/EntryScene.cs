@@ -11,7 +11,7 @@ public static class EntryScene
 	{
 		Layers.Declare();
 		Resources.Register("SceneComplete/MainScreenRootGOv4", MainScreen);
-		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); BuyPanelsPonds(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
+		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); BuyPanelsPonds(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); Child(go, "AFKPlayerWarnerGO").AddComponent<AFKPlayerWarner>(); LevelEnd(go); });
 		LevelResources();
 		foreach (GPTheme theme in System.Enum.GetValues(typeof(GPTheme)))
 			Resources.Register(GPThemesBijector.GetResourcePath(theme), go => { Sound(go, GPThemesBijector.GetSoundID(theme), true); go.AddComponent<SoundsLoader>(); });
@@ -103,15 +103,29 @@ public static class EntryScene
 		backButton.AddComponent<AndroidBackButtonListenerView>();
 		Child(ui, "GodPanelsShowerGO").AddComponent<GodPanelsShower>();
 		Pond(ui, "CommonPanelsPond", Prefab("PREPLAY_PANEL_NOCU", PrePlayPanel), Prefab("LIVES_PANEL_FB_NOCU", LivesPanel), Prefab("COINS_SHOP_PANEL_NOCU", CoinsShopPanel), Prefab("DIAMOND_SHOP_PANEL_NOCU", DiamondShopPanel));
-		// The digits, and the plus a booster's count shows at zero.
-		Pond(ui, "DigitsPond", System.Array.ConvertAll(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Append(PooledObjects.WhiteDigits, "Plus")), digit => Prefab(digit, go => { go.AddComponent<MeshRenderer>(); go.AddComponent<tk2dSprite>(); })));
+		// The white and blue digits, the plus a booster's count shows at zero and the crosses.
+		Pond(ui, "DigitsPond", System.Array.ConvertAll(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(PooledObjects.WhiteDigits, System.Linq.Enumerable.Concat(PooledObjects.BlueDigits, new[] { "Plus", "CROSS_WHITE", "CROSS_BLUE" }))), digit => Prefab(digit, go => { go.AddComponent<MeshRenderer>(); go.AddComponent<tk2dSprite>(); })));
 		GameObject numbers = Child(ui, "NumberGOsCreator");
 		numbers.AddComponent<SortingLayerChanger>();
-		numbers.AddComponent<NumberGOsCreator>().OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;
+		NumberGOsCreator creator = numbers.AddComponent<NumberGOsCreator>();
+		// A number's places, a digit's place each; a crossed number's first child holds the cross.
+		creator.OneDigitNumberStruct = NumberStruct("OneDigitNumberStruct", 1);
+		creator.TwoDigitsWhiteNumberStruct = NumberStruct("TwoDigitsWhiteNumberStruct", 2);
+		creator.ThreeDigitsWhiteNumberStruct = NumberStruct("ThreeDigitsWhiteNumberStruct", 3);
+		creator.TwoDigitsBlueNumberStruct = NumberStruct("TwoDigitsBlueNumberStruct", 2);
+		creator.ThreeDigitsBlueNumberStruct = NumberStruct("ThreeDigitsBlueNumberStruct", 3);
+		creator.CrossedOneDigitNumberStruct = NumberStruct("CrossedOneDigitNumberStruct", 1);
+		creator.CrossedTwoDigitNumberStruct = NumberStruct("CrossedTwoDigitNumberStruct", 1);
 		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel), Prefab("TRIPPY_WHEEL_PANEL_NOCU", WheelPanel), Prefab("BRARETRA_COLLECTION_PANEL", SelfieCollectionPanel));
-		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", MovesRunOutPanel), Prefab("BOARD_FULL_PANEL_V2", BoardFullPanel), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel), Prefab("SURE_WANNA_EXIT_GP_PANEL_NOCU", SureWannaExitGPPanel));
 		FacebookPonds(ui);
+		// The one options panel, where every scene reaches it.
+		OptionsPanel(ui);
 		LevelsSettings();
+	}
+
+	static Transform NumberStruct(string name, int places)
+	{
+		return Prefab(name, go => { for (int place = 1; place <= places; place++) Child(go, "DigitPH" + place); }).transform;
 	}
 
 	// The web checker's two addresses: the code's own, unless the setting INTERNET_CHECK_SITES names others ("site1,site2").
@@ -203,7 +217,6 @@ public static class EntryScene
 		footer.AddComponent<UIAnimatorView>();
 		footer.AddComponent<FriendScoreFooterView>().ScrollContent = Child(friendsList, "ScrollContent").transform;
 		SelfieViewer(stuff);
-		OptionsPanel(stuff);
 		MapMessagesAndFacebook(stuff);
 		MapButtons(stuff);
 	}
@@ -495,7 +508,7 @@ public static class EntryScene
 		Child(target, "SpuntaGO");
 	}
 
-	// The panel of a store purchase: waiting, failed and succeeded headers and contents, and the exit button.
+	// The panel of a store purchase: waiting, failed (hidden at first) and succeeded headers and contents, and the exit button.
 	static void PurchaseDiamondsPanel(GameObject panel)
 	{
 		BarePanel(panel);
@@ -508,6 +521,7 @@ public static class EntryScene
 		view.failedPurhcaseContent = Child(panel, "FailedContent");
 		view.failedPurhcaseMaybenoInternetContent = Child(panel, "FailedMaybeNoInternetContent");
 		view.succeededPurhcaseContet = Child(panel, "SucceededContent");
+		foreach (GameObject failure in new[] { view.failedPurhcaseHeader, view.failedPurhcaseContent, view.failedPurhcaseMaybenoInternetContent }) failure.transform.localScale = Vector3.zero;
 	}
 
 	// A panel as the panel spawner and stack handle it, with nothing inside: its animator's enter and exit clips call it in and out.
@@ -517,13 +531,14 @@ public static class EntryScene
 		panel.AddComponent<GeneralPanelAnimatorController>();
 	}
 
-	// The Facebook connection panel: loading, success and failed states and the exit button.
+	// The Facebook connection panel: loading, success (with its button that closes it) and failed states and the exit button.
 	static void FbConnectionPanel(GameObject panel)
 	{
 		BarePanel(panel);
 		FbConnectionPanelView view = panel.AddComponent<FbConnectionPanelView>();
 		view.loadingState = Child(panel, "LoadingState");
 		view.successState = Child(panel, "SuccessState");
+		ExitButton(view.successState);
 		view.failedState = Child(panel, "FailedState");
 		view.exitButton = ExitButton(panel);
 	}
@@ -796,12 +811,14 @@ public static class EntryScene
 		exit.onClick.AddListener(view.exitGoingDown);
 	}
 
-	// The level's end: the panels' spawn structure and the place the win word shows.
+	// The level's end: the panels' spawn structure, the end panels' pool (it lives and dies with the level, so each level's
+	// context injects its own panels) and the place the win word shows.
 	static void LevelEnd(GameObject level)
 	{
 		GameObject spawnStructure = Child(level, "PANELS_SPAWN_STRUCTURE_GP");
 		spawnStructure.tag = "PanelSpawnStructure";
 		spawnStructure.AddComponent<CommonPanelSpawnerView>();
+		PrefabPond(Child(level, "OnlyGPPanelsPond"), Prefab("MOVES_RUN_OUT_PANEL_V3", MovesRunOutPanel), Prefab("BOARD_FULL_PANEL_V2", BoardFullPanel), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel), Prefab("SURE_WANNA_EXIT_GP_PANEL_NOCU", SureWannaExitGPPanel));
 		GameObject youWin = Child(level, "YouWinWordGO");
 		Child(youWin, "YouWinWordAnchorPH");
 		youWin.AddComponent<YouWinWordView>();
@@ -1115,6 +1132,8 @@ public static class EntryScene
 		managers.AddComponent<SceneSoundBijectorView>();
 		GameObject loader = Child(managers, "SoundsLoaderGO");
 		SoundIds(loader, typeof(SoundIDs), System.Array.ConvertAll((GPTheme[])System.Enum.GetValues(typeof(GPTheme)), GPThemesBijector.GetSoundID));
+		// The win word plays the sound named as its copy.
+		Sound(loader, "YOU_WIN_WORD(Clone)", false);
 		loader.AddComponent<SoundsLoader>();
 	}
 

@@ -52,6 +52,8 @@ public class MainScreenContext : AlphaContext
 	private void FacebookBindings ()
 	{
 		mediationBinder.Bind<FbButtonShowerMainScreenView>().To<FbButtonShowerMainScreenMediator>();
+
+		mediationBinder.Bind<FbConnectionPanelView>().To<FbConnectionPanelMediator>();
 	}
 
 

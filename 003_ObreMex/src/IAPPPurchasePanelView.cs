@@ -19,7 +19,10 @@ public class IAPPPurchasePanelView : View
 
     #region PUBLIC METHODS AND RUN AWAY FUNCTIONS, THE WORKFLOW COME
 
-    public void Init() { }
+    public void Init()
+    {
+        ShowWaitingPurchaseUI();
+    }
 
     public void PurchaseSucceeded()
     {
@@ -42,6 +45,7 @@ public class IAPPPurchasePanelView : View
 
         hideGO(failedPurhcaseHeader);
         hideGO(failedPurhcaseContent);
+        hideGO(failedPurhcaseMaybenoInternetContent);
         hideGO(succeededPurhcaseHeader);
         hideGO(succeededPurhcaseContet);
 
