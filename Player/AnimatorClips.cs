@@ -71,6 +71,12 @@ public static class AnimatorClips
 			Clip((0f, "FadeInTWNow"), (0f, "PlayTrippySoundNow"), (1f, "FadeOutTWNow"), (1.5f, "tellTheWorldAnimA30Ended"), (1.5f, "BackThrowTheWordGONow")));
 	}
 
+	// The mentor's gift pack on a reward panel (GiftPackManagerBehaviour): once its open clip ends, its diamonds come out.
+	public static RuntimeAnimatorController GiftPack()
+	{
+		return new RuntimeAnimatorController().Starts("OpenNow", Clip((1f, "GiftPackOpenedNow")));
+	}
+
 	// A freeze magic tool (FreezeOneNumeView, FreezeSideView), by hand or as a boss's power: its use clip ends by
 	// destroying it.
 	public static RuntimeAnimatorController FreezeTool()

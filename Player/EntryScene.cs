@@ -1473,7 +1473,7 @@ public static class EntryScene
 			mentore.mtSprite = Child(mentore.mtPH.gameObject, "MTSprite").AddComponent<tk2dSprite>();
 			mentore.onda_urto_sparkle = Particles(panel, "OndaUrtoSparkle");
 			GameObject giftPack = Child(panel, "GiftPack");
-			giftPack.AddComponent<Animator>();
+			giftPack.AddComponent<Animator>().runtimeAnimatorController = AnimatorClips.GiftPack();
 			mentore.giftPackManager = giftPack.AddComponent<GiftPackManagerBehaviour>();
 			mentore.diamondsSpawnPoint = Child(panel, "DiamondsSpawnPoint").transform;
 			mentore.diamondImageGO = Child(panel, "DiamondImage");

@@ -1,3 +1,5 @@
+using HedgehogTeam.EasyTouch;
+using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
 
@@ -9,7 +11,7 @@ public class SceneFlowTests
 	static bool Loaded(string root) => GameObject.Find(root) != null || GameObject.Find(root + "(Clone)") != null;
 
 	[Fact]
-	public void FirstLaunchGoesIntoLevelOneThenNextToTheMapALevelWithItsLoadingOverlayRetryAndExit()
+	public void FirstLaunchGoesIntoLevelOneThenNextToTheMapALevelWithItsLoadingOverlayGivenUpByTheOptionsRetriedGivenUpOnAFullBoardAndLeft()
 	{
 		GameWorld.Boot();
 		Assert.Equal(SceneType.MAIN_SCREEN, Flow.CurrentScene);
@@ -38,21 +40,31 @@ public class SceneFlowTests
 		Assert.Equal(SceneType.GP, Flow.CurrentScene);
 		Assert.Equal(2, GameWorld.Get<ICurrentLevelInfoModel>().LevelNumber);
 
-		// Given up (the signal the level's end sends), the failed panel's Retry plays it again, its Exit leads to the map.
-		LevelFailedPanelView failed = GiveUp();
-		failed.GetComponentInChildren<LevelFailedPanelRetryButtonView>().onTap();
+		// The options' gear in the level, their back button, the exit panel's OK: given up, the failed panel's Retry plays it again.
+		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
+		PlayerLoop.RunFor(1f);
+		GameObject.Find("UnicoOptionPanel/SettingsButton").GetComponent<UnicoOptionBackButtonMView>().onTap();
+		PlayerLoop.RunFor(1f);
+		GameObject.Find("SURE_WANNA_EXIT_GP_PANEL_NOCU").GetComponent<SureWannaExitGPPanelView>().onTapOK();
+		Tap(Failed().GetComponentInChildren<LevelFailedPanelRetryButtonView>());
 		PlayerLoop.RunFor(2f);
 		Assert.True(Loaded("LevelBootRootGO"));
 		Assert.Equal(SceneType.GP, Flow.CurrentScene);
-		GiveUp().GetComponentInChildren<LevelFailedPanelExitButtonView>().onTap();
+
+		// The board filled by drags, its give-up: the retried level's failed panel comes, its Exit leads to the map.
+		UserPath.PlayByDrags(tripFrom: 10);
+		PlayerLoop.RunFor(3f);
+		Tap(GameObject.Find("BOARD_FULL_PANEL_V2").GetComponentInChildren<GiveUpButtonView>());
+		Tap(Failed().GetComponentInChildren<LevelFailedPanelExitButtonView>());
 		PlayerLoop.RunFor(2f);
 		Assert.False(Loaded("LevelBootRootGO"));
 		Assert.Equal(SceneType.SERPE, Flow.CurrentScene);
 	}
 
-	static LevelFailedPanelView GiveUp()
+	static void Tap(Component control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+
+	static LevelFailedPanelView Failed()
 	{
-		GameWorld.Get<LevelFailedDCDSignal>("LevelBootRootGO").Dispatch(LevelPlayedResult.GAVE_UP);
 		PlayerLoop.RunFor(3f);
 		return GameObject.Find("LEVEL_FAILED_PANEL").GetComponent<LevelFailedPanelView>();
 	}
@@ -110,12 +122,40 @@ internal static class UserPath
 		PlayerLoop.RunFor(2f);
 	}
 
-	/// <summary>The level won as its developer wins it: the god panel's easy-win button; then the passed panel's Next, once its next button is in.</summary>
+	/// <summary>The level played by drags until it ends, each move once the gate shows its element, where LevelT2 aims it (trips
+	/// from tripFrom numbers on the board on); the number a claw or swapper holds then dragged to the first box it can go.</summary>
+	public static void PlayByDrags(int tripFrom)
+	{
+		MVCSContext level = GameWorld.Context("LevelBootRootGO");
+		Transform gate = GameObject.FindWithTag("Gate").transform;
+		IGateModel gateModel = LevelT2.Get<IGateModel>(level);
+		IMatrixBoxes boxes = LevelT2.Get<IMatrixBoxes>(level);
+		for (int move = 0; move < 60 && LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent == GameEventsFlags.NO_EVENT_HAPPENED; move++)
+		{
+			for (int frame = 0; frame < 1000 && gate.GetComponentInChildren<FullNumeView>() == null && gate.GetComponentInChildren<CommonMTBehavior>() == null; frame++) PlayerLoop.Step();
+			bool claw = gateModel.isThereMT() && gateModel.getMt() == IDMagicTools.CLAW, holds = claw || gateModel.isThereMT() && gateModel.getMt() == IDMagicTools.SWAPPER;
+			int at = LevelT2.Aim(level, boxes.getOccupiedBoxesInMatrix() >= tripFrom);
+			LevelT2.Drop(at);
+			int to = System.Array.Find(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, box => box != at && boxes.isBoxEmpty((box - 1) / 3, (box - 1) % 3) == claw);
+			if (!holds || to == 0) continue;
+			EasyTouch.Drag(GameObject.Find("Box" + at).GetComponentInChildren<FullNumeView>().transform.position, GameObject.Find("Box" + to).transform.position);
+			PlayerLoop.Run(60);
+		}
+	}
+
+	/// <summary>The level won by drags: its passed panel, once in, its coins counted.</summary>
+	public static LevelPassedPanelView WinByDrags()
+	{
+		PlayByDrags(0);
+		for (int frame = 0; frame < 1000 && GameObject.Find("LEVEL_PASSED_PANEL") == null; frame++) PlayerLoop.Step();
+		PlayerLoop.RunFor(6f);
+		return GameObject.Find("LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>();
+	}
+
+	/// <summary>The level won by drags, then the passed panel's Next.</summary>
 	public static void WinLevel()
 	{
-		GodPanel().transform.Find("GameplayZone").GetComponentInChildren<EasyWinScriptView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
-		PlayerLoop.RunFor(15f);
-		GameObject.Find("LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>().OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
+		WinByDrags().OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
 		PlayerLoop.RunFor(3f);
 	}
 
