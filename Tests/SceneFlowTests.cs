@@ -11,7 +11,7 @@ public class SceneFlowTests
 	static bool Loaded(string root) => GameObject.Find(root) != null || GameObject.Find(root + "(Clone)") != null;
 
 	[Fact]
-	public void FirstLaunchGoesIntoLevelOneThenNextToTheMapALevelWithItsLoadingOverlayGivenUpByTheOptionsRetriedGivenUpOnAFullBoardAndLeft()
+	public void FirstLaunchGoesIntoLevelOneGivenUpOnAFullBoardRetriedAndWonThenFromTheMapALevelGivenUpByTheOptionsAndAFullBoardAndLeft()
 	{
 		GameWorld.Boot();
 		Assert.Equal(SceneType.MAIN_SCREEN, Flow.CurrentScene);
@@ -21,6 +21,13 @@ public class SceneFlowTests
 		Assert.False(Loaded("MainScreenRootGOv4"));
 		Assert.Equal(SceneType.GP, Flow.CurrentScene);
 		Assert.Equal(1, GameWorld.Get<ICurrentLevelInfoModel>().LevelNumber);
+
+		// The board filled by drags, its give-up: the failed panel's Retry plays it again.
+		GiveUpOnAFullBoard();
+		Tap(Failed().GetComponentInChildren<LevelFailedPanelRetryButtonView>());
+		PlayerLoop.RunFor(2f);
+		Assert.True(Loaded("LevelBootRootGO"));
+		Assert.Equal(SceneType.GP, Flow.CurrentScene);
 
 		// Won, the passed panel's Next: on the map.
 		UserPath.WinLevel();
@@ -48,13 +55,9 @@ public class SceneFlowTests
 		GameObject.Find("SURE_WANNA_EXIT_GP_PANEL_NOCU").GetComponent<SureWannaExitGPPanelView>().onTapOK();
 		Tap(Failed().GetComponentInChildren<LevelFailedPanelRetryButtonView>());
 		PlayerLoop.RunFor(2f);
-		Assert.True(Loaded("LevelBootRootGO"));
-		Assert.Equal(SceneType.GP, Flow.CurrentScene);
 
-		// The board filled by drags, its give-up: the retried level's failed panel comes, its Exit leads to the map.
-		UserPath.PlayByDrags(tripFrom: 10);
-		PlayerLoop.RunFor(3f);
-		Tap(GameObject.Find("BOARD_FULL_PANEL_V2").GetComponentInChildren<GiveUpButtonView>());
+		// A full board given up again, in this level after its retry: the failed panel comes, its Exit leads to the map.
+		GiveUpOnAFullBoard();
 		Tap(Failed().GetComponentInChildren<LevelFailedPanelExitButtonView>());
 		PlayerLoop.RunFor(2f);
 		Assert.False(Loaded("LevelBootRootGO"));
@@ -63,10 +66,37 @@ public class SceneFlowTests
 
 	static void Tap(Component control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 
+	static void GiveUpOnAFullBoard()
+	{
+		UserPath.PlayByDrags(tripFrom: 10);
+		PlayerLoop.RunFor(3f);
+		Tap(GameObject.Find("BOARD_FULL_PANEL_V2").GetComponentInChildren<GiveUpButtonView>());
+	}
+
 	static LevelFailedPanelView Failed()
 	{
 		PlayerLoop.RunFor(3f);
 		return GameObject.Find("LEVEL_FAILED_PANEL").GetComponent<LevelFailedPanelView>();
+	}
+
+	[Fact]
+	public void LevelThirteenWonByDragsPlaysTheWinWordsSoundShowsItsCoinsAndNextThenTheMentorsGiftPackGivesItsDiamonds()
+	{
+		UserPath.BootAt(13);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		UserPath.PlayFromMap(13);
+		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
+		LevelPassedPanelView passed = UserPath.WinByDrags();
+		Assert.True(GameObject.Find("SoundsLoaderGO").transform.Find("YOU_WIN_WORD(Clone)").GetComponent<AudioSource>().isPlaying);
+		Assert.Equal((GameWorld.Get<ICoinsModel>().GetBalance() - coins).ToString(), passed.coinsText.text);
+		Assert.Equal(1f, passed.OnlyNexButtonPH.localScale.x);
+
+		// Next: on the map the boomerang's reward panel, whose mentor opens his gift pack: its diamonds fly to the bar.
+		passed.OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
+		PlayerLoop.RunFor(15f);
+		Assert.NotNull(GameObject.Find("BOOMERANG_Unlocked_Panel_M"));
+		Assert.Equal(20, GameWorld.Get<IDiamondsModel>().GetBalance());
 	}
 
 	[Fact]

@@ -242,7 +242,7 @@ public class NumberGOsCreator : MonoBehaviour
 
     /// <summary>
     /// The one-digit placeholder is shared by both colours; two- and three-digit placeholders are
-    /// chosen per colour.
+    /// chosen per colour, the white ones for a colour drawn with the white digits.
     /// </summary>
     private Transform GetNumberPh(int numberOfDigits, DigitColor digitColor)
     {
@@ -254,7 +254,7 @@ public class NumberGOsCreator : MonoBehaviour
                 numberPH = OneDigitNumberStruct;
                 break;
             case 2:
-                if (digitColor == DigitColor.White)
+                if (digitColor != DigitColor.Blue)
                 {
                     numberPH = TwoDigitsWhiteNumberStruct;
                 }
@@ -266,13 +266,11 @@ public class NumberGOsCreator : MonoBehaviour
             case 3:
                 switch (digitColor)
                 {
-                    case DigitColor.White:
-                        numberPH = ThreeDigitsWhiteNumberStruct;
-                        break;
                     case DigitColor.Blue:
                         numberPH = ThreeDigitsBlueNumberStruct;
                         break;
                     default:
+                        numberPH = ThreeDigitsWhiteNumberStruct;
                         break;
                 }
                 break;
