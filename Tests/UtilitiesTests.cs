@@ -77,35 +77,39 @@ public class UtilitiesTests
 	}
 
 	[Fact]
-	public void SuperInvokeRunsTheInfoPanelCallsByDelayAndAKilledTimeoutNeverRuns()
+	public void SuperInvokeRunsTheLevelsStartInfoPanelCallsByDelayAndATapEndsItBeforeItsTimeout()
 	{
 		GameWorld.Boot();
-		MVCSContext level = Level();
 		List<string> calls = new List<string>();
 		float start = 0;
 		GameWorld.Get<ToggleStateDDDSignal>().AddListener((name, state) => { if (name == GOToggleeName.WheelTimer) calls.Add("wheel@" + Math.Round(Time.time - start, 1)); });
-		level.injectionBinder.GetInstance<StartGameInfoPanelExitFromSceneDDDSignal>().AddListener(() => calls.Add("exit@" + Math.Round(Time.time - start, 1)));
-		// The level's start info panel, created and shown by the level's panel spawner.
-		Func<StartGameInfoPanelView> panel = () =>
+		// The frame the level's intro shows its start info panel, whose end is heard from then.
+		Func<float> shown = () =>
 		{
-			Transform shown = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP").GetComponent<CommonPanelSpawnerView>().CreateAndShowIt("UnatantumPanels/OnlyGPPanels/START_GAME_INFO_TARGET_PANEL");
-			PlayerLoop.Run(1);
-			return shown.GetComponent<StartGameInfoPanelView>();
+			for (int frame = 0; frame < 600 && GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/START_GAME_INFO_TARGET_PANEL") == null; frame++) PlayerLoop.Step();
+			GameWorld.Get<StartGameInfoPanelExitFromSceneDDDSignal>("LevelBootRootGO").AddListener(() => calls.Add("exit@" + Math.Round(Time.time - start, 1)));
+			return Time.time;
 		};
 
-		start = Time.time;
-		panel().Init();
+		GameWorld.TapPlay();
+		start = shown();
 		PlayerLoop.RunFor(4f);
 		Assert.Equal(new[] { "wheel@0.5", "exit@3" }, calls);
 
+		// Given up by the options' exit panel and retried, the level shows it again: a tap at 1 s ends it then, not at its timeout.
+		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
+		PlayerLoop.RunFor(1f);
+		GameObject.Find("UnicoOptionPanel/SettingsButton").GetComponent<UnicoOptionBackButtonMView>().onTap();
+		PlayerLoop.RunFor(1f);
+		GameObject.Find("SURE_WANNA_EXIT_GP_PANEL_NOCU").GetComponent<SureWannaExitGPPanelView>().onTapOK();
+		PlayerLoop.RunFor(3f);
+		GameObject.Find("LEVEL_FAILED_PANEL").GetComponentInChildren<LevelFailedPanelRetryButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		calls.Clear();
-		start = Time.time;
-		panel().Init();
-		// A tap from 1 s on (finger down, up a frame later) ends the panel then, not at its timeout.
+		start = shown();
 		PlayerLoop.RunFor(1f);
 		EasyTouch.Tap(Vector2.zero);
 		PlayerLoop.RunFor(3f);
-		Assert.Equal(new[] { "wheel@0.5", "exit@1.1" }, calls);
+		Assert.Equal(new[] { "wheel@0.5", "exit@1" }, calls);
 	}
 
 	[Fact]
@@ -173,29 +177,23 @@ public class UtilitiesTests
 	}
 
 	[Fact]
-	public void AfkTimelineWarnsAt2And5And12SecondsOnceAndAMovePausesIt()
+	public void IdleInALevelIsWarnedAt2And5And12SecondsOnceAndADragEndsTheWarningTillIdleAgain()
 	{
 		GameWorld.Boot();
-		MVCSContext level = Level();
+		MVCSContext level = LevelT2.Start(1);
 		List<string> warnings = new List<string>();
-		float start = 0;
+		float start = Time.time;
 		level.injectionBinder.GetInstance<PlayerAFKdDDSignal>().AddListener(s => warnings.Add(s + "@" + Math.Floor(Time.time - start)));
-		level.injectionBinder.GetInstance<PlayerNotMoreAFKDDDSignal>().AddListener(() => warnings.Add("back"));
-		AFKPlayerWarner warner = Place<AFKPlayerWarner>("LevelBootRootGO");
-		PlayerLoop.Run(1);
-
-		start = Time.time;
-		warner.ActiveAFKChecking();
+		level.injectionBinder.GetInstance<PlayerNotMoreAFKDDDSignal>().AddListener(() => warnings.Add("back@" + Math.Floor(Time.time - start)));
 		PlayerLoop.RunFor(20f);
 		Assert.Equal(new[] { "AFK_1@2", "AFK_2@5", "AFK_3@12" }, warnings);
 
 		warnings.Clear();
 		start = Time.time;
-		level.injectionBinder.GetInstance<PlayerCanMakeAMoveFromNowDDDSignal>().Dispatch();
+		// The finger down and the move each end it; idle again from the finger's lift.
+		LevelT2.Drop(5);
 		PlayerLoop.RunFor(3f);
-		level.injectionBinder.GetInstance<PlayerDidAMoveDDDSignal>().Dispatch();
-		PlayerLoop.RunFor(10f);
-		Assert.Equal(new[] { "AFK_1@2", "back" }, warnings);
+		Assert.Equal(new[] { "back@0", "back@0", "AFK_1@2" }, warnings);
 	}
 
 	[Fact]
