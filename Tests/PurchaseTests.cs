@@ -16,10 +16,10 @@ public class PurchaseTests
 		return GameObject.Find("DIAMOND_SHOP_PANEL_NOCU").GetComponentInChildren<D1_PilaBuyButtonView>();
 	}
 
+	// A saved game past level 1, so the play button leads to the map.
 	static void ToTheMap()
 	{
-		// Level 1 passed, so the play button leads to the map.
-		GameWorld.Get<ITrippyLevelProgressModel>().SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
+		UserPath.BootAt(2);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 	}
@@ -29,11 +29,10 @@ public class PurchaseTests
 	{
 		IAP.reset();
 		IAP.registerProduct(new IAPProduct { productId = "diamonds_tier1", title = "Pile", price = "0,99 €", currencyCode = "EUR" });
-		GameWorld.Boot();
+		ToTheMap();
 		Assert.True(IAPPTransactionManager.DataFromStoreDownloadedInThisSession);
 		Assert.True(DeepSaver.Load(out string cachedPrice, "diamondcachekey_tier1", "diamondcacheregion"));
 		Assert.Equal("0,99 €", cachedPrice);
-		ToTheMap();
 		D1_PilaBuyButtonView button = PileButton();
 		Assert.Equal("0,99 €", button.GetComponentInChildren<Text>().text);
 
@@ -57,13 +56,19 @@ public class PurchaseTests
 	public void UnpaidPurchaseCreditsNothingAndSignalsFailure()
 	{
 		IAP.reset();
-		GameWorld.Boot();
 		ToTheMap();
 		D1_PilaBuyButtonView pile = PileButton();
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
 		int failed = 0, succeeded = 0;
-		GameWorld.Get<IAPPPurchaseFailedDDDSignal>().AddListener(() => failed++);
+		// The purchase panel waits (its failures and exit hidden) till the store answers.
+		bool waited = false;
+		GameWorld.Get<IAPPPurchaseFailedDDDSignal>().AddListener(() =>
+		{
+			failed++;
+			IAPPPurchasePanelView waiting = GameObject.Find("PURCHASE_DIAMONDS_PANEL").GetComponent<IAPPPurchasePanelView>();
+			waited = !waiting.exitButton.activeSelf && waiting.failedPurhcaseContent.transform.localScale == Vector3.zero && waiting.failedPurhcaseMaybenoInternetContent.transform.localScale == Vector3.zero;
+		});
 		GameWorld.Get<IAPPPurchaseSucceededDDDSignal>().AddListener(() => succeeded++);
 
 		pile.onTap();
@@ -72,14 +77,16 @@ public class PurchaseTests
 		Assert.Equal(new[] { "diamonds_tier1" }, IAP.purchaseAttempts);
 		Assert.Equal(new[] { "UnatantumPanels/OtherPanels/PURCHASE_DIAMONDS_PANEL" }, panels);
 		Assert.Equal(1, failed);
+		Assert.True(waited);
 		Assert.Equal(0, succeeded);
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
 
-		// The map's purchase panel shows the failure and lets the player out.
+		// The map's purchase panel shows the failure (the no-internet one, offline, the other one hidden) and lets the player out.
 		IAPPPurchasePanelView panel = GameObject.Find("PURCHASE_DIAMONDS_PANEL").GetComponent<IAPPPurchasePanelView>();
-		GameObject failure = ObreMex.Utils.Networking.InternetCheckerRawWWW.InternetIsReachable ? panel.failedPurhcaseContent : panel.failedPurhcaseMaybenoInternetContent;
+		bool online = ObreMex.Utils.Networking.InternetCheckerRawWWW.InternetIsReachable;
 		Assert.Equal(Vector3.one, panel.failedPurhcaseHeader.transform.localScale);
-		Assert.Equal(Vector3.one, failure.transform.localScale);
+		Assert.Equal(Vector3.one, (online ? panel.failedPurhcaseContent : panel.failedPurhcaseMaybenoInternetContent).transform.localScale);
+		Assert.Equal(Vector3.zero, (online ? panel.failedPurhcaseMaybenoInternetContent : panel.failedPurhcaseContent).transform.localScale);
 		Assert.Equal(Vector3.zero, panel.waitingPurhcaseHeader.transform.localScale);
 		Assert.Equal(Vector3.zero, panel.succeededPurhcaseHeader.transform.localScale);
 		Assert.True(panel.exitButton.activeSelf);
