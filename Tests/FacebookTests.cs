@@ -118,4 +118,23 @@ public class FacebookTests : IDisposable
 		GameWorld.Boot(keepData: true);
 		Assert.False(FbManager.IsLogged());
 	}
+
+	[Fact]
+	public void OnTheMainScreenTheConnectionPanelShowsTheLoginsStateAndItsSuccessStatesButtonClosesIt()
+	{
+		NewCloud();
+		BootAs("1001:Anna Rossi");
+		GameObject.Find("FbButtonShowerGO/NotLoggedState/FbLoginButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		PlayerLoop.Run(2);
+		FbConnectionPanelView panel = GameObject.Find("FB_CONNECTION_PANEL_NOCU").GetComponent<FbConnectionPanelView>();
+		Assert.True(panel.loadingState.activeSelf);
+		Assert.False(panel.successState.activeSelf || panel.failedState.activeSelf || panel.exitButton.activeSelf);
+		PlayerLoop.RunFor(1f);
+		Assert.True(panel.successState.activeSelf);
+		Assert.False(panel.loadingState.activeSelf || panel.failedState.activeSelf || panel.exitButton.activeSelf);
+		panel.successState.GetComponentInChildren<UnityEngine.UI.Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(1f);
+		Assert.Null(GameObject.Find("FB_CONNECTION_PANEL_NOCU"));
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
+	}
 }
