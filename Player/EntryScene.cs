@@ -11,7 +11,7 @@ public static class EntryScene
 	{
 		Layers.Declare();
 		Resources.Register("SceneComplete/MainScreenRootGOv4", MainScreen);
-		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); BuyPanelsPonds(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); Child(go, "AFKPlayerWarnerGO").AddComponent<AFKPlayerWarner>(); LevelEnd(go); });
+		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); BuyPanelsPonds(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
 		LevelResources();
 		foreach (GPTheme theme in System.Enum.GetValues(typeof(GPTheme)))
 			Resources.Register(GPThemesBijector.GetResourcePath(theme), go => { Sound(go, GPThemesBijector.GetSoundID(theme), true); go.AddComponent<SoundsLoader>(); });
@@ -1220,8 +1220,8 @@ public static class EntryScene
 		counter.AddComponent<T>();
 	}
 
-	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge, the
-	// coins shop; what offers the next level once a reward panel is left.
+	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge; what
+	// offers the next level once a reward panel is left.
 	static void MapButtons(GameObject stuff)
 	{
 		CurrencyButtons(stuff);
@@ -1237,13 +1237,13 @@ public static class EntryScene
 		GameObject badge = Child(collection, "Badge");
 		badge.SetActive(false);
 		collection.AddComponent<BraretraNotificationShower>().notification = badge;
-		MapShop(stuff);
 	}
 
-	// The map's coins shop: the magic tools bundle's buy button, the side upgrade's buy button, its price and its level bar.
-	static void MapShop(GameObject stuff)
+	// The map's shop in the coins shop (the coins button opens it, a bundle bought closes it): the magic tools bundle's buy
+	// button, the side upgrade's buy button, its price and its level bar.
+	static void MapShop(GameObject panel)
 	{
-		GameObject shop = Child(stuff, "MapShop");
+		GameObject shop = Child(panel, "MapShop");
 		STITBuyButtonView bundle = BuyButton(shop, IDStit.STIT_MAGICTOOLS_S01.ToString());
 		bundle.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(bundle.onTap);
 		GameObject upgrade = Child(shop, "Parti01LatoUpgradeBuyButton");
@@ -1270,12 +1270,13 @@ public static class EntryScene
 		return button.AddComponent<STITBuyButtonView>();
 	}
 
-	// The coins shop: the six coins packs, paid in diamonds, and the exit button.
+	// The coins shop: the six coins packs, paid in diamonds, the map's shop and the exit button.
 	static void CoinsShopPanel(GameObject panel)
 	{
 		BarePanel(panel);
 		foreach (IDStit pack in new[] { IDStit.COINS_001_PILA, IDStit.COINS_002_PORTAMONETE, IDStit.COINS_003_MALLOPPO, IDStit.COINS_004_SCRIGNO, IDStit.COINS_005_CASSAFORTE, IDStit.COINS_006_PISCINA })
 			BuyButton(panel, pack.ToString());
+		MapShop(panel);
 		ExitButton(panel);
 	}
 

@@ -20,6 +20,7 @@ public class CloudSyncTests : IDisposable
 		LogInAtLevelFive();
 		UserPath.PlayFromMap(5);
 		UserPath.WinLevel();
+		int score = GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(5).ReachedScore;
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
 		// Bruno, her friend, at level 5 too, logs in and sees her one-star score on level 5's footer.
@@ -30,7 +31,7 @@ public class CloudSyncTests : IDisposable
 		FriendScoreFooterView footer = GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU").GetComponent<FriendScoreFooterView>();
 		FriendScoreElement anna = footer.ScrollContent.GetComponentInChildren<FriendScoreElement>();
 		Assert.Equal("1. Anna", anna.nameText.text);
-		Assert.Equal("1000", anna.scoreText.text);
+		Assert.Equal(score.ToString(), anna.scoreText.text);
 
 		// The footer's invite button: Carla, his friend not yet in the app, gets the invite when she logs in.
 		footer.ScrollContent.GetComponentInChildren<FbInviteFriendsButtonView>().OnTap();

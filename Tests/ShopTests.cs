@@ -92,7 +92,11 @@ public class ShopTests
 		PlayerLoop.RunFor(2f);
 		Text coins = GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU/CoinsQuantity").GetComponent<Text>();
 		Text diamonds = GameObject.Find("ALL_SERPE_STUFF/DIAMONDS_BAR_IN_SERPE_PH_NOCU/DiamondsQuantity").GetComponent<Text>();
-		Transform shop = GameObject.Find("ALL_SERPE_STUFF/MapShop").transform;
+		// The map's coins button opens the coins shop, which holds the map's shop.
+		GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU").GetComponent<CoinsButtonView>().onTap();
+		PlayerLoop.Run(5);
+		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", GameObject.Find("COINS_SHOP_PANEL_NOCU").transform.parent.name);
+		Transform shop = GameObject.Find("COINS_SHOP_PANEL_NOCU/MapShop").transform;
 		Button upgrade = shop.Find("Parti01LatoUpgradeBuyButton").GetComponent<Button>();
 		Text price = upgrade.transform.Find("Parti01LatoUpgradePrice").GetComponent<Text>();
 		GameObject[] bars = upgrade.GetComponentInChildren<Parti01LatoLevelBarView>().bars;
@@ -112,6 +116,12 @@ public class ShopTests
 		Assert.Equal(paintbrushes + 10, GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity());
 		Assert.Equal(dice + 10, GameWorld.Get<IDiceModel>().GetBoosterQuantity());
 		Assert.Equal("50", coins.text);
+		// Bought, the bundle closes the shop; opened again, it sells it again.
+		PlayerLoop.RunFor(1f);
+		Assert.Null(GameObject.Find("COINS_SHOP_PANEL_NOCU"));
+		GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU").GetComponent<CoinsButtonView>().onTap();
+		PlayerLoop.Run(5);
+		Assert.True(bundle.enabled);
 
 		// Each upgrade tap pays its level's price and raises it, then the purchase stops where its author left it;
 		// at the top level a tap resets the level and charges nothing.
@@ -128,10 +138,5 @@ public class ShopTests
 		Assert.Equal("14", coins.text);
 		Assert.True(DeepSaver.Load(out int savedLevel, "upparti01lato", "defaultregion"));
 		Assert.Equal(0, savedLevel);
-
-		// The map's coins button opens the coins shop.
-		GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU").GetComponent<CoinsButtonView>().onTap();
-		PlayerLoop.Run(5);
-		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", GameObject.Find("COINS_SHOP_PANEL_NOCU").transform.parent.name);
 	}
 }

@@ -177,23 +177,29 @@ public class UtilitiesTests
 	}
 
 	[Fact]
-	public void IdleInALevelIsWarnedAt2And5And12SecondsOnceAndADragEndsTheWarningTillIdleAgain()
+	public void AfkTimelineWarnsAt2And5And12SecondsOnceAndAMovePausesIt()
 	{
 		GameWorld.Boot();
-		MVCSContext level = LevelT2.Start(1);
+		MVCSContext level = Level();
 		List<string> warnings = new List<string>();
-		float start = Time.time;
+		float start = 0;
 		level.injectionBinder.GetInstance<PlayerAFKdDDSignal>().AddListener(s => warnings.Add(s + "@" + Math.Floor(Time.time - start)));
-		level.injectionBinder.GetInstance<PlayerNotMoreAFKDDDSignal>().AddListener(() => warnings.Add("back@" + Math.Floor(Time.time - start)));
+		level.injectionBinder.GetInstance<PlayerNotMoreAFKDDDSignal>().AddListener(() => warnings.Add("back"));
+		AFKPlayerWarner warner = Place<AFKPlayerWarner>("LevelBootRootGO");
+		PlayerLoop.Run(1);
+
+		start = Time.time;
+		warner.ActiveAFKChecking();
 		PlayerLoop.RunFor(20f);
 		Assert.Equal(new[] { "AFK_1@2", "AFK_2@5", "AFK_3@12" }, warnings);
 
 		warnings.Clear();
 		start = Time.time;
-		// The finger down and the move each end it; idle again from the finger's lift.
-		LevelT2.Drop(5);
+		level.injectionBinder.GetInstance<PlayerCanMakeAMoveFromNowDDDSignal>().Dispatch();
 		PlayerLoop.RunFor(3f);
-		Assert.Equal(new[] { "back@0", "back@0", "AFK_1@2" }, warnings);
+		level.injectionBinder.GetInstance<PlayerDidAMoveDDDSignal>().Dispatch();
+		PlayerLoop.RunFor(10f);
+		Assert.Equal(new[] { "AFK_1@2", "back" }, warnings);
 	}
 
 	[Fact]
