@@ -115,13 +115,17 @@ public class UtilitiesTests
 	[Fact]
 	public void SuperInvokeSequenceOfTheLiftLivesButtonRunsItsStepsInOrderAfterItsDelay()
 	{
-		GameWorld.Boot();
+		// The map's lives heart opens the lives panel, which holds the lift-lives heart.
+		UserPath.BootAt(2);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
+		PlayerLoop.Run(5);
+		LiftLivesShowPanelButton button = GameObject.Find("LIVES_PANEL_FB_NOCU/LiftLivesButton").GetComponent<LiftLivesShowPanelButton>();
 		List<string> calls = new List<string>();
 		float tapped = 0;
 		GameWorld.Get<ToggleTouch4PFastSignal>("UIBootRootGO").AddListener(state => calls.Add((state == ToggleState.Disable ? "touch off" : "touch on") + "@" + (Time.time - tapped >= 0.13f)));
 		GameWorld.Get<ShowPanelSignal>().AddListener(name => calls.Add(name + "@" + (Time.time - tapped >= 0.13f)));
-		LiftLivesShowPanelButton button = Place<LiftLivesShowPanelButton>("UIBootRootGO");
-		PlayerLoop.Run(1);
 
 		tapped = Time.time;
 		button.onTap();
