@@ -103,24 +103,29 @@ public static class EntryScene
 		backButton.AddComponent<AndroidBackButtonListenerView>();
 		Child(ui, "GodPanelsShowerGO").AddComponent<GodPanelsShower>();
 		Pond(ui, "CommonPanelsPond", Prefab("PREPLAY_PANEL_NOCU", PrePlayPanel), Prefab("LIVES_PANEL_FB_NOCU", LivesPanel), Prefab("COINS_SHOP_PANEL_NOCU", CoinsShopPanel), Prefab("DIAMOND_SHOP_PANEL_NOCU", DiamondShopPanel));
-		// The digits, and the plus a booster's count shows at zero.
-		Pond(ui, "DigitsPond", System.Array.ConvertAll(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Append(PooledObjects.WhiteDigits, "Plus")), digit => Prefab(digit, go => { go.AddComponent<MeshRenderer>(); go.AddComponent<tk2dSprite>(); })));
+		// The white and blue digits, the plus a booster's count shows at zero and the crosses.
+		Pond(ui, "DigitsPond", System.Array.ConvertAll(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(PooledObjects.WhiteDigits, System.Linq.Enumerable.Concat(PooledObjects.BlueDigits, new[] { "Plus", "CROSS_WHITE", "CROSS_BLUE" }))), digit => Prefab(digit, go => { go.AddComponent<MeshRenderer>(); go.AddComponent<tk2dSprite>(); })));
 		GameObject numbers = Child(ui, "NumberGOsCreator");
 		numbers.AddComponent<SortingLayerChanger>();
 		NumberGOsCreator creator = numbers.AddComponent<NumberGOsCreator>();
-		creator.OneDigitNumberStruct = Prefab("OneDigitNumberStruct", go => Child(go, "DigitPH")).transform;
-		// The places of two and three digits (white and blue), a digit's place a child each, the first the leading digit.
-		(creator.TwoDigitsWhiteNumberStruct, creator.ThreeDigitsWhiteNumberStruct, creator.TwoDigitsBlueNumberStruct, creator.ThreeDigitsBlueNumberStruct) =
-			(DigitPlaces("TwoDigitsWhiteNumberStruct", 2), DigitPlaces("ThreeDigitsWhiteNumberStruct", 3), DigitPlaces("TwoDigitsBlueNumberStruct", 2), DigitPlaces("ThreeDigitsBlueNumberStruct", 3));
+		// A number's places, a digit's place each; a crossed number's first child holds the cross.
+		creator.OneDigitNumberStruct = NumberStruct("OneDigitNumberStruct", 1);
+		creator.TwoDigitsWhiteNumberStruct = NumberStruct("TwoDigitsWhiteNumberStruct", 2);
+		creator.ThreeDigitsWhiteNumberStruct = NumberStruct("ThreeDigitsWhiteNumberStruct", 3);
+		creator.TwoDigitsBlueNumberStruct = NumberStruct("TwoDigitsBlueNumberStruct", 2);
+		creator.ThreeDigitsBlueNumberStruct = NumberStruct("ThreeDigitsBlueNumberStruct", 3);
+		creator.CrossedOneDigitNumberStruct = NumberStruct("CrossedOneDigitNumberStruct", 1);
+		creator.CrossedTwoDigitNumberStruct = NumberStruct("CrossedTwoDigitNumberStruct", 1);
 		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel), Prefab("TRIPPY_WHEEL_PANEL_NOCU", WheelPanel), Prefab("BRARETRA_COLLECTION_PANEL", SelfieCollectionPanel));
-		Pond(ui, "OnlyGPPanelsPond", Prefab("MOVES_RUN_OUT_PANEL_V3", MovesRunOutPanel), Prefab("BOARD_FULL_PANEL_V2", BoardFullPanel), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel), Prefab("SURE_WANNA_EXIT_GP_PANEL_NOCU", SureWannaExitGPPanel));
 		FacebookPonds(ui);
+		// The one options panel, where every scene reaches it.
+		OptionsPanel(ui);
 		LevelsSettings();
 	}
 
-	static Transform DigitPlaces(string name, int digits)
+	static Transform NumberStruct(string name, int places)
 	{
-		return Prefab(name, go => { for (int digit = 1; digit <= digits; digit++) Child(go, "DigitPH" + digit); }).transform;
+		return Prefab(name, go => { for (int place = 1; place <= places; place++) Child(go, "DigitPH" + place); }).transform;
 	}
 
 	// The web checker's two addresses: the code's own, unless the setting INTERNET_CHECK_SITES names others ("site1,site2").
@@ -265,7 +270,6 @@ public static class EntryScene
 		footer.AddComponent<UIAnimatorView>();
 		footer.AddComponent<FriendScoreFooterView>().ScrollContent = Child(friendsList, "ScrollContent").transform;
 		SelfieViewer(stuff);
-		OptionsPanel(stuff);
 		MapMessagesAndFacebook(stuff);
 		MapButtons(stuff);
 	}
@@ -557,7 +561,7 @@ public static class EntryScene
 		Child(target, "SpuntaGO");
 	}
 
-	// The panel of a store purchase: waiting, failed and succeeded headers and contents, and the exit button.
+	// The panel of a store purchase: waiting, failed (hidden at first) and succeeded headers and contents, and the exit button.
 	static void PurchaseDiamondsPanel(GameObject panel)
 	{
 		BarePanel(panel);
@@ -570,6 +574,7 @@ public static class EntryScene
 		view.failedPurhcaseContent = Child(panel, "FailedContent");
 		view.failedPurhcaseMaybenoInternetContent = Child(panel, "FailedMaybeNoInternetContent");
 		view.succeededPurhcaseContet = Child(panel, "SucceededContent");
+		foreach (GameObject failure in new[] { view.failedPurhcaseHeader, view.failedPurhcaseContent, view.failedPurhcaseMaybenoInternetContent }) failure.transform.localScale = Vector3.zero;
 	}
 
 	// A panel as the panel spawner and stack handle it, with nothing inside: its animator's enter and exit clips call it in and out.
@@ -579,13 +584,14 @@ public static class EntryScene
 		panel.AddComponent<GeneralPanelAnimatorController>();
 	}
 
-	// The Facebook connection panel: loading, success and failed states and the exit button.
+	// The Facebook connection panel: loading, success (with its button that closes it) and failed states and the exit button.
 	static void FbConnectionPanel(GameObject panel)
 	{
 		BarePanel(panel);
 		FbConnectionPanelView view = panel.AddComponent<FbConnectionPanelView>();
 		view.loadingState = Child(panel, "LoadingState");
 		view.successState = Child(panel, "SuccessState");
+		ExitButton(view.successState);
 		view.failedState = Child(panel, "FailedState");
 		view.exitButton = ExitButton(panel);
 	}
@@ -865,12 +871,14 @@ public static class EntryScene
 		exit.onClick.AddListener(view.exitGoingDown);
 	}
 
-	// The level's end: the panels' spawn structure and the place the win word shows.
+	// The level's end: the panels' spawn structure, the end panels' pool (it lives and dies with the level, so each level's
+	// context injects its own panels) and the place the win word shows.
 	static void LevelEnd(GameObject level)
 	{
 		GameObject spawnStructure = Child(level, "PANELS_SPAWN_STRUCTURE_GP");
 		spawnStructure.tag = "PanelSpawnStructure";
 		spawnStructure.AddComponent<CommonPanelSpawnerView>();
+		PrefabPond(Child(level, "OnlyGPPanelsPond"), Prefab("MOVES_RUN_OUT_PANEL_V3", MovesRunOutPanel), Prefab("BOARD_FULL_PANEL_V2", BoardFullPanel), Prefab("LEVEL_PASSED_PANEL", LevelPassedPanel), Prefab("LEVEL_FAILED_PANEL", LevelFailedPanel), Prefab("SURE_WANNA_EXIT_GP_PANEL_NOCU", SureWannaExitGPPanel));
 		GameObject youWin = Child(level, "YouWinWordGO");
 		Child(youWin, "YouWinWordAnchorPH");
 		youWin.AddComponent<YouWinWordView>();
@@ -1227,6 +1235,8 @@ public static class EntryScene
 		managers.AddComponent<SceneSoundBijectorView>();
 		GameObject loader = Child(managers, "SoundsLoaderGO");
 		SoundIds(loader, typeof(SoundIDs), System.Array.ConvertAll((GPTheme[])System.Enum.GetValues(typeof(GPTheme)), GPThemesBijector.GetSoundID));
+		// The win word plays the sound named as its copy.
+		Sound(loader, "YOU_WIN_WORD(Clone)", false);
 		loader.AddComponent<SoundsLoader>();
 	}
 
@@ -1317,8 +1327,8 @@ public static class EntryScene
 		counter.AddComponent<T>();
 	}
 
-	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge, the
-	// coins shop; what offers the next level once a reward panel is left.
+	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge; what
+	// offers the next level once a reward panel is left.
 	static void MapButtons(GameObject stuff)
 	{
 		CurrencyButtons(stuff);
@@ -1332,13 +1342,13 @@ public static class EntryScene
 		GameObject badge = Child(collection, "Badge");
 		badge.SetActive(false);
 		collection.AddComponent<BraretraNotificationShower>().notification = badge;
-		MapShop(stuff);
 	}
 
-	// The map's coins shop: the magic tools bundle's buy button, the side upgrade's buy button, its price and its level bar.
-	static void MapShop(GameObject stuff)
+	// The map's shop in the coins shop (the coins button opens it, a bundle bought closes it): the magic tools bundle's buy
+	// button, the side upgrade's buy button, its price and its level bar.
+	static void MapShop(GameObject panel)
 	{
-		GameObject shop = Child(stuff, "MapShop");
+		GameObject shop = Child(panel, "MapShop");
 		STITBuyButtonView bundle = BuyButton(shop, IDStit.STIT_MAGICTOOLS_S01.ToString());
 		bundle.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(bundle.onTap);
 		GameObject upgrade = Child(shop, "Parti01LatoUpgradeBuyButton");
@@ -1365,7 +1375,7 @@ public static class EntryScene
 		return button.AddComponent<STITBuyButtonView>();
 	}
 
-	// The coins shop: the six coins packs, paid in diamonds, and the exit button.
+	// The coins shop: the six coins packs, paid in diamonds, the map's shop and the exit button.
 	static void CoinsShopPanel(GameObject panel)
 	{
 		BarePanel(panel);
@@ -1374,6 +1384,7 @@ public static class EntryScene
 			STITBuyButtonView buy = BuyButton(panel, pack.ToString());
 			buy.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(buy.onTap);
 		}
+		MapShop(panel);
 		ExitButton(panel);
 	}
 
@@ -1583,7 +1594,7 @@ public static class EntryScene
 			mentore.mtSprite = Child(mentore.mtPH.gameObject, "MTSprite").AddComponent<tk2dSprite>();
 			mentore.onda_urto_sparkle = Particles(panel, "OndaUrtoSparkle");
 			GameObject giftPack = Child(panel, "GiftPack");
-			giftPack.AddComponent<Animator>();
+			giftPack.AddComponent<Animator>().runtimeAnimatorController = AnimatorClips.GiftPack();
 			mentore.giftPackManager = giftPack.AddComponent<GiftPackManagerBehaviour>();
 			mentore.diamondsSpawnPoint = Child(panel, "DiamondsSpawnPoint").transform;
 			mentore.diamondImageGO = Child(panel, "DiamondImage");

@@ -18,7 +18,8 @@ public class CloudSyncTests : IDisposable
 		// Anna, at level 5, logs in on the map's footer, then wins level 5 by drags: the game syncs her data.
 		FacebookTests.BootAs("1001:Anna Rossi", "2002");
 		LogInAtLevelFive();
-		SelfieTests.WinFromMap(5);
+		UserPath.PlayFromMap(5);
+		UserPath.WinLevel();
 		int score = GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(5).ReachedScore;
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
@@ -53,7 +54,8 @@ public class CloudSyncTests : IDisposable
 		Console.SetOut(log);
 		try
 		{
-			SelfieTests.WinFromMap(5);
+			UserPath.PlayFromMap(5);
+			UserPath.WinLevel();
 		}
 		finally { Console.SetOut(console); }
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);

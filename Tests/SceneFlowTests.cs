@@ -1,3 +1,5 @@
+using HedgehogTeam.EasyTouch;
+using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
 
@@ -9,7 +11,7 @@ public class SceneFlowTests
 	static bool Loaded(string root) => GameObject.Find(root) != null || GameObject.Find(root + "(Clone)") != null;
 
 	[Fact]
-	public void FirstLaunchGoesIntoLevelOneThenNextToTheMapALevelWithItsLoadingOverlayRetryAndExit()
+	public void FirstLaunchGoesIntoLevelOneGivenUpOnAFullBoardRetriedAndWonThenFromTheMapALevelGivenUpByTheOptionsAndAFullBoardAndLeft()
 	{
 		GameWorld.Boot();
 		Assert.Equal(SceneType.MAIN_SCREEN, Flow.CurrentScene);
@@ -20,6 +22,13 @@ public class SceneFlowTests
 		Assert.Equal(SceneType.GP, Flow.CurrentScene);
 		Assert.Equal(1, GameWorld.Get<ICurrentLevelInfoModel>().LevelNumber);
 
+		// The board filled by drags, its give-up: the failed panel's Retry plays it again.
+		GiveUpOnAFullBoard();
+		Tap(Failed().GetComponentInChildren<LevelFailedPanelRetryButtonView>());
+		PlayerLoop.RunFor(2f);
+		Assert.True(Loaded("LevelBootRootGO"));
+		Assert.Equal(SceneType.GP, Flow.CurrentScene);
+
 		// Won, the passed panel's Next: on the map.
 		UserPath.WinLevel();
 		Assert.False(Loaded("LevelBootRootGO"));
@@ -29,7 +38,7 @@ public class SceneFlowTests
 		GameObject overlay = GameObject.Find("CanvasLoadingGO").transform.Find("FadingBackground").gameObject;
 		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().OnPointerClick(null);
 		PlayerLoop.Run(5);
-		GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView.onTap();
+		Tap(GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView);
 		bool covered = false;
 		for (int frame = 0; frame < 120; frame++) { PlayerLoop.Step(); covered |= overlay.activeSelf; }
 		Assert.True(covered);
@@ -38,23 +47,56 @@ public class SceneFlowTests
 		Assert.Equal(SceneType.GP, Flow.CurrentScene);
 		Assert.Equal(2, GameWorld.Get<ICurrentLevelInfoModel>().LevelNumber);
 
-		// Given up (the signal the level's end sends), the failed panel's Retry plays it again, its Exit leads to the map.
-		LevelFailedPanelView failed = GiveUp();
-		failed.GetComponentInChildren<LevelFailedPanelRetryButtonView>().onTap();
+		// The options' gear in the level, their back button, the exit panel's OK: given up, the failed panel's Retry plays it again.
+		Tap(GameObject.Find("UnicoOptionGearOutsideButton").transform);
+		PlayerLoop.RunFor(1f);
+		Tap(GameObject.Find("UnicoOptionPanel/SettingsButton").transform);
+		PlayerLoop.RunFor(1f);
+		Tap(GameObject.Find("SURE_WANNA_EXIT_GP_PANEL_NOCU/OKButton").transform);
+		Tap(Failed().GetComponentInChildren<LevelFailedPanelRetryButtonView>());
 		PlayerLoop.RunFor(2f);
-		Assert.True(Loaded("LevelBootRootGO"));
-		Assert.Equal(SceneType.GP, Flow.CurrentScene);
-		GiveUp().GetComponentInChildren<LevelFailedPanelExitButtonView>().onTap();
+
+		// A full board given up again, in this level after its retry: the failed panel comes, its Exit leads to the map.
+		GiveUpOnAFullBoard();
+		Tap(Failed().GetComponentInChildren<LevelFailedPanelExitButtonView>());
 		PlayerLoop.RunFor(2f);
 		Assert.False(Loaded("LevelBootRootGO"));
 		Assert.Equal(SceneType.SERPE, Flow.CurrentScene);
 	}
 
-	static LevelFailedPanelView GiveUp()
+	static void Tap(Component control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+
+	static void GiveUpOnAFullBoard()
 	{
-		GameWorld.Get<LevelFailedDCDSignal>("LevelBootRootGO").Dispatch(LevelPlayedResult.GAVE_UP);
+		LevelT2.Play(GameWorld.Context("LevelBootRootGO"), tripFrom: 10);
+		PlayerLoop.RunFor(3f);
+		Tap(GameObject.Find("BOARD_FULL_PANEL_V2").GetComponentInChildren<GiveUpButtonView>());
+	}
+
+	static LevelFailedPanelView Failed()
+	{
 		PlayerLoop.RunFor(3f);
 		return GameObject.Find("LEVEL_FAILED_PANEL").GetComponent<LevelFailedPanelView>();
+	}
+
+	[Fact]
+	public void LevelThirteenWonByDragsPlaysTheWinWordsSoundShowsItsCoinsAndNextThenTheMentorsGiftPackGivesItsDiamonds()
+	{
+		UserPath.BootAt(13);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		UserPath.PlayFromMap(13);
+		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
+		LevelPassedPanelView passed = UserPath.WinByDrags();
+		Assert.True(GameObject.Find("SoundsLoaderGO").transform.Find("YOU_WIN_WORD(Clone)").GetComponent<AudioSource>().isPlaying);
+		Assert.Equal((GameWorld.Get<ICoinsModel>().GetBalance() - coins).ToString(), passed.coinsText.text);
+		Assert.Equal(1f, passed.OnlyNexButtonPH.localScale.x);
+
+		// Next: on the map the boomerang's reward panel, whose mentor opens his gift pack: its diamonds fly to the bar.
+		Tap(passed.OnlyNexButtonPH.GetChild(0));
+		PlayerLoop.RunFor(15f);
+		Assert.NotNull(GameObject.Find("BOOMERANG_Unlocked_Panel_M"));
+		Assert.Equal(20, GameWorld.Get<IDiamondsModel>().GetBalance());
 	}
 
 	[Fact]
@@ -66,9 +108,9 @@ public class SceneFlowTests
 		Assert.Equal(SceneType.SERPE, Flow.CurrentScene);
 
 		// Mr Been's slot in the collection, unlocked: the shooter.
-		GameObject.Find("BraretraCollectionButton").GetComponent<BraretraCollectionButtonView>().onTap();
+		Tap(GameObject.Find("BraretraCollectionButton").transform);
 		PlayerLoop.Run(5);
-		GameObject.Find("BRARETRA_COLLECTION_PANEL/BraretraPreview_" + IDCharacters.MR_BEEN_EVIL).GetComponent<BraretraPreviewImageView>().onTap();
+		Tap(GameObject.Find("BRARETRA_COLLECTION_PANEL/BraretraPreview_" + IDCharacters.MR_BEEN_EVIL).transform);
 		PlayerLoop.RunFor(2f);
 		Assert.True(Loaded("DalravoRootGO"));
 		Assert.Equal(SceneType.DALRAVO, Flow.CurrentScene);
@@ -78,9 +120,9 @@ public class SceneFlowTests
 		Assert.Equal(SceneType.SERPE, Flow.CurrentScene);
 
 		// The options gear, then its back button.
-		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
+		Tap(GameObject.Find("UnicoOptionGearOutsideButton").transform);
 		PlayerLoop.RunFor(1f);
-		GameObject.Find("UnicoOptionPanel/SettingsButton").GetComponent<UnicoOptionBackButtonMView>().onTap();
+		Tap(GameObject.Find("UnicoOptionPanel/SettingsButton").transform);
 		PlayerLoop.RunFor(2f);
 		Assert.Equal(SceneType.MAIN_SCREEN, Flow.CurrentScene);
 		Assert.True(Loaded("MainScreenRootGOv4"));
@@ -110,12 +152,19 @@ internal static class UserPath
 		PlayerLoop.RunFor(2f);
 	}
 
-	/// <summary>The level won as its developer wins it: the god panel's easy-win button; then the passed panel's Next, once its next button is in.</summary>
+	/// <summary>The level won by drags: its passed panel, once in, its coins counted.</summary>
+	public static LevelPassedPanelView WinByDrags()
+	{
+		LevelT2.Play(GameWorld.Context("LevelBootRootGO"), 0, 60);
+		for (int frame = 0; frame < 1000 && GameObject.Find("LEVEL_PASSED_PANEL") == null; frame++) PlayerLoop.Step();
+		PlayerLoop.RunFor(6f);
+		return GameObject.Find("LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>();
+	}
+
+	/// <summary>The level won by drags, then the passed panel's Next.</summary>
 	public static void WinLevel()
 	{
-		GodPanel().transform.Find("GameplayZone").GetComponentInChildren<EasyWinScriptView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
-		PlayerLoop.RunFor(15f);
-		GameObject.Find("LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>().OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().onTapNextButton();
+		WinByDrags().OnlyNexButtonPH.GetComponentInChildren<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(3f);
 	}
 

@@ -70,7 +70,8 @@ public class SelfieTests
 		GameWorld.Get<UpdatePallinoVisualStateDDDSignal>("UIBootRootGO").AddListener(updatedPins.Add);
 
 		// Mr Been's level won, his selfie panel's selfie button.
-		WinFromMap(10);
+		UserPath.PlayFromMap(10);
+		UserPath.WinLevel();
 		GameObject.Find("BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraButtonInGpPanelView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		Assert.Null(GameObject.Find("LevelBootRootGO(Clone)"));
@@ -110,7 +111,8 @@ public class SelfieTests
 
 		// Mr Been's level won, his selfie panel's Next (not the shooter): the collection, shown again from its button, shows
 		// the slot unlocked (its OnEnable on the pooled panel).
-		WinFromMap(10);
+		UserPath.PlayFromMap(10);
+		UserPath.WinLevel();
 		GameObject.Find("BRARETRA1_BEEN_PANEL").GetComponentInChildren<BraretraNextButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(3f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
@@ -127,14 +129,6 @@ public class SelfieTests
 		PlayerLoop.RunFor(2f);
 	}
 
-	// The level played from the map and won by drags, then the passed panel's Next.
-	internal static void WinFromMap(int level)
-	{
-		LevelT2.Play(LevelT2.Start(level), 0);
-		PlayerLoop.RunFor(15f);
-		GameObject.Find("LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>().OnlyNexButtonPH.GetComponentInChildren<UnityEngine.UI.Button>().OnPointerClick(null);
-		PlayerLoop.RunFor(3f);
-	}
 
 	// The map's collection button opens the selfie collection; the boss's slot in it.
 	static BraretraPreviewImageView Slot(IDCharacters boss)

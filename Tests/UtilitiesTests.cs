@@ -77,47 +77,55 @@ public class UtilitiesTests
 	}
 
 	[Fact]
-	public void SuperInvokeRunsTheInfoPanelCallsByDelayAndAKilledTimeoutNeverRuns()
+	public void SuperInvokeRunsTheLevelsStartInfoPanelCallsByDelayAndATapEndsItBeforeItsTimeout()
 	{
 		GameWorld.Boot();
-		MVCSContext level = Level();
 		List<string> calls = new List<string>();
 		float start = 0;
 		GameWorld.Get<ToggleStateDDDSignal>().AddListener((name, state) => { if (name == GOToggleeName.WheelTimer) calls.Add("wheel@" + Math.Round(Time.time - start, 1)); });
-		level.injectionBinder.GetInstance<StartGameInfoPanelExitFromSceneDDDSignal>().AddListener(() => calls.Add("exit@" + Math.Round(Time.time - start, 1)));
-		// The level's start info panel, created and shown by the level's panel spawner.
-		Func<StartGameInfoPanelView> panel = () =>
+		// The frame the level's intro shows its start info panel, whose end is heard from then.
+		Func<float> shown = () =>
 		{
-			Transform shown = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP").GetComponent<CommonPanelSpawnerView>().CreateAndShowIt("UnatantumPanels/OnlyGPPanels/START_GAME_INFO_TARGET_PANEL");
-			PlayerLoop.Run(1);
-			return shown.GetComponent<StartGameInfoPanelView>();
+			for (int frame = 0; frame < 600 && GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/START_GAME_INFO_TARGET_PANEL") == null; frame++) PlayerLoop.Step();
+			GameWorld.Get<StartGameInfoPanelExitFromSceneDDDSignal>("LevelBootRootGO").AddListener(() => calls.Add("exit@" + Math.Round(Time.time - start, 1)));
+			return Time.time;
 		};
 
-		start = Time.time;
-		panel().Init();
+		GameWorld.TapPlay();
+		start = shown();
 		PlayerLoop.RunFor(4f);
 		Assert.Equal(new[] { "wheel@0.5", "exit@3" }, calls);
 
+		// Given up by the options' exit panel and retried, the level shows it again: a tap at 1 s ends it then, not at its timeout.
+		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
+		PlayerLoop.RunFor(1f);
+		GameObject.Find("UnicoOptionPanel/SettingsButton").GetComponent<UnicoOptionBackButtonMView>().onTap();
+		PlayerLoop.RunFor(1f);
+		GameObject.Find("SURE_WANNA_EXIT_GP_PANEL_NOCU").GetComponent<SureWannaExitGPPanelView>().onTapOK();
+		PlayerLoop.RunFor(3f);
+		GameObject.Find("LEVEL_FAILED_PANEL").GetComponentInChildren<LevelFailedPanelRetryButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		calls.Clear();
-		start = Time.time;
-		panel().Init();
-		// A tap from 1 s on (finger down, up a frame later) ends the panel then, not at its timeout.
+		start = shown();
 		PlayerLoop.RunFor(1f);
 		EasyTouch.Tap(Vector2.zero);
 		PlayerLoop.RunFor(3f);
-		Assert.Equal(new[] { "wheel@0.5", "exit@1.1" }, calls);
+		Assert.Equal(new[] { "wheel@0.5", "exit@1" }, calls);
 	}
 
 	[Fact]
 	public void SuperInvokeSequenceOfTheLiftLivesButtonRunsItsStepsInOrderAfterItsDelay()
 	{
-		GameWorld.Boot();
+		// The map's lives heart opens the lives panel, which holds the lift-lives heart.
+		UserPath.BootAt(2);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
+		PlayerLoop.Run(5);
+		LiftLivesShowPanelButton button = GameObject.Find("LIVES_PANEL_FB_NOCU/LiftLivesButton").GetComponent<LiftLivesShowPanelButton>();
 		List<string> calls = new List<string>();
 		float tapped = 0;
 		GameWorld.Get<ToggleTouch4PFastSignal>("UIBootRootGO").AddListener(state => calls.Add((state == ToggleState.Disable ? "touch off" : "touch on") + "@" + (Time.time - tapped >= 0.13f)));
 		GameWorld.Get<ShowPanelSignal>().AddListener(name => calls.Add(name + "@" + (Time.time - tapped >= 0.13f)));
-		LiftLivesShowPanelButton button = Place<LiftLivesShowPanelButton>("UIBootRootGO");
-		PlayerLoop.Run(1);
 
 		tapped = Time.time;
 		button.onTap();
