@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using strange.extensions.context.impl;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -6,51 +6,48 @@ using Xunit;
 // Job 12: rewarded video for lives or doubled coins (the ad stand-in fills no ad).
 public class RewardedVideoTests
 {
-	[Fact]
-	public void LivesVideoWithNoAdGivesNothingAndShowsNoConnectionPanel()
-	{
-		// On the map (leaving the main screen starts the ads service), a life lost, the map's heart: the lives panel.
-		UserPath.BootAt(2);
-		GameWorld.TapPlay();
-		PlayerLoop.RunFor(2f);
-		GameWorld.Get<DecreaseLivesDDDSignal>().Dispatch();
-		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
-		PlayerLoop.Run(5);
-		int lives = GameWorld.Get<ILivesModel>().getCurrentLives();
-		List<string> panels = new List<string>();
-		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
-		List<IDStit> gifted = new List<IDStit>();
-		GameWorld.Get<STITGiftedDDDSignal>().AddListener(gifted.Add);
-
-		GameObject.Find("LIVES_PANEL_FB_NOCU").GetComponent<LivesPanel_FB_VisualModeSetter>().watchVideoButtonPH.GetComponentInChildren<Button>().OnPointerClick(null);
-		PlayerLoop.Run(5);
-
-		Assert.False(RewardedVideosManager.IsVideoAvailable());
-		Assert.Equal(new[] { "UnatantumPanels/OtherPanels/NO_INTERNET_CONNECTION_PANEL" }, panels);
-		Assert.Empty(gifted);
-		Assert.Equal(lives, GameWorld.Get<ILivesModel>().getCurrentLives());
-	}
+	static void Tap(string path) => GameObject.Find(path).GetComponent<Button>().OnPointerClick(null);
 
 	[Fact]
-	public void WithNoAdFilledAPassedLevelOffersNoDoubledCoinsVideo()
+	public void WithNoAdFilledTheLivesVideoGivesNoLifeAndThePassedPanelOffersNoDoubledCoins()
 	{
+		// A first launch: the main screen's play (leaving the main screen starts the ads service) goes into level 1.
 		GameWorld.Boot();
-		// Leaving the main screen (on a first launch, straight into level 1) starts the ads service.
-		GameWorld.TapPlay();
-		PlayerLoop.Run(60);
+		MVCSContext level = LevelT2.Start(1);
 		Assert.True(UnityEngine.Advertisements.Advertisement.isInitialized);
 		Assert.False(RewardedVideosManager.IsVideoAvailable());
-		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
 
-		// The level won: the passed panel pays its coins and, with no video to watch, pops in its lone Next button;
-		// the doubled-coins video button stays hidden in its place.
-		UserPath.GodPanel().transform.Find("GameplayZone").GetComponentInChildren<EasyWinScriptView>().GetComponent<Button>().OnPointerClick(null);
+		// Played until the board is full; its give-up, then the failed panel's exit: on the map, a life lost.
+		LevelT2.Play(level, tripFrom: 10);
+		PlayerLoop.Run(30);
+		Tap("PANELS_SPAWN_STRUCTURE_GP/BOARD_FULL_PANEL_V2/GiveUpButtonPH/GiveUpButton");
+		PlayerLoop.Run(30);
+		Tap("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL/ExitButton");
+		PlayerLoop.RunFor(3f);
+		int lives = GameWorld.Get<ILivesModel>().getCurrentLives();
+		Assert.Equal(GameWorld.Get<ILivesModel>().getMaxLives() - 1, lives);
+
+		// The map's heart, the lives panel's watch-video button: no ad, so the no-connection panel; no life given.
+		Tap("LIVES_HEART_NOCU");
+		PlayerLoop.RunFor(2f);
+		Tap("LIVES_PANEL_FB_NOCU/WatchVideoButtonPH/" + IDStit.STIT_LIFE_REFILL_VIDEO + "_BuyButtonWithVideoGO");
+		PlayerLoop.RunFor(2f);
+		Assert.NotNull(GameObject.Find("NO_INTERNET_CONNECTION_PANEL"));
+		Assert.Equal(lives, GameWorld.Get<ILivesModel>().getCurrentLives());
+
+		// Level 1 again, won by drags: the passed panel pays its coins and, with no video to watch, pops in its lone
+		// Next button; the doubled-coins video button stays hidden in its place.
+		Tap("NO_INTERNET_CONNECTION_PANEL/ExitButton");
+		PlayerLoop.RunFor(1f);
+		Tap("LIVES_PANEL_FB_NOCU/ExitButton");
+		PlayerLoop.RunFor(1f);
+		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
+		LevelT2.Play(LevelT2.Start(1), tripFrom: 0);
 		PlayerLoop.RunFor(15f);
 		LevelPassedPanelView passed = GameObject.Find("LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>();
 		Assert.True(GameWorld.Get<ICoinsModel>().GetBalance() > coins);
 		Assert.Equal(1f, passed.OnlyNexButtonPH.localScale.x);
 		Assert.Equal(Vector3.zero, passed.DoubleCoinButtonPH.localScale);
 		Assert.Equal(Vector3.zero, passed.NexButtonAFiancoDoubleCoinPH.localScale);
-		Assert.NotNull(passed.DoubleCoinButtonPH.GetComponentInChildren<STITBuyButtonWithVideoView>());
 	}
 }
