@@ -1,4 +1,4 @@
-using System.Reflection;
+using strange.extensions.context.impl;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -6,22 +6,23 @@ using Xunit;
 // Job 3: the map (serpe): level pins and progress, choosing a level, the pre-play panel and its play button, the friends' scores footer.
 public class MapTests
 {
-	static ITrippyLevelProgressModel Progress => GameWorld.Get<ITrippyLevelProgressModel>();
-
-	// A fresh game whose first levels have data, with level 1 passed (given stars) and level 2 to play; then on the map.
-	static void BootOnTheMap(int starsOfLevelOne)
+	// A saved game whose level to play is that one; the main screen's play: on the map.
+	static void BootOnTheMap(int level)
 	{
-		GameWorld.Boot();
-		for (int level = 1; level <= 4; level++) GameWorld.LevelSettings(level).GetComponent<LevelSettingsMandatoryEditorSetter>().ScoreStar1 = 100 * level;
-		Progress.SetLevelProgressInfo(new LevelResultInfo(1, GameConstants.LevelProgressState.PASSED) { AchievedStars = starsOfLevelOne });
-		Progress.SetLevelProgressInfo(new LevelResultInfo(2, GameConstants.LevelProgressState.CTP));
+		UserPath.BootAt(level);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 	}
 
-
 	static PallinoButtonView Pin(int level) => GameObject.Find("Pallino" + level).GetComponent<PallinoButtonView>();
+
+	// The pin tapped (it takes the click itself).
+	static void Tap(int level)
+	{
+		Pin(level).OnPointerClick(null);
+		PlayerLoop.Run(5);
+	}
 
 	static tk2dSprite Outline(int level) => GameObject.Find("Pallino" + level).transform.GetChild(0).GetChild(0).GetComponent<tk2dSprite>();
 
@@ -30,83 +31,79 @@ public class MapTests
 	static GameObject PrePlayPanel => GameObject.Find("PREPLAY_PANEL_NOCU");
 
 	[Fact]
-	public void PinsShowTheProgressAndTheChosenLevelsPrePlayPanelPlaysIt()
+	public void PinsShowTheProgressTheChosenLevelIsPlayedAndWonAndThePinMovesOnToTheNextLevel()
 	{
-		BootOnTheMap(starsOfLevelOne: 2);
-		Assert.Equal((Color)new Color32(200, 200, 200, 255), Outline(1).color);
-		Assert.Equal(Color.red, Outline(2).color);
-		Assert.Equal(Color.white, Outline(3).color);
-		Assert.False(Star(3, 1).activeSelf);
-		Assert.Equal("PinLevel_PH_0002", GameObject.Find("PinLevel").transform.parent.name);
+		BootOnTheMap(4);
+		Assert.Equal(Color.red, Outline(4).color);
+		Assert.Equal(Color.white, Outline(5).color);
+		Assert.False(Star(5, 1).activeSelf);
+		Assert.Equal("PinLevel_PH_0004", GameObject.Find("PinLevel").transform.parent.name);
 
 		// A blocked level ignores the tap.
-		Pin(3).onTap();
+		Tap(5);
 		Assert.Null(PrePlayPanel);
 
-		Pin(1).onTap();
+		Tap(4);
 		GameObject panel = PrePlayPanel;
 		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", panel.transform.parent.name);
 		PreplayPanelView view = panel.GetComponent<PreplayPanelView>();
-		Assert.EndsWith(" 1", view.levelNumberText.text);
-		Assert.True(view.ActiveStars[0].activeSelf && view.ActiveStars[1].activeSelf);
-		Assert.False(view.ActiveStars[2].activeSelf);
-		Assert.Equal("100", panel.GetComponentInChildren<ScoreTargetInPreplaySetter>().transform.GetChild(1).GetComponent<Text>().text);
-		// Nobody is signed in: the footer asks to log in.
-		Assert.True(GameObject.Find("NotLoggedState").activeSelf);
-		Assert.Null(GameObject.Find("LoadingState"));
-
+		Assert.EndsWith(" 4", view.levelNumberText.text);
+		Assert.DoesNotContain(view.ActiveStars, star => star.activeSelf);
+		int star1 = GameWorld.LevelSettings(4).GetComponent<LevelSettingsMandatoryEditorSetter>().ScoreStar1;
+		Assert.Equal(star1.ToString(), panel.GetComponentInChildren<ScoreTargetInPreplaySetter>().transform.GetChild(1).GetComponent<Text>().text);
 		// While the panel is open the other pins ignore taps.
-		PlayerLoop.Run(5);
-		Pin(2).onTap();
-		Assert.EndsWith(" 1", view.levelNumberText.text);
+		Tap(3);
+		Assert.EndsWith(" 4", view.levelNumberText.text);
 
-		view.prePlayePanelPlayLevelButtonView.onTap();
-		PlayerLoop.RunFor(2f);
+		// Its Play: the level; won by drags, the passed panel's Next leads back to the map.
+		MVCSContext level = LevelT2.Start(4);
 		Assert.False(panel.activeSelf);
 		Assert.Equal("CommonPanelsPond", panel.transform.parent.name);
-		Assert.Equal(SceneType.GP, GameWorld.Get<IGameFlowModel>().CurrentScene);
-		Assert.Equal(1, GameWorld.Get<ICurrentLevelInfoModel>().LevelNumber);
-	}
+		Assert.Equal(4, GameWorld.Get<ICurrentLevelInfoModel>().LevelNumber);
+		LevelT2.Play(level, tripFrom: 0);
+		PlayerLoop.RunFor(12f);
+		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL/OnlyNextButtonPH/NextButton").GetComponent<Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(3f);
 
-	[Fact]
-	public void AFooterWaitsForALoginStartedAndLeavesWithThePanel()
-	{
-		BootOnTheMap(starsOfLevelOne: 3);
-		Pin(2).onTap();
-		PlayerLoop.Run(5);
-		GameWorld.Get<FbLoginStartedDDDSignal>().Dispatch();
-		Assert.True(GameObject.Find("LoadingState").activeSelf);
-		Assert.Null(GameObject.Find("NotLoggedState"));
-
-		// The pre-play panel leaves: a new choice opens a new one.
-		PrePlayPanel.GetComponent<GeneralPanelAnimatorController>().exitFromSceneImmediately();
-		PlayerLoop.Run(5);
-		Assert.Null(PrePlayPanel);
-		Pin(1).onTap();
-		Assert.Equal(3, System.Array.FindAll(PrePlayPanel.GetComponent<PreplayPanelView>().ActiveStars, s => s.activeSelf).Length);
-	}
-
-	[Fact]
-	public void AfterALevelPassedForTheFirstTimeThePinMovesOnItsRewardShowsAndItsContinueOffersTheNextLevel()
-	{
-		UserPath.BootAt(4);
-		GameWorld.TapPlay();
-		PlayerLoop.RunFor(2f);
-		UserPath.PlayFromMap(4);
-		UserPath.WinLevel();
 		// Level 4 passed with one star (a grey outline), level 5 the one to play.
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Equal((Color)new Color32(200, 200, 200, 255), Outline(4).color);
+		Assert.True(Star(4, 1).activeSelf);
 		Assert.Equal(Color.red, Outline(5).color);
-		Assert.False(Star(80, 1).activeSelf);
 		Assert.Equal("PinLevel_PH_0005", GameObject.Find("PinLevel").transform.parent.name);
 
 		// Level 4 unlocks the balloon: its reward panel comes first, and its continue button offers level 5.
 		GameObject reward = GameObject.Find("BALLOON_Unlocked_Panel");
 		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", reward.transform.parent.name);
 		Assert.Null(PrePlayPanel);
-		reward.GetComponent<IRPView_Type1>().ShowNextPanel();
+		reward.transform.Find("ContinueButton").GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		Assert.EndsWith(" 5", PrePlayPanel.GetComponent<PreplayPanelView>().levelNumberText.text);
+	}
+
+	[Fact]
+	public void TheFootersLoginButtonMakesItWaitAndItLeavesWithThePanel()
+	{
+		// Nobody is signed in: the pre-play panel's footer asks to log in; its login button (the Facebook stand-in
+		// logs nobody in) makes it wait.
+		BootOnTheMap(2);
+		Tap(1);
+		Assert.True(GameObject.Find("NotLoggedState").activeSelf);
+		Assert.Null(GameObject.Find("LoadingState"));
+		GameObject.Find("FRIENDS_SCORE_FOOTER_NOCU/NotLoggedState/FbLoginButton").GetComponent<Button>().OnPointerClick(null);
+		Assert.True(GameObject.Find("LoadingState").activeSelf);
+		Assert.Null(GameObject.Find("NotLoggedState"));
+
+		// The login fails; its panel's exit, then the back button takes the pre-play panel away; a new choice opens a new one.
+		PlayerLoop.RunFor(1f);
+		GameObject.Find("FB_CONNECTION_PANEL_NOCU/ExitButton").GetComponent<Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(1f);
+		Assert.NotNull(PrePlayPanel);
+		Input.Press(KeyCode.Escape);
+		PlayerLoop.RunFor(1f);
+		Assert.Null(PrePlayPanel);
+		Tap(2);
+		Assert.EndsWith(" 2", PrePlayPanel.GetComponent<PreplayPanelView>().levelNumberText.text);
+		Assert.True(GameObject.Find("NotLoggedState").activeSelf);
 	}
 }
