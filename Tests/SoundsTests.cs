@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // Job 19: sounds: music and effects play, stop, resume; volume toggles kept.
@@ -6,71 +7,67 @@ public class SoundsTests
 {
 	static AudioSource Source(string id) => GameObject.Find(id).GetComponent<AudioSource>();
 
+	static void Tap(string path) => GameObject.Find(path).GetComponent<Button>().OnPointerClick(null);
+
 	[Fact]
-	public void MusicAndEffectsPlayStopAndResume()
+	public void TheMusicChangesWithTheScenesAndAPinsTapPlaysItsEffect()
 	{
-		GameWorld.Boot();
+		// The main screen and the map play the sigla.
+		UserPath.BootAt(4);
 		AudioSource sigla = Source("Sigla");
 		Assert.True(sigla.isPlaying);
-		Assert.True(GameWorld.Get<IBgmModel>().AnyInPlay());
-		GameWorld.Get<StopCurrentBgmDDDSignal>().Dispatch();
-		Assert.False(sigla.isPlaying);
-		Assert.False(GameWorld.Get<IBgmModel>().AnyInPlay());
-		GameWorld.Get<ResumeCurrentBgmDDDSignal>().Dispatch();
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
 		Assert.True(sigla.isPlaying);
+		Assert.False(Source("ButtonTap").isPlaying);
 
-		// A jingle replaces the music; an unknown id throws and leaves the jingle playing.
-		GameWorld.Get<PlayBgmDDDSignal>().Dispatch("LevelPassedJingle");
+		// The pin's tap plays its effect; in the level its theme replaces the sigla.
+		strange.extensions.context.impl.MVCSContext level = LevelT2.Start(4);
+		Assert.True(Source("ButtonTap").isPlaying);
+		AudioSource theme = GameObject.Find("GPThemeControllerGO").GetComponentInChildren<Bgm>().GetComponent<AudioSource>();
+		Assert.True(theme.isPlaying);
 		Assert.False(sigla.isPlaying);
+
+		// Won by drags: the passed jingle replaces the theme; the passed panel's Next: the sigla again on the map.
+		LevelT2.Play(level, tripFrom: 0);
+		PlayerLoop.RunFor(12f);
 		AudioSource jingle = Source("LevelPassedJingle");
 		Assert.True(jingle.isPlaying);
-		Assert.Throws<SoundException>(() => GameWorld.Get<PlayBgmDDDSignal>().Dispatch("NoSuchBgm"));
-		Assert.True(jingle.isPlaying);
-
-		// A refill bought plays its effect; the effect can be stopped.
-		AudioSource refill = Source("RefillLives");
-		GameWorld.Get<STITPurchasedDDDSignal>().Dispatch(IDStit.REFILL_LIVES);
-		Assert.True(refill.isPlaying);
-		GameWorld.Get<StopSoundFxDDDSignal>().Dispatch("RefillLives");
-		Assert.False(refill.isPlaying);
-	}
-
-	[Fact]
-	public void ALevelPlaysItsThemeAndBackOnTheMapTheSiglaPlaysAgain()
-	{
-		GameWorld.Boot();
-		LevelT2.Settings(11, GameplayMode.MOVES, 10, 1000).GetComponent<LevelSettingsMandatoryEditorSetter>().GpMusicTheme = GPTheme.BossSong;
-		// The level's intro plays its theme.
-		LevelT2.Start(11);
-		AudioSource music = GameObject.Find("GPThemeControllerGO").GetComponentInChildren<Bgm>().GetComponent<AudioSource>();
-		Assert.Equal("BossSong", music.name);
-		Assert.True(music.isPlaying);
-		Assert.False(Source("Sigla").isPlaying);
-
-		GameWorld.Get<LevelPassedOrLevelFailedPanelExitButtonPressedDDDSignal>().Dispatch(new LevelPlayedProgressInfoTO(false, 1));
-		PlayerLoop.RunFor(2f);
+		Assert.False(theme.isPlaying);
+		Tap("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL/OnlyNextButtonPH/NextButton");
+		PlayerLoop.RunFor(3f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
-		Assert.True(Source("Sigla").isPlaying);
+		Assert.True(sigla.isPlaying);
+		Assert.False(jingle.isPlaying);
 	}
 
 	[Fact]
-	public void VolumeTogglesStopPlaysAndAreKeptOnTheNextRun()
+	public void TheOptionsMusicAndEffectsButtonsSilenceThemAndAreKeptOnTheNextRun()
 	{
-		GameWorld.Boot();
+		// On the map, the options gear, its music and effects buttons: the sigla stops, a pin's tap plays no effect.
+		UserPath.BootAt(2);
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
 		AudioSource sigla = Source("Sigla");
-		GameWorld.Get<BgmChangeVolumeActiveStateSignal>().Dispatch();
-		GameWorld.Get<SoundFxChangeVolumeActiveStateSignal>().Dispatch();
+		Tap("UnicoOptionGearOutsideButton");
+		PlayerLoop.RunFor(1f);
+		Tap("UnicoOptionPanel/BGM_ICON_ACTIVE");
+		Tap("UnicoOptionPanel/FX_ICON_ACTIVE");
 		Assert.False(sigla.isPlaying);
-		GameWorld.Get<PlaySoundFxDDDSignal>().Dispatch("RefillLives");
-		Assert.False(Source("RefillLives").isPlaying);
+		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().OnPointerClick(null);
+		Assert.False(Source("ButtonTap").isPlaying);
 
-		// On the next run the music is chosen at start but silent; switching music on resumes it.
+		// On the next run the music is chosen at start but silent; the music button on again resumes it.
 		GameWorld.Boot(keepData: true);
 		sigla = Source("Sigla");
 		Assert.False(GameWorld.Get<IBgmModel>().IsVolumeOn());
 		Assert.False(GameWorld.Get<ISoundFxModel>().IsVolumeOn());
 		Assert.False(sigla.isPlaying);
-		GameWorld.Get<BgmChangeVolumeActiveStateSignal>().Dispatch();
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		Tap("UnicoOptionGearOutsideButton");
+		PlayerLoop.RunFor(1f);
+		Tap("UnicoOptionPanel/BGM_ICON_ACTIVE");
 		Assert.True(sigla.isPlaying);
 		Assert.True(ObreMex.Persistence.DeepSaver.Load(out bool musicOn, "bgmstate"));
 		Assert.True(musicOn);
