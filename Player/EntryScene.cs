@@ -637,10 +637,9 @@ public static class EntryScene
 		Child(level, "CESTINO_CONTAINER_PH").transform.localPosition = new Vector3(-2f * BOX_SPACING - 34f, -2f * BOX_SPACING, 0f);
 		Child(level, "GUANTO_CONTAINER_PH").transform.localPosition = new Vector3(2f * BOX_SPACING + 34f, -2f * BOX_SPACING, 0f);
 		GameObject buttons = Child(level, "BoostersButtons");
-		buttons.AddComponent<CestinoUseBoosterUseButtonView>();
-		buttons.AddComponent<GuantoUsageBoosterUseButtonView>();
-		buttons.AddComponent<ClearBoardBoosterUseButtonView>();
-		GameObject clearBoardQuantity = Child(buttons, "ClearBoardQuantity");
+		Control<CestinoUseBoosterUseButtonView>(buttons, "CestinoUseButton");
+		Control<GuantoUsageBoosterUseButtonView>(buttons, "GuantoUseButton");
+		GameObject clearBoardQuantity = Child(Control<ClearBoardBoosterUseButtonView>(buttons, "ClearBoardUseButton").gameObject, "ClearBoardQuantity");
 		clearBoardQuantity.AddComponent<UnityEngine.UI.Text>();
 		clearBoardQuantity.AddComponent<QuantityIntTextUpdater>();
 		clearBoardQuantity.AddComponent<ClearBoardBoosterQuantityView>();
@@ -1008,7 +1007,7 @@ public static class EntryScene
 		TimeRunOutPanelView view = EndPanel<TimeRunOutPanelView>(panel);
 		(view.videoNumePH, view.giveUpButtonPH, view.scaryNumeAnimator, view.buttonsAnimator) = RunOutParts(panel, "ScaryNume");
 		view.giveUpButtonPH.GetComponentInChildren<UnityEngine.UI.Button>().onClick.AddListener(view.exitFromSceneCozGiveUp);
-		Child(view.buttonsAnimator.gameObject, "ExtraTimeButton").AddComponent<BuyExtraTimeBoosterButtonView>();
+		Control<BuyExtraTimeBoosterButtonView>(view.buttonsAnimator.gameObject, "ExtraTimeButton");
 	}
 
 	// A run-out panel's video nume place, give-up button place, nume's and buttons' animators.
@@ -1056,8 +1055,16 @@ public static class EntryScene
 			for (int pack = 1; pack <= 3; pack++) StitButton(buttons, "STIT_" + (mt == "HOT_AIR_BALLOON" ? "HOTAIRBALOON" : mt.Replace("_", "")) + "_" + pack);
 		}).transform);
 		PrefabPond(Child(level, "OtherBoostersBuyPanelsPond"),
-			Prefab("CESTINO_USAGE_BOOSTER_BUYPANEL_NOCU", panel => Child(BuyPanel(panel), "BuyButton").AddComponent<BuyCestinoUsageBoosterButtonView>()),
-			Prefab("GUANTO_USAGE_BOOSTER_BUYPANEL_NOCU", panel => Child(BuyPanel(panel), "BuyButton").AddComponent<BuyGuantoUsageBoosterButtonView>()));
+			Prefab("CESTINO_USAGE_BOOSTER_BUYPANEL_NOCU", panel => Control<BuyCestinoUsageBoosterButtonView>(BuyPanel(panel), "BuyButton")),
+			Prefab("GUANTO_USAGE_BOOSTER_BUYPANEL_NOCU", panel => Control<BuyGuantoUsageBoosterButtonView>(BuyPanel(panel), "BuyButton")));
+	}
+
+	// A control: its view, and the button whose click calls the view's tap.
+	static T Control<T>(GameObject parent, string name) where T : Component, IButton
+	{
+		T view = Child(parent, name).AddComponent<T>();
+		view.gameObject.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.onTap);
+		return view;
 	}
 
 	static GameObject BuyPanel(GameObject panel)

@@ -18,8 +18,6 @@ public class AchievementsTests
 	public void MrBeenBeatenByDragsAndHisSelfieShotAreReportedOnceAndTheStarsGoToTheLeaderboard()
 	{
 		UserPath.BootAt(10);
-		// The achievement flags are a table the game loads once a run, from the disk: a new run's table.
-		typeof(AchievementsBijector).TypeInitializer.Invoke(null, null);
 		PlayGameServices.unlockedAchievements.Clear();
 		List<string> boards = new List<string>();
 		GameWorld.Get<LeaderboardReportScoreDDDSignal>().AddListener((score, board) => boards.Add(board + "=" + score));

@@ -34,7 +34,7 @@ public class BoostersTests
 		Assert.Equal(available - uses, moves.getAvailableMoves());
 		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/CESTINO_USAGE_BOOSTER_BUYPANEL_NOCU");
 		Assert.True(panel.activeInHierarchy);
-		panel.GetComponentInChildren<BuyCestinoUsageBoosterButtonView>().onTap();
+		Tap(panel.GetComponentInChildren<BuyCestinoUsageBoosterButtonView>());
 		PlayerLoop.Run(60);
 		Assert.True(bin.GetBoosterQuantity() > 0);
 		Assert.True(cestino.activeInHierarchy);
@@ -113,12 +113,12 @@ public class BoostersTests
 		int bins = bin.GetBoosterQuantity(), gloves = glove.GetBoosterQuantity();
 		Assert.Equal(1, clearBoard.GetBoosterQuantity());
 
-		buttons.GetComponent<CestinoUseBoosterUseButtonView>().onTap();
-		buttons.GetComponent<GuantoUsageBoosterUseButtonView>().onTap();
-		ClearBoardBoosterUseButtonView clear = buttons.GetComponent<ClearBoardBoosterUseButtonView>();
-		clear.onTap();
+		Tap(buttons.GetComponentInChildren<CestinoUseBoosterUseButtonView>());
+		Tap(buttons.GetComponentInChildren<GuantoUsageBoosterUseButtonView>());
+		ClearBoardBoosterUseButtonView clear = buttons.GetComponentInChildren<ClearBoardBoosterUseButtonView>();
+		Tap(clear);
 		Assert.Equal("0", label.GetComponent<UnityEngine.UI.Text>().text);
-		clear.onTap();
+		Tap(clear);
 
 		Assert.Equal(bins - 1, bin.GetBoosterQuantity());
 		Assert.Equal(gloves - 1, glove.GetBoosterQuantity());
@@ -151,7 +151,9 @@ public class BoostersTests
 		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
 		int[] turns = { 0 };
 		level.GetInstance<StartTurnDCDSignal>().AddListener(() => turns[0]++);
-		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponentInChildren<BuyExtraTimeBoosterButtonView>().onTap();
+		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponentInChildren<BuyExtraTimeBoosterButtonView>());
 		return (timer, panels, turns);
 	}
+
+	static void Tap(Component control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 }

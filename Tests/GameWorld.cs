@@ -32,6 +32,9 @@ public static class GameWorld
 		EntryScene.Register();
 		SceneManager.LoadScene(EntryScene.NAME);
 		PlayerLoop.Run(frames);
+		// The achievement flags are read from the disk once a run, as the table of them is made, its regions open.
+		foreach (AchievementInfoObject achievement in AchievementsBijector.AchieveInfoTable.Values)
+			typeof(AchievementInfoObject).GetMethod("initVarsFromDisk", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(achievement, new object[] { achievement.getIDStore() });
 	}
 
 	// A boot is a new run of the app: what the game keeps in statics for the life of the process starts again as at launch.

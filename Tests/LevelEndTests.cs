@@ -84,9 +84,11 @@ public class LevelEndTests
 		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 
 		// The options' back button in a level asks to leave: OK gives up; the failed panel's exit leads to the map.
-		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").Dispatch("SURE_WANNA_EXIT_GP_PANEL_NOCU");
-		PlayerLoop.Run(2);
-		GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/SURE_WANNA_EXIT_GP_PANEL_NOCU").GetComponentInChildren<UnityEngine.UI.Button>().OnPointerClick(null);
+		Tap(GameObject.Find("UnicoOptionGearOutsideButton").transform);
+		PlayerLoop.RunFor(1f);
+		Tap(GameObject.Find("UnicoOptionPanel/SettingsButton").transform);
+		PlayerLoop.RunFor(1f);
+		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/SURE_WANNA_EXIT_GP_PANEL_NOCU").transform);
 		PlayerLoop.Run(30);
 		Assert.Equal(GameEventsFlags.PLAYER_SURREND, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
 		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponentInChildren<LevelFailedPanelExitButtonView>());

@@ -101,8 +101,8 @@ public class OptionsTests
 	public void TheChosenLanguageIsKeptAndAppliedAtTheNextLaunch()
 	{
 		ToTheMap();
-		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
-		GameObject.Find("UnicoOptionPanel/ItalianButton").GetComponent<SetLanguage>().ApplyLanguage();
+		Tap("UnicoOptionGearOutsideButton");
+		Tap("UnicoOptionPanel/ItalianButton");
 
 		// The next launch is in Italian: the loading label shows its Italian sprite.
 		GameWorld.Boot(keepData: true);

@@ -28,7 +28,9 @@ public class StartTests
 		LevelT2.BootAt(2, coins: 23);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
-		UnityEngine.UI.Button upgrade = GameObject.Find("ALL_SERPE_STUFF/MapShop/Parti01LatoUpgradeBuyButton").GetComponent<UnityEngine.UI.Button>();
+		GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		PlayerLoop.Run(5);
+		UnityEngine.UI.Button upgrade = GameObject.Find("COINS_SHOP_PANEL_NOCU/MapShop/Parti01LatoUpgradeBuyButton").GetComponent<UnityEngine.UI.Button>();
 		// Each tap pays and raises the level, then stops where the purchase's author left it.
 		for (int tap = 0; tap < 2; tap++) Assert.Throws<System.NotImplementedException>(() => upgrade.OnPointerClick(null));
 

@@ -119,7 +119,7 @@ public class UtilitiesTests
 		UserPath.BootAt(2);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
-		GameObject.Find("LIVES_HEART_NOCU").GetComponent<LivesButtonView>().onTap();
+		GameObject.Find("LIVES_HEART_NOCU").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(5);
 		LiftLivesShowPanelButton button = GameObject.Find("LIVES_PANEL_FB_NOCU/LiftLivesButton").GetComponent<LiftLivesShowPanelButton>();
 		List<string> calls = new List<string>();
@@ -128,7 +128,7 @@ public class UtilitiesTests
 		GameWorld.Get<ShowPanelSignal>().AddListener(name => calls.Add(name + "@" + (Time.time - tapped >= 0.13f)));
 
 		tapped = Time.time;
-		button.onTap();
+		button.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(0.1f);
 		Assert.Equal(new[] { "touch off@False" }, calls);
 		PlayerLoop.RunFor(0.1f);
