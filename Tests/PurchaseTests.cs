@@ -91,7 +91,7 @@ public class PurchaseTests
 		Assert.Equal(Vector3.zero, panel.succeededPurhcaseHeader.transform.localScale);
 		Assert.True(panel.exitButton.activeSelf);
 		Assert.Equal(2, PanelStackControllerView.NumOfPanelInScene);
-		panel.exitButton.GetComponent<ExitButtonCommonView>().onTap();
+		panel.exitButton.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		Assert.Equal(1, PanelStackControllerView.NumOfPanelInScene);
 	}
 }

@@ -97,11 +97,11 @@ public class UtilitiesTests
 		Assert.Equal(new[] { "wheel@0.5", "exit@3" }, calls);
 
 		// Given up by the options' exit panel and retried, the level shows it again: a tap at 1 s ends it then, not at its timeout.
-		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnicoOptionGearOutsideButtonMView>().onTap();
+		GameObject.Find("UnicoOptionGearOutsideButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
-		GameObject.Find("UnicoOptionPanel/SettingsButton").GetComponent<UnicoOptionBackButtonMView>().onTap();
+		GameObject.Find("UnicoOptionPanel/SettingsButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
-		GameObject.Find("SURE_WANNA_EXIT_GP_PANEL_NOCU").GetComponent<SureWannaExitGPPanelView>().onTapOK();
+		GameObject.Find("SURE_WANNA_EXIT_GP_PANEL_NOCU/OKButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(3f);
 		GameObject.Find("LEVEL_FAILED_PANEL").GetComponentInChildren<LevelFailedPanelRetryButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		calls.Clear();
