@@ -11,7 +11,7 @@ public static class EntryScene
 	{
 		Layers.Declare();
 		Resources.Register("SceneComplete/MainScreenRootGOv4", MainScreen);
-		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); BuyPanelsPonds(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); });
+		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); BuyPanelsPonds(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); LevelEnd(go); OptionsPanel(go); });
 		LevelResources();
 		foreach (GPTheme theme in System.Enum.GetValues(typeof(GPTheme)))
 			Resources.Register(GPThemesBijector.GetResourcePath(theme), go => { Sound(go, GPThemesBijector.GetSoundID(theme), true); go.AddComponent<SoundsLoader>(); });
@@ -118,8 +118,6 @@ public static class EntryScene
 		creator.CrossedTwoDigitNumberStruct = NumberStruct("CrossedTwoDigitNumberStruct", 1);
 		Pond(ui, "OnlySerpePanelsPond", Prefab("MESSAGES_PANEL", MessagesPanel), Prefab("TRIPPY_WHEEL_PANEL_NOCU", WheelPanel), Prefab("BRARETRA_COLLECTION_PANEL", SelfieCollectionPanel));
 		FacebookPonds(ui);
-		// The one options panel, where every scene reaches it.
-		OptionsPanel(ui);
 		LevelsSettings();
 	}
 
@@ -270,6 +268,7 @@ public static class EntryScene
 		footer.AddComponent<UIAnimatorView>();
 		footer.AddComponent<FriendScoreFooterView>().ScrollContent = Child(friendsList, "ScrollContent").transform;
 		SelfieViewer(stuff);
+		OptionsPanel(stuff);
 		MapMessagesAndFacebook(stuff);
 		MapButtons(stuff);
 	}
@@ -1262,7 +1261,7 @@ public static class EntryScene
 		else sound.AddComponent<SoundFx>();
 	}
 
-	// The options panel on the map: the gear that opens it, the layer under it, the music and effects buttons with
+	// The options panel of the map and of a level: the gear that opens it, the layer under it, the music and effects buttons with
 	// their off bars, the inner gear that closes it, the back button and a button for each language the game switches to.
 	static void OptionsPanel(GameObject parent)
 	{

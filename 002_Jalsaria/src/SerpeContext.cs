@@ -30,6 +30,12 @@ public class SerpeContext : AlphaContext
 		mediationBinder.Bind<AllSerpeStuffView>().To<AllSerpeStuffMediator>();
 		mediationBinder.Bind<SerpeCanvasView>().To<SerpeCanvasMediator>();
 		mediationBinder.Bind<HighlightSerpeUISupView>().To<HighlightSerpeUISupMediator>();
+		mediationBinder.Bind<UnicoOptionPanelView>().To<UnicoOptionPanelMediator>();
+		mediationBinder.Bind<UnicoLayerUnderPanelsView>().To<UnicoLayerUnderPanelsMediator>();
+		mediationBinder.Bind<BgmDeactivationBarView>().To<BgmDeactivationBarMediator>();
+		mediationBinder.Bind<SoundFxDeactivationBarView>().To<SoundFxDeactivationBarMediator>();
+		commandBinder.Bind<InitializeBgmToggleStateSignal>().To<InitializeBgmToggleSateCommand>();
+		commandBinder.Bind<InitializeSoundFxToggleStateSignal>().To<InitializeSoundFxToggleStateCommand>();
 		mediationBinder.Bind<LivesQuantityView>().To<LivesQuantityMediator>();
 		mediationBinder.Bind<VisualTimerView>().To<VisualTimerMediator>();
 		mediationBinder.Bind<CoinsQuantityView>().To<CoinsQuantityMediator>();

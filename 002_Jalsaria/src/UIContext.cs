@@ -34,8 +34,6 @@ public class UIContext : UberContext
 
 			TouchBindings();
 
-			OptionsPanelBindings();
-
 			GeneralPanelsBindings();
 
 			FlowControllerBindings();
@@ -154,17 +152,6 @@ public class UIContext : UberContext
 			commandBinder.Bind<ToggleTouch4PFastSignal>().To<ToggleTouch4PFastCommand>();
 			injectionBinder.Bind<ReloadEasyTouchGODDDSignal>().CrossContext().ToSingleton ();
 
-		}
-
-		// The one options panel, under the UI root that every scene shares.
-		private void OptionsPanelBindings()
-		{
-			mediationBinder.Bind<UnicoOptionPanelView>().To<UnicoOptionPanelMediator>();
-			mediationBinder.Bind<UnicoLayerUnderPanelsView>().To<UnicoLayerUnderPanelsMediator>();
-			mediationBinder.Bind<BgmDeactivationBarView>().To<BgmDeactivationBarMediator>();
-			mediationBinder.Bind<SoundFxDeactivationBarView>().To<SoundFxDeactivationBarMediator>();
-			commandBinder.Bind<InitializeBgmToggleStateSignal>().To<InitializeBgmToggleSateCommand>();
-			commandBinder.Bind<InitializeSoundFxToggleStateSignal>().To<InitializeSoundFxToggleStateCommand>();
 		}
 
 		private void DebugPurposesBindings()
