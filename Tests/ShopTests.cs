@@ -97,9 +97,7 @@ public class ShopTests
 	public void MapShopSellsTheBundleAndTheUpgradeWhoseBuyingIsLeftUnfinishedWithCountersThatFollow()
 	{
 		// A saved game with 100 coins, saved by the coins model before the boot.
-		UserPath.BootAt(2);
-		GameWorld.Get<ICoinsModel>().Deposit(100);
-		GameWorld.Boot(keepData: true);
+		LevelT2.BootAt(2, coins: 100);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
 		Text coins = GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU/CoinsQuantity").GetComponent<Text>();
