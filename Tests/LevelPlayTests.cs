@@ -140,25 +140,9 @@ public class LevelPlayTests
 	}
 }
 
-// Shared by the level tests (jobs 4–6): the level's settings object and a level started from the map.
+// Shared by the level tests (jobs 4–6): a level started from the map and played by drags.
 internal static class LevelT2
 {
-	// The level data the parser looks up by name: the three setters on "LevelSettings_<number>", the scene's if it has them.
-	public static GameObject Settings(int level, GameplayMode mode, int movesOrSeconds, int star1)
-	{
-		GameObject settings = GameWorld.LevelSettings(level);
-		LevelSettingsMandatoryEditorSetter mandatory = settings.GetComponent<LevelSettingsMandatoryEditorSetter>();
-		mandatory.GPMode = mode;
-		mandatory.MovesOrSeconds = movesOrSeconds;
-		mandatory.ScoreStar1 = star1;
-		mandatory.ScoreStar2 = star1 * 2;
-		mandatory.ScoreStar3 = star1 * 3;
-		LevelSettingsFacultativeEditorSetter facultative = settings.GetComponent<LevelSettingsFacultativeEditorSetter>();
-		facultative.OVR_DefaultNumbers = true;
-		facultative.NumberSequence = new[] { 1, 2, 3 };
-		return settings;
-	}
-
 	// The level played as its user plays it: the pin on the map (the main screen's play first, which on a first launch
 	// plays level 1 itself; a later level is open in the saved game the test booted from), the pre-play
 	// panel's Play, then the intro runs (start info panel
