@@ -177,29 +177,23 @@ public class UtilitiesTests
 	}
 
 	[Fact]
-	public void AfkTimelineWarnsAt2And5And12SecondsOnceAndAMovePausesIt()
+	public void IdleInALevelIsWarnedAt2And5And12SecondsOnceAndADragEndsTheWarningTillIdleAgain()
 	{
 		GameWorld.Boot();
-		MVCSContext level = Level();
+		MVCSContext level = LevelT2.Start(1);
 		List<string> warnings = new List<string>();
-		float start = 0;
+		float start = Time.time;
 		level.injectionBinder.GetInstance<PlayerAFKdDDSignal>().AddListener(s => warnings.Add(s + "@" + Math.Floor(Time.time - start)));
-		level.injectionBinder.GetInstance<PlayerNotMoreAFKDDDSignal>().AddListener(() => warnings.Add("back"));
-		AFKPlayerWarner warner = Place<AFKPlayerWarner>("LevelBootRootGO");
-		PlayerLoop.Run(1);
-
-		start = Time.time;
-		warner.ActiveAFKChecking();
+		level.injectionBinder.GetInstance<PlayerNotMoreAFKDDDSignal>().AddListener(() => warnings.Add("back@" + Math.Floor(Time.time - start)));
 		PlayerLoop.RunFor(20f);
 		Assert.Equal(new[] { "AFK_1@2", "AFK_2@5", "AFK_3@12" }, warnings);
 
 		warnings.Clear();
 		start = Time.time;
-		level.injectionBinder.GetInstance<PlayerCanMakeAMoveFromNowDDDSignal>().Dispatch();
+		// The finger down and the move each end it; idle again from the finger's lift.
+		LevelT2.Drop(5);
 		PlayerLoop.RunFor(3f);
-		level.injectionBinder.GetInstance<PlayerDidAMoveDDDSignal>().Dispatch();
-		PlayerLoop.RunFor(10f);
-		Assert.Equal(new[] { "AFK_1@2", "back" }, warnings);
+		Assert.Equal(new[] { "back@0", "back@0", "AFK_1@2" }, warnings);
 	}
 
 	[Fact]
