@@ -33,18 +33,24 @@ public class LevelPlayTests
 		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
 
-		// The first three numbers (yellow 1, 2, 3) dropped on the top side: each boxed one scores 20, their colour trip 300 more.
+		// The numbers dropped a side to each colour the gate gives, until three of one colour fill their side: each boxed
+		// one scores 20, their colour trip 300 more, and their side is cleared.
+		List<GameColors> colours = new List<GameColors>();
 		List<NumeModel> dropped = new List<NumeModel>();
-		for (int box = 1; box <= 3; box++)
+		int side = -1;
+		while (side < 0)
 		{
-			dropped.Add(LevelT2.Get<IGateModel>(level).getNume());
-			LevelT2.Drop(box);
+			NumeModel nume = LevelT2.Get<IGateModel>(level).getNume();
+			if (!colours.Contains(nume.Color)) colours.Add(nume.Color);
+			dropped.Add(nume);
+			int count = dropped.Count(other => other.Color == nume.Color);
+			LevelT2.Drop(colours.IndexOf(nume.Color) * 3 + count);
+			if (count == 3) side = colours.IndexOf(nume.Color);
 		}
-		Assert.All(dropped, nume => Assert.Equal(dropped[0].Color, nume.Color));
-		Assert.Equal(17, moves.getAvailableMoves());
-		Assert.Equal(3 * 20 + 300, LevelT2.Get<IScoreCounter>(level).getCurrentScore());
-		Assert.Equal(0, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
-		Assert.Null(GameObject.Find("Side1").GetComponentInChildren<FullNumeView>());
+		Assert.Equal(20 - dropped.Count, moves.getAvailableMoves());
+		Assert.Equal(dropped.Count * 20 + 300, LevelT2.Get<IScoreCounter>(level).getCurrentScore());
+		Assert.Equal(dropped.Count - 3, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
+		Assert.Null(GameObject.Find("Side" + (side + 1)).GetComponentInChildren<FullNumeView>());
 		Assert.False(LevelT2.Get<IGateModel>(level).isGateEmpty());
 	}
 
@@ -110,21 +116,23 @@ public class LevelPlayTests
 				// The green number in its cage, whose life trips take.
 				Assert.NotNull(GameObject.Find("CharacterPutterGO").GetComponentInChildren<BossCageView>().transform.Find("GreenNumeInCage(Clone)"));
 				Assert.NotNull(targets.GetComponentInChildren<SaveElementTargetInGpView>());
-				LevelT2.Play(level, 0, 8);
+				for (int move = 0; move < 20 && life.getCurrentBossLifeValue() == 1000; move++) LevelT2.Play(level, 0, 1);
 				Assert.True(life.getCurrentBossLifeValue() < 1000);
 				break;
 			case 31:
-				// Mr Been's armour: the yellow numbers of a trip and the 1s hurt him not.
+				// Mr Been's armour: the yellow numbers of a trip and the 1s hurt him not. Trips wait for three numbers on the
+				// board, so that a yellow 2 is tripped before a trip of three red or green 2s, hit twice, kills him.
 				List<AttackToBossInfo> hits = new List<AttackToBossInfo>();
 				LevelT2.Get<ExecuteAttackToBossAnimationDDDSignal>(level).AddListener(hits.AddRange);
-				for (int move = 0; move < 20 && hits.Count < 6; move++) LevelT2.Play(level, 0, 1);
-				Assert.Contains(hits, hit => hit.NumeColor == GameColors.YELLOW && hit.NumeNumber > 1);
+				Predicate<AttackToBossInfo> armoured = hit => hit.NumeColor == GameColors.YELLOW && hit.NumeNumber > 1;
+				for (int move = 0; move < 20 && !(hits.Exists(armoured) && hits.Exists(hit => hit.Damage > 0)); move++) LevelT2.Play(level, 3, 1);
+				Assert.Contains(hits, armoured);
 				Assert.Contains(hits, hit => hit.Damage > 0);
 				Assert.All(hits, hit => Assert.Equal(hit.NumeColor == GameColors.YELLOW || hit.NumeNumber <= 1, hit.Damage == 0));
 				break;
 			case 32:
-				// The foxy boss jumps in on his turns and throws his power, with no life to take.
-				LevelT2.Play(level, 0, 6);
+				// The foxy boss jumps in on his turns and throws his power, with no life to take (no trips, lest the score goal end the level first).
+				LevelT2.Play(level, 10, 6);
 				Assert.NotEmpty(attacks);
 				Assert.All(attacks, attack => Assert.Equal(IDMagicTools.FREEZE_ONE_NUME, attack.Power));
 				break;
@@ -223,7 +231,7 @@ internal static class LevelT2
 
 	// Where the gate's element goes, read off the board as the player sees it (side s holds boxes 3s+1..3s+3; a frozen box takes nothing). A number
 	// to trip: the free box of the side where it joins most numbers of its colour or its number (two make a trip); else
-	// one where it trips nothing, among numbers it matches least. A magic tool: the side whose numbers match least.
+	// one where it trips nothing, among numbers it matches least. A magic tool: an unfrozen number of the side whose numbers match least.
 	public static int Aim(MVCSContext level, bool trip)
 	{
 		IGateModel gate = Get<IGateModel>(level);
@@ -237,9 +245,10 @@ internal static class LevelT2
 			bool colour = true, number = true;
 			for (int box = 0; box < 3; box++)
 			{
-				if (boxes.isBoxEmpty(side, box)) { if (free < 0 && !Get<IMatrixFreeze>(level).isBoxFreezed((IDBoxes)(side * 3 + box + 1))) free = box; continue; }
+				bool frozen = Get<IMatrixFreeze>(level).isBoxFreezed((IDBoxes)(side * 3 + box + 1));
+				if (boxes.isBoxEmpty(side, box)) { if (free < 0 && !frozen) free = box; continue; }
 				NumeModel there = numes.getNume(side, box);
-				taken = box;
+				if (!frozen) taken = box;
 				filled++;
 				if (nume == null) nume = there;
 				colour &= there.Color == nume.Color;

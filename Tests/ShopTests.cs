@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using HedgehogTeam.EasyTouch;
 using ObreMex.Persistence;
 using Prime31;
 using UnityEngine;
@@ -9,19 +8,19 @@ using Xunit;
 // Job 9: the shop (items bought with coins or diamonds, not-enough panels, bundles, upgrades, magic tool shop controllers).
 public class ShopTests
 {
-	// On level 20 from the map, the shop bar's super paintbrush (none owned): its buy panel.
+	// On level 22 from the map (its shop bar: super paintbrush, super dice, hot air balloon), the super paintbrush (none owned): its buy panel.
 	static GameObject SuperPaintbrushBuyPanel()
 	{
 		IAP.reset();
-		UserPath.BootAt(20);
+		UserPath.BootAt(22);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
-		UserPath.PlayFromMap(20);
+		UserPath.PlayFromMap(22);
 		PlayerLoop.RunFor(3f);
 		BaseShopMTCTRLView controller = GameObject.Find("UiInfShopBarGO").GetComponentInChildren<BaseShopMTCTRLView>();
 		Assert.Equal(IDMagicTools.SUPER_PAINTBRUSH, controller.IdMagicTool);
-		// The finger drags from its buy button (shown at zero).
-		EasyTouch.Drag(controller.BuyButton.transform.position, Vector2.zero);
+		// The finger taps its buy button (shown at zero; a drag from it opens the bar's three, named alike).
+		controller.BuyButton.GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.Run(5);
 		return GameObject.Find("SUPER_PAINTBRUSH_BUYPANEL_NOCU");
 	}
