@@ -131,7 +131,10 @@ public class LevelPlayTests
 				Assert.All(hits, hit => Assert.Equal(hit.NumeColor == GameColors.YELLOW || hit.NumeNumber <= 1, hit.Damage == 0));
 				break;
 			case 32:
-				// The foxy boss jumps in on his turns and throws his power, with no life to take (no trips, lest the score goal end the level first).
+				// The foxy boss jumps in on his turns (every fifth move) and throws his power, with no life to take. Five boxed numbers
+				// make the level's 100 points: the first goes into the bin (once slid in beside the gate), and no trips are made.
+				PlayerLoop.RunFor(1f);
+				MagicToolsTests.Place(GameObject.Find("CESTINO_CONTAINER_PH/CestinoGO").GetComponent<CestinoManagerView>().UsableElement.transform.position);
 				LevelT2.Play(level, 10, 6);
 				Assert.NotEmpty(attacks);
 				Assert.All(attacks, attack => Assert.Equal(IDMagicTools.FREEZE_ONE_NUME, attack.Power));
