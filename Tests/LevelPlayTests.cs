@@ -120,8 +120,8 @@ public class LevelPlayTests
 				Assert.True(life.getCurrentBossLifeValue() < 1000);
 				break;
 			case 31:
-				// Mr Been's armour: the yellow numbers of a trip and the 1s hurt him not. Trips wait for three numbers on the
-				// board, so that a yellow 2 is tripped before a trip of three red or green 2s, hit twice, kills him.
+				// Mr Been's armour: the yellow numbers of a trip and the 1s hurt him not. Trips wait for three numbers on the board
+				// (tripping from none, these draws make three red 2s, a colour and a number trip, kill him before a yellow 2 trips).
 				List<AttackToBossInfo> hits = new List<AttackToBossInfo>();
 				LevelT2.Get<ExecuteAttackToBossAnimationDDDSignal>(level).AddListener(hits.AddRange);
 				Predicate<AttackToBossInfo> armoured = hit => hit.NumeColor == GameColors.YELLOW && hit.NumeNumber > 1;
