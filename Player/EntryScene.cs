@@ -1218,13 +1218,14 @@ public static class EntryScene
 		return nume.transform;
 	}
 
-	// A magic tool's shop controller: the place a shopped tool waits on and the buy button shown at zero.
+	// A magic tool's shop controller: the place a shopped tool waits on and the buy button shown at zero (named after its tool,
+	// as its drag finds it by name).
 	static void ShopController(GameObject go, IDMagicTools mt)
 	{
 		BaseShopMTCTRLView controller = go.AddComponent<BaseShopMTCTRLView>();
 		controller.IdMagicTool = mt;
 		controller.MT_PH = Child(go, "MT_PH").transform;
-		controller.BuyButton = Child(go, "BuyButton").AddComponent<MTButtonInGPView>();
+		controller.BuyButton = Child(go, mt + "_BuyButton").AddComponent<MTButtonInGPView>();
 		controller.BuyButton.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(BOX_SIZE, BOX_SIZE);
 		controller.BuyButton.gameObject.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(controller.BuyButton.onTap);
 		controller.BuyButton.mtBoosterID = BoosterIDsBijector.GetIdBoosterFromIDMagicTools(mt);
