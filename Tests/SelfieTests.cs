@@ -39,9 +39,12 @@ public class SelfieTests
 		Assert.True(BraretraStorator.ExistSelfie(IDCharacters.MR_BEEN_EVIL));
 		Assert.True(BraretraStorator.ThrereIsNotification());
 
-		// The shooter's exit button: back on the map, the scene gone.
-		GameObject.Find("BraretraSelfieManagerGO").GetComponent<BraretraSelfieManagerView>().BackToSerpeAfterShoot();
-		PlayerLoop.RunFor(1f);
+		// The shooter's exit button, once to leave the shot (kept), once more to leave: back on the map, the scene gone.
+		for (int tap = 0; tap < 2; tap++)
+		{
+			GameObject.Find("BraretraSelfieManagerGO/ExitButton").GetComponent<Button>().OnPointerClick(null);
+			PlayerLoop.RunFor(1f);
+		}
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.Null(GameObject.Find("DalravoRootGO(Clone)"));
 
