@@ -3,6 +3,7 @@ using Prime31;
 using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
+using static GameWorld;
 
 // Job 13: achievements and leaderboards, checked after a level, achieved, reported.
 public class AchievementsTests
@@ -11,8 +12,6 @@ public class AchievementsTests
 	{
 		return PlayGameServices.unlockedAchievements.FindAll(id => id == idStore).Count;
 	}
-
-	static void Tap(string path) => GameObject.Find(path).GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 
 	[Fact]
 	public void MrBeenBeatenByDragsAndHisSelfieShotAreReportedOnceAndTheStarsGoToTheLeaderboard()

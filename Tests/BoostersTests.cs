@@ -3,6 +3,7 @@ using strange.extensions.context.impl;
 using strange.extensions.injector.api;
 using UnityEngine;
 using Xunit;
+using static GameWorld;
 
 // Job 8: other boosters in play (bin, glove, extra moves, extra time; the clear board bought on the board-full panel is in LevelEndTests); the level and tools as MagicToolsTests builds them.
 public class BoostersTests
@@ -154,6 +155,4 @@ public class BoostersTests
 		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponentInChildren<BuyExtraTimeBoosterButtonView>());
 		return (timer, panels, turns);
 	}
-
-	static void Tap(Component control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 }

@@ -78,6 +78,13 @@ public static class GameWorld
 		return Context(rootName).injectionBinder.GetInstance<T>();
 	}
 
+	/// <summary>A control tapped as its user taps it: its button's click.</summary>
+	public static void Tap(Component control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+
+	public static void Tap(GameObject control) => Tap(control.transform);
+
+	public static void Tap(string path) => Tap(GameObject.Find(path));
+
 	/// <summary>The main screen's play button tapped; the press counts once its release clip ends.</summary>
 	public static void TapPlay()
 	{

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
+using static GameWorld;
 
 // Job 5: level end (targets checked; passed: stars, progress saved, coins, passed panel; failed: moves or time run out, board full, their panels; give up).
 public class LevelEndTests
@@ -51,8 +52,6 @@ public class LevelEndTests
 		Assert.Equal(GameConstants.LevelProgressState.CURRENT_TO_PLAY, progress.GetLevelProgressInfo(4).LevelState);
 	}
 
-	static void Tap(Component control) => control.GetComponentInChildren<UnityEngine.UI.Button>().OnPointerClick(null);
-
 	[Fact]
 	public void MovesRunOutShowsItsPanelWhoseGiveUpFailsTheLevelThenRetryAndExitLeaveTheFailedPanel()
 	{
@@ -88,7 +87,7 @@ public class LevelEndTests
 		PlayerLoop.RunFor(1f);
 		Tap(GameObject.Find("UnicoOptionPanel/SettingsButton").transform);
 		PlayerLoop.RunFor(1f);
-		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/SURE_WANNA_EXIT_GP_PANEL_NOCU").transform);
+		Tap("PANELS_SPAWN_STRUCTURE_GP/SURE_WANNA_EXIT_GP_PANEL_NOCU/OKButton");
 		PlayerLoop.Run(30);
 		Assert.Equal(GameEventsFlags.PLAYER_SURREND, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
 		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_FAILED_PANEL").GetComponentInChildren<LevelFailedPanelExitButtonView>());

@@ -5,6 +5,7 @@ using Prime31;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static GameWorld;
 
 // Job 11: lives, lost, refilled by the timer, refilled and lifted, the full-lives notification.
 public class LivesTests
@@ -30,8 +31,6 @@ public class LivesTests
 		Tap(GameObject.Find("LEVEL_FAILED_PANEL/ExitButton"));
 		PlayerLoop.RunFor(2f);
 	}
-
-	static void Tap(GameObject control) => control.GetComponent<Button>().OnPointerClick(null);
 
 	[Fact]
 	public void ALifeLostIsGivenBackByTheTimerAfterHalfAnHour()

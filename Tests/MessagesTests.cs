@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Prime31;
 using UnityEngine;
 using Xunit;
+using static GameWorld;
 
 // Job 14: the message centre, its button, badge and panel, and friends' life requests as the Facebook stand-in keeps them.
 public class MessagesTests : System.IDisposable
@@ -12,8 +13,6 @@ public class MessagesTests : System.IDisposable
 	}
 
 	static IMessageCenter Center => GameWorld.Get<IMessageCenter>();
-
-	static void Tap(Component control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 
 	static MessagesPanelView OpenMessages()
 	{

@@ -1,6 +1,7 @@
 using I2.Loc;
 using UnityEngine;
 using Xunit;
+using static GameWorld;
 
 // Job 20: options, language, back button.
 public class OptionsTests
@@ -13,8 +14,6 @@ public class OptionsTests
 		PlayerLoop.RunFor(2f);
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 	}
-
-	static void Tap(string control) => GameObject.Find(control).GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 
 	[Fact]
 	public void OnTheMapTheGearOpensTheOptionsWhoseButtonsSwitchTheMusicAndWhoseBackLeadsToTheMainScreen()

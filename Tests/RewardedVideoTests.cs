@@ -2,11 +2,11 @@ using strange.extensions.context.impl;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static GameWorld;
 
 // Job 12: rewarded video for lives or doubled coins (the ad stand-in fills no ad).
 public class RewardedVideoTests
 {
-	static void Tap(string path) => GameObject.Find(path).GetComponent<Button>().OnPointerClick(null);
 
 	[Fact]
 	public void WithNoAdFilledTheLivesVideoGivesNoLifeAndThePassedPanelOffersNoDoubledCoins()

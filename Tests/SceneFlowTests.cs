@@ -2,6 +2,7 @@ using HedgehogTeam.EasyTouch;
 using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
+using static GameWorld;
 
 // Job 2: scene flow.
 public class SceneFlowTests
@@ -63,8 +64,6 @@ public class SceneFlowTests
 		Assert.False(Loaded("LevelBootRootGO"));
 		Assert.Equal(SceneType.SERPE, Flow.CurrentScene);
 	}
-
-	static void Tap(Component control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 
 	static void GiveUpOnAFullBoard()
 	{

@@ -132,7 +132,6 @@ public class SelfieTests
 		PlayerLoop.RunFor(2f);
 	}
 
-
 	// The map's collection button opens the selfie collection; the boss's slot in it.
 	static BraretraPreviewImageView Slot(IDCharacters boss)
 	{

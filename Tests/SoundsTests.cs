@@ -1,13 +1,12 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static GameWorld;
 
 // Job 19: sounds: music and effects play, stop, resume; volume toggles kept.
 public class SoundsTests
 {
 	static AudioSource Source(string id) => GameObject.Find(id).GetComponent<AudioSource>();
-
-	static void Tap(string path) => GameObject.Find(path).GetComponent<Button>().OnPointerClick(null);
 
 	[Fact]
 	public void TheMusicChangesWithTheScenesAndAPinsTapPlaysItsEffect()

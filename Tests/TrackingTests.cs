@@ -5,13 +5,12 @@ using Prime31;
 using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
+using static GameWorld;
 
 // Job 22: tracking events and in-game debug / god panels.
 public class TrackingTests
 {
 	static FlurryAnalytics.LoggedEvent Last(List<FlurryAnalytics.LoggedEvent> events, string name) => events.LastOrDefault(e => e.name == name);
-
-	static void Tap(GameObject control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 
 	[Fact]
 	public void SessionStartsWithTheSharedSceneAndRunningOutOfLivesIsTracked()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static GameWorld;
 
 // Job 17: the wheel: spin availability timer, spin, claim gift.
 public class WheelTests
@@ -75,6 +76,4 @@ public class WheelTests
 		PlayerLoop.RunFor(2f);
 		return GameObject.Find("TRIPPY_WHEEL_PANEL_NOCU").GetComponent<TrippyWheelPanelView>();
 	}
-
-	static void Tap(GameObject control) => control.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 }
