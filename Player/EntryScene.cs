@@ -254,8 +254,7 @@ public static class EntryScene
 		GameObject spawnStructure = Child(stuff, "PANELS_SPAWN_STRUCTURE_SERPE");
 		spawnStructure.tag = "PanelSpawnStructure";
 		spawnStructure.AddComponent<CommonPanelSpawnerView>();
-		GameObject livesHeart = Child(stuff, "LIVES_HEART_NOCU");
-		livesHeart.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(livesHeart.AddComponent<LivesButtonView>().onTap);
+		GameObject livesHeart = Control<LivesButtonView>(stuff, "LIVES_HEART_NOCU").gameObject;
 		GameObject livesQuantity = Child(livesHeart, "LivesQuantity");
 		livesQuantity.AddComponent<UnityEngine.UI.Text>();
 		livesQuantity.AddComponent<QuantityIntTextUpdater>();
@@ -355,13 +354,11 @@ public static class EntryScene
 		setter.watchVideoButtonPH = Child(panel, "WatchVideoButtonPH").transform;
 		GameObject video = Child(setter.watchVideoButtonPH.gameObject, IDStit.STIT_LIFE_REFILL_VIDEO + "_BuyButtonWithVideoGO");
 		video.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(video.AddComponent<STITBuyButtonWithVideoView>().onTap);
-		setter.refillLivesButtonGO = Child(panel, "RefillLivesButton");
-		RefillLivesButtonView refill = setter.refillLivesButtonGO.AddComponent<RefillLivesButtonView>();
+		RefillLivesButtonView refill = Control<RefillLivesButtonView>(panel, "RefillLivesButton");
 		refill.animatorController = animatorController;
-		setter.refillLivesButtonGO.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(refill.onTap);
-		GameObject liftLivesButton = Child(panel, "LiftLivesButton");
+		setter.refillLivesButtonGO = refill.gameObject;
+		GameObject liftLivesButton = Control<LiftLivesShowPanelButton>(panel, "LiftLivesButton").gameObject;
 		setter.livesLifterHeartRigidbody2D = liftLivesButton.AddComponent<Rigidbody2D>();
-		liftLivesButton.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(liftLivesButton.AddComponent<LiftLivesShowPanelButton>().onTap);
 		panel.AddComponent<LiftLivesButtonShowerLogicView>().liftLivesButtonGO = liftLivesButton;
 		panel.AddComponent<LivesPanel_FB_View>();
 		LivesPanelAskAndCloseButtons(panel);
@@ -370,8 +367,7 @@ public static class EntryScene
 	// The lives panel's ask-friends-for-lives button and its close button (a panel's exit, or the level's on a level).
 	static void LivesPanelAskAndCloseButtons(GameObject panel)
 	{
-		GameObject ask = Child(panel, "AskLivesButton");
-		ask.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(ask.AddComponent<FbAskLivesButtonView>().onTap);
+		Control<FbAskLivesButtonView>(panel, "AskLivesButton");
 		GameObject exit = Child(panel, "ExitButton");
 		UnityEngine.UI.Button button = exit.AddComponent<UnityEngine.UI.Button>();
 		button.onClick.AddListener(exit.AddComponent<ExitButtonCommonView>().onTap);
@@ -386,8 +382,7 @@ public static class EntryScene
 		view.NotLoggedState = Child(shower, "NotLoggedState");
 		FbLoginButton(view.NotLoggedState);
 		view.LoggedState = Child(shower, "LoggedState");
-		GameObject logout = Child(view.LoggedState, "FbLogoutButton");
-		logout.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(logout.AddComponent<FbLogoutButtonView>().onTap);
+		Control<FbLogoutButtonView>(view.LoggedState, "FbLogoutButton");
 	}
 
 	static void FbLoginButton(GameObject parent)
@@ -402,8 +397,7 @@ public static class EntryScene
 	// footer's not-logged state.
 	static void MapMessagesAndFacebook(GameObject stuff)
 	{
-		GameObject button = Child(stuff, "MessageCenterButton");
-		button.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(button.AddComponent<MessageCenterButtonView>().onTap);
+		GameObject button = Control<MessageCenterButtonView>(stuff, "MessageCenterButton").gameObject;
 		GameObject badge = Child(button, "MessagesNotificationGO");
 		MessagesNotificationPutterView putter = badge.AddComponent<MessagesNotificationPutterView>();
 		putter.notificationGO = Child(badge, "Notification");
@@ -1085,7 +1079,7 @@ public static class EntryScene
 		Resources.Register("Additional_Elements/CestinoGO", Cestino);
 		Resources.Register("Additional_Elements/GuantoGO", Guanto);
 		foreach (string boss in new[] { "BRARETRA1_BEEN", "BRARETRA2_MOONIEMAN", "BRARETRA3_VAMPYMAN", "BRARETRA4_JOHN", "BRARETRA5_JUSTY" })
-			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); GameObject selfie = Child(panel, "BraretraButton"); selfie.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(selfie.AddComponent<BraretraButtonInGpPanelView>().onTap); GameObject next = Child(panel, "NextButton"); next.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(next.AddComponent<BraretraNextButtonView>().onTap); });
+			Resources.Register("UnatantumPanels/BraretraPanels/" + boss + "_PANEL", panel => { BarePanel(panel); Control<BraretraButtonInGpPanelView>(panel, "BraretraButton"); GameObject next = Child(panel, "NextButton"); next.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(next.AddComponent<BraretraNextButtonView>().onTap); });
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV16", go => TutorialLevel(go, GameplayElement.CESTINO, typeof(TutLev16SpecificOperationView)));
 		Resources.Register("GP_Resos/TutLevs/TUT_LEV26", go => TutorialLevel(go, GameplayElement.GUANTO, typeof(TutLev26SpecificOperationView)));
 	}
@@ -1266,8 +1260,7 @@ public static class EntryScene
 	// their off bars, the inner gear that closes it, the back button and a button for each language the game switches to.
 	static void OptionsPanel(GameObject parent)
 	{
-		GameObject gear = Child(parent, "UnicoOptionGearOutsideButton");
-		gear.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(gear.AddComponent<UnicoOptionGearOutsideButtonMView>().onTap);
+		Control<UnicoOptionGearOutsideButtonMView>(parent, "UnicoOptionGearOutsideButton");
 		GameObject layer = Child(parent, "UnicoLayerUnderPanels");
 		layer.AddComponent<Animator>();
 		layer.AddComponent<UnityEngine.UI.Image>();
@@ -1287,8 +1280,7 @@ public static class EntryScene
 		GameObject back = Child(panel, "SettingsButton");
 		view.SettingsButtonGO = back.AddComponent<UnityEngine.UI.Button>();
 		view.SettingsButtonGO.onClick.AddListener(back.AddComponent<UnicoOptionBackButtonMView>().onTap);
-		GameObject gearInside = Child(panel, "GearInsideButton");
-		gearInside.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(gearInside.AddComponent<UnicoOptionGearInsideButtonMView>().onTap);
+		Control<UnicoOptionGearInsideButtonMView>(panel, "GearInsideButton");
 		foreach (string language in new[] { Loc_IDCurrentLanguages.English, Loc_IDCurrentLanguages.Italian, Loc_IDCurrentLanguages.French, Loc_IDCurrentLanguages.German, Loc_IDCurrentLanguages.Spanish })
 		{
 			I2.Loc.SetLanguage setLanguage = Child(panel, language + "Button").AddComponent<I2.Loc.SetLanguage>();
@@ -1317,11 +1309,9 @@ public static class EntryScene
 	// the diamonds a reward panel gives fly to.
 	static void CurrencyButtons(GameObject parent)
 	{
-		GameObject coins = Child(parent, "COINS_BAR_NOCU");
-		coins.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(coins.AddComponent<CoinsButtonView>().onTap);
+		GameObject coins = Control<CoinsButtonView>(parent, "COINS_BAR_NOCU").gameObject;
 		Counter<CoinsQuantityView>(coins, "CoinsQuantity");
-		GameObject diamonds = Child(parent, "DIAMONDS_BAR_IN_SERPE_PH_NOCU");
-		diamonds.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(diamonds.AddComponent<DiamondButtonView>().onTap);
+		GameObject diamonds = Control<DiamondButtonView>(parent, "DIAMONDS_BAR_IN_SERPE_PH_NOCU").gameObject;
 		Child(diamonds, "DiamondImageInSerpe_NOCU");
 		Counter<DiamondsQuantityView>(diamonds, "DiamondsQuantity");
 	}
@@ -1340,12 +1330,10 @@ public static class EntryScene
 	{
 		CurrencyButtons(stuff);
 		Child(stuff, "PanelShowerAfterRPGO").AddComponent<PanelShowerAfterRPView>();
-		GameObject wheel = Child(stuff, "TrippyWheelSerpeButton");
-		wheel.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(wheel.AddComponent<TrippyWheelSerpeButtonView>().onTap);
+		GameObject wheel = Control<TrippyWheelSerpeButtonView>(stuff, "TrippyWheelSerpeButton").gameObject;
 		GameObject wheelNotification = Child(wheel, "Notification");
 		wheel.AddComponent<TrippyWheelNotificationView>().notificationGO = wheelNotification;
-		GameObject collection = Child(stuff, "BraretraCollectionButton");
-		collection.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(collection.AddComponent<BraretraCollectionButtonView>().onTap);
+		GameObject collection = Control<BraretraCollectionButtonView>(stuff, "BraretraCollectionButton").gameObject;
 		GameObject badge = Child(collection, "Badge");
 		badge.SetActive(false);
 		collection.AddComponent<BraretraNotificationShower>().notification = badge;
