@@ -439,7 +439,7 @@ public static class EntryScene
 		ExitButton(panel);
 	}
 
-	// The pre-play panel: level title, stars, score target, play and target-info buttons.
+	// The pre-play panel: level title, stars, score target, play and target-info buttons, exit button.
 	static void PrePlayPanel(GameObject panel)
 	{
 		BarePanel(panel);
@@ -454,6 +454,7 @@ public static class EntryScene
 		view.prePlayePanelPlayLevelButtonView.generalPanelAnimatorController = animatorController;
 		view.targetInPreplayPutter = TargetPutter(panel);
 		view.showTargetInfoPanelButtonInPreplay = Child(panel, "TargetInfoButton").AddComponent<ShowTargetInfoPanelButtonInPreplay>();
+		ExitButton(panel);
 	}
 
 	// The place a panel shows the level's target: the score target, the boss to defeat (its face, one blank for all, and its name),
@@ -1018,11 +1019,14 @@ public static class EntryScene
 		return place.transform;
 	}
 
-	// The panel the options' back button asks in a level: its OK gives up.
+	// The panel the options' back button asks in a level: its OK gives up and sends the panel out; its exit button stays.
 	static void SureWannaExitGPPanel(GameObject panel)
 	{
 		BarePanel(panel);
-		Child(panel, "OKButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(panel.AddComponent<SureWannaExitGPPanelView>().onTapOK);
+		UnityEngine.UI.Button ok = Child(panel, "OKButton").AddComponent<UnityEngine.UI.Button>();
+		ok.onClick.AddListener(panel.AddComponent<SureWannaExitGPPanelView>().onTapOK);
+		ok.onClick.AddListener(panel.GetComponent<GeneralPanelAnimatorController>().exitFromScene);
+		ExitButton(panel);
 	}
 
 	// A buy button that finds its item by its name ("<item>_BuyButtonGO") and shows its price; a click buys it.
@@ -1514,6 +1518,9 @@ public static class EntryScene
 			Child(view.SerpeZone, "LevelProgressButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.ShowLevelProgressGodPanel);
 			GodUtilsView utils = Child(panel, "GodUtils").AddComponent<GodUtilsView>();
 			utils.textSites = Child(utils.gameObject, "TextSites").AddComponent<UnityEngine.UI.Text>();
+			// A button for each of its taps, named after it.
+			foreach (UnityEngine.Events.UnityAction tap in new UnityEngine.Events.UnityAction[] { utils.unloadUnusedAssets, utils.garbageCollect, utils.MakeMeCrash, utils.TestReviewRequest, utils.GPGSAuthenticate, utils.GPGSIsSignedIn, utils.GPGSSignOut, utils.toggleSiteWrongRight, utils.GameCenterReset, utils.ReceivedLifeMessage, utils.RequestedLifeMessage, utils.SyncDataNow })
+				Child(utils.gameObject, tap.Method.Name + "Button").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(tap);
 			ExitButton(panel);
 		});
 		Resources.Register("DebugPurpose/GamePlayZoneContent", zone =>
@@ -1526,7 +1533,13 @@ public static class EntryScene
 			BarePanel(panel);
 			LevelProgressGodPanelView view = panel.AddComponent<LevelProgressGodPanelView>();
 			GameObject stars = Child(panel, "Stars");
-			for (int star = 1; star <= 3; star++) Child(Child(stars, "Star" + star), "Full");
+			// Each star is a button that chooses its number of stars: the call bound to the star (a closure would call the prefab's).
+			for (int star = 1; star <= 3; star++)
+			{
+				GameObject button = Child(stars, "Star" + star);
+				Child(button, "Full");
+				button.AddComponent<UnityEngine.UI.Button>().onClick.AddListener((UnityEngine.Events.UnityAction)System.Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), button.transform, typeof(EntryScene).GetMethod(nameof(TapOnStar), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)));
+			}
 			view.StarsManager = stars.AddComponent<StarsManagerInGodPanel>();
 			view.LevProgressManager = panel.AddComponent<LevelProgressTestView>();
 			// LevelUp passes one level: the call bound to the panel's view (a closure would call the prefab's).
@@ -1539,6 +1552,11 @@ public static class EntryScene
 	static void LevelUpOne(LevelProgressGodPanelView view)
 	{
 		view.LevelUp(1);
+	}
+
+	static void TapOnStar(Transform star)
+	{
+		star.parent.GetComponent<StarsManagerInGodPanel>().TapOnStars((int)System.Enum.Parse(typeof(IdStars), star.name));
 	}
 
 	// An unlock reward panel, by its kind (its folder): the view that plays its animation, with the parts it moves,

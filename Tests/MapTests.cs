@@ -94,14 +94,15 @@ public class MapTests
 		Assert.True(GameObject.Find("LoadingState").activeSelf);
 		Assert.Null(GameObject.Find("NotLoggedState"));
 
-		// The login fails; its panel's exit, then the back button takes the pre-play panel away; a new choice opens a new one.
+		// The login fails; its panel's exit, then the pre-play panel's own takes it away; a new choice opens a new one.
 		PlayerLoop.RunFor(1f);
 		GameObject.Find("FB_CONNECTION_PANEL_NOCU/ExitButton").GetComponent<Button>().OnPointerClick(null);
 		PlayerLoop.RunFor(1f);
 		Assert.NotNull(PrePlayPanel);
-		Input.Press(KeyCode.Escape);
+		GameWorld.Tap("PREPLAY_PANEL_NOCU/ExitButton");
 		PlayerLoop.RunFor(1f);
 		Assert.Null(PrePlayPanel);
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 		Tap(2);
 		Assert.EndsWith(" 2", PrePlayPanel.GetComponent<PreplayPanelView>().levelNumberText.text);
 		Assert.True(GameObject.Find("NotLoggedState").activeSelf);

@@ -12,7 +12,7 @@ public class SceneFlowTests
 	static bool Loaded(string root) => GameObject.Find(root) != null || GameObject.Find(root + "(Clone)") != null;
 
 	[Fact]
-	public void FirstLaunchGoesIntoLevelOneGivenUpOnAFullBoardRetriedAndWonThenFromTheMapALevelGivenUpByTheOptionsAndAFullBoardAndLeft()
+	public void FirstLaunchGoesIntoLevelOneGivenUpOnAFullBoardRetriedAndWonThenFromTheMapALevelGivenUpByTheOptionsAndAFullBoardAndLeftWithNoPanelUpTwice()
 	{
 		GameWorld.Boot();
 		Assert.Equal(SceneType.MAIN_SCREEN, Flow.CurrentScene);
@@ -35,10 +35,10 @@ public class SceneFlowTests
 		Assert.False(Loaded("LevelBootRootGO"));
 		Assert.Equal(SceneType.SERPE, Flow.CurrentScene);
 
-		// The map's pin and the pre-play panel's Play: the loading overlay covers the way into the level, then goes.
+		// The paintbrush's reward panel's continue offers level 2; the pre-play panel's Play: the loading overlay covers the way into the level, then goes.
 		GameObject overlay = GameObject.Find("CanvasLoadingGO").transform.Find("FadingBackground").gameObject;
-		GameObject.Find("Pallino2").GetComponent<PallinoButtonView>().OnPointerClick(null);
-		PlayerLoop.Run(5);
+		Tap(GameObject.Find("PAINTBRUSH_Unlocked_Panel/ContinueButton"));
+		PlayerLoop.RunFor(1f);
 		Tap(GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView);
 		bool covered = false;
 		for (int frame = 0; frame < 120; frame++) { PlayerLoop.Step(); covered |= overlay.activeSelf; }
@@ -48,12 +48,12 @@ public class SceneFlowTests
 		Assert.Equal(SceneType.GP, Flow.CurrentScene);
 		Assert.Equal(2, GameWorld.Get<ICurrentLevelInfoModel>().LevelNumber);
 
-		// The options' gear in the level, their back button, the exit panel's OK: given up, the failed panel's Retry plays it again.
-		Tap(GameObject.Find("UnicoOptionGearOutsideButton").transform);
-		PlayerLoop.RunFor(1f);
-		Tap(GameObject.Find("UnicoOptionPanel/SettingsButton").transform);
-		PlayerLoop.RunFor(1f);
-		Tap(GameObject.Find("SURE_WANNA_EXIT_GP_PANEL_NOCU/OKButton").transform);
+		// The options' gear in the level, their back button: the exit panel's exit button says no, still in the level.
+		GiveUpByTheOptions("ExitButton");
+		Assert.Null(GameObject.Find("SURE_WANNA_EXIT_GP_PANEL_NOCU"));
+		Assert.Equal(SceneType.GP, Flow.CurrentScene);
+		// Its OK: given up, the failed panel's Retry plays it again.
+		GiveUpByTheOptions("OKButton");
 		Tap(Failed().GetComponentInChildren<LevelFailedPanelRetryButtonView>());
 		PlayerLoop.RunFor(2f);
 
@@ -63,6 +63,31 @@ public class SceneFlowTests
 		PlayerLoop.RunFor(2f);
 		Assert.False(Loaded("LevelBootRootGO"));
 		Assert.Equal(SceneType.SERPE, Flow.CurrentScene);
+
+		// No panel is left on the map: the back key asks to leave the app. A second give-up by the options leaves none either.
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
+		Input.Press(KeyCode.Escape);
+		PlayerLoop.RunFor(1f);
+		Assert.NotNull(GameObject.Find("SURE_WANNA_EXIT_APP_PANEL_NOCU"));
+		Input.Press(KeyCode.Escape);
+		PlayerLoop.RunFor(1f);
+		UserPath.PlayFromMap(2);
+		GiveUpByTheOptions("OKButton");
+		Tap(Failed().GetComponentInChildren<LevelFailedPanelExitButtonView>());
+		PlayerLoop.RunFor(2f);
+		Assert.Equal(SceneType.SERPE, Flow.CurrentScene);
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
+	}
+
+	// In the level, the options' gear, their back button, then a button of the exit panel.
+	static void GiveUpByTheOptions(string button)
+	{
+		Tap(GameObject.Find("UnicoOptionGearOutsideButton").transform);
+		PlayerLoop.RunFor(1f);
+		Tap(GameObject.Find("UnicoOptionPanel/SettingsButton").transform);
+		PlayerLoop.RunFor(1f);
+		Tap(GameObject.Find("SURE_WANNA_EXIT_GP_PANEL_NOCU/" + button).transform);
+		PlayerLoop.RunFor(1f);
 	}
 
 	static void GiveUpOnAFullBoard()

@@ -1,9 +1,11 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using ObreMex.Utils.Networking;
 using Prime31;
 using strange.extensions.context.impl;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 using static GameWorld;
 
@@ -71,24 +73,38 @@ public class TrackingTests
 		Assert.Equal(new[] { "DebugPurpose/GeneralGodPowersPanel" }, shown);
 		Assert.Equal(new[] { false, true, false, false }, new[] { panel.MainScreenZone, panel.SerpeZone, panel.GameplayZone, panel.DalravoZone }.Select(z => z.activeSelf));
 
-		// Its utilities: fake life messages, the checked sites swapped for wrong ones and back.
-		GodUtilsView utils = panel.GetComponentInChildren<GodUtilsView>();
+		// Its utilities' buttons: fake life messages, the checked sites swapped for wrong ones and back, the crash on purpose;
+		// the others call the engine and the plug-ins' stand-ins, and the forced sync finds nobody logged in.
+		Transform utils = panel.transform.Find("GodUtils");
 		IMessageCenter messages = GameWorld.Get<IMessageCenter>();
 		int before = messages.GetNumberOfMessages();
-		utils.ReceivedLifeMessage();
-		utils.RequestedLifeMessage();
+		Tap(utils.Find("ReceivedLifeMessageButton"));
+		Tap(utils.Find("RequestedLifeMessageButton"));
 		Assert.Equal(before + 2, messages.GetAllMessages().Select(m => m.MessageID).Distinct().Count());
 		InternetCheckerRawWWW checker = Object.FindObjectOfType<InternetCheckerRawWWW>();
-		utils.toggleSiteWrongRight();
-		Assert.Equal("Wrong Sites", utils.textSites.text);
+		Text sites = utils.Find("TextSites").GetComponent<Text>();
+		Tap(utils.Find("toggleSiteWrongRightButton"));
+		Assert.Equal("Wrong Sites", sites.text);
 		Assert.Equal("https://www.baidufakmdsa.com", checker.TEST_ADDRESS_SITE1);
-		utils.toggleSiteWrongRight();
-		Assert.Equal("Right Sites", utils.textSites.text);
+		Tap(utils.Find("toggleSiteWrongRightButton"));
+		Assert.Equal("Right Sites", sites.text);
 		Assert.Equal("https://google.com", checker.TEST_ADDRESS_SITE2);
+		Assert.Throws<System.IndexOutOfRangeException>(() => Tap(utils.Find("MakeMeCrashButton")));
+		StringWriter log = new StringWriter();
+		TextWriter console = System.Console.Out;
+		System.Console.SetOut(log);
+		try
+		{
+			foreach (string tap in new[] { "unloadUnusedAssets", "garbageCollect", "TestReviewRequest", "GPGSAuthenticate", "GPGSIsSignedIn", "GPGSSignOut", "GameCenterReset", "SyncDataNow" })
+				Tap(utils.Find(tap + "Button"));
+		}
+		finally { System.Console.SetOut(console); }
+		Assert.Contains("is signed in? False", log.ToString());
+		Assert.Contains("Unable to sync user data, user not logged", log.ToString());
 	}
 
 	[Fact]
-	public void LevelProgressGodPanelPassesAndResetsTheProgressThenLeaves()
+	public void LevelProgressGodPanelPassesWithTheTappedStarsAndResetsTheProgressThenLeaves()
 	{
 		UserPath.BootAt(2);
 		GameWorld.TapPlay();
@@ -98,11 +114,14 @@ public class TrackingTests
 		PlayerLoop.Run(5);
 		GameObject levels = GameObject.Find("LevelProgressGodPowersPanel");
 
-		// LevelUp passes the level to play (with the stars chosen, one) and the pin moves on; Reset locks all but level 1.
+		// Star3 then Star2 tapped: two stars shown. LevelUp passes the level to play with them and the pin moves on; Reset locks all but level 1.
+		Tap(levels.transform.Find("Stars/Star3"));
+		Tap(levels.transform.Find("Stars/Star2"));
+		Assert.Equal(new[] { true, true, false }, new[] { "Star1", "Star2", "Star3" }.Select(star => levels.transform.Find("Stars/" + star + "/Full").gameObject.activeSelf));
 		Tap(levels.transform.Find("LevelUpButton").gameObject);
 		PlayerLoop.RunFor(1f);
 		Assert.Equal(3, progress.CtpLevelNumber);
-		Assert.Equal(1, progress.GetLevelProgressInfo(2).AchievedStars);
+		Assert.Equal(2, progress.GetLevelProgressInfo(2).AchievedStars);
 		Assert.Equal("PinLevel_PH_0003", GameObject.Find("PinLevel").transform.parent.name);
 		Tap(levels.transform.Find("ResetButton").gameObject);
 		PlayerLoop.Run(5);
