@@ -229,13 +229,14 @@ public static class EntryScene
 	}
 
 	// The map: a pin for each level on the long screen (its place above the last one's, stars hidden), the level pin,
-	// the panels' spawn structure, the friends' footer.
+	// the panels' spawn structure, the friends' footer. The long screen is the map's world, beside its UI (ALL_SERPE_STUFF,
+	// switched off while the main screen shows), so the pins' places are found whenever cloud data moves the pin.
 	static void Serpe(GameObject root)
 	{
 		root.AddComponent<SerpeScreenBootRoot>();
 		GameObject stuff = Child(root, "ALL_SERPE_STUFF");
 		stuff.AddComponent<AllSerpeStuffView>();
-		GameObject longScreen = Child(stuff, "LONG_SCREEN_PANEL");
+		GameObject longScreen = Child(root, "LONG_SCREEN_PANEL");
 		longScreen.AddComponent<LerpMover>();
 		for (int level = 1; level <= GameConstants.NUMBER_OF_LEVELS; level++)
 		{

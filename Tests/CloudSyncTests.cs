@@ -9,10 +9,11 @@ public class CloudSyncTests : IDisposable
 	public void Dispose()
 	{
 		FacebookTests.NoUser();
+		if (Directory.Exists(OldDevice)) Directory.Delete(OldDevice, true);
 	}
 
 	[Fact]
-	public void APassedLevelFiveSyncsToAFriendsFooter()
+	public void APassedLevelFiveSyncsToHerNewDevicesMainScreenLoginAndToAFriendsFooter()
 	{
 		FacebookTests.NewCloud();
 		// Anna, at level 5, logs in on the map's footer, then wins level 5 by drags: the game syncs her data.
@@ -21,6 +22,34 @@ public class CloudSyncTests : IDisposable
 		UserPath.PlayFromMap(5);
 		UserPath.WinLevel();
 		int score = GameWorld.Get<ITrippyLevelProgressModel>().GetLevelProgressInfo(5).ReachedScore;
+		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
+		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
+		Directory.Move(GameWorld.DataPath, OldDevice);
+
+		// On a new device she logs in from the main screen: her progress merges and the map's pin moves to level 6.
+		FacebookTests.BootAs("1001:Anna Rossi", "2002");
+		GameObject.Find("FbButtonShowerGO/NotLoggedState/FbLoginButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(2f);
+		ITrippyLevelProgressModel progress = GameWorld.Get<ITrippyLevelProgressModel>();
+		Assert.Equal((6, score, coins), (progress.CtpLevelNumber, progress.GetLevelProgressInfo(5).ReachedScore, GameWorld.Get<ICoinsModel>().GetBalance()));
+		Assert.Equal("PinLevel_PH_0006", GameObject.Find("PinLevel").transform.parent.name);
+		Assert.True(GameObject.Find("FB_CONNECTION_PANEL_NOCU").GetComponent<FbConnectionPanelView>().successState.activeSelf);
+		Assert.True(GameObject.Find("FbButtonShowerGO/LoggedState").activeSelf);
+		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
+
+		// The old device, relaunched, merges what the new one pushed on its main screen.
+		Directory.Delete(GameWorld.DataPath, true);
+		Directory.Move(OldDevice, GameWorld.DataPath);
+		StringWriter log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		try
+		{
+			GameWorld.Boot(keepData: true);
+			PlayerLoop.RunFor(2f);
+		}
+		finally { Console.SetOut(console); }
+		Assert.DoesNotContain("Exception", log.ToString());
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
 		// Bruno, her friend, at level 5 too, logs in and sees her one-star score on level 5's footer.
@@ -61,6 +90,9 @@ public class CloudSyncTests : IDisposable
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
 		Assert.DoesNotContain("NullReferenceException", log.ToString());
 	}
+
+	// The first device's data folder while the new device runs.
+	static readonly string OldDevice = GameWorld.DataPath + "OldDevice";
 
 	// A saved game at level 5, the map, the footer's login button.
 	static void LogInAtLevelFive()

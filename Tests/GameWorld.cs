@@ -56,6 +56,7 @@ public static class GameWorld
 		typeof(FbLoginCommand).GetField("isLoginPanelInScene", flags).SetValue(null, false);
 		typeof(FbManager).GetProperty("LoggedUser").SetValue(null, null);
 		typeof(FbManager).GetField("_isLogged", flags).SetValue(null, false);
+		FbManager.UserDataFetched = false;
 		typeof(FbManager).GetField("UserDataFetchComplete", flags).SetValue(null, (Action)(() => { }));
 		typeof(ImageDownloader).GetField("_istance", flags).SetValue(null, null);
 		typeof(TrippyUserDataSyncherView).GetProperty("SyncState").SetValue(null, SyncDataState.Idle);
