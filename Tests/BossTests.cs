@@ -18,9 +18,13 @@ public class BossTests
 		List<BossAttackParam> attacks = new List<BossAttackParam>();
 		LevelT2.Get<BossAttackInGraphicNowDDDSignal>(level).AddListener(attacks.AddRange);
 
-		// Trips attack him until he dies; on his turns he throws his power.
-		// (The model's IsDead starts his death clip, so the test reads his life.)
-		for (int move = 0; move < 20 && boss.getCurrentBossLifeValue() > 0; move++) LevelT2.Play(level, 0, 1);
+		// Trips attack him until he dies; on his turns he throws his power. The player drags on until the game calls
+		// the level won: the killing trip's own end of turn does, once, and the leaderboard hears of it once.
+		List<GameEventsFlags> events = new List<GameEventsFlags>();
+		LevelT2.Get<ThisGameEventsHappenedDDDSignal>(level).AddListener(events.Add);
+		List<long> boards = new List<long>();
+		GameWorld.Get<LeaderboardReportScoreDDDSignal>().AddListener((score, board) => boards.Add(score));
+		for (int move = 0; move < 20 && events.Count == 0; move++) LevelT2.Play(level, 0, 1);
 		Assert.True(boss.getCurrentBossLifeValue() <= 0);
 		PlayerLoop.RunFor(2);
 		Assert.Equal(GameEventsFlags.GP_GOAL_ACHIEVED, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
@@ -30,6 +34,8 @@ public class BossTests
 		// The last hit starts his death clip; at its end the level is passed, and Next on his level shows his selfie
 		// panel, whose button takes a selfie with him.
 		PlayerLoop.RunFor(10);
+		Assert.Equal(new[] { GameEventsFlags.GP_GOAL_ACHIEVED }, events);
+		Assert.Single(boards);
 		LevelPassedPanelView passed = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL").GetComponent<LevelPassedPanelView>();
 		passed.OnlyNexButtonPH.GetComponentInChildren<LevelPassedNextOrExitButtonView>().GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
