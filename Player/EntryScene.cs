@@ -617,7 +617,7 @@ public static class EntryScene
 	}
 
 	// The level's boosters: the board's placeholder that its animator moves, the clear-board power with its explosion, the extra-moves power,
-	// the places the bin and the glove come in, the boosters' use buttons with the clear-board count.
+	// the places the bin and the glove come in.
 	static void Boosters(GameObject level)
 	{
 		GameObject boardPH = Child(level, "BOARD_PH");
@@ -629,13 +629,6 @@ public static class EntryScene
 		// The bin comes in from the left and the glove from the right, each beside the gate once in (their usable x, 34 and -34).
 		Child(level, "CESTINO_CONTAINER_PH").transform.localPosition = new Vector3(-2f * BOX_SPACING - 34f, -2f * BOX_SPACING, 0f);
 		Child(level, "GUANTO_CONTAINER_PH").transform.localPosition = new Vector3(2f * BOX_SPACING + 34f, -2f * BOX_SPACING, 0f);
-		GameObject buttons = Child(level, "BoostersButtons");
-		Control<CestinoUseBoosterUseButtonView>(buttons, "CestinoUseButton");
-		Control<GuantoUsageBoosterUseButtonView>(buttons, "GuantoUseButton");
-		GameObject clearBoardQuantity = Child(Control<ClearBoardBoosterUseButtonView>(buttons, "ClearBoardUseButton").gameObject, "ClearBoardQuantity");
-		clearBoardQuantity.AddComponent<UnityEngine.UI.Text>();
-		clearBoardQuantity.AddComponent<QuantityIntTextUpdater>();
-		clearBoardQuantity.AddComponent<ClearBoardBoosterQuantityView>();
 	}
 
 	// The level's shop bar below the gate: one placeholder per shop place, side by side, the manager of the video offers on its tools.
@@ -975,7 +968,8 @@ public static class EntryScene
 	}
 
 	// The panels that ask to go on when the moves, the board or the time run out: each with its buy button named after
-	// its item, the give-up button and the places and animators its view names.
+	// its item (extra moves and time send their panel out once bought), the give-up button and the places and
+	// animators its view names.
 	static void MovesRunOutPanel(GameObject panel)
 	{
 		MovesRunOutPanelView view = EndPanel<MovesRunOutPanelView>(panel);
@@ -1000,7 +994,7 @@ public static class EntryScene
 		TimeRunOutPanelView view = EndPanel<TimeRunOutPanelView>(panel);
 		(view.videoNumePH, view.giveUpButtonPH, view.scaryNumeAnimator, view.buttonsAnimator) = RunOutParts(panel, "ScaryNume");
 		view.giveUpButtonPH.GetComponentInChildren<UnityEngine.UI.Button>().onClick.AddListener(view.exitFromSceneCozGiveUp);
-		Control<BuyExtraTimeBoosterButtonView>(view.buttonsAnimator.gameObject, "ExtraTimeButton");
+		StitButton(view.buttonsAnimator.gameObject, "STIT_EXTRATIME_5");
 	}
 
 	// A run-out panel's video nume place, give-up button place, nume's and buttons' animators.
@@ -1036,7 +1030,7 @@ public static class EntryScene
 	}
 
 	// The buy panels of the shop bar's tools (pooled for the tools the level shows) and of the bin and the glove:
-	// the video offer first, then the buy buttons.
+	// the exit button, the video offer, then the buy buttons (a buy sends the panel out).
 	static void BuyPanelsPonds(GameObject level)
 	{
 		GameObject tools = Child(level.transform.Find("PondsInitializerGO").gameObject, "MTBuyPanelsPond");
@@ -1048,8 +1042,8 @@ public static class EntryScene
 			for (int pack = 1; pack <= 3; pack++) StitButton(buttons, "STIT_" + (mt == "HOT_AIR_BALLOON" ? "HOTAIRBALOON" : mt.Replace("_", "")) + "_" + pack);
 		}).transform);
 		PrefabPond(Child(level, "OtherBoostersBuyPanelsPond"),
-			Prefab("CESTINO_USAGE_BOOSTER_BUYPANEL_NOCU", panel => Control<BuyCestinoUsageBoosterButtonView>(BuyPanel(panel), "BuyButton")),
-			Prefab("GUANTO_USAGE_BOOSTER_BUYPANEL_NOCU", panel => Control<BuyGuantoUsageBoosterButtonView>(BuyPanel(panel), "BuyButton")));
+			Prefab("CESTINO_USAGE_BOOSTER_BUYPANEL_NOCU", panel => StitButton(BuyPanel(panel), "STIT_CESTINO_USAGE_0_5")),
+			Prefab("GUANTO_USAGE_BOOSTER_BUYPANEL_NOCU", panel => StitButton(BuyPanel(panel), "STIT_GUANTO_USAGE_0_5")));
 	}
 
 	// A control: its view, and the button whose click calls the view's tap.
@@ -1063,6 +1057,7 @@ public static class EntryScene
 	static GameObject BuyPanel(GameObject panel)
 	{
 		BarePanel(panel);
+		ExitButton(panel);
 		GameObject shower = Child(panel, "BuyBoosterWithVideoShower");
 		shower.AddComponent<BuyBoosterWithVideoShower>();
 		Child(shower, "BuyWithVideo");

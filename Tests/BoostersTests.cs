@@ -35,10 +35,13 @@ public class BoostersTests
 		Assert.Equal(available - uses, moves.getAvailableMoves());
 		GameObject panel = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/CESTINO_USAGE_BOOSTER_BUYPANEL_NOCU");
 		Assert.True(panel.activeInHierarchy);
-		Tap(panel.GetComponentInChildren<BuyCestinoUsageBoosterButtonView>());
+		Tap(panel.GetComponentInChildren<STITBuyButtonView>());
 		PlayerLoop.Run(60);
 		Assert.True(bin.GetBoosterQuantity() > 0);
 		Assert.True(cestino.activeInHierarchy);
+		// The panel leaves once bought.
+		Assert.False(panel.activeInHierarchy);
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 	}
 
 	[Fact]
@@ -85,47 +88,32 @@ public class BoostersTests
 	}
 
 	[Fact]
-	public void TimeRunOutPanelsExtraTimeNeedsItsDiamondsThenAddsTwentySecondsAndATurn()
+	public void TimeRunOutPanelsExtraTimeNeedsItsDiamondsThenAddsTwentySecondsAndATurnAndItsPanelLeaves()
 	{
-		// With no diamonds, the button opens the diamond shop.
-		(ITimeModel timer, List<string> panels, int[] turns) = BuyExtraTime(diamonds: 0);
+		// With no diamonds, the button opens the diamond shop over the time panel.
+		(IInjectionBinder level, List<string> panels, int[] turns) = BuyExtraTime(diamonds: 0);
 		Assert.Equal(new[] { "DIAMOND_SHOP_PANEL_NOCU" }, panels);
-		Assert.Equal(0, timer.getCurrentSeconds());
+		Assert.Equal(0, level.GetInstance<ITimeModel>().getCurrentSeconds());
+		Assert.NotNull(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL"));
 
-		// With its nine in the saved game, it buys them.
-		(timer, panels, turns) = BuyExtraTime(diamonds: 9);
+		// With its nine in the saved game, it buys them and its panel leaves.
+		(level, panels, turns) = BuyExtraTime(diamonds: 9);
+		ITimeModel timer = level.GetInstance<ITimeModel>();
 		Assert.Empty(panels);
 		Assert.Equal(20, timer.getCurrentSeconds());
 		Assert.Equal(0, GameWorld.Get<IDiamondsModel>().GetBalance());
 		Assert.Equal(1, turns[0]);
-	}
+		PlayerLoop.RunFor(1f);
+		Assert.Null(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL"));
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 
-	[Fact]
-	public void UseButtonsSpendOneStoredUseAndTheClearBoardCountStopsAtZero()
-	{
-		// Level 1 from a saved game with a clear board.
-		LevelT2.BootAt(1, clearBoards: 1);
-		LevelT2.Start(1);
-		GameObject buttons = GameObject.Find("BoostersButtons");
-		GameObject label = GameObject.Find("ClearBoardQuantity");
-		ICestinoUsageBoosterModel bin = GameWorld.Get<ICestinoUsageBoosterModel>();
-		IGuantoUsageBoosterModel glove = GameWorld.Get<IGuantoUsageBoosterModel>();
-		IClearBoardBoosterModel clearBoard = GameWorld.Get<IClearBoardBoosterModel>();
-		int bins = bin.GetBoosterQuantity(), gloves = glove.GetBoosterQuantity();
-		Assert.Equal(1, clearBoard.GetBoosterQuantity());
-
-		Tap(buttons.GetComponentInChildren<CestinoUseBoosterUseButtonView>());
-		Tap(buttons.GetComponentInChildren<GuantoUsageBoosterUseButtonView>());
-		ClearBoardBoosterUseButtonView clear = buttons.GetComponentInChildren<ClearBoardBoosterUseButtonView>();
-		Tap(clear);
-		Assert.Equal("0", label.GetComponent<UnityEngine.UI.Text>().text);
-		Tap(clear);
-
-		Assert.Equal(bins - 1, bin.GetBoosterQuantity());
-		Assert.Equal(gloves - 1, glove.GetBoosterQuantity());
-		Assert.Equal(0, clearBoard.GetBoosterQuantity());
-		Assert.True(ObreMex.Persistence.DeepSaver.Load(out int saved, "cestinouse"));
-		Assert.Equal(bins - 1, saved);
+		// The play goes on: a number dragged onto the board lands there, the time counts on and no event comes.
+		List<GameEventsFlags> events = new List<GameEventsFlags>();
+		level.GetInstance<ThisGameEventsHappenedDDDSignal>().AddListener(events.Add);
+		LevelT2.Drop(5);
+		Assert.Equal(1, level.GetInstance<IMatrixBoxes>().getOccupiedBoxesInMatrix());
+		Assert.Empty(events);
+		Assert.InRange(timer.getCurrentSeconds(), 1, 19);
 	}
 
 	// The map's first plain level with the bin and the glove (the scene's levels have the bin from 16, the glove from 26,
@@ -140,8 +128,8 @@ public class BoostersTests
 	}
 
 	// The time level (6, 30 s) from a saved game with these diamonds, its time run out and its panel's extra-time button
-	// tapped: the time left, the panels shown and the turns started since.
-	static (ITimeModel, List<string>, int[]) BuyExtraTime(int diamonds)
+	// tapped: the level, the panels shown and the turns started since.
+	static (IInjectionBinder, List<string>, int[]) BuyExtraTime(int diamonds)
 	{
 		LevelT2.BootAt(6, diamonds: diamonds);
 		IInjectionBinder level = LevelT2.Start(6).injectionBinder;
@@ -152,7 +140,7 @@ public class BoostersTests
 		GameWorld.Get<ShowPanelSignal>().AddListener(panels.Add);
 		int[] turns = { 0 };
 		level.GetInstance<StartTurnDCDSignal>().AddListener(() => turns[0]++);
-		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponentInChildren<BuyExtraTimeBoosterButtonView>());
-		return (timer, panels, turns);
+		Tap(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TIME_RUN_OUT_PANEL").GetComponentInChildren<STITBuyButtonView>());
+		return (level, panels, turns);
 	}
 }

@@ -183,15 +183,14 @@ internal static class LevelT2
 		return context;
 	}
 
-	// A saved game at that level (UserPath.BootAt) whose wallet and clear boards also hold these, each stored by its
-	// model's own saving code before the boot.
-	public static void BootAt(int level, int coins = 0, int diamonds = 0, int clearBoards = 0)
+	// A saved game at that level (UserPath.BootAt) whose wallet also holds these, each stored by its model's own saving
+	// code before the boot.
+	public static void BootAt(int level, int coins = 0, int diamonds = 0)
 	{
 		UserPath.BootAt(level);
 		GameWorld.Get<ICoinsModel>().Deposit(coins);
 		GameWorld.Get<IDiamondsModel>().Deposit(diamonds);
-		GameWorld.Get<IClearBoardBoosterModel>().IncreaseBoosterQuantity(clearBoards);
-		foreach (ITrippySerializable model in new ITrippySerializable[] { GameWorld.Get<ICoinsModel>(), GameWorld.Get<IDiamondsModel>(), GameWorld.Get<IClearBoardBoosterModel>() })
+		foreach (ITrippySerializable model in new ITrippySerializable[] { GameWorld.Get<ICoinsModel>(), GameWorld.Get<IDiamondsModel>() })
 			model.StoreChanges();
 		GameWorld.Boot(keepData: true);
 	}

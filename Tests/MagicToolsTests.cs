@@ -48,6 +48,14 @@ public class MagicToolsTests
 		IMatrixNumes numes = level.GetInstance<IMatrixNumes>();
 		IBoosterModel[] models = { GameWorld.Get<ISuperPaintbrushModel>(), GameWorld.Get<ISuperDiceModel>(), GameWorld.Get<IHotAirBalloonModel>() };
 		int panels = PanelStackControllerView.NumOfPanelInScene;
+		// A buy panel left by its exit button buys nothing.
+		GameWorld.Tap(ShopPlace(IDMagicTools.SUPER_PAINTBRUSH).parent.GetComponent<BaseShopMTCTRLView>().BuyButton);
+		PlayerLoop.Run(2);
+		GameWorld.Tap("PANELS_SPAWN_STRUCTURE_GP/SUPER_PAINTBRUSH_BUYPANEL_NOCU/ExitButton");
+		PlayerLoop.Run(60);
+		Assert.Equal(panels, PanelStackControllerView.NumOfPanelInScene);
+		Assert.Null(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/SUPER_PAINTBRUSH_BUYPANEL_NOCU"));
+		Assert.Equal(0, models[0].GetBoosterQuantity());
 		foreach (IDMagicTools id in new[] { IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE, IDMagicTools.HOT_AIR_BALLOON })
 			Buy(id);
 		Assert.Equal(panels, PanelStackControllerView.NumOfPanelInScene);

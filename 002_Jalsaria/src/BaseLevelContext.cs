@@ -277,7 +277,6 @@ public class BaseLevelContext : AlphaContext {
         mediationBinder.Bind<CestinoManagerView>().To<CestinoManagerMediator>();
         mediationBinder.Bind<ShowBuyCestinoPanelView>().To<ShowBuyCestinoPanelMediator>();
         commandBinder.Bind<UseCestinoPowerSignal>().To<UseCestinoPowerCommand>();
-        commandBinder.Bind<CestinoUsageBoosterUseSignal>().To<CestinoUsageBoosterUseCommand>();
         injectionBinder.Bind<CestinoUsedDDDSignal>().ToSingleton();
         injectionBinder.Bind<ElementCollidedWithCestinoInvisibleBuyButtonDDDSignal>().ToSingleton();
 
@@ -287,7 +286,6 @@ public class BaseLevelContext : AlphaContext {
         mediationBinder.Bind<ShowBuyGuantoPanelView>().To<ShowBuyGuantoPanelMediator>();
         injectionBinder.Bind<IGuantoModel>().To<GuantoModel>().ToSingleton();
         commandBinder.Bind<AnElementFromGuantoWasUsedSignal>().To<AnElementFromGuantedWasUsedCommand>();
-        commandBinder.Bind<GuantoUsageBoosterUseSignal>().To<GuantoUsageBoosterUseCommand>();
         injectionBinder.Bind<AnElementIsBeingGuantedDDDSignal>().ToSingleton();
         injectionBinder.Bind<ElementCollidedWithGuantoInvisibleBuyButtonDDDSignal>().ToSingleton();
 
@@ -577,8 +575,6 @@ public class BaseLevelContext : AlphaContext {
         commandBinder.Bind <ExtraMovesBoosterPostPurchaseSignal>().To<ExtraMovesBoosterPostPurchaseCommand>();
         commandBinder.Bind <ExtraMovesBoosterImmediateUseSignal>().To<ExtraMovesBoosterImmediatePurchaseCommand>();
         mediationBinder.Bind<ClearBoardPowerView>().To<ClearBoardPowerMediator>();
-        mediationBinder.Bind<ClearBoardBoosterQuantityView>().To<ClearBoardBoosterQuantityMediator>();
-        commandBinder.Bind<ClearBoardBoosterUseSignal>().To<ClearBoardBoosterUseCommand>();
         commandBinder.Bind<ShowDynamicBoosterBuyPanelSignal>().To<ShowDynamicBoosterBuyPanelCommand>();
     }
 
