@@ -1324,11 +1324,12 @@ public static class EntryScene
 		counter.AddComponent<T>();
 	}
 
-	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge; what
-	// offers the next level once a reward panel is left.
+	// The map's buttons: coins and diamonds, the wheel with its notification, the selfie collection with its badge, the
+	// map's shop; what offers the next level once a reward panel is left.
 	static void MapButtons(GameObject stuff)
 	{
 		CurrencyButtons(stuff);
+		MapShop(stuff);
 		Child(stuff, "PanelShowerAfterRPGO").AddComponent<PanelShowerAfterRPView>();
 		GameObject wheel = Control<TrippyWheelSerpeButtonView>(stuff, "TrippyWheelSerpeButton").gameObject;
 		GameObject wheelNotification = Child(wheel, "Notification");
@@ -1339,13 +1340,14 @@ public static class EntryScene
 		collection.AddComponent<BraretraNotificationShower>().notification = badge;
 	}
 
-	// The map's shop in the coins shop (the coins button opens it, a bundle bought closes it): the magic tools bundle's buy
+	// The map's shop, on the map only its context mediates (a bundle bought leaves no panel): the magic tools bundle's buy
 	// button, the side upgrade's buy button, its price and its level bar.
-	static void MapShop(GameObject panel)
+	static void MapShop(GameObject stuff)
 	{
-		GameObject shop = Child(panel, "MapShop");
+		GameObject shop = Child(stuff, "MapShop");
 		STITBuyButtonView bundle = BuyButton(shop, IDStit.STIT_MAGICTOOLS_S01.ToString());
 		bundle.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(bundle.onTap);
+		bundle.exitWhenPurchased = false;
 		GameObject upgrade = Child(shop, "Parti01LatoUpgradeBuyButton");
 		upgrade.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(upgrade.AddComponent<Parti01LatoUpgradeBuyButtonView>().onTap);
 		Counter<Parti01LatoUpgradePriceView>(upgrade, "Parti01LatoUpgradePrice");
@@ -1370,7 +1372,7 @@ public static class EntryScene
 		return button.AddComponent<STITBuyButtonView>();
 	}
 
-	// The coins shop: the six coins packs, paid in diamonds, the map's shop and the exit button.
+	// The coins shop: the six coins packs, paid in diamonds, and the exit button.
 	static void CoinsShopPanel(GameObject panel)
 	{
 		BarePanel(panel);
@@ -1379,7 +1381,6 @@ public static class EntryScene
 			STITBuyButtonView buy = BuyButton(panel, pack.ToString());
 			buy.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(buy.onTap);
 		}
-		MapShop(panel);
 		ExitButton(panel);
 	}
 

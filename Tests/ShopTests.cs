@@ -93,23 +93,23 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void MapShopSellsTheBundleAndTheUpgradeWhoseBuyingIsLeftUnfinishedWithCountersThatFollow()
+	public void MapShopSellsTheBundleAndTheUpgradeWhoseLevelTheNextLaunchShows()
 	{
-		// A saved game with 100 coins, saved by the coins model before the boot.
+		// A saved game with 100 coins, saved by the coins model before the boot; the coins shop opened first on the main
+		// screen and left by its exit button.
 		LevelT2.BootAt(2, coins: 100);
+		GameWorld.Tap("COINS_BAR_NOCU");
+		PlayerLoop.Run(5);
+		GameWorld.Tap("COINS_SHOP_PANEL_NOCU/ExitButton");
+		PlayerLoop.RunFor(1f);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
+		// The map's shop on the map: the upgrade's price and level bar set by their mediators.
 		Text coins = GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU/CoinsQuantity").GetComponent<Text>();
-		Text diamonds = GameObject.Find("ALL_SERPE_STUFF/DIAMONDS_BAR_IN_SERPE_PH_NOCU/DiamondsQuantity").GetComponent<Text>();
-		// The map's coins button opens the coins shop, which holds the map's shop.
-		GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU").GetComponent<Button>().OnPointerClick(null);
-		PlayerLoop.Run(5);
-		Assert.Equal("PANELS_SPAWN_STRUCTURE_SERPE", GameObject.Find("COINS_SHOP_PANEL_NOCU").transform.parent.name);
-		Transform shop = GameObject.Find("COINS_SHOP_PANEL_NOCU/MapShop").transform;
-		Button upgrade = shop.Find("Parti01LatoUpgradeBuyButton").GetComponent<Button>();
-		Text price = upgrade.transform.Find("Parti01LatoUpgradePrice").GetComponent<Text>();
-		GameObject[] bars = upgrade.GetComponentInChildren<Parti01LatoLevelBarView>().bars;
-		Assert.Equal(new[] { "100", "0", "11" }, new[] { coins.text, diamonds.text, price.text });
+		Transform shop = GameObject.Find("ALL_SERPE_STUFF/MapShop").transform;
+		Text price = shop.Find("Parti01LatoUpgradeBuyButton/Parti01LatoUpgradePrice").GetComponent<Text>();
+		GameObject[] bars = shop.GetComponentInChildren<Parti01LatoLevelBarView>().bars;
+		Assert.Equal(new[] { "100", "11" }, new[] { coins.text, price.text });
 		Assert.False(bars[0].activeSelf);
 
 		// The bundle gives ten of each tool for its coins.
@@ -122,26 +122,31 @@ public class ShopTests
 		Assert.Equal(paintbrushes + 10, GameWorld.Get<IPaintbrushModel>().GetBoosterQuantity());
 		Assert.Equal(dice + 10, GameWorld.Get<IDiceModel>().GetBoosterQuantity());
 		Assert.Equal("50", coins.text);
-		// Bought, the bundle closes the shop; opened again, it sells it again.
-		PlayerLoop.RunFor(1f);
-		Assert.Null(GameObject.Find("COINS_SHOP_PANEL_NOCU"));
-		GameObject.Find("ALL_SERPE_STUFF/COINS_BAR_NOCU").GetComponent<Button>().OnPointerClick(null);
-		PlayerLoop.Run(5);
-		Assert.True(bundle.enabled);
 
-		// Each upgrade tap pays its level's price and raises it, then the purchase stops where its author left it;
-		// at the top level a tap resets the level and charges nothing.
-		foreach (int paid in new[] { 11, 12, 13 })
+		// Each upgrade tap pays its level's price and raises it, then the purchase stops where its author left it.
+		foreach (int paid in new[] { 11, 12 })
 		{
 			int before = GameWorld.Get<ICoinsModel>().GetBalance();
-			Assert.Throws<System.NotImplementedException>(() => upgrade.OnPointerClick(null));
+			Assert.Throws<System.NotImplementedException>(() => GameWorld.Tap("ALL_SERPE_STUFF/MapShop/Parti01LatoUpgradeBuyButton"));
 			Assert.Equal(before - paid, GameWorld.Get<ICoinsModel>().GetBalance());
 		}
-		Assert.Equal("0", price.text);
+
+		// The next launch reads level 2, and the map's shop shows it: its price and two bars.
+		GameWorld.Boot(keepData: true);
+		Assert.Equal(2, GameWorld.Get<IParti01LatoUpgradeModel>().getPowerLevel());
+		GameWorld.TapPlay();
+		PlayerLoop.RunFor(2f);
+		shop = GameObject.Find("ALL_SERPE_STUFF/MapShop").transform;
+		bars = shop.GetComponentInChildren<Parti01LatoLevelBarView>().bars;
+		Assert.Equal("13", shop.Find("Parti01LatoUpgradeBuyButton/Parti01LatoUpgradePrice").GetComponent<Text>().text);
+		Assert.Equal(new[] { true, true, false }, System.Array.ConvertAll(bars, b => b.activeSelf));
+		// The last level is bought; at the top a tap resets the level and charges nothing.
+		Button upgrade = shop.Find("Parti01LatoUpgradeBuyButton").GetComponent<Button>();
+		Assert.Throws<System.NotImplementedException>(() => upgrade.OnPointerClick(null));
 		Assert.True(System.Array.TrueForAll(bars, b => b.activeSelf));
 		upgrade.OnPointerClick(null);
 		Assert.Equal(0, GameWorld.Get<IParti01LatoUpgradeModel>().getPowerLevel());
-		Assert.Equal("14", coins.text);
+		Assert.Equal(14, GameWorld.Get<ICoinsModel>().GetBalance());
 		Assert.True(DeepSaver.Load(out int savedLevel, "upparti01lato", "defaultregion"));
 		Assert.Equal(0, savedLevel);
 	}

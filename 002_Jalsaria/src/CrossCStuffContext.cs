@@ -259,7 +259,6 @@ public class CrossCStuffContext : UberContext
 		injectionBinder.Bind<Parti02LatoLevelPowerIncreasedDDDSignal>().ToSingleton().CrossContext();
 		injectionBinder.Bind<IParti03LatoUpgradeModel>().To<Parti03LatoUpgradeModel>().ToSingleton().CrossContext();
 		injectionBinder.Bind<Parti03LatoLevelPowerIncreasedDDDSignal>().ToSingleton().CrossContext();
-		commandBinder.Bind<InitializerUpgradesSignal>().To<InitializerUpgradesCommand>();
 	}
 
 	private void UpgradesSTITsBindings()

@@ -13,7 +13,6 @@ public class CrossCStuffStartCommand : strange.extensions.command.impl.Command
     [Inject] public ICoinsModel coinsModel { get; set; }
     [Inject] public IDiamondsModel diamondsModel { get; set; }
     [Inject] public InitializeStateOfAllBoostersSignal initializeStateOfAllBoostersSignal { get; set; }
-    [Inject] public InitializerUpgradesSignal initializerUpgradesSignal { get; set; }
 
     #endregion Injection
 
@@ -29,7 +28,6 @@ public class CrossCStuffStartCommand : strange.extensions.command.impl.Command
         // Dispatched after the coin and diamond models are loaded, so booster setup runs after
         // both balances are read.
         initializeStateOfAllBoostersSignal.Dispatch();
-        initializerUpgradesSignal.Dispatch();
 
     }
 

@@ -21,7 +21,7 @@ public class SerpeContext : AlphaContext
 		base.mapBindings ();
 
 		// The start command runs a single time, then the binding is dropped.
-		commandBinder.Bind<StartSignal>().To<SerpeStartCommand>().Once();
+		commandBinder.Bind<StartSignal>().To<SerpeStartCommand>().To<InitializerUpgradesCommand>().Once();
 
 		LevelsAndLineaSerpeBindings ();
 
