@@ -8,7 +8,7 @@ using static GameWorld;
 public class WheelTests
 {
 	[Fact]
-	public void SpinChoosesAGiftClaimGrantsItAndTheNextSpinWaits()
+	public void SpinChoosesAGiftClaimGrantsItAndTheNextSpinWaitsAcrossRuns()
 	{
 		// The wheel is reached at level 26.
 		UserPath.BootAt(TrippyWheelSettings.AVAILABLE_AT_CTP);
@@ -35,10 +35,24 @@ public class WheelTests
 		Assert.True(panel.claimButtonGO.activeSelf);
 		Tap(panel.claimButtonGO);
 		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
+
+		// The next launch counts the saved wait down on the engine clock, a frame a second.
+		GameWorld.Boot(keepData: true);
+		wheel = GameWorld.Get<ITrippyWheelModel>();
+		Assert.False(wheel.IsSpinAvailable());
+		PlayerLoop.FrameDelta = 1f;
+		try
+		{
+			PlayerLoop.RunFor(18 * 3600 - 60);
+			Assert.False(wheel.IsSpinAvailable());
+			PlayerLoop.RunFor(60);
+		}
+		finally { PlayerLoop.FrameDelta = 1f / 30f; }
+		Assert.True(wheel.IsSpinAvailable());
 	}
 
 	[Fact]
-	public void SavedWaitIsCountedDownAcrossRunsAndTheWheelIsLockedBeforeLevel26()
+	public void TheWheelIsLockedBeforeLevel26()
 	{
 		// Before level 26 the wheel opens locked; its exit button closes it.
 		UserPath.BootAt(2);
@@ -51,16 +65,6 @@ public class WheelTests
 		PlayerLoop.RunFor(1f);
 		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 		Assert.Null(GameObject.Find("TRIPPY_WHEEL_PANEL_NOCU"));
-
-		// The next spin is ten seconds away when the game starts again.
-		ObreMex.Persistence.DeepSaver.Save<DateTime>(DateTime.Now.AddSeconds(10), "trippywheelnewspindate", "defaultregion");
-		GameWorld.Boot(keepData: true);
-		ITrippyWheelModel wheel = GameWorld.Get<ITrippyWheelModel>();
-		Assert.False(wheel.IsSpinAvailable());
-		PlayerLoop.RunFor(5f);
-		Assert.False(wheel.IsSpinAvailable());
-		PlayerLoop.RunFor(6f);
-		Assert.True(wheel.IsSpinAvailable());
 	}
 
 	static void ToTheMap()
