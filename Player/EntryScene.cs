@@ -142,10 +142,13 @@ public static class EntryScene
 	// level, with a power the game has rules for (the parser's default powers have none) and a first star its first trips
 	// reach, so that his death ends the level (every level's goal holds its first star's score too); the levels of the tutorials the code names (16, 26) are tutorial levels,
 	// of the bin and of the glove, which the levels have from theirs on. The levels of one kind each (LevelKinds):
-	//  6 time, 30 s              |  7 five moves, 1000 a star   |  8 use all moves (10), 100 a star
+	//  6 time, 30 s, 500 a star  |  7 five moves, 200 a star (a trip: numbers 1, 1, 2; a tool every sixth element, none)
+	//  8 use all moves (10, a tool every eleventh element: none), 100 a star
 	//  9 collect 3 red, 2 blue, board state: up ×2 red; colours red, blue, yellow | 11 the boss song
-	// 12 show a 6                 | 13 time, 30 s, use all time  | 15 trip exactly a yellow 3; trip at least a 4
-	// 18 clear the board once, the board starting with three numbers | 19 multipliers: left ×2 red, starting with up ×2 yellow
+	// 12 show a 14 (the level deals 11–13; a number trip raises the top one) | 13 time, 30 s, use all time
+	// 15 trip exactly a 12; trip at least a 13 (any colour: a number trip has none of its own)
+	// 18 clear the board once, the board starting with two 11s on a side (the first number dealt, an 11, trips them)
+	// 19 multipliers: left ×2 (any colour), starting with up ×2 yellow
 	// 21–23 shop bar: paintbrush, dice, balloon / super paintbrush, super dice, hot air balloon / boomerang, claw, swapper
 	// 24 gate: freeze one number (its tool every second element, as 28, 29), bar: paintbrush | 28 gate: swapper, bar: balloon
 	// 29 gate: freeze side, bar: paintbrush, dice | 30 save the green number from its cage | 31 Mr Been in armour (1s, yellow), numbers 1–2
@@ -153,21 +156,21 @@ public static class EntryScene
 	// 35 elements by rate (a tool half the time)
 	static readonly (int level, System.Action<LevelSettingsMandatoryEditorSetter, LevelSettingsFacultativeEditorSetter, LevelSettingsGPGoalEditorSetter> set)[] LevelKinds =
 	{
-		(6, (m, f, g) => { m.GPMode = GameplayMode.TIME; m.MovesOrSeconds = 30; }),
-		(7, (m, f, g) => m.MovesOrSeconds = 5),
-		(8, (m, f, g) => { m.MovesOrSeconds = 10; m.ScoreStar1 = 100; g.GOAL_UseAllMoves = true; }),
+		(6, (m, f, g) => { m.GPMode = GameplayMode.TIME; m.MovesOrSeconds = 30; m.ScoreStar1 = 500; }),
+		(7, (m, f, g) => { m.MovesOrSeconds = 5; m.ScoreStar1 = 200; f.OVR_DefaultNumbers = true; f.NumberSequence = new[] { 1, 1, 2 }; ToolEvery(m, 6); }),
+		(8, (m, f, g) => { m.MovesOrSeconds = 10; m.ScoreStar1 = 100; g.GOAL_UseAllMoves = true; ToolEvery(m, 11); }),
 		(9, (m, f, g) => { f.OVR_DefaultGameColors = true; f.initialColors = new[] { GameColors.RED, GameColors.BLUE, GameColors.YELLOW }; g.GOAL_CollectNumes = true;
 			g.ColorsToCollect = new[] { GameColors.RED, GameColors.BLUE }; g.QuanityToCollect = new[] { 3, 2 }; g.GOAL_MatchThisBoardState = true;
 			g.BoardState_Side = new[] { IDSides.UP }; g.BoardState_Color = new[] { GameColors.RED }; g.BoardState_Factor = new[] { 2 }; }),
 		(11, (m, f, g) => m.GpMusicTheme = GPTheme.BossSong),
-		(12, (m, f, g) => { g.GOAL_ShowAtLeastThisNumber = true; g.NumeNumberToShow = 6; }),
+		(12, (m, f, g) => { g.GOAL_ShowAtLeastThisNumber = true; g.NumeNumberToShow = 14; }),
 		(13, (m, f, g) => { m.GPMode = GameplayMode.TIME; m.MovesOrSeconds = 30; m.ScoreStar1 = 100; g.GOAL_UseAllTime = true; }),
-		(15, (m, f, g) => { g.GOAL_TripExactlyTheseNumbers = true; g.numeNumbersExactlyToTrip = new[] { 3 }; g.numeColorsExactlyToTrip = new[] { GameColors.YELLOW };
-			g.GOAL_TripAtLeastThisNumber = true; g.numeNumberAtLeastToTrip = 4; }),
-		(18, (m, f, g) => { g.GOAL_ClearBoard = true; g.NeededClearBoard = 1; f.SET_InitialBoardState = true; f.IdBoxes = new[] { IDBoxes.BOX1, IDBoxes.BOX5, IDBoxes.BOX9 };
-			f.NumeColor = new[] { GameColors.RED, GameColors.VIOLET, GameColors.YELLOW }; f.NumeNumber = new[] { 1, 2, 3 }; }),
+		(15, (m, f, g) => { g.GOAL_TripExactlyTheseNumbers = true; g.numeNumbersExactlyToTrip = new[] { 12 }; g.numeColorsExactlyToTrip = new[] { GameColors.NO_COLOR };
+			g.GOAL_TripAtLeastThisNumber = true; g.numeNumberAtLeastToTrip = 13; }),
+		(18, (m, f, g) => { g.GOAL_ClearBoard = true; g.NeededClearBoard = 1; f.SET_InitialBoardState = true; f.IdBoxes = new[] { IDBoxes.BOX7, IDBoxes.BOX8 };
+			f.NumeColor = new[] { GameColors.RED, GameColors.VIOLET }; f.NumeNumber = new[] { 11, 11 }; }),
 		(19, (m, f, g) => { f.SET_InitialMultiplierState = true; f.MultiplierSides = new[] { IDSides.UP }; f.MultiplierColors = new[] { GameColors.YELLOW }; f.MultiplierFactors = new[] { 2 };
-			g.GOAL_MatchMultipliers = true; g.MultState_Side = new[] { IDSides.LEFT }; g.MultState_Color = new[] { GameColors.RED }; g.MultState_Factor = new[] { 2 }; }),
+			g.GOAL_MatchMultipliers = true; g.MultState_Side = new[] { IDSides.LEFT }; g.MultState_Color = new[] { GameColors.NO_COLOR }; g.MultState_Factor = new[] { 2 }; }),
 		(21, (m, f, g) => ShopBarTools(f, IDMagicTools.PAINTBRUSH, IDMagicTools.DICE, IDMagicTools.BALLOON)),
 		(22, (m, f, g) => ShopBarTools(f, IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE, IDMagicTools.HOT_AIR_BALLOON)),
 		(23, (m, f, g) => ShopBarTools(f, IDMagicTools.BOOMERANG, IDMagicTools.CLAW, IDMagicTools.SWAPPER)),
@@ -189,8 +192,14 @@ public static class EntryScene
 	static void GateTools(LevelSettingsMandatoryEditorSetter mandatory, IDMagicTools tool)
 	{
 		mandatory.magicToolsInGP = new[] { tool };
+		ToolEvery(mandatory, 2);
+	}
+
+	// A magic tool in the gate every so many elements.
+	static void ToolEvery(LevelSettingsMandatoryEditorSetter mandatory, int elements)
+	{
 		mandatory.OverrideByMovesPars = true;
-		mandatory.metaInf_min = mandatory.metaInf_max = mandatory.metaSup_min = mandatory.metaSup_max = 2;
+		mandatory.metaInf_min = mandatory.metaInf_max = mandatory.metaSup_min = mandatory.metaSup_max = elements;
 	}
 
 	static void LevelsSettings()

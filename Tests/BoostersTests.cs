@@ -67,7 +67,7 @@ public class BoostersTests
 		// Level 7, of five moves, from a saved game with diamonds.
 		LevelT2.BootAt(7, diamonds: 100);
 		MVCSContext context = LevelT2.Start(7);
-		LevelT2.Play(context, tripFrom: 0);
+		LevelT2.Play(context, tripFrom: 10);
 		PlayerLoop.RunFor(2f);
 		IMovesCounterModel moves = LevelT2.Get<IMovesCounterModel>(context);
 		Assert.Equal(0, moves.getAvailableMoves());

@@ -55,12 +55,12 @@ public class LevelEndTests
 	[Fact]
 	public void MovesRunOutShowsItsPanelWhoseGiveUpFailsTheLevelThenRetryAndExitLeaveTheFailedPanel()
 	{
-		// Level 7, of five moves and 1000 points a star, which five trips don't reach.
+		// Level 7, of five moves and 200 points a star (a trip), which five numbers that trip nothing don't reach.
 		UserPath.BootAt(7);
 		MVCSContext level = LevelT2.Start(7);
 		List<string> panels = new List<string>();
 		GameWorld.Get<ShowPanelSignal>("UIBootRootGO").AddListener(name => panels.Add(name));
-		LevelT2.Play(level, tripFrom: 0);
+		LevelT2.Play(level, tripFrom: 10);
 		Assert.Equal(GameEventsFlags.MOVES_RUN_OUT, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
 		Assert.Equal(0, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 		Assert.False(LevelT2.Get<IGPGoalChecker>(level).check());
@@ -154,6 +154,50 @@ public class LevelEndTests
 			Assert.Equal(GameEventsFlags.GP_GOAL_ACHIEVED, info.CurrentGameEvent);
 			Assert.True(number == 8 ? LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves() == 0 : LevelT2.Get<ITimeModel>(level).IsTimeOver());
 		}
+	}
+
+	// The map's levels of one kind each, played by drags (those of number trips, 7, 12 and 15, by number: each number to its
+	// own side, which trips it; 9 and 19, of colour targets, by colour): won once the level's own target is met, as the game
+	// computed it.
+	[Theory]
+	[InlineData(6)] [InlineData(7)] [InlineData(8)] [InlineData(9)] [InlineData(11)] [InlineData(12)] [InlineData(13)]
+	[InlineData(15)] [InlineData(18)] [InlineData(19)] [InlineData(30)] [InlineData(33)] [InlineData(34)] [InlineData(35)]
+	public void ALevelOfEachKindIsWonByPlayOnceItsOwnTargetIsMet(int number)
+	{
+		UserPath.BootAt(number);
+		MVCSContext level = LevelT2.Start(number);
+		LevelT2.Play(level, tripFrom: 0, plan: number switch { 7 or 12 or 15 => LevelT2.ByNumber, 9 or 19 => LevelT2.ByColour, _ => null });
+		Assert.Equal(GameEventsFlags.GP_GOAL_ACHIEVED, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
+		Assert.True(LevelT2.Get<IScoreCounter>(level).getCurrentScore() >= LevelT2.Get<ILevelSettings>(level).GetScoreFor1Star());
+		Assert.True(number switch
+		{
+			6 => !LevelT2.Get<ITimeModel>(level).IsTimeOver(),
+			8 => LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves() == 0,
+			9 => LevelT2.Get<ICollectTargetModel>(level).IsTargetAchieved() && LevelT2.Get<IBoardStateTargetModel>(level).IsTargetAchieved(),
+			12 => LevelT2.Get<IShowAtLeastThisNumberTargetModel>(level).IsTargetAchieved(),
+			13 => LevelT2.Get<ITimeModel>(level).IsTimeOver(),
+			15 => LevelT2.Get<ITripExactlyOneOfTheseNumbersTargetModel>(level).IsTargetAchieved() && LevelT2.Get<ITripAtLeastThisNumberTargetModel>(level).IsTargetAchieved(),
+			18 => LevelT2.Get<IClearBoardTargetModel>(level).IsTargetAchieved(),
+			19 => LevelT2.Get<IMultipliersTargetModel>(level).IsTargetAchieved(),
+			30 => LevelT2.Get<IBossLifeModel>(level).IsDead(),
+			_ => true,
+		});
+	}
+
+	// The same levels lost by play: a time level's clock run out with no move made; a moves level's numbers dropped where
+	// they trip nothing, until its moves run out or its board is full.
+	[Theory]
+	[InlineData(6)] [InlineData(7)] [InlineData(8)] [InlineData(9)] [InlineData(11)] [InlineData(12)] [InlineData(13)]
+	[InlineData(15)] [InlineData(18)] [InlineData(19)] [InlineData(30)] [InlineData(33)] [InlineData(34)] [InlineData(35)]
+	public void ALevelOfEachKindIsLostByPlayThatMissesItsTarget(int number)
+	{
+		UserPath.BootAt(number);
+		MVCSContext level = LevelT2.Start(number);
+		if (LevelT2.Get<IGameTargets>(level).IsTimeLevel()) PlayerLoop.RunFor(31);
+		else LevelT2.Play(level, tripFrom: 10);
+		Assert.Contains(LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent,
+			new[] { GameEventsFlags.TIME_RUN_OUT, GameEventsFlags.MOVES_RUN_OUT, GameEventsFlags.BOARD_IS_FULL, GameEventsFlags.BOARD_IS_FULL_AND_MOVES_RUN_OUT });
+		Assert.False(LevelT2.Get<IGPGoalChecker>(level).check());
 	}
 
 	[Fact]

@@ -103,9 +103,9 @@ public class LevelPlayTests
 			case 12: Assert.NotNull(targets.GetComponentInChildren<ReachAtLeastThisNumberView>()); break;
 			case 15: Assert.NotNull(targets.GetComponentInChildren<TripExactlyThisNumberView>()); Assert.NotNull(targets.GetComponentInChildren<TripAtLeastThisNumberView>()); break;
 			case 18:
-				// The board starts with its three numbers; the clear-board target shows.
-				Assert.Equal((GameColors.VIOLET, 2), (LevelT2.Get<IMatrixNumes>(level).getNume(IDBoxes.BOX5).Color, LevelT2.Get<IMatrixNumes>(level).getNume(IDBoxes.BOX5).Number));
-				Assert.Equal(3, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
+				// The board starts with its two 11s; the clear-board target shows.
+				Assert.Equal((GameColors.VIOLET, 11), (LevelT2.Get<IMatrixNumes>(level).getNume(IDBoxes.BOX8).Color, LevelT2.Get<IMatrixNumes>(level).getNume(IDBoxes.BOX8).Number));
+				Assert.Equal(2, LevelT2.Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix());
 				Assert.NotNull(targets.GetComponentInChildren<ClearBoardTargetView>());
 				break;
 			case 19:
@@ -251,9 +251,29 @@ internal static class LevelT2
 		return best;
 	}
 
+	// Numbers played by a plan (the side a number goes to): the gate's number onto a free box of its side, a magic tool
+	// onto a number astray from its side (0: nowhere to go).
+	static int ByPlan(MVCSContext level, Func<NumeModel, int> plan)
+	{
+		IGateModel gate = Get<IGateModel>(level);
+		IMatrixBoxes boxes = Get<IMatrixBoxes>(level);
+		return Array.Find(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, box =>
+		{
+			int side = (box - 1) / 3, at = (box - 1) % 3;
+			if (Get<IMatrixFreeze>(level).isBoxFreezed((IDBoxes)box)) return false;
+			if (gate.isThereNume()) return boxes.isBoxEmpty(side, at) && plan(gate.getNume()) == side;
+			return !boxes.isBoxEmpty(side, at) && plan(Get<IMatrixNumes>(level).getNume(side, at)) != side;
+		});
+	}
+
+	// The plans: each number to the side its number keeps (its remainder by 3: numbers dealt one after another each to
+	// their own side, which trips them), or each colour to its own side (red up, yellow left, blue or violet right).
+	public static readonly Func<NumeModel, int> ByNumber = nume => nume.Number % 3, ByColour = nume => ((int)nume.Color + 2) % 3;
+
 	// Moves played by drags until the level ends (or the moves given are made), each where Aim puts it: out for trips
-	// once the board holds tripFrom numbers (0: always, to win; 10: never, to fill the board).
-	public static void Play(MVCSContext level, int tripFrom, int moves = 30)
+	// once the board holds tripFrom numbers (0: always, to win; 10: never, to fill the board); or by a plan, where it
+	// has a place.
+	public static void Play(MVCSContext level, int tripFrom, int moves = 30, Func<NumeModel, int> plan = null)
 	{
 		ICurrentLevelInfoModel info = Get<ICurrentLevelInfoModel>(level);
 		for (int move = 0; move < moves && info.CurrentGameEvent == GameEventsFlags.NO_EVENT_HAPPENED; move++)
@@ -262,10 +282,12 @@ internal static class LevelT2
 			for (int frame = 0; frame < 1000 && (Get<IGateModel>(level).isGateEmpty() || Get<ICurrentTurnInfoModel>(level).CurrentPlayer != IDTurner.PLAYER); frame++) PlayerLoop.Step();
 			IGateModel gate = Get<IGateModel>(level);
 			bool holds = !gate.isThereNume() && (gate.getMt() == IDMagicTools.CLAW || gate.getMt() == IDMagicTools.SWAPPER);
-			int box = Aim(level, Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix() >= tripFrom);
+			int box = plan != null && ByPlan(level, plan) > 0 ? ByPlan(level, plan) : Aim(level, Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix() >= tripFrom);
+			int own = plan != null && holds && box > 0 ? plan(Get<IMatrixNumes>(level).getNume((box - 1) / 3, (box - 1) % 3)) : -1;
 			Drop(box);
-			// The claw and the swapper hold the number they were dropped on: it is dragged on, onto the first free box or other number.
-			int onto = System.Array.Find(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, other => other != box && Get<IMatrixBoxes>(level).isBoxEmpty((other - 1) / 3, (other - 1) % 3) == (gate.getMt() == IDMagicTools.CLAW));
+			// The claw and the swapper hold the number they were dropped on: it is dragged on, onto the first free box or other
+			// number (by a plan: of its own side first).
+			int onto = new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }.OrderBy(other => (other - 1) / 3 != own).FirstOrDefault(other => other != box && Get<IMatrixBoxes>(level).isBoxEmpty((other - 1) / 3, (other - 1) % 3) == (gate.getMt() == IDMagicTools.CLAW));
 			FullNumeView held = GameObject.Find("Box" + box).GetComponentInChildren<FullNumeView>();
 			if (holds && onto > 0 && held != null) { EasyTouch.Drag(held.transform.position, GameObject.Find("Box" + onto).transform.position); PlayerLoop.Run(60); }
 		}
