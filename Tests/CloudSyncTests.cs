@@ -40,16 +40,11 @@ public class CloudSyncTests : IDisposable
 		// The old device, relaunched, merges what the new one pushed on its main screen.
 		Directory.Delete(GameWorld.DataPath, true);
 		Directory.Move(OldDevice, GameWorld.DataPath);
-		StringWriter log = new StringWriter();
-		TextWriter console = Console.Out;
-		Console.SetOut(log);
-		try
+		Assert.DoesNotContain("Exception", GameWorld.Log(() =>
 		{
 			GameWorld.Boot(keepData: true);
 			PlayerLoop.RunFor(2f);
-		}
-		finally { Console.SetOut(console); }
-		Assert.DoesNotContain("Exception", log.ToString());
+		}));
 		Assert.Equal(SyncDataState.Idle, TrippyUserDataSyncherView.SyncState);
 
 		// Bruno, her friend, at level 5 too, logs in and sees her one-star score on level 5's footer.
@@ -78,17 +73,13 @@ public class CloudSyncTests : IDisposable
 		UserPath.BootAt(5);
 		GameWorld.TapPlay();
 		PlayerLoop.RunFor(2f);
-		StringWriter log = new StringWriter();
-		TextWriter console = Console.Out;
-		Console.SetOut(log);
-		try
+		string log = GameWorld.Log(() =>
 		{
 			UserPath.PlayFromMap(5);
 			UserPath.WinLevel();
-		}
-		finally { Console.SetOut(console); }
+		});
 		Assert.Equal(SceneType.SERPE, GameWorld.Get<IGameFlowModel>().CurrentScene);
-		Assert.DoesNotContain("NullReferenceException", log.ToString());
+		Assert.DoesNotContain("NullReferenceException", log);
 	}
 
 	// The first device's data folder while the new device runs.

@@ -86,6 +86,17 @@ public static class GameWorld
 
 	public static void Tap(string path) => Tap(GameObject.Find(path));
 
+	/// <summary>What the game logs to the console while it runs that.</summary>
+	public static string Log(Action run)
+	{
+		StringWriter log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		try { run(); }
+		finally { Console.SetOut(console); }
+		return log.ToString();
+	}
+
 	/// <summary>The main screen's play button tapped; the press counts once its release clip ends.</summary>
 	public static void TapPlay()
 	{

@@ -156,12 +156,14 @@ public class LevelEndTests
 		}
 	}
 
+	// The map's levels of one kind each (EntryScene.LevelKinds) that a player wins or loses by play.
+	public static readonly TheoryData<int> Kinds = new TheoryData<int> { 6, 7, 8, 9, 11, 12, 13, 15, 18, 19, 30, 33, 34, 35 };
+
 	// The map's levels of one kind each, played by drags (those of number trips, 7, 12 and 15, by number: each number to its
 	// own side, which trips it; 9 and 19, of colour targets, by colour): won once the level's own target is met, as the game
 	// computed it.
 	[Theory]
-	[InlineData(6)] [InlineData(7)] [InlineData(8)] [InlineData(9)] [InlineData(11)] [InlineData(12)] [InlineData(13)]
-	[InlineData(15)] [InlineData(18)] [InlineData(19)] [InlineData(30)] [InlineData(33)] [InlineData(34)] [InlineData(35)]
+	[MemberData(nameof(Kinds))]
 	public void ALevelOfEachKindIsWonByPlayOnceItsOwnTargetIsMet(int number)
 	{
 		UserPath.BootAt(number);
@@ -187,8 +189,7 @@ public class LevelEndTests
 	// The same levels lost by play: a time level's clock run out with no move made; a moves level's numbers dropped where
 	// they trip nothing, until its moves run out or its board is full.
 	[Theory]
-	[InlineData(6)] [InlineData(7)] [InlineData(8)] [InlineData(9)] [InlineData(11)] [InlineData(12)] [InlineData(13)]
-	[InlineData(15)] [InlineData(18)] [InlineData(19)] [InlineData(30)] [InlineData(33)] [InlineData(34)] [InlineData(35)]
+	[MemberData(nameof(Kinds))]
 	public void ALevelOfEachKindIsLostByPlayThatMissesItsTarget(int number)
 	{
 		UserPath.BootAt(number);

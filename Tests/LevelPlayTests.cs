@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using HedgehogTeam.EasyTouch;
 using strange.extensions.context.impl;
@@ -14,13 +13,8 @@ public class LevelPlayTests
 	public void LevelChosenOnTheMapIsParsedAndAColourTripScoresClearsTheSideAndTheNextElementComes()
 	{
 		UserPath.BootAt(3);
-		StringWriter log = new StringWriter();
-		TextWriter console = Console.Out;
-		Console.SetOut(log);
-		MVCSContext level;
-		try { level = LevelT2.Start(3); }
-		finally { Console.SetOut(console); }
-		Assert.DoesNotContain("Exception", log.ToString());
+		MVCSContext level = null;
+		Assert.DoesNotContain("Exception", GameWorld.Log(() => level = LevelT2.Start(3)));
 		Assert.Equal(3, LevelT2.Get<ILevelSettings>(level).GetCurrentLevelNumber());
 		Assert.Equal(1000, LevelT2.Get<ILevelSettings>(level).GetScoreFor1Star());
 		Assert.True(LevelT2.Get<IGameTargets>(level).IsMovesLevel());
@@ -281,7 +275,8 @@ internal static class LevelT2
 			for (int frame = 0; frame < 1000 && (Get<IGateModel>(level).isGateEmpty() || Get<ICurrentTurnInfoModel>(level).CurrentPlayer != IDTurner.PLAYER); frame++) PlayerLoop.Step();
 			IGateModel gate = Get<IGateModel>(level);
 			bool holds = !gate.isThereNume() && (gate.getMt() == IDMagicTools.CLAW || gate.getMt() == IDMagicTools.SWAPPER);
-			int box = plan != null && ByPlan(level, plan) > 0 ? ByPlan(level, plan) : Aim(level, Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix() >= tripFrom);
+			int planned = plan == null ? 0 : ByPlan(level, plan);
+			int box = planned > 0 ? planned : Aim(level, Get<IMatrixBoxes>(level).getOccupiedBoxesInMatrix() >= tripFrom);
 			int own = plan != null && holds && box > 0 ? plan(Get<IMatrixNumes>(level).getNume((box - 1) / 3, (box - 1) % 3)) : -1;
 			Drop(box);
 			// The claw and the swapper hold the number they were dropped on: it is dragged on, onto the first free box or other

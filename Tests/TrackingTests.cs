@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using ObreMex.Utils.Networking;
 using Prime31;
@@ -90,17 +89,13 @@ public class TrackingTests
 		Assert.Equal("Right Sites", sites.text);
 		Assert.Equal("https://google.com", checker.TEST_ADDRESS_SITE2);
 		Assert.Throws<System.IndexOutOfRangeException>(() => Tap(utils.Find("MakeMeCrashButton")));
-		StringWriter log = new StringWriter();
-		TextWriter console = System.Console.Out;
-		System.Console.SetOut(log);
-		try
+		string log = GameWorld.Log(() =>
 		{
 			foreach (string tap in new[] { "unloadUnusedAssets", "garbageCollect", "TestReviewRequest", "GPGSAuthenticate", "GPGSIsSignedIn", "GPGSSignOut", "GameCenterReset", "SyncDataNow" })
 				Tap(utils.Find(tap + "Button"));
-		}
-		finally { System.Console.SetOut(console); }
-		Assert.Contains("is signed in? False", log.ToString());
-		Assert.Contains("Unable to sync user data, user not logged", log.ToString());
+		});
+		Assert.Contains("is signed in? False", log);
+		Assert.Contains("Unable to sync user data, user not logged", log);
 	}
 
 	[Fact]
