@@ -1543,7 +1543,8 @@ public static class EntryScene
 			for (int star = 1; star <= 3; star++)
 			{
 				GameObject button = Child(stars, "Star" + star);
-				Child(button, "Full");
+				// One star lit, as the star picker starts.
+				Child(button, "Full").SetActive(star == 1);
 				button.AddComponent<UnityEngine.UI.Button>().onClick.AddListener((UnityEngine.Events.UnityAction)System.Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), button.transform, typeof(EntryScene).GetMethod(nameof(TapOnStar), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)));
 			}
 			view.StarsManager = stars.AddComponent<StarsManagerInGodPanel>();

@@ -123,12 +123,15 @@ public class ShopTests
 		Assert.Equal(dice + 10, GameWorld.Get<IDiceModel>().GetBoosterQuantity());
 		Assert.Equal("50", coins.text);
 
-		// Each upgrade tap pays its level's price and raises it, then the purchase stops where its author left it.
+		// Each upgrade tap pays its level's price and raises it, and the purchase is announced: its sound plays.
+		AudioSource sound = GameObject.Find("STITPurchase").GetComponent<AudioSource>();
 		foreach (int paid in new[] { 11, 12 })
 		{
 			int before = GameWorld.Get<ICoinsModel>().GetBalance();
-			Assert.Throws<System.NotImplementedException>(() => GameWorld.Tap("ALL_SERPE_STUFF/MapShop/Parti01LatoUpgradeBuyButton"));
+			sound.Stop();
+			GameWorld.Tap("ALL_SERPE_STUFF/MapShop/Parti01LatoUpgradeBuyButton");
 			Assert.Equal(before - paid, GameWorld.Get<ICoinsModel>().GetBalance());
+			Assert.True(sound.isPlaying);
 		}
 
 		// The next launch reads level 2, and the map's shop shows it: its price and two bars.
@@ -142,7 +145,7 @@ public class ShopTests
 		Assert.Equal(new[] { true, true, false }, System.Array.ConvertAll(bars, b => b.activeSelf));
 		// The last level is bought; at the top a tap resets the level and charges nothing.
 		Button upgrade = shop.Find("Parti01LatoUpgradeBuyButton").GetComponent<Button>();
-		Assert.Throws<System.NotImplementedException>(() => upgrade.OnPointerClick(null));
+		upgrade.OnPointerClick(null);
 		Assert.True(System.Array.TrueForAll(bars, b => b.activeSelf));
 		upgrade.OnPointerClick(null);
 		Assert.Equal(0, GameWorld.Get<IParti01LatoUpgradeModel>().getPowerLevel());

@@ -109,7 +109,9 @@ public class TrackingTests
 		PlayerLoop.Run(5);
 		GameObject levels = GameObject.Find("LevelProgressGodPowersPanel");
 
-		// Star3 then Star2 tapped: two stars shown. LevelUp passes the level to play with them and the pin moves on; Reset locks all but level 1.
+		// One star lit at first; Star3 then Star2 tapped: two stars shown. LevelUp passes the level to play with them and the pin moves on;
+		// Reset locks all but level 1 and takes the pin back to it.
+		Assert.Equal(new[] { true, false, false }, new[] { "Star1", "Star2", "Star3" }.Select(star => levels.transform.Find("Stars/" + star + "/Full").gameObject.activeSelf));
 		Tap(levels.transform.Find("Stars/Star3"));
 		Tap(levels.transform.Find("Stars/Star2"));
 		Assert.Equal(new[] { true, true, false }, new[] { "Star1", "Star2", "Star3" }.Select(star => levels.transform.Find("Stars/" + star + "/Full").gameObject.activeSelf));
@@ -119,9 +121,10 @@ public class TrackingTests
 		Assert.Equal(2, progress.GetLevelProgressInfo(2).AchievedStars);
 		Assert.Equal("PinLevel_PH_0003", GameObject.Find("PinLevel").transform.parent.name);
 		Tap(levels.transform.Find("ResetButton").gameObject);
-		PlayerLoop.Run(5);
+		PlayerLoop.RunFor(1f);
 		Assert.Equal(1, progress.CtpLevelNumber);
 		Assert.Equal(GameConstants.LevelProgressState.Locked, progress.GetLevelProgressInfo(2).LevelState);
+		Assert.Equal("PinLevel_PH_0001", GameObject.Find("PinLevel").transform.parent.name);
 
 		// Its exit button, then the god panel's: the map is left bare.
 		Tap(levels.transform.Find("ExitButton").gameObject);

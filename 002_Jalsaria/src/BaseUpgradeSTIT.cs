@@ -1,7 +1,7 @@
 using System;
 
 	/// <summary>
-	/// Shared price and level logic; subclasses must fill the three fields, and the prices array
+	/// Shared price and level logic; subclasses must fill the four fields, and the prices array
 	/// length sets the max level.
 	/// </summary>
 	public class BaseUpgradeSTIT : IPurchasable, IGiftable, IUpgradesSTIT, ISTIT
@@ -9,6 +9,7 @@ using System;
 		protected int[] levelUpgradesPrices;
 		protected IVirtualCurrency baseCurrencyModel;
 		protected IUpgrade upgradeModel;
+		protected IDStit idStit;
     
 		public int getLevelPower(){
 			return upgradeModel.getPowerLevel();
@@ -49,6 +50,6 @@ using System;
 
 		public IDStit GetID ()
 		{
-			throw new NotImplementedException ("Attenzione: Non è stato completata l'implementazione dell'acquisto degli upgrades");
+			return idStit;
 		}
     }

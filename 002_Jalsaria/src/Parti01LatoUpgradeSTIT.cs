@@ -10,6 +10,7 @@ public class Parti01LatoUpgradeSTIT : BaseUpgradeSTIT, IPurchasable, IGiftable, 
 		levelUpgradesPrices = new int[] { 11, 12, 13 };
         baseCurrencyModel = currencyModel;
         upgradeModel = parti01LatoUpgradeModel;
+        idStit = IDStit.STIT_PARTI01_LATO_UPGRADE;
 	}
 
 	[Inject]

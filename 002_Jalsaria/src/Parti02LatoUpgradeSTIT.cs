@@ -10,6 +10,7 @@ public class Parti02LatoUpgradeSTIT : BaseUpgradeSTIT, IPurchasable, IGiftable, 
 		levelUpgradesPrices = new int[] { 14, 15, 16 };
         baseCurrencyModel = currencyModel;
         upgradeModel = parti02LatoUpgradeModel;
+        idStit = IDStit.STIT_PARTI02_LATO_UPGRADE;
 	}
 
 	[Inject]

@@ -14,5 +14,6 @@
 			// Fills the base fields; Purchase and GetPrice depend on them being set here.
 			baseCurrencyModel = currencyModel;
 			upgradeModel = parti03LatoUpgradeModel;
+			idStit = IDStit.STIT_PARTI03_LATO_UPGRADE;
 		}
     }

@@ -29,6 +29,7 @@ public class ResetLevelProgressCommand : Command
         this.trippyLevelProgressModel.SaveOnDisk();
 
         updateAllPalliniVisualStateDddSignal.Dispatch();
+        updatePinLevelPositionSignal.Dispatch();
     }
 }
 

@@ -65,6 +65,9 @@ public class SceneSoundBijectorView : View
             case IDStit.ELEMENT_CONVERT_KEEP_INF:
             case IDStit.STONE_UNDO_INF:
             case IDStit.LIMITED_TIME_POWER_INF:
+            case IDStit.STIT_PARTI01_LATO_UPGRADE:
+            case IDStit.STIT_PARTI02_LATO_UPGRADE:
+            case IDStit.STIT_PARTI03_LATO_UPGRADE:
 
                 playSoundFxDddSignal.Dispatch("STITPurchase");
                 break;
