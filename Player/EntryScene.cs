@@ -102,7 +102,7 @@ public static class EntryScene
 		backButton.AddComponent<AndroidBackButtonCheckerView>();
 		backButton.AddComponent<AndroidBackButtonListenerView>();
 		Child(ui, "GodPanelsShowerGO").AddComponent<GodPanelsShower>();
-		Pond(ui, "CommonPanelsPond", Prefab("PREPLAY_PANEL_NOCU", PrePlayPanel), Prefab("LIVES_PANEL_FB_NOCU", LivesPanel), Prefab("COINS_SHOP_PANEL_NOCU", CoinsShopPanel), Prefab("DIAMOND_SHOP_PANEL_NOCU", DiamondShopPanel));
+		Pond(ui, "CommonPanelsPond", Prefab("PREPLAY_PANEL_NOCU", PrePlayPanel), Prefab("LIVES_PANEL_FB_NOCU", LivesPanel), Prefab("COINS_SHOP_PANEL_NOCU", CoinsShopPanel), Prefab("DIAMOND_SHOP_PANEL_NOCU", DiamondShopPanel), Prefab("TARGET_INFO_PANEL", TargetInfoPanel));
 		// The white and blue digits, the plus a booster's count shows at zero and the crosses.
 		Pond(ui, "DigitsPond", System.Array.ConvertAll(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(PooledObjects.WhiteDigits, System.Linq.Enumerable.Concat(PooledObjects.BlueDigits, new[] { "Plus", "CROSS_WHITE", "CROSS_BLUE" }))), digit => Prefab(digit, go => { go.AddComponent<MeshRenderer>(); go.AddComponent<tk2dSprite>(); })));
 		GameObject numbers = Child(ui, "NumberGOsCreator");
@@ -463,7 +463,7 @@ public static class EntryScene
 		view.prePlayePanelPlayLevelButtonView.gameObject.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.prePlayePanelPlayLevelButtonView.onTap);
 		view.prePlayePanelPlayLevelButtonView.generalPanelAnimatorController = animatorController;
 		view.targetInPreplayPutter = TargetPutter(panel);
-		view.showTargetInfoPanelButtonInPreplay = Child(panel, "TargetInfoButton").AddComponent<ShowTargetInfoPanelButtonInPreplay>();
+		view.showTargetInfoPanelButtonInPreplay = Control<ShowTargetInfoPanelButtonInPreplay>(panel, "TargetInfoButton");
 		ExitButton(panel);
 	}
 
@@ -478,22 +478,72 @@ public static class EntryScene
 			Child(go, "ScoreIcon");
 			Child(go, "ScoreText").AddComponent<UnityEngine.UI.Text>();
 		});
-		putter.BossTargetInPreplay = Prefab("BossTargetInPreplay", go =>
-		{
-			BossTargetDescriptionSetter boss = go.AddComponent<BossTargetDescriptionSetter>();
-			boss.Face_Ph = Child(go, "Face_PH").transform;
-			boss.MrBeenFace = boss.MoonieManFace = boss.VampyManFace = boss.JohnOneEyeFace = boss.JustyManFace = Prefab("BossFace", face => { });
-			boss.DescriptionText = Child(go, "DescriptionText").AddComponent<UnityEngine.UI.Text>();
-		});
+		putter.BossTargetInPreplay = Prefab("BossTargetInPreplay", BossTarget);
 		putter.ThirdTargetTypeInPreplay = Prefab("ThirdTargetTypeInPreplay", ThirdTargets<ThirdTargetTypeInPreplay>);
-		putter.SaveElementTargetInPreplay = Prefab("SaveElementTargetInPreplay", go =>
-		{
-			SaveElementTargetInPreplaySetter save = go.AddComponent<SaveElementTargetInPreplaySetter>();
-			save.ElementInside_PH = Child(go, "ElementInside_PH").transform;
-			Child(go, "ElementNameText").AddComponent<UnityEngine.UI.Text>();
-			save.Arancio = save.Blue = save.Verde = save.Cestino = Prefab("CagedElement", element => { });
-		});
+		putter.SaveElementTargetInPreplay = Prefab("SaveElementTargetInPreplay", SaveElementTarget<SaveElementTargetInPreplaySetter>);
 		return putter;
+	}
+
+	static void BossTarget(GameObject go)
+	{
+		BossTargetDescriptionSetter boss = go.AddComponent<BossTargetDescriptionSetter>();
+		boss.Face_Ph = Child(go, "Face_PH").transform;
+		boss.MrBeenFace = boss.MoonieManFace = boss.VampyManFace = boss.JohnOneEyeFace = boss.JustyManFace = Prefab("BossFace", face => { });
+		boss.DescriptionText = Child(go, "DescriptionText").AddComponent<UnityEngine.UI.Text>();
+	}
+
+	static void SaveElementTarget<T>(GameObject go) where T : SaveElementTargetDescription
+	{
+		T save = go.AddComponent<T>();
+		save.ElementInside_PH = Child(go, "ElementInside_PH").transform;
+		Child(go, "ElementNameText").AddComponent<UnityEngine.UI.Text>();
+		save.Arancio = save.Blue = save.Verde = save.Cestino = Prefab("CagedElement", element => { });
+	}
+
+	// The goal info panel: a description of each goal kind as its setter reads it (its image or face first, then its
+	// texts), the layouts of slots for one to four descriptions, the large description and the exit button.
+	static void TargetInfoPanel(GameObject panel)
+	{
+		BarePanel(panel);
+		TargetDescriptionPutterInInfoPanel putter = panel.AddComponent<TargetDescriptionPutterInInfoPanel>();
+		putter.ScoreTargetDescriptionGO = Prefab("ScoreTargetDescription", go => { });
+		putter.BossTargetDescriptionGO = Prefab("BossTargetDescription", BossTarget);
+		putter.SaveElementTargetDescriptionGO = Prefab("SaveElementTargetDescription", SaveElementTarget<SaveElementTargetDescription>);
+		putter.ClearBoardTargetDescriptionGO = Prefab("ClearBoardTargetDescription", go => Description<ClearBoardTargetDescriptionSetter>(go, "ImagePH"));
+		putter.CollectTargetDescriptionGO = Prefab("CollectTargetDescription", go => Description<CollectTargetDescriptionSetter>(go, "Face").AddComponent<tk2dSprite>());
+		putter.ReachThisNumberTargetDescriptionGO = Prefab("ReachThisNumberTargetDescription", go =>
+		{
+			// Its small text is shown only beside other goals.
+			Child(go, "SmallText").AddComponent<UnityEngine.UI.Text>().gameObject.SetActive(false);
+			go.AddComponent<ReachThisNumberTargetDescriptionSetter>().Number_PH = Child(Child(go, "ImagePH"), "Number_PH").transform;
+			Arrows(go);
+		});
+		putter.BoardStateTargetDescriptionGO = Prefab("BoardStateTargetDescription", go => BoardState<BoardStateTargetDescriptionSetter>(go, "DescriptionText"));
+		putter.targets_PH = Layouts(panel);
+		putter.LargeDescriptionText = Child(panel, "LargeDescriptionText").AddComponent<UnityEngine.UI.Text>();
+		ExitButton(panel);
+	}
+
+	// A description whose setter reads its image first, then its text and its quantity; the image's place is returned.
+	static GameObject Description<T>(GameObject go, string image) where T : Component
+	{
+		go.AddComponent<T>();
+		GameObject first = Child(go, image);
+		Child(go, "DescriptionText").AddComponent<UnityEngine.UI.Text>();
+		Child(go, "QuantityText").AddComponent<UnityEngine.UI.Text>();
+		return first;
+	}
+
+	// The layouts of slots for one to four targets.
+	static GameObject[] Layouts(GameObject go)
+	{
+		GameObject[] layouts = new GameObject[4];
+		for (int count = 1; count <= 4; count++)
+		{
+			layouts[count - 1] = Child(go, "Targets" + count + "PH");
+			for (int slot = 1; slot <= count; slot++) Child(layouts[count - 1], "Slot" + slot);
+		}
+		return layouts;
 	}
 
 	// The other targets of a level (trips, board and multiplier states, clear boards, numbers to reach, numes to collect):
@@ -504,12 +554,7 @@ public static class EntryScene
 		T view = go.AddComponent<T>();
 		if (view is ThirdTargetTypeInPreplay preplay) preplay.SingleTargetDescription = Child(go, "SingleTargetDescription").AddComponent<UnityEngine.UI.Text>();
 		view.CollectEffectManagerGO = Prefab("CollectEffectManagerGO", manager => manager.AddComponent<CollectAnimationManagerView>());
-		view.targets_PH = new GameObject[4];
-		for (int count = 1; count <= 4; count++)
-		{
-			view.targets_PH[count - 1] = Child(go, "Targets" + count + "PH");
-			for (int slot = 1; slot <= count; slot++) Child(view.targets_PH[count - 1], "Slot" + slot);
-		}
+		view.targets_PH = Layouts(go);
 		view.tripAtLeastThisNumberTargetGO = Prefab("TripAtLeastThisNumberTarget", TextTarget<TripAtLeastThisNumberView>);
 		view.MultiplierStateTargetGO = Prefab("MultiplierStateTarget", TextTarget<MultiplierStateTargetView>);
 		view.ClearBoardTargetGO = Prefab("ClearBoardTarget", target =>
@@ -528,9 +573,7 @@ public static class EntryScene
 		{
 			target.AddComponent<ReachAtLeastThisNumberView>().Number_PH = Child(target, "Number_PH").transform;
 			Child(target, "SpuntaGO");
-			ReachThisNumberTargetAnimationManager arrows = target.AddComponent<ReachThisNumberTargetAnimationManager>();
-			arrows.FrecciaSx = Child(target, "FrecciaSx").transform;
-			arrows.FrecciaDx = Child(target, "FrecciaDx").transform;
+			Arrows(target);
 		});
 		view.tripExactlyThisNumberTargetGO = Prefab("TripExactlyThisNumberTarget", target =>
 		{
@@ -543,19 +586,30 @@ public static class EntryScene
 			}
 			Child(target, "SpuntaGO");
 		});
-		view.boardStateTargetGO = Prefab("BoardStateTarget", target =>
+		view.boardStateTargetGO = Prefab("BoardStateTarget", target => BoardState<BoardStateTargetView>(target, "SpuntaGO"));
+	}
+
+	// The arrows of a number to reach.
+	static void Arrows(GameObject target)
+	{
+		ReachThisNumberTargetAnimationManager arrows = target.AddComponent<ReachThisNumberTargetAnimationManager>();
+		arrows.FrecciaSx = Child(target, "FrecciaSx").transform;
+		arrows.FrecciaDx = Child(target, "FrecciaDx").transform;
+	}
+
+	// A board state: the sides with their multipliers (the number's place, the two halves), then the tick or the text.
+	static void BoardState<T>(GameObject target, string second) where T : BoardStateTargetView
+	{
+		T board = target.AddComponent<T>();
+		GameObject sides = Child(target, "Sides");
+		Child(target, second);
+		for (int side = 0; side < 3; side++)
 		{
-			BoardStateTargetView board = target.AddComponent<BoardStateTargetView>();
-			GameObject sides = Child(target, "Sides");
-			Child(target, "SpuntaGO");
-			for (int side = 0; side < 3; side++)
-			{
-				board.MultiplierGo[side] = Child(sides, "Multiplier" + (side + 1));
-				Child(board.MultiplierGo[side], "Number_PH");
-				Child(board.MultiplierGo[side], "HalfSx").AddComponent<tk2dSprite>();
-				Child(board.MultiplierGo[side], "HalfDx").AddComponent<tk2dSprite>();
-			}
-		});
+			board.MultiplierGo[side] = Child(sides, "Multiplier" + (side + 1));
+			Child(board.MultiplierGo[side], "Number_PH");
+			Child(board.MultiplierGo[side], "HalfSx").AddComponent<tk2dSprite>();
+			Child(board.MultiplierGo[side], "HalfDx").AddComponent<tk2dSprite>();
+		}
 	}
 
 	static void TextTarget<T>(GameObject target) where T : Component

@@ -82,6 +82,34 @@ public class MapTests
 	}
 
 	[Fact]
+	public void ThePrePlayPanelsTargetInfoButtonShowsTheLevelsGoal()
+	{
+		// A score level's goal info: the score's description alone in the one-goal layout; its exit button takes it away.
+		BootOnTheMap(10);
+		Tap(2);
+		GameWorld.Tap("PREPLAY_PANEL_NOCU/TargetInfoButton");
+		PlayerLoop.RunFor(1f);
+		Transform info = GameObject.Find("PANELS_SPAWN_STRUCTURE_SERPE/TARGET_INFO_PANEL").transform;
+		Assert.Equal("ScoreTargetDescription(Clone)", info.Find("Targets1PH/Slot1").GetChild(0).name);
+		GameWorld.Tap("TARGET_INFO_PANEL/ExitButton");
+		PlayerLoop.RunFor(1f);
+		Assert.Null(GameObject.Find("TARGET_INFO_PANEL"));
+		GameWorld.Tap("PREPLAY_PANEL_NOCU/ExitButton");
+		PlayerLoop.RunFor(1f);
+
+		// A boss level's, in place of the score's: the boss to defeat, his face and his name.
+		Tap(10);
+		GameWorld.Tap("PREPLAY_PANEL_NOCU/TargetInfoButton");
+		PlayerLoop.RunFor(1f);
+		info = GameObject.Find("PANELS_SPAWN_STRUCTURE_SERPE/TARGET_INFO_PANEL").transform;
+		BossTargetDescriptionSetter boss = info.GetComponentInChildren<BossTargetDescriptionSetter>();
+		Assert.Equal(boss.transform, info.Find("Targets1PH/Slot1").GetChild(0));
+		Assert.Equal(1, info.Find("Targets1PH/Slot1").childCount);
+		Assert.Equal(1, boss.Face_Ph.childCount);
+		Assert.EndsWith(" Devy Man", boss.DescriptionText.text);
+	}
+
+	[Fact]
 	public void TheFootersLoginButtonMakesItWaitAndItLeavesWithThePanel()
 	{
 		// Nobody is signed in: the pre-play panel's footer asks to log in; its login button (the Facebook stand-in

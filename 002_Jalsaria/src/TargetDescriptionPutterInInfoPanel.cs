@@ -27,8 +27,12 @@ public class TargetDescriptionPutterInInfoPanel : MonoBehaviour
 
 	private readonly List<GameObject> descriptionGOs = new List<GameObject>();
 
+	/// <summary>
+	/// The panel is pooled: the descriptions of the level shown before are destroyed first.
+	/// </summary>
 	public void SetTargetDescription(int levelNumber)
 	{
+		descriptionGOs.ForEach(Destroy);
 		descriptionGOs.Clear();
 		LargeDescriptionText.text = string.Empty;
 
