@@ -24,7 +24,7 @@ public class BossTests
 		LevelT2.Get<ThisGameEventsHappenedDDDSignal>(level).AddListener(events.Add);
 		List<long> boards = new List<long>();
 		GameWorld.Get<LeaderboardReportScoreDDDSignal>().AddListener((score, board) => boards.Add(score));
-		for (int move = 0; move < 20 && events.Count == 0; move++) LevelT2.Play(level, 0, 1);
+		LevelT2.Play(level, 0, 20);
 		Assert.True(boss.getCurrentBossLifeValue() <= 0);
 		PlayerLoop.RunFor(2);
 		Assert.Equal(GameEventsFlags.GP_GOAL_ACHIEVED, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);

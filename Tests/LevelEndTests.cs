@@ -156,6 +156,29 @@ public class LevelEndTests
 		}
 	}
 
+	[Fact]
+	public void Level32WonByTheGatesPaintbrushsTripIsDecidedOnceAndItsScoreReportedOnce()
+	{
+		// Level 32 (100 points a star): four numbers boxed on boxes 1–4, then the gate's paintbrush dropped on the first
+		// colours it as the other two of its side, whose colour trip wins. The shop bar's paintbrush, of the same pool,
+		// takes no part in that drag: the end of turn decides once, the leaderboard hears of it once, one passed panel comes.
+		UserPath.BootAt(32);
+		MVCSContext level = LevelT2.Start(32);
+		List<GameEventsFlags> events = new List<GameEventsFlags>();
+		LevelT2.Get<ThisGameEventsHappenedDDDSignal>(level).AddListener(events.Add);
+		List<long> boards = new List<long>();
+		GameWorld.Get<LeaderboardReportScoreDDDSignal>().AddListener((score, board) => boards.Add(score));
+		foreach (int box in new[] { 1, 2, 3, 4 }) LevelT2.Drop(box);
+		Assert.Equal(80, LevelT2.Get<IScoreCounter>(level).getCurrentScore());
+		Assert.Equal(IDMagicTools.PAINTBRUSH, LevelT2.Get<IGateModel>(level).getMt());
+		string log = GameWorld.Log(() => { LevelT2.Drop(1); PlayerLoop.RunFor(10); });
+		Assert.Equal(new[] { GameEventsFlags.GP_GOAL_ACHIEVED }, events);
+		Assert.Equal(GameEventsFlags.GP_GOAL_ACHIEVED, LevelT2.Get<ICurrentLevelInfoModel>(level).CurrentGameEvent);
+		Assert.Single(boards);
+		Assert.DoesNotContain("Exception", log);
+		Assert.NotNull(GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/LEVEL_PASSED_PANEL"));
+	}
+
 	// The map's levels of one kind each (EntryScene.LevelKinds) that a player wins or loses by play.
 	public static readonly TheoryData<int> Kinds = new TheoryData<int> { 6, 7, 8, 9, 11, 12, 13, 15, 18, 19, 30, 33, 34, 35 };
 

@@ -211,13 +211,28 @@ internal static class LevelT2
 
 	// Where the gate's element goes, read off the board as the player sees it (side s holds boxes 3s+1..3s+3; a frozen box takes nothing). A number
 	// to trip: the free box of the side where it joins most numbers of its colour or its number (two make a trip); else
-	// one where it trips nothing, among numbers it matches least. A magic tool: an unfrozen number of the side whose numbers match least.
+	// one where it trips nothing, among numbers it matches least. A magic tool: an unfrozen number of the side whose numbers match least
+	// (the paintbrush: one its colouring matches to its side).
 	public static int Aim(MVCSContext level, bool trip)
 	{
 		IGateModel gate = Get<IGateModel>(level);
 		NumeModel nume = gate.getNume();
 		IMatrixNumes numes = Get<IMatrixNumes>(level);
 		IMatrixBoxes boxes = Get<IMatrixBoxes>(level);
+		// The paintbrush paints a number the colour most of its side has: it goes onto the number with most side-mates of
+		// one other colour.
+		if (!gate.isThereNume() && gate.getMt() == IDMagicTools.PAINTBRUSH)
+		{
+			Func<int, int> mates = box =>
+			{
+				int side = (box - 1) / 3, at = (box - 1) % 3;
+				if (boxes.isBoxEmpty(side, at) || Get<IMatrixFreeze>(level).isBoxFreezed((IDBoxes)box)) return -1;
+				return new[] { 0, 1, 2 }.Where(other => other != at && !boxes.isBoxEmpty(side, other)).Select(other => numes.getNume(side, other).Color)
+					.Where(colour => colour != numes.getNume(side, at).Color).GroupBy(colour => colour).Select(same => same.Count()).DefaultIfEmpty(0).Max();
+			};
+			int brushed = new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }.OrderByDescending(mates).First();
+			if (mates(brushed) >= 0) return brushed;
+		}
 		int best = 0, bestRank = int.MinValue;
 		for (int side = 0; side < 3; side++)
 		{
@@ -263,13 +278,17 @@ internal static class LevelT2
 	// their own side, which trips them), or each colour to its own side (red up, yellow left, blue or violet right).
 	public static readonly Func<NumeModel, int> ByNumber = nume => nume.Number % 3, ByColour = nume => ((int)nume.Color + 2) % 3;
 
-	// Moves played by drags until the level ends (or the moves given are made), each where Aim puts it: out for trips
-	// once the board holds tripFrom numbers (0: always, to win; 10: never, to fill the board); or by a plan, where it
-	// has a place.
+	// Moves played by drags until the level's decision at the end of a turn (or the moves given are made, or the level
+	// had already ended), each where Aim puts it: out for trips once the board holds tripFrom numbers (0: always, to win;
+	// 10: never, to fill the board); or by a plan, where it has a place. No drag falls in the wait after the decision: the
+	// engine runs on until the game has taken it (its wall, then CurrentGameEvent set).
 	public static void Play(MVCSContext level, int tripFrom, int moves = 30, Func<NumeModel, int> plan = null)
 	{
 		ICurrentLevelInfoModel info = Get<ICurrentLevelInfoModel>(level);
-		for (int move = 0; move < moves && info.CurrentGameEvent == GameEventsFlags.NO_EVENT_HAPPENED; move++)
+		bool decided = false;
+		Action<GameEventsFlags> decision = _ => decided = true;
+		Get<ThisGameEventsHappenedDDDSignal>(level).AddListener(decision);
+		for (int move = 0; move < moves && !decided && info.CurrentGameEvent == GameEventsFlags.NO_EVENT_HAPPENED; move++)
 		{
 			// A boss's turn plays out first.
 			for (int frame = 0; frame < 1000 && (Get<IGateModel>(level).isGateEmpty() || Get<ICurrentTurnInfoModel>(level).CurrentPlayer != IDTurner.PLAYER); frame++) PlayerLoop.Step();
@@ -285,5 +304,7 @@ internal static class LevelT2
 			FullNumeView held = GameObject.Find("Box" + box).GetComponentInChildren<FullNumeView>();
 			if (holds && onto > 0 && held != null) { EasyTouch.Drag(held.transform.position, GameObject.Find("Box" + onto).transform.position); PlayerLoop.Run(60); }
 		}
+		Get<ThisGameEventsHappenedDDDSignal>(level).RemoveListener(decision);
+		for (int frame = 0; frame < 1000 && decided && info.CurrentGameEvent == GameEventsFlags.NO_EVENT_HAPPENED; frame++) PlayerLoop.Step();
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for PoolManager (PathologicalGames): SpawnPool, spawns prefab instances (reusing despawned ones, else Instantiate)
+// Stand-in for PoolManager (PathologicalGames): SpawnPool, spawns prefab instances (reusing despawned ones, else Instantiate, numbered)
 // and despawns them (deactivated, kept for reuse); spawned and despawned objects get OnSpawned(SpawnPool) / OnDespawned().
 using System.Collections.Generic;
 using System.Reflection;
@@ -161,9 +161,12 @@ namespace PathologicalGames
 			return instance;
 		}
 
+		// Named as PoolManager names its instances: the clone's name and its number in its prefab's pool (001, 002…), so
+		// two instances of one prefab (the gate's magic tool and the shop bar's) are told apart by name.
 		private Transform NewInstance(PrefabPool prefabPool)
 		{
 			GameObject go = (GameObject)Object.Instantiate(prefabPool.prefab.gameObject);
+			go.name += (prefabPool.spawned.Count + prefabPool.despawned.Count + 1).ToString("#000");
 			go.transform.SetParent(transform);
 			return go.transform;
 		}
