@@ -99,7 +99,7 @@ public class LivesTests
 	static LivesPanel_FB_VisualModeSetter LivesPanel => GameObject.Find("LIVES_PANEL_FB_NOCU")?.GetComponent<LivesPanel_FB_VisualModeSetter>();
 
 	// The big number of the panel: the digit spawned under its place, if any.
-	static string LivesNumberOnPanel => LivesPanel.livesQuantityPH.childCount == 0 ? null : LivesPanel.livesQuantityPH.GetChild(0).GetChild(0).GetChild(0).name.Replace("(Clone)", "");
+	static string LivesNumberOnPanel => LivesPanel.livesQuantityPH.childCount == 0 ? null : LivesPanel.livesQuantityPH.GetChild(0).GetChild(0).GetChild(0).name.Split('(')[0];
 
 	[Fact]
 	public void WithNoLivesAPinOpensTheLivesPanelWhoseRefillAndLiftButtonsWorkAndTheLiftStays()
