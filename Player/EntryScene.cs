@@ -1593,21 +1593,28 @@ public static class EntryScene
 			BarePanel(panel);
 			LevelProgressGodPanelView view = panel.AddComponent<LevelProgressGodPanelView>();
 			GameObject stars = Child(panel, "Stars");
-			// Each star is a button that chooses its number of stars: the call bound to the star (a closure would call the prefab's).
+			// Each star is a button that chooses its number of stars.
 			for (int star = 1; star <= 3; star++)
 			{
 				GameObject button = Child(stars, "Star" + star);
 				// One star lit, as the star picker starts.
 				Child(button, "Full").SetActive(star == 1);
-				button.AddComponent<UnityEngine.UI.Button>().onClick.AddListener((UnityEngine.Events.UnityAction)System.Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), button.transform, typeof(EntryScene).GetMethod(nameof(TapOnStar), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)));
+				button.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(Bound(button.transform, nameof(TapOnStar)));
 			}
 			view.StarsManager = stars.AddComponent<StarsManagerInGodPanel>();
 			view.LevProgressManager = panel.AddComponent<LevelProgressTestView>();
-			// LevelUp passes one level: the call bound to the panel's view (a closure would call the prefab's).
-			Child(panel, "LevelUpButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener((UnityEngine.Events.UnityAction)System.Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), view, typeof(EntryScene).GetMethod(nameof(LevelUpOne), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)));
+			// LevelUp passes one level.
+			Child(panel, "LevelUpButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(Bound(view, nameof(LevelUpOne)));
 			Child(panel, "ResetButton").AddComponent<UnityEngine.UI.Button>().onClick.AddListener(view.ResetProgress);
 			ExitButton(panel);
 		});
+	}
+
+	// A call of one of this class's methods bound to a part of the prefab, which its copy rebinds to the copy's part (a closure
+	// would call the prefab's).
+	static UnityEngine.Events.UnityAction Bound(Object part, string method)
+	{
+		return (UnityEngine.Events.UnityAction)System.Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), part, typeof(EntryScene).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static));
 	}
 
 	static void LevelUpOne(LevelProgressGodPanelView view)

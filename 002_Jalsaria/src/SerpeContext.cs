@@ -20,7 +20,7 @@ public class SerpeContext : AlphaContext
 	{
 		base.mapBindings ();
 
-		// The start command runs a single time, then the binding is dropped.
+		// The start commands run a single time, then the binding is dropped.
 		commandBinder.Bind<StartSignal>().To<SerpeStartCommand>().To<InitializerUpgradesCommand>().Once();
 
 		LevelsAndLineaSerpeBindings ();
