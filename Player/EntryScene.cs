@@ -11,7 +11,7 @@ public static class EntryScene
 	{
 		Layers.Declare();
 		Resources.Register("SceneComplete/MainScreenRootGOv4", MainScreen);
-		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); BuyPanelsPonds(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); Child(go, "AFKPlayerWarnerGO").AddComponent<AFKPlayerWarner>(); LevelEnd(go); OptionsPanel(go); });
+		Resources.Register("LevelBootRootGO", go => { go.AddComponent<LevelBootRoot>(); go.AddComponent<GPStartSignalView>(); go.AddComponent<VisualGameplayStarterView>(); go.AddComponent<TripRunnerView>(); ShopBar(go); Tutorial(go); Spawners(go); BuyPanelsPonds(go); Boosters(go); Child(go, "GPThemeControllerGO").AddComponent<GPThemeControllerView>(); Child(go, "AFKPlayerWarnerGO").AddComponent<AFKPlayerWarner>(); LevelEnd(go); OptionsPanel(go); Control<ShowTargetInfoPanelButtonInGp>(go, "TargetInfoButton"); });
 		LevelResources();
 		foreach (GPTheme theme in System.Enum.GetValues(typeof(GPTheme)))
 			Resources.Register(GPThemesBijector.GetResourcePath(theme), go => { Sound(go, GPThemesBijector.GetSoundID(theme), true); go.AddComponent<SoundsLoader>(); });
@@ -20,7 +20,7 @@ public static class EntryScene
 		Resources.Register("GP_Resos/UiInfShopBar/LucchettoGO", go => Child(go, "UnlockLevelText").AddComponent<UnityEngine.UI.Text>());
 		Resources.Register("UnatantumPanels/OtherPanels/FB_CONNECTION_PANEL_NOCU", FbConnectionPanel);
 		Resources.Register("UnatantumPanels/OtherPanels/PURCHASE_DIAMONDS_PANEL", PurchaseDiamondsPanel);
-		Resources.Register("UnatantumPanels/OtherPanels/FB_BENEFITS_PANEL_NOCU", BarePanel);
+		Resources.Register("UnatantumPanels/OtherPanels/FB_BENEFITS_PANEL_NOCU", go => { BarePanel(go); ExitButton(go); });
 		Resources.Register("UnatantumPanels/OtherPanels/LIFT_LIVES_PANEL_NOCU", LiftLivesPanel);
 		Resources.Register("Messages/FBRequestedLifeMessageGO", go => FbMessageRow<FbRequestedLifeMessageView>(go));
 		Resources.Register("Messages/FBReceivedLifeMessageGO", go =>
@@ -150,7 +150,7 @@ public static class EntryScene
 	// 18 clear the board once, the board starting with two 11s on a side (the first number dealt, an 11, trips them)
 	// 19 multipliers: left ×2 (any colour), starting with up ×2 yellow
 	// 21–23 shop bar: paintbrush, dice, balloon / super paintbrush, super dice, hot air balloon / boomerang, claw, swapper
-	// 24 gate: freeze one number (its tool every second element, as 28, 29), bar: paintbrush | 28 gate: swapper, bar: balloon
+	// 24 gate: freeze one number (its tool every second element, as 28, 29), bar: paintbrush, 500 a star | 28 gate: swapper, bar: balloon, 500 a star
 	// 29 gate: freeze side, bar: paintbrush, dice | 30 save the green number from its cage | 31 Mr Been in armour (1s, yellow), numbers 1–2
 	// 32 foxy Mr Been, 100 a star | 33 colour and number bars | 34 numbers 1–3, two colours of the four chosen at random
 	// 35 elements by rate (a tool half the time)
@@ -174,8 +174,8 @@ public static class EntryScene
 		(21, (m, f, g) => ShopBarTools(f, IDMagicTools.PAINTBRUSH, IDMagicTools.DICE, IDMagicTools.BALLOON)),
 		(22, (m, f, g) => ShopBarTools(f, IDMagicTools.SUPER_PAINTBRUSH, IDMagicTools.SUPER_DICE, IDMagicTools.HOT_AIR_BALLOON)),
 		(23, (m, f, g) => ShopBarTools(f, IDMagicTools.BOOMERANG, IDMagicTools.CLAW, IDMagicTools.SWAPPER)),
-		(24, (m, f, g) => { GateTools(m, IDMagicTools.FREEZE_ONE_NUME); ShopBarTools(f, IDMagicTools.PAINTBRUSH); }),
-		(28, (m, f, g) => { GateTools(m, IDMagicTools.SWAPPER); ShopBarTools(f, IDMagicTools.BALLOON); }),
+		(24, (m, f, g) => { GateTools(m, IDMagicTools.FREEZE_ONE_NUME); ShopBarTools(f, IDMagicTools.PAINTBRUSH); m.ScoreStar1 = 500; }),
+		(28, (m, f, g) => { GateTools(m, IDMagicTools.SWAPPER); ShopBarTools(f, IDMagicTools.BALLOON); m.ScoreStar1 = 500; }),
 		(29, (m, f, g) => { GateTools(m, IDMagicTools.FREEZE_SIDE); ShopBarTools(f, IDMagicTools.PAINTBRUSH, IDMagicTools.DICE); }),
 		(30, (m, f, g) => { f.CharacterInScene = IDCharacters.CAGE; g.GOAL_SaveElement = true; g.ElementToSave = CageElement.GREEN_NUME; g.CageEnergy = 1000; m.ScoreStar1 = 100; }),
 		(31, (m, f, g) => { f.CharacterInScene = IDCharacters.MR_BEEN_EVIL; f.OVR_DefaultNumbers = true; f.NumberSequence = new[] { 1, 2 }; g.GOAL_DefeatBoss = true; g.BossEnergy = 1000; g.BossNumberArmor = 1;
@@ -654,13 +654,14 @@ public static class EntryScene
 		view.exitButton = ExitButton(panel);
 	}
 
-	// The messages panel: the container of the message rows and the no-messages placeholder.
+	// The messages panel: the container of the message rows, the no-messages placeholder and the exit button.
 	static void MessagesPanel(GameObject panel)
 	{
 		BarePanel(panel);
 		MessagesPanelView view = panel.AddComponent<MessagesPanelView>();
 		view.messagesContainer = Child(panel, "MessagesContainer").transform;
 		view.noMessagesPh = Child(panel, "NoMessagesPH");
+		ExitButton(panel);
 	}
 
 	// A friend's message row: its text and the friend's picture.
@@ -1404,18 +1405,25 @@ public static class EntryScene
 	}
 
 	// The map's shop, on the map only its context mediates (a bundle bought leaves no panel): the magic tools bundle's buy
-	// button, the side upgrade's buy button, its price and its level bar.
+	// button and the three side upgrades.
 	static void MapShop(GameObject stuff)
 	{
 		GameObject shop = Child(stuff, "MapShop");
 		STITBuyButtonView bundle = BuyButton(shop, IDStit.STIT_MAGICTOOLS_S01.ToString());
 		bundle.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(bundle.onTap);
 		bundle.exitWhenPurchased = false;
-		GameObject upgrade = Child(shop, "Parti01LatoUpgradeBuyButton");
-		upgrade.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(upgrade.AddComponent<Parti01LatoUpgradeBuyButtonView>().onTap);
-		Counter<Parti01LatoUpgradePriceView>(upgrade, "Parti01LatoUpgradePrice");
-		GameObject bar = Child(upgrade, "Parti01LatoLevelBar");
-		bar.AddComponent<Parti01LatoLevelBarView>().bars = new[] { Child(bar, "Bar1"), Child(bar, "Bar2"), Child(bar, "Bar3") };
+		Upgrade<Parti01LatoUpgradeBuyButtonView, Parti01LatoUpgradePriceView, Parti01LatoLevelBarView>(shop, "Parti01Lato", (view, bars) => view.bars = bars);
+		Upgrade<Parti02LatoUpgradeBuyButtonView, Parti02LatoUpgradePriceView, Parti02LatoLevelBarView>(shop, "Parti02Lato", (view, bars) => view.bars = bars);
+		Upgrade<Parti03LatoUpgradeBuyButtonView, Parti03LatoUpgradePriceView, Parti03LatoLevelBarView>(shop, "Parti03Lato", (view, bars) => view.bars = bars);
+	}
+
+	// A side upgrade's buy button, named after the upgrade, with its price and its level bar of three bars.
+	static void Upgrade<TButton, TPrice, TBar>(GameObject shop, string upgrade, System.Action<TBar, GameObject[]> setBars) where TButton : Component, IButton where TPrice : Component where TBar : Component
+	{
+		GameObject button = Control<TButton>(shop, upgrade + "UpgradeBuyButton").gameObject;
+		Counter<TPrice>(button, upgrade + "UpgradePrice");
+		GameObject bar = Child(button, upgrade + "LevelBar");
+		setBars(bar.AddComponent<TBar>(), new[] { Child(bar, "Bar1"), Child(bar, "Bar2"), Child(bar, "Bar3") });
 	}
 
 	// A panel's exit button, which closes the top panel.

@@ -73,12 +73,18 @@ public class FacebookTests : IDisposable
 		Assert.Equal(failures + 1, Logged("Facebook login failed"));
 		Assert.Equal(diamonds, GameWorld.Get<IDiamondsModel>().GetBalance());
 
-		// The lives panel's ask button, logged out: the Facebook benefits panel.
+		// The failed login's panel left by its exit; the lives panel's ask button, logged out: the Facebook benefits panel.
+		panel.exitButton.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(1f);
 		GameObject.Find("LIVES_HEART_NOCU").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
 		GameObject.Find("LIVES_PANEL_FB_NOCU/AskLivesButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
 		Assert.NotNull(GameObject.Find("FB_BENEFITS_PANEL_NOCU"));
+		// Its exit button takes it away, and no panel is left.
+		GameObject.Find("FB_BENEFITS_PANEL_NOCU/ExitButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		PlayerLoop.RunFor(1f);
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 	}
 
 	[Fact]

@@ -180,7 +180,7 @@ public class LevelEndTests
 	}
 
 	// The map's levels of one kind each (EntryScene.LevelKinds) that a player wins or loses by play.
-	public static readonly TheoryData<int> Kinds = new TheoryData<int> { 6, 7, 8, 9, 11, 12, 13, 15, 18, 19, 30, 33, 34, 35 };
+	public static readonly TheoryData<int> Kinds = new TheoryData<int> { 6, 7, 8, 9, 11, 12, 13, 15, 18, 19, 24, 28, 30, 33, 34, 35 };
 
 	// The map's levels of one kind each, played by drags (those of number trips, 7, 12 and 15, by number: each number to its
 	// own side, which trips it; 9 and 19, of colour targets, by colour): won once the level's own target is met, as the game

@@ -82,7 +82,7 @@ public class MapTests
 	}
 
 	[Fact]
-	public void ThePrePlayPanelsTargetInfoButtonShowsTheLevelsGoal()
+	public void ThePrePlayPanelsAndTheLevelsTargetInfoButtonsShowTheLevelsGoal()
 	{
 		// A score level's goal info: the score's description alone in the one-goal layout; its exit button takes it away.
 		BootOnTheMap(10);
@@ -107,6 +107,21 @@ public class MapTests
 		Assert.Equal(1, info.Find("Targets1PH/Slot1").childCount);
 		Assert.Equal(1, boss.Face_Ph.childCount);
 		Assert.EndsWith(" Devy Man", boss.DescriptionText.text);
+
+		// In the level, its own info button shows the same goal; its exit takes it away, and the level plays on.
+		GameWorld.Tap("TARGET_INFO_PANEL/ExitButton");
+		PlayerLoop.RunFor(1f);
+		GameWorld.Tap("PREPLAY_PANEL_NOCU/ExitButton");
+		MVCSContext level = LevelT2.Start(10);
+		GameWorld.Tap("LevelBootRootGO(Clone)/TargetInfoButton");
+		PlayerLoop.RunFor(1f);
+		info = GameObject.Find("PANELS_SPAWN_STRUCTURE_GP/TARGET_INFO_PANEL").transform;
+		Assert.NotNull(info.Find("Targets1PH/Slot1").GetComponentInChildren<BossTargetDescriptionSetter>());
+		GameWorld.Tap("TARGET_INFO_PANEL/ExitButton");
+		PlayerLoop.RunFor(1f);
+		Assert.Null(GameObject.Find("TARGET_INFO_PANEL"));
+		LevelT2.Play(level, tripFrom: 0, moves: 1);
+		Assert.Equal(19, LevelT2.Get<IMovesCounterModel>(level).getAvailableMoves());
 	}
 
 	[Fact]

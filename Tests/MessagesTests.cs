@@ -50,13 +50,13 @@ public class MessagesTests : System.IDisposable
 		Assert.True(panel.noMessagesPh.activeSelf);
 
 		// Anna's run: Bruno's life waits while her lives are full, and is collected once she has lost one (a level lost;
-		// the back key closes the messages first).
+		// the messages' exit button closes them first).
 		FacebookTests.BootAs("1001:Anna Rossi", "2002");
 		FacebookTests.LogInOnTheMap();
 		Tap(OpenMessages().messagesContainer.GetComponentInChildren<FbReceivedLifeMessageView>());
 		PlayerLoop.RunFor(1f);
 		Assert.Equal(1, Center.GetNumberOfMessages());
-		Input.Press(KeyCode.Escape);
+		GameWorld.Tap("MESSAGES_PANEL/ExitButton");
 		PlayerLoop.Run(30);
 		LivesTests.FailALevel(1);
 		ILivesModel lives = GameWorld.Get<ILivesModel>();

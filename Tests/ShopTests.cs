@@ -152,5 +152,10 @@ public class ShopTests
 		Assert.Equal(14, GameWorld.Get<ICoinsModel>().GetBalance());
 		Assert.True(DeepSaver.Load(out int savedLevel, "upparti01lato", "defaultregion"));
 		Assert.Equal(0, savedLevel);
+		// The second upgrade, bought by its own button with the last coins: its price and bar show its next level.
+		GameWorld.Tap("ALL_SERPE_STUFF/MapShop/Parti02LatoUpgradeBuyButton");
+		Assert.Equal(0, GameWorld.Get<ICoinsModel>().GetBalance());
+		Assert.Equal("15", shop.Find("Parti02LatoUpgradeBuyButton/Parti02LatoUpgradePrice").GetComponent<Text>().text);
+		Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(shop.GetComponentInChildren<Parti02LatoLevelBarView>().bars, b => b.activeSelf));
 	}
 }
