@@ -74,7 +74,7 @@ public class FacebookTests : IDisposable
 		Assert.Equal(diamonds, GameWorld.Get<IDiamondsModel>().GetBalance());
 
 		// The failed login's panel left by its exit; the lives panel's ask button, logged out: the Facebook benefits panel.
-		panel.exitButton.GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		GameWorld.Tap(panel.exitButton);
 		PlayerLoop.RunFor(1f);
 		GameObject.Find("LIVES_HEART_NOCU").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
 		PlayerLoop.Run(2);
@@ -82,7 +82,7 @@ public class FacebookTests : IDisposable
 		PlayerLoop.Run(2);
 		Assert.NotNull(GameObject.Find("FB_BENEFITS_PANEL_NOCU"));
 		// Its exit button takes it away, and no panel is left.
-		GameObject.Find("FB_BENEFITS_PANEL_NOCU/ExitButton").GetComponent<UnityEngine.UI.Button>().OnPointerClick(null);
+		GameWorld.Tap("FB_BENEFITS_PANEL_NOCU/ExitButton");
 		PlayerLoop.RunFor(1f);
 		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 	}
