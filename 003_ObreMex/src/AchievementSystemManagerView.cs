@@ -1,4 +1,5 @@
 using UnityEngine;
+using Prime31;
 using strange.extensions.mediation.impl;
 using strange.extensions.context.api;
 using strange.extensions.injector.api;
@@ -79,10 +80,9 @@ public class AchievementSystemManagerView : View{
 	}
 
 	#region Leaderboards methods
-	/// <summary>
-	/// The body is empty, so scores sent through this path are not forwarded anywhere.
-	/// </summary>
-	public void ReportLeaderboardScore(long score, string idLeaderboard){}
+	public void ReportLeaderboardScore(long score, string idLeaderboard){
+		PlayGameServices.submitScore(idLeaderboard, score);
+	}
 	
 	public void updateLeaderboards(){
 		 leaderboardL1UpdateSignal.Dispatch();

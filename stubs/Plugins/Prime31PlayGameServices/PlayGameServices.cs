@@ -1,5 +1,5 @@
-// Stand-in for Prime31 Play Game Services (achievements): no service and nobody signed in; the
-// achievements the game reports are recorded here.
+// Stand-in for Prime31 Play Game Services (achievements and leaderboards): no service and nobody signed in; the
+// achievements and leaderboard scores the game reports are recorded here.
 using System.Collections.Generic;
 
 namespace Prime31
@@ -8,6 +8,9 @@ namespace Prime31
 	{
 		/// <summary>Achievement ids the game reported, in order (a repeat is recorded again).</summary>
 		public static readonly List<string> unlockedAchievements = new List<string>();
+
+		/// <summary>Leaderboard scores the game submitted, as (leaderboard id, score), in order.</summary>
+		public static readonly List<KeyValuePair<string, long>> submittedScores = new List<KeyValuePair<string, long>>();
 
 		public static void enableDebugLog(bool shouldEnable)
 		{
@@ -38,6 +41,12 @@ namespace Prime31
 			bool newly = !unlockedAchievements.Contains(achievementId);
 			unlockedAchievements.Add(achievementId);
 			GPGManager.RaiseUnlockAchievementSucceeded(achievementId, newly);
+		}
+
+		/// <summary>Records the score.</summary>
+		public static void submitScore(string leaderboardId, long score)
+		{
+			submittedScores.Add(new KeyValuePair<string, long>(leaderboardId, score));
 		}
 
 		/// <summary>No achievements UI.</summary>
