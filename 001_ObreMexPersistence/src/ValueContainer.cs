@@ -61,6 +61,7 @@ namespace ObreMex.Persistence
             binaryData = BinarySerializer.Serialize((T)data);
             deserializedData = (T) data;
             isDataLoaded = true;
+            isDataCorrupted = false;
         }
     }
 }
