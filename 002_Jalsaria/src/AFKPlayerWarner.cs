@@ -45,10 +45,15 @@ public class AFKPlayerWarner : View {
         // methods before Start has run would hit a null timeline.
         timeline = gameObject.AddComponent<Timeline>();
 		SetTimeline();
-        // Touch listeners are hooked here on static EasyTouch events, and only DeactiveAFKChecking
-        // unhooks them.
+        // Touch listeners are hooked here on static EasyTouch events, and DeactiveAFKChecking or
+        // destroying this object unhooks them.
         ActivePlayerInputChecker();
 	}
+
+    protected override void OnDestroy() {
+        DeactivePlayerInputChecker();
+        base.OnDestroy();
+    }
 
     public void ActiveAFKChecking() {
         timeline.On();
