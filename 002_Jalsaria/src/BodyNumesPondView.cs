@@ -47,9 +47,12 @@ public class BodyNumesPondView : View, IPondCtrl{
 
     private void InitFromColorSequence(ILevelSettings levelSettings){
         GameColors[] colorSequence = levelSettings.GetColorSequence();
-        // A colour that appears twice in the sequence creates a second pool for the same prefab,
-        // since gameColorSet is only checked for board colours.
+        // A colour that appears twice in the sequence gets only one pool, since gameColorSet is
+        // checked before each pool is made.
         foreach( GameColors color in colorSequence ){
+            if( gameColorSet.Contains(color) ){
+                continue;
+            }
             PrefabPool pool = new PrefabPool(GetBodyFromColor(color));
             pool.preloadAmount = PRELOAD_AMOUNT_FOR_SEQUENCE;
             dinamicSpawnPool.CreatePrefabPool(pool);
