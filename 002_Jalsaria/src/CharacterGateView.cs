@@ -18,11 +18,10 @@ public class CharacterGateView : ToggleeView {
 	}
 
 	/// <summary>
-	/// The kindly ring is deactivated here instead of faded, so a later fade back sets its alpha on
-	/// an inactive object.
+	/// The kindly ring is faded out here and stays active, so a later fade back makes it visible again.
 	/// </summary>
 	public void InitializeEVILGate () {
-		Character_KINDLY_Gate_Anello.SetActive (false);
+		Character_KINDLY_Gate_Anello.GetComponent<tk2dSprite> ().DOFade (0f, 0.1f);
 
 		Character_EVIL_Gate_Anello.GetComponent<tk2dSprite> ().DOFade (1f, 0.1f);
 		Character_EVIL_Gate_BG.GetComponent<tk2dSprite> ().DOFade (1f, 0.1f);
