@@ -16,6 +16,7 @@ public class ChooseSelfieView : View
 	/// Sets the boss in Awake so the model holds it before DalravoStartCommand reads it.
 	/// </summary>
 	protected override void Awake(){
+		base.Awake();
 		this.BraretraInfoModel.SelfieBoss = SelfieBoss;
 	}
 
