@@ -37,7 +37,9 @@ public class EconomyInGpShowerView : View {
             isShowed = false;
             // The canvas is turned off 0.3 s later so the hide animation stays visible.
             SuperInvoke.Run(() => {
-                economyInGpShowerCanvasSetup.DisableCanvas4Currency();
+                if (!isShowed) {
+                    economyInGpShowerCanvasSetup.DisableCanvas4Currency();
+                }
             }, TIME4DISABLING_CANVAS_ECONOMY);
         }
     }
