@@ -27,17 +27,11 @@ public class MessagesTests : System.IDisposable
 		FacebookTests.NewCloud();
 		FacebookTests.BootAs("2002:Bruno Bianchi", "1001");
 		FacebookTests.LogInOnTheMap();
-		// Anna asks Bruno for lives from the lives panel.
-		FacebookTests.BootAs("1001:Anna Rossi", "2002");
-		FacebookTests.LogInOnTheMap();
-		Tap(GameObject.Find("LIVES_HEART_NOCU").transform);
-		PlayerLoop.Run(2);
-		Tap(GameObject.Find("LIVES_PANEL_FB_NOCU/AskLivesButton").transform);
-		PlayerLoop.Run(2);
-		Tap(GameObject.Find("ASK_LIVES_PANEL/SelectAllToggle").transform);
-		Tap(GameObject.Find("ASK_LIVES_PANEL/ConfirmButton").transform);
+		// Anna asks Bruno for lives from the lives panel; so does Carla, who is not among Bruno's friends.
+		AskLivesAs("1001:Anna Rossi");
+		AskLivesAs("3003:Carla Conti");
 
-		// Bruno's run: the badge counts Anna's request; answering it sends her a life.
+		// Bruno's run: the badge counts Anna's request alone; answering it sends her a life.
 		FacebookTests.BootAs("2002:Bruno Bianchi", "1001");
 		FacebookTests.LogInOnTheMap();
 		Assert.Equal("1", GameObject.Find("MessageCenterButton/MessagesNotificationGO/Notification/NotificationText").GetComponent<UnityEngine.UI.Text>().text);
@@ -65,5 +59,17 @@ public class MessagesTests : System.IDisposable
 		PlayerLoop.RunFor(1f);
 		Assert.Equal(5, lives.getCurrentLives());
 		Assert.Equal(0, Center.GetNumberOfMessages());
+	}
+
+	static void AskLivesAs(string user)
+	{
+		FacebookTests.BootAs(user, "2002");
+		FacebookTests.LogInOnTheMap();
+		Tap(GameObject.Find("LIVES_HEART_NOCU").transform);
+		PlayerLoop.Run(2);
+		Tap(GameObject.Find("LIVES_PANEL_FB_NOCU/AskLivesButton").transform);
+		PlayerLoop.Run(2);
+		Tap(GameObject.Find("ASK_LIVES_PANEL/SelectAllToggle").transform);
+		Tap(GameObject.Find("ASK_LIVES_PANEL/ConfirmButton").transform);
 	}
 }

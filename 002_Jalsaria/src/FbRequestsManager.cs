@@ -144,8 +144,11 @@ public class FbRequestsManager : View
 		IList<MessageItem> messageItems = new List<MessageItem>();
 		foreach (var request in requests)
 		{
-			// Throws KeyNotFoundException if the sender is not in the friends list.
-			var who = FbManager.LoggedUser.Friends[request.from.id];
+			// Requests whose sender is not in the friends list produce no message.
+			if (!FbManager.LoggedUser.Friends.TryGetValue(request.from.id, out var who))
+			{
+				continue;
+			}
 			// Data values other than the two known ids produce no message.
 			switch (request.data)
 			{
