@@ -66,8 +66,8 @@ public class JumpAnimOnly4NumberTripCommand :Command
 
         levelFailedDcdSignal.AddListener(OnLevelFailed);
 
-        // Stays subscribed during the whole animation, not just the wall wait, so a magic tool
-        // spawn can also end it early.
+        // Stays subscribed only during the wall wait, so a magic tool spawn can cancel it before
+        // the animation starts.
         magicToolGeneratedDCDSignal.AddListener(killCallWallOnMTSpawn);
 
         Waller.WaitForWall(IDAnimationWalls.W7_WALL4_JUMP_ANIM, ActualExecute);
@@ -76,6 +76,8 @@ public class JumpAnimOnly4NumberTripCommand :Command
     private void ActualExecute()
     {
         levelFailedDcdSignal.RemoveListener(OnLevelFailed);
+
+        magicToolGeneratedDCDSignal.RemoveListener(killCallWallOnMTSpawn);
 
         Waller.AnimationStarted(IDAnimations.A22_JUMPINO_NUMBER_TRIP);
 
