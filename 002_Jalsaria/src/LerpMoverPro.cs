@@ -123,7 +123,7 @@ public class LerpMoverPro : MonoBehaviour {
       timeSinceStarted = Time.time - timeStartedLerping;
       // lerpTime must be above zero; zero gives infinity or NaN. Example: lerpTime 0.5 and 0.25 s
       // elapsed gives 0.5.
-      float percentageComplete = timeSinceStarted / lerpTime;
+      float percentageComplete = Mathf.Clamp01(timeSinceStarted / lerpTime);
 
       percentageComplete = executeFormula(
         currentFormulaSelected,
