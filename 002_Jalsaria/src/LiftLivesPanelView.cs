@@ -93,6 +93,7 @@ public class LiftLivesPanelView : strange.extensions.mediation.impl.View
         });
 
         numberGOsCreator = NumberGOsCreator.getIstance();
+        sortingLayer = GetComponent<Canvas>().sortingLayerName;
         // The "5 + 3" start structure is rebuilt each time the panel is enabled and torn down in
         // OnDisable or on the first pulse.
         numberGOsCreator.CreateAndPutNumber(CURRENT_MAX_LIVES, currentMaxLivesPH, sortingLayer, LIVES_QUANTITY_ORDER_LAYER, NumberGOsCreator.DigitColor.Red);
