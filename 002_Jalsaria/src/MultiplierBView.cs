@@ -63,7 +63,7 @@ public class MultiplierBView : ToggleeView {
     private bool resetAfterTheAnimation;
 
     /// <summary>
-    /// Caches the starting digit scale here so that leaving factor 10 can restore it later. Must
+    /// Caches the starting digit scale here so that every factor other than 10 can restore it. Must
     /// run before any factor update.
     /// </summary>
     public void init() {
@@ -110,8 +110,6 @@ public class MultiplierBView : ToggleeView {
                 elasticFillBij();
                 updateFactorNumber();
             }
-            // Set after the branch, so updateFactorNumber still sees the old value and can tell
-            // that it is leaving 10.
             currentVisualFactor = newVisualFactorToGoTo;
         }
     }
@@ -129,12 +127,12 @@ public class MultiplierBView : ToggleeView {
         // unrotated under Cifra_PH.
         currentVisualMultFactorNumberGO.transform.localRotation = new Quaternion(0, 0, 0, 0);
 
-        // The two-digit "10" is shrunk to 0.77; the starting scale comes back only on the step
-        // that leaves 10.
+        // The two-digit "10" is shrunk to 0.77; every other factor is shown at the starting
+        // scale.
         if (newVisualFactorToGoTo == MULT_FACTOR_10) {
             Cifra_PH.transform.localScale = new Vector3(CIFRAPH_SCALE_4TEN, CIFRAPH_SCALE_4TEN, CIFRAPH_SCALE_4TEN);
         }
-        else if (currentVisualFactor == MULT_FACTOR_10) {
+        else {
             Cifra_PH.transform.localScale = new Vector3(CIFRAPH_SCALE_INITIAL, CIFRAPH_SCALE_INITIAL, CIFRAPH_SCALE_INITIAL);
         }
     }
