@@ -74,13 +74,13 @@ public class NumeRewardPanelView : strange.extensions.mediation.impl.View
 
     #region ANIMATION
     /// <summary>
-    /// One sequence for the component's life; each StartAnimation appends another set of steps to
-    /// this same sequence before Run.
+    /// Each StartAnimation builds a fresh sequence and appends its steps to it before Run.
     /// </summary>
     ObreMex.SuperInvoke.ISuperInvokeSequence animSequence = SuperInvoke.CreateSequence();
 
     private void StartAnimation()
     {
+        animSequence = SuperInvoke.CreateSequence();
         PlaySoundFxDddSignal.Dispatch("PreUnlock");
 
         // Steps queue in call order: the cage shake and burst, then the sad character swap and
