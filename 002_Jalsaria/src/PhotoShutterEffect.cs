@@ -33,11 +33,11 @@ public class PhotoShutterEffect : View
 
         this.fadeImage.DOFade(1.0f, 0.30f).OnComplete(() =>
         {
-            this.fadeImage.DOFade(0.0f, 0.8f);
-        }).OnComplete(() =>
-        {
-            this.fadeImage.color = new Color(1, 1, 1, 0);
-            onComplete();
+            this.fadeImage.DOFade(0.0f, 0.8f).OnComplete(() =>
+            {
+                this.fadeImage.color = new Color(1, 1, 1, 0);
+                onComplete();
+            });
         });
     }
 }
