@@ -35,11 +35,13 @@ public class SceneFlowTests
 		Assert.False(Loaded("LevelBootRootGO"));
 		Assert.Equal(SceneType.SERPE, Flow.CurrentScene);
 
-		// The paintbrush's reward panel's continue offers level 2; the pre-play panel's Play: the loading overlay covers the way into the level, then goes.
+		// The paintbrush's reward panel's continue offers level 2; the pre-play panel's Play, tapped twice at once, starts it once: the loading overlay covers the way into the level, then goes.
 		GameObject overlay = GameObject.Find("CanvasLoadingGO").transform.Find("FadingBackground").gameObject;
 		Tap(GameObject.Find("PAINTBRUSH_Unlocked_Panel/ContinueButton"));
 		PlayerLoop.RunFor(1f);
-		Tap(GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView);
+		PrePlayePanelPlayLevelButtonView play = GameObject.Find("PREPLAY_PANEL_NOCU").GetComponent<PreplayPanelView>().prePlayePanelPlayLevelButtonView;
+		Tap(play);
+		Tap(play);
 		bool covered = false;
 		for (int frame = 0; frame < 120; frame++) { PlayerLoop.Step(); covered |= overlay.activeSelf; }
 		Assert.True(covered);
@@ -47,6 +49,7 @@ public class SceneFlowTests
 		Assert.False(overlay.activeSelf);
 		Assert.Equal(SceneType.GP, Flow.CurrentScene);
 		Assert.Equal(2, GameWorld.Get<ICurrentLevelInfoModel>().LevelNumber);
+		Assert.Equal(0, PanelStackControllerView.NumOfPanelInScene);
 
 		// The options' gear in the level, their back button: the exit panel's exit button says no, still in the level.
 		GiveUpByTheOptions("ExitButton");

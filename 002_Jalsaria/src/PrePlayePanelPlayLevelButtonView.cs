@@ -11,6 +11,8 @@ public class PrePlayePanelPlayLevelButtonView : View, IButton {
 
 	int levelNumberFromPallino;
 
+	bool levelLoadPending;
+
 	[Inject]
 	public PlayLevelButtonPressedDDDSignal playLevelButtonPressedDDDSignal{get;set;}
 
@@ -19,8 +21,11 @@ public class PrePlayePanelPlayLevelButtonView : View, IButton {
 	}
 
 	public void onTap(){
-		// Starting is delayed 0.1 seconds; repeated taps within that time each start the level
-		// again.
+		// Starting is delayed 0.1 seconds; repeated taps within that time are ignored.
+		if (levelLoadPending) {
+			return;
+		}
+		levelLoadPending = true;
 		SuperInvoke.Run (LoadLevel, 0.1f);
 	}
 
@@ -36,5 +41,6 @@ public class PrePlayePanelPlayLevelButtonView : View, IButton {
 		// The panel is removed before the level-start signal is sent.
 		generalPanelAnimatorController.exitFromSceneImmediately ();
 		playLevelButtonPressedDDDSignal.Dispatch (levelNumberFromPallino);
+		levelLoadPending = false;
 	}
 }
