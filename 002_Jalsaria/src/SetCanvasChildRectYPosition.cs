@@ -25,6 +25,6 @@ public class SetCanvasChildRectYPosition : MonoBehaviour
         // Centres the spare height and adds this rect's height. Example: canvas 1000 and rect 200
         // give (800/2)+200 = 600.
         float yPos = ((sizeDeltaOfParentCanvas.y - rectTransform.sizeDelta.y) / 2f) + rectTransform.sizeDelta.y;
-        rectTransform.position = new Vector2(0, yPos);
+        rectTransform.anchoredPosition = new Vector2(rectTransform.anchoredPosition.x, yPos);
     }
 }
