@@ -73,7 +73,7 @@ public class SetMainCameraAndCanvasResolution : MonoBehaviour {
     private void setNewCanvasDimensions()
     {
         // The canvas height becomes the full camera height, while its width is left unchanged.
-        mainCanvasHeight = newCameraSize * 2f;
+        mainCanvasHeight = newCameraSize * 2f / mainCanvasScaleXFactor;
         newCanvasDimensions = rectTMainCanvas.sizeDelta;
         newCanvasDimensions.y = mainCanvasHeight;
         rectTMainCanvas.sizeDelta = newCanvasDimensions;
