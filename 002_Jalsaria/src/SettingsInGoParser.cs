@@ -321,7 +321,8 @@ public class SettingsInGoParser: ILevelSettingsParser, ISettingsInGoParser
 		MagicToolsSpawnRate[] result = null;
 
 		
-		if (lsMand.OverrideMtSpawnRate)
+		// As in the editor, the rates count only with the designer's tools; else every tool gets an equal share.
+		if (lsMand.OverrideDefaultMtGp && lsMand.OverrideMtSpawnRate)
 		{
 			// Rates pair with tools by index, so both arrays must have the same length.
 			if (lsMand.magicToolsInGP.Length != lsMand.mtSpawnRates.Length)
