@@ -1300,8 +1300,8 @@ public static class EntryScene
 		managers.AddComponent<SceneSoundBijectorView>();
 		GameObject loader = Child(managers, "SoundsLoaderGO");
 		SoundIds(loader, typeof(SoundIDs), System.Array.ConvertAll((GPTheme[])System.Enum.GetValues(typeof(GPTheme)), GPThemesBijector.GetSoundID));
-		// The win word plays the sound named as its copy.
-		Sound(loader, "YOU_WIN_WORD(Clone)", false);
+		// The win word plays the sound named as its prefab.
+		Sound(loader, "YOU_WIN_WORD", false);
 		loader.AddComponent<SoundsLoader>();
 	}
 

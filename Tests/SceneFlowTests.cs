@@ -115,7 +115,7 @@ public class SceneFlowTests
 		UserPath.PlayFromMap(13);
 		int coins = GameWorld.Get<ICoinsModel>().GetBalance();
 		LevelPassedPanelView passed = UserPath.WinByDrags();
-		Assert.True(GameObject.Find("SoundsLoaderGO").transform.Find("YOU_WIN_WORD(Clone)").GetComponent<AudioSource>().isPlaying);
+		Assert.True(GameObject.Find("SoundsLoaderGO").transform.Find("YOU_WIN_WORD").GetComponent<AudioSource>().isPlaying);
 		Assert.Equal((GameWorld.Get<ICoinsModel>().GetBalance() - coins).ToString(), passed.coinsText.text);
 		Assert.Equal(1f, passed.OnlyNexButtonPH.localScale.x);
 

@@ -20,9 +20,9 @@ public class SingleTrippyWordView : View {
     protected override void Awake()
     {
         base.Awake();
-        // Instantiated copies carry a "(Clone)" suffix in their name, which becomes part of the
+        // Instantiated copies carry a "(Clone)" suffix in their name, which is left out of the
         // sound id.
-        twSoundId = name;
+        twSoundId = name.Replace("(Clone)", "").Trim();
         TWImage = GetComponent<tk2dSprite>();
     }
 
