@@ -55,16 +55,18 @@ public class BgmManagerView : View
         }
     }
 
-    public static void AddBgm(string soundId, AudioSource audioSource)
+    public static bool AddBgm(string soundId, AudioSource audioSource)
     {
-        // A duplicate id only logs a warning; the first registered source is kept.
+        // A duplicate id only logs a warning and answers false; the first registered source is kept.
         if (Bgms.ContainsKey(soundId))
         {
             Debug.LogWarning(string.Format("Bgm '{0}' already added!", soundId));
+            return false;
         }
         else
         {
             Bgms.Add(soundId, audioSource);
+            return true;
         }
     }
 

@@ -115,17 +115,19 @@ public class SoundFxManagerView : strange.extensions.mediation.impl.View
     }
 
     /// <summary>
-    /// Adding an id that is already present logs a warning and keeps the existing player.
+    /// Adding an id that is already present logs a warning, keeps the existing player and answers false.
     /// </summary>
-    public static void AddSoundFx(string soundId, AudioSource audioSource, bool playAsOneShot)
+    public static bool AddSoundFx(string soundId, AudioSource audioSource, bool playAsOneShot)
     {
         if (Players.ContainsKey(soundId))
         {
             Debug.LogWarning($"SoundFx '{soundId}' already added!");
+            return false;
         }
         else
         {
             Players.Add(soundId, new SoundPlayer(audioSource, playAsOneShot));
+            return true;
         }
     }
 

@@ -39,16 +39,20 @@ public class SoundsLoader : MonoBehaviour
             // Any marker that is not a SoundFx is treated as music.
             if (sound is SoundFx)
             {
-                // Ids are recorded even when the add was rejected as a duplicate, so destroying
-                // this loader removes the entry another loader registered.
-                soundFxIds.Add(sound.name);
                 bool playAsOneShot = (sound as SoundFx).PlayAsOneShot;
-                SoundFxManagerView.AddSoundFx(sound.name, sourceAudio, playAsOneShot);
+                // Ids are recorded only when the add was accepted, so destroying this loader
+                // leaves the entry another loader registered.
+                if (SoundFxManagerView.AddSoundFx(sound.name, sourceAudio, playAsOneShot))
+                {
+                    soundFxIds.Add(sound.name);
+                }
             }
             else
             {
-                bgmIds.Add(sound.name);
-                BgmManagerView.AddBgm(sound.name, sourceAudio);
+                if (BgmManagerView.AddBgm(sound.name, sourceAudio))
+                {
+                    bgmIds.Add(sound.name);
+                }
             }
         }
     }
