@@ -58,7 +58,7 @@ public class TimerAndLivesInitializerCommand : Command {
     {
 		int value;
 		// Example: with 300 seconds left and 100 seconds closed, the timer resumes at 200.
-		if (closedTimer >= closedWindow) {
+		if (closedTimer > closedWindow) {
 			value = closedTimer - closedWindow;
 		} else {
             // Example: with 300 left and 2000 closed, (1800-300+2000)%1800 is 1700, so the timer
