@@ -25,6 +25,9 @@ public class TrackProgressionLevelCommand : Command {
         switch (levelPlayedResult) {
             case LevelPlayedResult.BEGIN:
                 trackLevelStarted();
+                if (LevelSettingsDataBanker.IsDefeatBossTargetActive (levelNumber) || LevelSettingsDataBanker.IsSaveElementTargetActive (levelNumber)){
+                    TrackingManager.LogTimedEventWithParams ("Boss level played", new Dictionary<string, string> { { "Level number", levelNumber.ToString () } });
+                }
                 break;
             default:
                 EndLevelTrackings ();
