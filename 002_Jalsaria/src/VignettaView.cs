@@ -16,6 +16,8 @@ public class VignettaView : View {
 
 	private MeshRenderer[] vignettaMeshRenderer;
 
+	private bool shownBeforeStart;
+
 	/// <summary>
 	/// Sorting layer IDs used while hidden and while visible.
 	/// </summary>
@@ -28,7 +30,10 @@ public class VignettaView : View {
 
 		getComponents();
 
-		changeVignettaSortingLayer(RESTING_SORTINGLAYER);
+		if(!shownBeforeStart)
+		{
+			changeVignettaSortingLayer(RESTING_SORTINGLAYER);
+		}
 	}
 
 	/// <summary>
@@ -61,6 +66,7 @@ public class VignettaView : View {
 	{
 		getComponents();
 
+		shownBeforeStart = true;
 		changeVignettaSortingLayer(WORKING_SORTINGLAYER);
 		
 		textField.text = vignettaShowerView.getTextToShow();
