@@ -143,6 +143,32 @@ public class LevelPlayTests
 				break;
 		}
 	}
+
+	// Two walls opened by one animation's end, the first one's callback ending an animation too: each wall opens once,
+	// and a wall put up again under the same id in that callback waits for its own animation.
+	[Fact]
+	public void WallsOpenedTogetherRunEachCallbackOnceThoughTheFirstEndsAnAnimation()
+	{
+		GameWorld.Boot();
+		int opened = 0, reopened = 0;
+		Waller.AnimationStarted(IDAnimations.A3_2_UNFREEZE_ANIM);
+		Waller.WaitForWall(IDAnimationWalls.W5_OBSTACOLATOR_ANIMS, () => Waller.AnimationEnded(IDAnimations.A18_CHAR_ENTER_IN_SCENE));
+		Waller.WaitForWall(IDAnimationWalls.W7_WALL4_JUMP_ANIM, () => opened++);
+		Waller.AnimationEnded(IDAnimations.A3_2_UNFREEZE_ANIM);
+		Assert.Equal(1, opened);
+
+		Waller.AnimationStarted(IDAnimations.A3_2_UNFREEZE_ANIM);
+		Waller.WaitForWall(IDAnimationWalls.W5_OBSTACOLATOR_ANIMS, () => Waller.AnimationEnded(IDAnimations.A18_CHAR_ENTER_IN_SCENE));
+		Waller.WaitForWall(IDAnimationWalls.W7_WALL4_JUMP_ANIM, () =>
+		{
+			Waller.AnimationStarted(IDAnimations.A7_COMPARIZIONE_NUME_IN_GATE_ANTIANIM);
+			Waller.WaitForWall(IDAnimationWalls.W7_WALL4_JUMP_ANIM, () => reopened++);
+		});
+		Waller.AnimationEnded(IDAnimations.A3_2_UNFREEZE_ANIM);
+		Assert.Equal(0, reopened);
+		Waller.AnimationEnded(IDAnimations.A7_COMPARIZIONE_NUME_IN_GATE_ANTIANIM);
+		Assert.Equal(1, reopened);
+	}
 }
 
 // Shared by the level tests (jobs 4–6): a level started from the map and played by drags.

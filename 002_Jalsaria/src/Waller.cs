@@ -169,7 +169,12 @@ public static class Waller  {
 		}
 
 		foreach (var completedWallId in completedWallIDs) {
-			var callbacks = erectedWallTable [completedWallId].Callbacks;
+			UtilWall completedWall;
+			// A nested update may already have run this wall, or put up a new one under the same id that still waits.
+			if (!erectedWallTable.TryGetValue (completedWallId, out completedWall) || !completedWall.AllAnimationsCompleted ()) {
+				continue;
+			}
+			var callbacks = completedWall.Callbacks;
 			// The wall is removed before its callbacks run, so a callback that waits again on the
 			// same id builds a new wall instead of joining the list being run.
 			erectedWallTable.Remove (completedWallId);
