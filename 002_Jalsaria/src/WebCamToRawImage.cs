@@ -256,6 +256,11 @@ public class WebCamToRawImage : View
         {
             FlipCamera();
         }
+        else
+        {
+            isFlipped = false;
+            squaredImageFromWebcam.transform.localScale = new Vector3(transform.localScale.x, Math.Abs(transform.localScale.y));
+        }
     }
 
     private int GetFixedRotation()
@@ -275,7 +280,7 @@ public class WebCamToRawImage : View
     {
         isFlipped = true;
         // The front camera is mirrored by negating the y scale.
-        squaredImageFromWebcam.transform.localScale = new Vector3(transform.localScale.x, -transform.localScale.y);
+        squaredImageFromWebcam.transform.localScale = new Vector3(transform.localScale.x, -Math.Abs(transform.localScale.y));
     }
 
     private void ResetDestinationImageProperties()
