@@ -42,6 +42,7 @@ public class WheelRotator : MonoBehaviour
 		inSmoothStop = true;
 		onSmoothStopped = OnStopped;
 		currentAcceleration = 0f;
+		finalSpeed = currentSpeed;
 
 		stopDegrees = NormalizeDegrees (stopDegrees);
 		// Constant braking to zero covers speed*time/2 degrees; e.g. -250 over 5 s crosses 625.
