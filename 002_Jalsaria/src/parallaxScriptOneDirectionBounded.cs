@@ -35,13 +35,13 @@ public class parallaxScriptOneDirectionBounded : MonoBehaviour
             {
                 // With cameraSize 5, speedFactor 1 and Y 0, the shift is 1. At Y 5 the shift is 0.
                 shiftingX = ((cameraSize - worldYPosition) * speedFactor) / cameraSize;
-                // The 1000 offset is added only for the bound check and removed when the position
-                // is set, so the final X is start plus shift.
+                // The 1000 offset is removed again for the bound check and when the position
+                // is set, so the checked and final X are start plus shift.
                 newXPosition = startingXPosition + shiftingX - (-1000f);
 
-                // The check uses the offset value, so it compares start plus shift plus 1000 with
+                // The check removes the offset, so it compares start plus shift with
                 // -width*percentDxBound/100 up to width*percentSxBound/100.
-                if (newXPosition <= (mainCanvasWidth * percentSxBound) / 100 && newXPosition >= (- mainCanvasWidth * percentDxBound) / 100)
+                if (newXPosition + (-1000f) <= (mainCanvasWidth * percentSxBound) / 100 && newXPosition + (-1000f) >= (- mainCanvasWidth * percentDxBound) / 100)
                 {
                     transform.position = new Vector3(newXPosition + (-1000f), transform.position.y, transform.position.z);
                     lastYPosition = transform.position.y;
