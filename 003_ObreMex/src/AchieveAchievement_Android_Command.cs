@@ -42,14 +42,17 @@ public class AchieveAchievement_Android_Command : Command {
 
 	private void UnlockAchievement()
 	{
-		// Subscribes on each call. The handler ignores achievementId, so the first success event
-		// after subscribing marks this achievement reported. On failure nothing is saved, and a
+		// Subscribes on each call. The handler checks achievementId, so only a success event for
+		// this achievement marks it reported. On failure nothing is saved, and a
 		// later run tries again.
 		GPGManager.unlockAchievementSucceededEvent += UnlockAchievementSucceeded;
 		PlayGameServices.unlockAchievement(achievemIDStore, true);
 	}
 
 	private void UnlockAchievementSucceeded( string achievementId, bool newly ) {
+		if (achievementId != achievemIDStore) {
+			return;
+		}
 		GPGManager.unlockAchievementSucceededEvent -= UnlockAchievementSucceeded;
 		achiInfoObj.saveItWasReported();
 	}
