@@ -213,8 +213,8 @@ public static class AnimatorTriggers {
         public const string BODY_HAPPY_VICTORY = "BodyHappyVictory";
         public const string DIGIT_HAPPY_VICTORY = "DigitHappyVictory";
 
-        public const string BODY_HAPPY_VICTORY_STATE = "Digit_HappyVictory";
-        public const string DIGIT_HAPPY_VICTORY_STATE = "Body_HappyVictory";
+        public const string BODY_HAPPY_VICTORY_STATE = "Body_HappyVictory";
+        public const string DIGIT_HAPPY_VICTORY_STATE = "Digit_HappyVictory";
 
         #endregion
 
