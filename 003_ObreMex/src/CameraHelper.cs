@@ -7,11 +7,11 @@ public class CameraHelper : MonoBehaviour
     public float baseCanvasHeight = 180f;
 
     /// <summary>
-    /// Screen size is read once when the component is created; later resolution or orientation
+    /// Screen size is read once in Awake; later resolution or orientation
     /// changes are not picked up.
     /// </summary>
-    private readonly float screenWidth = Screen.width;
-    private readonly float screenHeight = Screen.height;
+    private float screenWidth;
+    private float screenHeight;
     /// <summary>
     /// Static state: with several instances, the last Awake wins.
     /// </summary>
@@ -25,6 +25,9 @@ public class CameraHelper : MonoBehaviour
     void Awake()
     {
         mainCamera = GetComponent<Camera>();
+
+        screenWidth = Screen.width;
+        screenHeight = Screen.height;
 
         currentScreenRatio = screenWidth / screenHeight;
 
