@@ -39,7 +39,7 @@ namespace ObreMex.Utils.Async
 		/// </summary>
 		~Clocker()
 		{
-			if (clockerHelper != null)
+			if ((object)clockerHelper != null)
 				clockerHelper.DestroyGameObject();
 		}
 
@@ -56,6 +56,7 @@ namespace ObreMex.Utils.Async
 		public void Dispose()
 		{
 			clockerHelper.DestroyGameObject();
+			GC.SuppressFinalize(this);
 		}
 		#endregion
 	}

@@ -43,7 +43,8 @@ namespace ObreMex.Utils.Async
 
 		~CountDowner()
 		{
-			if (countDownHelper != null)
+			// A plain reference check: Unity's == may not run on the finalizer thread, and DestroyHelper only sets flags.
+			if ((object)countDownHelper != null)
 				countDownHelper.DestroyHelper();
 		}
 
@@ -87,6 +88,7 @@ namespace ObreMex.Utils.Async
 			// Pauses before destroying so no more callbacks fire during the helper's last frame.
 			Pause();
 			countDownHelper.DestroyHelper();
+			GC.SuppressFinalize(this);
 		}
 		#endregion
 	}
