@@ -50,6 +50,7 @@ namespace ObreMex.Utils.Async
 			if (currentState == TimelineState.Off)
 			{
 				ResetCyclesCounter();
+				timer.Reset();
 				timer.On();
 				currentState = TimelineState.On;
 			}
