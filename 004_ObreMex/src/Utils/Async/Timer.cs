@@ -39,6 +39,8 @@ namespace ObreMex.Utils.Async
 		LinkedListNode<DefferedTask> currentNode;
 
 		bool thereAreTimelineEventsToFire;
+
+		bool pausedByApp;
 		#endregion
 
 		#region public
@@ -261,9 +263,15 @@ namespace ObreMex.Utils.Async
 		void OnApplicationPause(bool isPauesed)
 		{
 			if (isPauesed)
+			{
+				pausedByApp = state == State.On;
 				Pause();
-			else
+			}
+			else if (pausedByApp)
+			{
+				pausedByApp = false;
 				Resume();
+			}
 		}
 
 		void CheckErrorOly()
