@@ -162,10 +162,18 @@ namespace ObreMex.Utils.Garlavo
         /// <param name="t2">Element of Type T2</param>
         private void ActualAdd(T1 t1, T2 t2) {
             // If t1 is already present this throws first and nothing changes. If only t2 is a
-            // duplicate, the second Add throws after t1 was already stored, leaving the two tables
-            // out of step.
+            // duplicate, the second Add throws and the stored t1 is removed again, keeping the two
+            // tables in step.
             t1_to_t2_table.Add(t1, t2);
-            t2_to_t1_table.Add(t2, t1);
+            try
+            {
+                t2_to_t1_table.Add(t2, t1);
+            }
+            catch
+            {
+                t1_to_t2_table.Remove(t1);
+                throw;
+            }
         }
 
         /// <summary>
