@@ -73,9 +73,9 @@ namespace ObreMex.Utils.Lerping
 
 			for (int i = 3; i < endArray - 1; i++)
 			{
-				// Steps are measured from p, but points are placed from startPoint plus (i - 2)
-				// steps, so index 3 is one step out from startPoint.
-				waveString[i] = startPoint + (YDisplacement * (i - 2) + X2DDisplacement);
+				// Steps are measured from p, and points are placed from p plus (i - 2)
+				// steps, so index 3 is one step out from p.
+				waveString[i] = p + (YDisplacement * (i - 2) + X2DDisplacement);
 				displacementOnXAxis = getNextPointByOscillationType(displacementOnXAxis);
 				X2DDisplacement = new Vector2(displacementOnXAxis, 0);
 			}
@@ -97,7 +97,7 @@ namespace ObreMex.Utils.Lerping
 
 			// A random radius of at least 1 each call. The drop at index 1 still uses the full
 			// maxRadius, so the curve is not symmetric.
-			float currentRadius = UnityEngine.Random.Range(1f, maxRadius);
+			float currentRadius = UnityEngine.Random.Range(1f, Mathf.Max(1f, Mathf.Abs(maxRadius))) * Mathf.Sign(maxRadius);
 
 			waveString[1] = new Vector2(startPoint.x + (currentRadius), startPoint.y - Mathf.Abs(maxRadius));
 
@@ -110,7 +110,7 @@ namespace ObreMex.Utils.Lerping
 
 			for (int i = 3; i < endArray - 1; i++)
 			{
-				waveString[i] = startPoint + (YDisplacement * (i - 2) + X2DDisplacement);
+				waveString[i] = p + (YDisplacement * (i - 2) + X2DDisplacement);
 				displacementOnXAxis = getNextPointByOscillationType(displacementOnXAxis);
 				X2DDisplacement = new Vector2(displacementOnXAxis, 0);
 			}
