@@ -39,17 +39,18 @@ namespace ObreMex.Utils.Networking
             this.requestCompletedAction = requestCompletedAction;
 
             WWWForm wWWForm = new WWWForm();
-            // Headers must not be null here, unlike in GetRequest. Adding a key that is already
-            // among the form's headers throws.
+            Dictionary<string, string> requestHeaders = wWWForm.headers;
+            // Headers must not be null here, unlike in GetRequest. A key that is already
+            // among the form's headers is replaced.
             foreach (var key in headers.Keys)
             {
-                wWWForm.headers.Add(key, headers[key]);
+                requestHeaders[key] = headers[key];
             }
             foreach (var key in fields.Keys)
             {
                 wWWForm.AddField(key, fields[key]);
             }
-            WWW www = new WWW(url, wWWForm);
+            WWW www = new WWW(url, wWWForm.data, requestHeaders);
 
             StartCoroutine(WaitForRequest(www));
         }
