@@ -285,12 +285,13 @@ namespace ObreMex.Utils.Networking
 
         void FireOneTimeCheckResults(bool testResult)
         {
-            while (oneTimeConnectionTests.Count > 0)
+            // The pending entries are taken out before invoking, so a callback that queues another
+            // check waits for the next test.
+            List<Action<bool>> pending = new List<Action<bool>>(oneTimeConnectionTests);
+            oneTimeConnectionTests.Clear();
+            foreach (Action<bool> callback in pending)
             {
-                // The first entry is invoked before removal, so a callback that queues another
-                // check adds to this same loop.
-                oneTimeConnectionTests[0].Invoke(testResult);
-                oneTimeConnectionTests.RemoveAt(0);
+                callback.Invoke(testResult);
             }
         }
 
@@ -307,7 +308,7 @@ namespace ObreMex.Utils.Networking
 
         void TryRepeatTest()
         {
-            if (this.cyclicTestAlive)
+            if (this.cyclicTestAlive || oneTimeConnectionTests.Count > 0)
             {
                 // Schedules the next test by name after networkTestRate seconds; IsTestInProgress
                 // stays true between runs.

@@ -210,11 +210,12 @@ namespace ObreMex.Utils.Networking
 
 		private void FireOneTimeCheckResults(bool testResult)
 		{
-			// Removes each callback only after it runs, so callbacks added during the loop are
-			// also called. If a callback throws, it and the rest stay queued.
-			while (oneTimeConnectionTests.Count > 0) {
-				oneTimeConnectionTests[0].Invoke(testResult);
-				oneTimeConnectionTests.RemoveAt(0);
+			// The pending callbacks are taken out before they run, so one that queues another
+			// check waits for the next test.
+			List<System.Action<bool>> pending = new List<System.Action<bool>>(oneTimeConnectionTests);
+			oneTimeConnectionTests.Clear();
+			foreach (System.Action<bool> callback in pending) {
+				callback.Invoke(testResult);
 			}
 		}
 
@@ -231,8 +232,8 @@ namespace ObreMex.Utils.Networking
 
 		private void TryRepeatTest()
 		{
-			// Automatic relaunching
-			if (cyclicTestAlive) {
+			// Automatic relaunching, or a one-time check queued by a callback
+			if (cyclicTestAlive || oneTimeConnectionTests.Count > 0) {
 				// Runs the test again after networkTestRate seconds. IsTestInProgress stays true
 				// between cycles.
 				Invoke(networkTestMethodName, networkTestRate);

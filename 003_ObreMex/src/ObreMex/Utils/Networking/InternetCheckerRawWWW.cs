@@ -197,8 +197,8 @@ namespace ObreMex.Utils.Networking
 
 		private void check4NetworkAvailabilityAgain()
 		{
-			// Automatic relaunching
-			if (cyclicTestAlive)
+			// Automatic relaunching, or a one-time check queued by a callback
+			if (cyclicTestAlive || oneTimeConnectionTests.Count > 0)
 			{
 				// Runs again after networkTestRate seconds. IsTestInProgress stays true until
 				// cycling stops.
@@ -212,11 +212,13 @@ namespace ObreMex.Utils.Networking
 
 		private void fireOneTimeCheckResults(bool testResult)
 		{
-			// Each callback is removed after it runs. If one throws, the rest stay queued.
-			while( oneTimeConnectionTests.Count > 0 )
+			// The pending callbacks are taken out before they run, so one that queues another
+			// check waits for the next test.
+			List<System.Action<bool>> pending = new List<System.Action<bool>>( oneTimeConnectionTests );
+			oneTimeConnectionTests.Clear();
+			foreach( System.Action<bool> callback in pending )
 			{
-				oneTimeConnectionTests[0]( testResult );
-				oneTimeConnectionTests.RemoveAt(0);
+				callback( testResult );
 			}
 		}
 
