@@ -13,6 +13,7 @@ namespace ObreMex.Utils.Networking
     {
         private Action<HttpResponse> requestCompletedAction;
         private bool destroy = false;
+        private int requestsInFlight;
 
         public void GetRequest(string url, Dictionary<string, string> headers, Action<HttpResponse> requestCompletedAction)
         {
@@ -31,6 +32,7 @@ namespace ObreMex.Utils.Networking
                 www = new WWW(url, null, headers);
             }
 
+            requestsInFlight++;
             StartCoroutine(WaitForRequest(www));
         }
 
@@ -52,6 +54,7 @@ namespace ObreMex.Utils.Networking
             }
             WWW www = new WWW(url, wWWForm.data, requestHeaders);
 
+            requestsInFlight++;
             StartCoroutine(WaitForRequest(www));
         }
 
@@ -60,6 +63,7 @@ namespace ObreMex.Utils.Networking
             // Yields until the WWW finishes, then calls back exactly once with either success or
             // failure.
             yield return www;
+            requestsInFlight--;
 
             // check for errors
             if (www.error == null)
@@ -74,11 +78,11 @@ namespace ObreMex.Utils.Networking
 
         /// <summary>
         /// Destroy is called here, on Unity's main thread, because the flag may be set from a
-        /// finalizer thread.
+        /// finalizer thread; it waits until no request is in flight, so a dropped request still answers.
         /// </summary>
         private void FixedUpdate()
         {
-            if (destroy)
+            if (destroy && requestsInFlight == 0)
             {
                 Destroy(this.gameObject);
             }

@@ -13,6 +13,7 @@ namespace ObreMex.Utils.Networking
         #region private
         
         bool destroy = false;
+        int downloadsInFlight;
         Action<HttpTextureResponse> textureDownloadCompleteAction;
         
         #endregion
@@ -26,12 +27,14 @@ namespace ObreMex.Utils.Networking
 
             WWW www = new WWW(url);
 
+            downloadsInFlight++;
             StartCoroutine(WaitForRequest(www));
         }
 
         private IEnumerator WaitForRequest(WWW www)
         {
             yield return www;
+            downloadsInFlight--;
 
             if (www.error == null)
             {
@@ -45,11 +48,11 @@ namespace ObreMex.Utils.Networking
 
         /// <summary>
         /// Destroy is deferred to the main thread, because DestroyGameObject may be called from a
-        /// finalizer.
+        /// finalizer; it waits until no download is in flight, so a dropped downloader still answers.
         /// </summary>
         public void FixedUpdate()
         {
-            if (destroy)
+            if (destroy && downloadsInFlight == 0)
             {
                 Destroy(this.gameObject);
             }
