@@ -2,7 +2,8 @@ using strange.extensions.signal.impl;
 
 /// <summary>
 /// Carries the id of the character chosen for the selfie.
+/// Carries the character whose selfie button was pressed.
 /// </summary>
-public partial class BraretraSelfieButtonInPanelPressedDDDSignal : Signal<IDCharacters>
+public class BraretraSelfieButtonInPanelPressedDDDSignal : Signal<IDCharacters>
 {
 }
