@@ -147,12 +147,15 @@ public class MagicToolsTests
 
 		System.Collections.Generic.List<(IDBoxes, int)> heard = new System.Collections.Generic.List<(IDBoxes, int)>();
 		level.GetInstance<BoxFreezedDCDSignal>().AddListener((box, left) => heard.Add((box, left)));
+		System.Collections.Generic.List<string> sounds = new System.Collections.Generic.List<string>();
+		level.GetInstance<PlaySoundFxDDDSignal>().AddListener(sounds.Add);
 		int available = level.GetInstance<IMovesCounterModel>().getAvailableMoves();
 
-		// Dragged onto Box2, the freeze freezes side 1 for the move it is used in: its boxes show no move left, and melt.
+		// Dragged onto Box2, the freeze freezes side 1 for the move it is used in: its boxes show no move left, and melt, with one sound.
 		CommonMTBehavior tool = DragGateTool("Box2");
 		Assert.Equal(new[] { (IDBoxes.BOX1, 0), (IDBoxes.BOX2, 0), (IDBoxes.BOX3, 0) }, heard);
 		Assert.Empty(freeze.GetFreezedBoxes());
+		Assert.Single(sounds, "UnfreezeSide");
 		Assert.Equal(available - 1, level.GetInstance<IMovesCounterModel>().getAvailableMoves());
 		Assert.False(tool.gameObject.activeSelf);
 

@@ -117,18 +117,15 @@ public class MatrixFreeze : MatrixBase, IMatrixFreeze
                     }
                 }
             }
+        }
 
-            // This sound check sits inside the side loop while numberFreezesEnded keeps
-            // accumulating, so a later side can play the sound again using counts from earlier
-            // sides.
-            if (numberFreezesEnded == 1)
-            {
-                PlaySoundFxDddSignal.Dispatch("UnfreezeOneBox");
-            }
-            if (numberFreezesEnded > 1)
-            {
-                PlaySoundFxDddSignal.Dispatch("UnfreezeSide");
-            }
+        if (numberFreezesEnded == 1)
+        {
+            PlaySoundFxDddSignal.Dispatch("UnfreezeOneBox");
+        }
+        if (numberFreezesEnded > 1)
+        {
+            PlaySoundFxDddSignal.Dispatch("UnfreezeSide");
         }
     }
 
