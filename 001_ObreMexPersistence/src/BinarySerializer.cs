@@ -16,7 +16,7 @@ namespace ObreMex.Persistence
 
         public static T Deserialize<T>(byte[] serializedObject)
         {
-            var deserializer = new BinaryFormatter();
+            var deserializer = new BinaryFormatter {Binder = new StoredTypesBinder(typeof(T))};
             var inputStream = new MemoryStream(serializedObject);
             var deserializedObject = deserializer.Deserialize(inputStream);
             inputStream.Close();
